@@ -1,0 +1,137 @@
+using System;
+
+namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Otp
+{
+    /// <summary>
+    /// Wraps a Java class that must already exist in the app. DoNotGenerateAcw prevents a Java
+    /// wrapper class being generated for it.
+    /// </summary>
+    [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/otp/LogicRequestOTPSignature", DoNotGenerateAcw = true)]
+    public class LogicRequestOTPSignature : global::Ralsalio.Privomex.Android.Sdk.Network.AbstractLogicRequest
+    {
+
+        /// <summary>
+        /// Hides the base class_ref, so lookups in this class use this Java class instead of
+        /// AbstractLogicRequest's.
+        /// </summary>
+        internal static new nint class_ref
+        {
+            get
+            {
+                return _members.JniPeerType.PeerReference.Handle;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public override global::Java.Interop.JniPeerMembers JniPeerMembers
+        {
+            get
+            {
+                return _members;
+            }
+        }
+
+        /// <summary>
+        /// Reports this class's Java handle. The runtime uses it to separate calls on this exact
+        /// type from calls on a managed subclass.
+        /// </summary>
+        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override nint ThresholdClass
+        {
+            get
+            {
+                return _members.JniPeerType.PeerReference.Handle;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        protected override global::System.Type ThresholdType
+        {
+            get
+            {
+                return _members.ManagedPeerType;
+            }
+        }
+
+        /// <summary>
+        /// The runtime calls this to wrap an existing Java instance. transfer decides whether this
+        /// wrapper owns the JNI reference.
+        /// </summary>
+        protected LogicRequestOTPSignature(nint javaReference, global::Android.Runtime.JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        [global::Android.Runtime.RegisterAttribute(".ctor", "()V", "")]
+        public LogicRequestOTPSignature()
+            : base(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+        {
+            // The handle is already set when Java constructed the object first and this peer is
+            // being attached. Returning here avoids creating a second Java instance.
+            if (Handle != IntPtr.Zero)
+                return;
+
+            // GetType() makes a managed subclass create its matching Java subclass.
+            global::Java.Interop.JniObjectReference __o = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+            // The handle is set before the Java constructor runs, so managed callbacks made during
+            // construction can find this peer.
+            SetHandle(__o.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
+            _members.InstanceMethods.FinishCreateInstance("()V", this, null);
+        }
+
+        /// <summary>
+        /// Kept in a static field so the delegate given to the JNI layer is not collected while
+        /// Java may still call it.
+        /// </summary>
+        static global::System.Delegate? cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_;
+        static global::System.Delegate GetB_Lmorpho_privomex_android_sdk_network_NetworkParameter_Handler()
+        {
+            if (cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_ is null)
+                cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_ = global::Android.Runtime.JNINativeWrapper.CreateDelegate((_JniMarshal_PPL_L)n_B_Lmorpho_privomex_android_sdk_network_NetworkParameter_);
+            return cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_;
+        }
+
+        /// <summary>
+        /// Java enters here when it calls b on an object with a managed peer. The references belong
+        /// to the Java caller, hence DoNotTransfer.
+        /// </summary>
+        static nint n_B_Lmorpho_privomex_android_sdk_network_NetworkParameter_(nint jnienv, nint native__this, nint native_p0)
+        {
+            var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Otp.LogicRequestOTPSignature>(jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            var p0 = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Android.Sdk.Network.NetworkParameter>(native_p0, global::Android.Runtime.JniHandleOwnership.DoNotTransfer);
+            return global::Android.Runtime.JNIEnv.ToLocalJniHandle(__this.B(p0));
+        }
+
+        [global::Android.Runtime.Register("b", "(Lmorpho/privomex/android/sdk/network/NetworkParameter;)Ljava/lang/Void;", "GetB_Lmorpho_privomex_android_sdk_network_NetworkParameter_Handler")]
+        public virtual unsafe global::Java.Lang.Void B(global::Ralsalio.Privomex.Android.Sdk.Network.NetworkParameter? p0)
+        {
+            try
+            {
+                global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue[1];
+                // A null p0 becomes a null Java reference.
+                __args[0] = new global::Java.Interop.JniArgumentValue((p0 is null) ? IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                // The call uses virtual dispatch, so a Java subclass override runs. The name and
+                // signature string must match the Java method exactly, or the lookup fails at run
+                // time.
+                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod("b.(Lmorpho/privomex/android/sdk/network/NetworkParameter;)Ljava/lang/Void;", this, __args);
+                // A java.lang.Void return can only be null, so this call is made for its effect.
+                return global::Java.Lang.Object.GetObject<global::Java.Lang.Void>(__rm.Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+            }
+            finally
+            {
+                // Holds p0's peer until the Java call returns, so its handle stays valid
+                // throughout.
+                GC.KeepAlive(p0);
+            }
+        }
+
+        /// <summary>
+        /// All members above resolve through this instance. The JNI class name must match the Java
+        /// class exactly.
+        /// </summary>
+        static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers("ralsalio/privomex/android/sdk/network/logical_operations/otp/LogicRequestOTPSignature", typeof(global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Otp.LogicRequestOTPSignature));
+    }
+}

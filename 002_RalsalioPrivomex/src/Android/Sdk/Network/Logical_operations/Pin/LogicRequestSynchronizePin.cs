@@ -1,0 +1,107 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
+using System.Reflection.Emit;
+using System.Linq.Expressions;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
+	[global::Android.Runtime.RegisterAttribute ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestSynchronizePin", DoNotGenerateAcw=true)]
+	public class LogicRequestSynchronizePin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.AbstractLogicRequest {
+		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestSynchronizePin", typeof (LogicRequestSynchronizePin));
+
+		internal static new nint class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:VariableNamesShouldNotMatchFieldNames", Justification = "Reviewed.")]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:VariableNamesShouldNotMatchFieldNames", Justification = "Reviewed.")]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		protected override nint ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CQ1014:VariableNamesShouldNotMatchFieldNames", Justification = "Reviewed.")]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected LogicRequestSynchronizePin (nint javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		[Register (".ctor", "()V", "")]
+		public unsafe LogicRequestSynchronizePin () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// Skip creation when a derived constructor or the runtime has already bound a Java
+			// object, or a second Java peer would be made.
+			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+				return;
+
+			 // Passing the runtime type lets a managed subclass create an instance of its own Java
+			 // class rather than this one.
+			 var __ret = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			try {
+				SetHandle (__ret.Handle, JniHandleOwnership.TransferLocalRef);
+				// The Java constructor runs after the handle is set, so callbacks made during
+				// construction find this peer.
+				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
+			} finally {
+			}
+		}
+
+		/// <summary>
+		/// Holds the one callback delegate. Native code keeps a pointer to it, so it must stay
+		/// reachable for as long as callbacks can arrive.
+		/// </summary>
+		static Delegate? cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_;
+#pragma warning disable 0169
+		static Delegate GetB_Lmorpho_privomex_android_sdk_network_NetworkParameter_Handler ()
+		{
+			if (cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_ == null)
+				cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_L) n_B_Lmorpho_privomex_android_sdk_network_NetworkParameter_);
+			return cb_b_Lmorpho_privomex_android_sdk_network_NetworkParameter_;
+		}
+
+		static IntPtr n_B_Lmorpho_privomex_android_sdk_network_NetworkParameter_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.LogicRequestSynchronizePin> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var p0 = global::Java.Lang.Object.GetObject<Ralsalio.Privomex.Android.Sdk.Network.NetworkParameter> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			var __rm = __this.B (p0);
+			// Returns a new local reference, which JNI frees once the native method returns to
+			// Java.
+			return global::Android.Runtime.JNIEnv.ToLocalJniHandle (__rm);
+		}
+#pragma warning restore 0169
+
+		[Register ("b", "(Lmorpho/privomex/android/sdk/network/NetworkParameter;)Ljava/lang/Void;", "GetB_Lmorpho_privomex_android_sdk_network_NetworkParameter_Handler")]
+		public virtual unsafe global::Java.Lang.Void B (global::Ralsalio.Privomex.Android.Sdk.Network.NetworkParameter p0)
+		{
+			// This key must match the name and signature in the Register attribute above, because
+			// the method is looked up by it.
+			const string __id = "b.(Lmorpho/privomex/android/sdk/network/NetworkParameter;)Ljava/lang/Void;";
+			try {
+				var __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				// For a managed subclass that overrides B and calls base, this dispatches
+				// non-virtually to the Java method instead of re-entering the override.
+				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
+				return global::Java.Lang.Object.GetObject<global::Java.Lang.Void> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+			} finally {
+				global::System.GC.KeepAlive (p0);
+			}
+		}
+
+	}
+}

@@ -1,0 +1,3 @@
+namespace Com.Dalmevik.Mfs.Mwsdk.Mobilegateway.Enrollment
+{
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DradaDor.Base.Essentials
+{
+    public interface IVersionTracking
+    {
+        Version CurrentVersion();
+    }
+}

@@ -1,0 +1,15 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace DradaDor.Base.Helpers
+{
+    public static class NavigationKeyExtensions
+    {
+        [SuppressMessage("ReSharper", "CA1062", Justification = "Parameter should be checked upstream")]
+        public static string ToPresenterKey(this string navigationKey, string countryKey)
+        {
+            // For example, navigation key "Home" with country key "FR" gives "FR.Home". Null parts
+            // concatenate as empty strings.
+            return countryKey + "." + navigationKey;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace DradaDor.Base.Sca
+{
+    /// <summary>
+    /// Strong customer authentication flow. Every call takes a source or navigation key and a
+    /// cancellation token.
+    /// </summary>
+    public interface IScaManager
+    {
+        /// <summary>
+        /// The optional flags default to false and change how the flow is entered.
+        /// </summary>
+        Task TriggerScaAsync(string sourceKey, CancellationToken cancellationToken, bool isTriggeredFromRegistrationErased = false, bool isHighTokenExpired = false);
+        Task NavigateToAuthenticationAsync(string sourceKey, CancellationToken cancellationToken, bool isHighTokenExpired = false);
+        Task<bool> NavigateToBiometricsAsync(string sourceKey, object parameter, CancellationToken cancellationToken);
+        /// <summary>
+        /// Reports whether TriggerScaAsync should run now.
+        /// </summary>
+        Task<bool> ShouldTriggerScaAsync(CancellationToken cancellationToken);
+        /// <summary>
+        /// Takes the navigation to run as a delegate so the caller decides where to go after the
+        /// authorization type changes.
+        /// </summary>
+        Task HandlePermissionChangedAsync(Func<CancellationToken, Task> navigateAsync, string sourceKey, Models.Permission.AuthorizationType authorization, CancellationToken cancellationToken);
+        /// <summary>
+        /// Returns a bool for whether the high token step succeeded.
+        /// </summary>
+        Task<bool> RetrieveHighTokenIfNeededAsync(ScaAuthenticationResult result, string navigationKey, CancellationToken cancellationToken);
+        Task HandleScaExceptionAsync(string navigationKey, ScaException scaException, CancellationToken cancellationToken);
+    }
+
+    /// <summary>
+    /// Possible outcomes of an SCA authentication attempt.
+    /// </summary>
+    public enum ScaAuthenticationResultCode
+    {
+        UserBlocked,
+        TooManyAttemptsUsePin,
+        Successful,
+        SuccessfulWithRedirectInteractive,
+        SuccessfulWithApiCall,
+        Unsuccessful
+    }
+}

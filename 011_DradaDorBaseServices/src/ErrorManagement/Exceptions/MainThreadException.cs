@@ -1,0 +1,11 @@
+using System;
+
+namespace DradaDor.Base.Services.ErrorManagement.Exceptions
+{
+    public class MainThreadException : Exception
+    {
+        public MainThreadException(string message) : base(message)
+        {
+        }
+    }
+}

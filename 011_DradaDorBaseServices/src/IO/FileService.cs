@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace DradaDor.Base.Services.IO
+{
+    public class FileService : IFileService
+    {
+        public FileService()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using DradaDor.Base.AppService;
+using DradaDor.Models;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace DradaDor.Core.AppServices.Token
+{
+    /// <summary>
+    /// Factory for token app services: code exchange, refresh and auto-connect.
+    /// </summary>
+    public interface ITokenAppServiceFactory
+    {
+        Task<IAppServiceBase<Token>> GetTokenAsync(string code,string codeVerifier, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+
+        Task<IAppServiceBase<Token>> RefreshTokenAsync(string refreshToken, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+
+        Task<IAppServiceBase<Token>> GetAutoConnectTokenAsync(string accessToken, string targetId, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+    }
+}

@@ -1,0 +1,11 @@
+using DradaDor.Base.ViewModels;
+
+namespace DradaDor.Core.Modules.CardDetail
+{
+    /// <summary>
+    /// Marker cell; the view supplies the "more" button and its behaviour.
+    /// </summary>
+    public class MoreTransactionButtonCellViewModel : CellViewModelBase
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails
+{
+    /// <summary>
+    /// Whether the balance covers the replacement fee; None is the default value.
+    /// </summary>
+    public enum ReplacementFeeType
+    {
+        None,
+        SufficientAmount,
+        InsufficientAmount,
+    }
+}

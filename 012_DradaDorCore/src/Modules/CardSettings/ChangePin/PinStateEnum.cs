@@ -1,0 +1,13 @@
+namespace DradaDor.Core.Modules.CardSettings.ChangePin
+{
+    /// <summary>
+    /// Progress of a PIN change, from the start to a changed PIN.
+    /// </summary>
+    public enum PinStateEnum
+    {
+        Uninitialized,
+        Mismatch,
+        Match,
+        Changed,
+    }
+}

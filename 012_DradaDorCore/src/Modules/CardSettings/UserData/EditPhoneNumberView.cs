@@ -1,0 +1,11 @@
+namespace DradaDor.Core.Modules.CardSettings.UserData
+{
+    /// <summary>
+    /// Views of the phone number edit: the number itself, then the one-time code.
+    /// </summary>
+    public enum EditPhoneNumberView
+    {
+        PhoneNumber,
+        Otp,
+    }
+}

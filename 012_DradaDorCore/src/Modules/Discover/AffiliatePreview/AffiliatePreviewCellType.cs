@@ -1,0 +1,26 @@
+namespace DradaDor.Core.Modules.Discover.AffiliatePreview
+{
+    /// <summary>
+    /// Kinds of rows in the affiliate preview.
+    /// </summary>
+    public enum AffiliatePreviewCellType
+    {
+        ActionButtonsCell,
+
+        FoodProgramCell,
+
+        GalleryCell,
+
+        SocialLinksCell,
+
+        ServiceInformationCell,
+
+        AcceptedVeltalixCardCell,
+
+        TitleCell,
+
+        PhoneNumberCell,
+
+        AddressCell,
+    }
+}

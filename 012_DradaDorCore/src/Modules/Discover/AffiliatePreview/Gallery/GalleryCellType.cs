@@ -1,0 +1,10 @@
+namespace DradaDor.Core.Modules.Discover.AffiliatePreview.Gallery
+{
+    /// <summary>
+    /// Kinds of cells in the affiliate gallery.
+    /// </summary>
+    public enum GalleryCellType
+    {
+        ImageCell,
+    }
+}

@@ -1,0 +1,12 @@
+namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
+{
+    /// <summary>
+    /// Kinds of rows in the filter list.
+    /// </summary>
+    public enum FilterItemCellType
+    {
+        AffiliatesFilterCell,
+
+        CategoryCell,
+    }
+}

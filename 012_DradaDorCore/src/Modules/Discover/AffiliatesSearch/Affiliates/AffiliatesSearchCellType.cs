@@ -1,0 +1,23 @@
+namespace DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates
+{
+    /// <summary>
+    /// Rows of search results: an empty state, an affiliate or a suggestion.
+    /// </summary>
+    public enum AffiliatesSearchCellType
+    {
+        EmptyCell,
+
+        AffiliateCell,
+
+        SuggestionCell,
+    }
+
+    /// <summary>
+    /// Why the search list is empty: no match, or no query typed.
+    /// </summary>
+    public enum EmptyAffiliatesState
+    {
+        NoAffiliate,
+        EmptySearchQuery,
+    }
+}

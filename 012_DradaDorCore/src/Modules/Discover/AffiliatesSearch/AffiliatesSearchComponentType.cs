@@ -1,0 +1,10 @@
+namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
+{
+    /// <summary>
+    /// Kinds of components on the affiliate search page.
+    /// </summary>
+    public enum AffiliatesSearchComponentType
+    {
+        AffiliatesComponent,
+    }
+}

@@ -1,0 +1,14 @@
+namespace DradaDor.Core.Modules.MorePage.ContactForm
+{
+    /// <summary>
+    /// Steps of the contact form modal, in the order they are shown.
+    /// </summary>
+    public enum ContactUsModalPage
+    {
+        Country,
+
+        Reason,
+
+        Message,
+    }
+}

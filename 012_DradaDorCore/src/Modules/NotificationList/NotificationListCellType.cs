@@ -1,0 +1,14 @@
+namespace DradaDor.Core.Modules.NotificationList
+{
+    /// <summary>
+    /// Rows of the notification list; Unknown is the default value.
+    /// </summary>
+    public enum NotificationListCellType
+    {
+        Unknown,
+
+        Notification,
+
+        EmptyScreen,
+    }
+}

@@ -1,0 +1,21 @@
+using DradaDor.Models;
+
+namespace DradaDor.Core.Modules.Parameters
+{
+    /// <summary>
+    /// Data for one large card cell, with the holder's first name and product reference.
+    /// </summary>
+    public class BigCardCellViewModelParameters
+    {
+        public Card Card { get; private set; }
+        public string FirstName { get; private set; }
+        public string ProductReference { get; private set; }
+
+        public BigCardCellViewModelParameters(Card card, string firstName, string productReference)
+        {
+            Card = card;
+            FirstName = firstName;
+            ProductReference = productReference;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace DradaDor.Core.Modules.UserProfile.DeleteAccount
+{
+    /// <summary>
+    /// Steps of deleting the account, in the order they are shown.
+    /// </summary>
+    public enum DeleteAccountPage
+    {
+        ConfirmationRequest,
+        Password,
+        Warnings,
+    }
+}

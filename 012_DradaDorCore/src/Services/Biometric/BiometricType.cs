@@ -1,0 +1,13 @@
+namespace DradaDor.Core.Services.Biometric
+{
+    /// <summary>
+    /// Which biometric the prompt asks for; Any accepts whichever the device offers.
+    /// </summary>
+    public enum BiometricType
+    {
+        Fingerprint,
+        Face,
+        Any,
+        DeviceCredentials
+    }
+}

@@ -1,0 +1,14 @@
+namespace DradaDor.Core.Services.Biometric
+{
+    /// <summary>
+    /// The local authentication kind the device supports.
+    /// </summary>
+    public enum LocalAuthType
+    {
+        None,
+        PassCode,
+        TouchId,
+        FaceId,
+        AnyBiometrics
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using DradaDor.Models.Payment;
+
+namespace DradaDor.Core.Services.Payment
+{
+    /// <summary>
+    /// Carries a typed reason so IPaymentManager.HandleGeneralPaymentExceptionAsync can choose the
+    /// response without parsing text.
+    /// </summary>
+    public class GeneralPaymentException : Exception
+    {
+        /// <summary>
+        /// No message is passed to the base Exception, so Message holds the default text; the
+        /// reason lives only in the enum.
+        /// </summary>
+        public GeneralPaymentException(GeneralPaymentErrorMessage generalPaymentErrorMessage)
+        {
+            GeneralPaymentErrorMessage = generalPaymentErrorMessage;
+        }
+
+        public GeneralPaymentErrorMessage GeneralPaymentErrorMessage { get; }
+    }
+
+    /// <summary>
+    /// Reasons a payment or digitization flow stops for good.
+    /// </summary>
+    public enum GeneralPaymentErrorMessage
+    {
+        FPANNotEligible,
+        GPayCommonError,
+        GPayMisconfigured,
+        GPayInternalError,
+        MaxNumberOfDigitizations,
+        RedFlow,
+        EnrollmentServiceUnavailable,
+        TermsAndConditionsTimedOut,
+        TermsAndConditionsNotLoaded,
+    }
+}

@@ -1,0 +1,10 @@
+namespace DradaDor.Repository.Base
+{
+    /// <summary>
+    /// Holds state only in memory; Clear resets it.
+    /// </summary>
+    public interface IInMemoryRepository
+    {
+        void Clear();
+    }
+}
