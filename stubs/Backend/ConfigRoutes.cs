@@ -79,7 +79,8 @@ public static class ConfigRoutes
                 return Places(new JsonObject(), "NOT_FOUND", null);
             JsonNode Component(string field, string type, string shortName = null) => new JsonObject
             {
-                ["long_name"] = (string)a[field], ["short_name"] = shortName ?? (string)a[field], ["types"] = new JsonArray(type, "political")
+                ["long_name"] = (string)a[field], ["short_name"] = shortName ?? (string)a[field],
+                ["types"] = type is "locality" or "administrative_area_level_1" or "country" ? new JsonArray(type, "political") : new JsonArray(type)
             };
             var components = new JsonArray();
             if (!city)
