@@ -696,7 +696,7 @@ public static class BenefitsRoutes
         string Text(JsonNode o) => $"{o["title"]} {o["address"]?["street_name"]} {o["address"]?["city_name"]} {o["address"]?["zip_code"]}";
 
         var outlets = store.List("outlets").Select(o => o!.AsObject())
-            .Where(o => products.Count == 0 || o["products"]!.AsArray().Any(p => products.Contains((string)p!["product_reference"])))
+            .Where(o => products.Count == 0 || o["products"]!.AsArray().Any(p => products.Contains((string)p!["product_ref"])))
             .Where(o => categories.Length == 0 || o["products"]!.AsArray().Any(p => p!["categories"]!.AsArray().Any(c => categories.Contains((string)c))))
             .Where(o => services.Length == 0 || services.All(s => o["services"]!.AsArray().Any(x => (string)x == s)))
             .Where(o => Matches((string)o["title"], q["merchant_name"]) && Matches(Text(o), q["address"]) && Matches(Text(o), q["search"]))
