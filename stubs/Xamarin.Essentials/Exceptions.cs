@@ -1,0 +1,19 @@
+// Stand-in for Xamarin.Essentials' FeatureNotSupportedException and FeatureNotEnabledException.
+using System;
+
+namespace Xamarin.Essentials
+{
+    public class FeatureNotSupportedException : NotSupportedException
+    {
+        public FeatureNotSupportedException(string message) : base(message)
+        {
+        }
+    }
+
+    public class FeatureNotEnabledException : InvalidOperationException
+    {
+        public FeatureNotEnabledException(string message) : base(message)
+        {
+        }
+    }
+}
