@@ -1,4 +1,5 @@
 using DradaDor.Models.Enums;
+using CardActivation = DradaDor.Models.Enums.CardActivation;
 
 namespace DradaDor.Models
 {

@@ -1,6 +1,5 @@
 using System;
 using DradaDor.Base.Services.Helpers;
-using DradaDor.Models.Extensions;
 
 namespace DradaDor.Base.Services.Currency
 {

@@ -123,7 +123,26 @@ namespace DradaDor.Models.Enums
         NotStarted = 0,
         WaitingInstallation = 1,
         WaitingActivation = 2,
-        Completed = 4
+        Completed = 4,
+
+        // The states below are the ones the wallet services and the digitization screen name.
+        None = 5,
+        NotPresent = 6,
+        Pending = 7,
+        Waiting = 8,
+        Digitized = 9,
+        Retry = 10,
+        DeleteAndRetry = 11,
+        Ineligible = 12,
+        BeingSetup = 13,
+        ProcessingValidation = 14,
+        WaitingValidation = 15,
+        Processing = 16,
+        Active = 17,
+        Suspended = 18,
+        Failed = 19,
+        Deleted = 20,
+        DeletionFailed = 21
     }
 
     /// <summary>

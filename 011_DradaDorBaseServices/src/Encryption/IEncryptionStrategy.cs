@@ -1,0 +1,7 @@
+namespace DradaDor.Base.Services.Encryption
+{
+    public interface IEncryptionStrategy
+    {
+        string Encrypt(string toEncrypt);
+    }
+}

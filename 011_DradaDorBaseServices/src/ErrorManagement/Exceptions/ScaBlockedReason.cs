@@ -1,0 +1,18 @@
+namespace DradaDor.Base.Services.ErrorManagement.Exceptions
+{
+    /// <summary>
+    /// Why the app was blocked after an SCA failure.
+    /// </summary>
+    public enum ScaBlockedReason
+    {
+        BiometricsInvalidated,
+
+        MaxAttemptsReached,
+
+        PinBlocked,
+
+        SecurityCompromised,
+
+        VerificationFailed
+    }
+}

@@ -1,0 +1,15 @@
+namespace DradaDor.Base.Services.ErrorManagement.Exceptions
+{
+    public enum VeltalixPayTermsAndConditionsErrorReason
+    {
+        Unknown = 0,
+
+        AcceptTermsAndConditionsFailed,
+
+        TooManyFailingAttempts,
+
+        UnknownCorrelationId,
+
+        WrongCode
+    }
+}

@@ -1,0 +1,7 @@
+namespace DradaDor.Models
+{
+    public class RequestOtpCode
+    {
+        public string PhoneNumber { get; set; }
+    }
+}

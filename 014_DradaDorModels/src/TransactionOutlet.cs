@@ -1,0 +1,7 @@
+namespace DradaDor.Models
+{
+    public class TransactionOutlet
+    {
+        public string Name { get; set; }
+    }
+}

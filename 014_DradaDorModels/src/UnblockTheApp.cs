@@ -1,0 +1,7 @@
+namespace DradaDor.Models
+{
+    public class UnblockTheApp
+    {
+        public ChannelType Channel { get; set; }
+    }
+}
