@@ -626,6 +626,10 @@ namespace DradaDor.Models.Enums
         MerchantEmvQrCode,
 
         SmsPay,
+
+        Nfc,
+
+        Hce,
     }
 
     public enum CountryConfigurationType

@@ -93,7 +93,7 @@ namespace DradaDor.Repository.Base
         }
 
         /// <inheritdoc />
-        public async Task<(bool Success, T Value)> TryGetAsync<T>(string key, CancellationToken cancellationToken)
+        public async Task<(bool isFound, T value)> TryGetAsync<T>(string key, CancellationToken cancellationToken)
         {
             await _semaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
             try

@@ -94,10 +94,10 @@ namespace DradaDor.Repository.Base.Sqlite
         {
             switch (exception.Result)
             {
-                // Corrupt and NotADb both mean the file cannot be used; the connection is dropped
+                // Corrupt and NonDBFile both mean the file cannot be used; the connection is dropped
                 // and _connection cleared so GetOrInitializeConnectionAsync rebuilds it.
                 case SQLite3.Result.Corrupt:
-                case SQLite3.Result.NotADb:
+                case SQLite3.Result.NonDBFile:
                     connection.TryDispose();
                     _connection = null;
                     // The retry loop in InitializeAsync catches this exception as a signal to give
