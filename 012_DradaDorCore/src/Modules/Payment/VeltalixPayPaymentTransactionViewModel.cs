@@ -24,8 +24,6 @@ using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Device;
 using DradaDor.Models.Enums.Payment;
-using DradaDor.Repository.Core.Models;
-using DradaDor.Repository.Core.Models.Enums;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -4,7 +4,6 @@ using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.BlockAndReplace;
-using DradaDor.Repository.Core.Card;
 using System;
 using System.Threading;
 using System.Threading.Tasks;

@@ -12,7 +12,6 @@ using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Localization;
 using DradaDor.Models.Enums.Payment;
-using DradaDor.Repository.Constants;
 
 namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
 {
