@@ -627,9 +627,62 @@ namespace DradaDor.Models.Enums
 
         SmsPay,
 
-        Nfc,
+        // Names the callers use.
+        EPay = 7,
 
-        Hce,
+        GPay = 8,
+
+        AndroidPay = 9,
+
+        Epay = EPay,
+
+        EpayGooglePayContactless = 10,
+
+        GoogleWallet = 11,
+
+        SlidePay = 12,
+
+        EmvQRCode = 13,
+
+        Emvqrcode = EmvQRCode,
+
+        VeltalixPayment = 14,
+
+        GooglePayment = 15,
+
+        SamsungPayment = 16,
+
+        ApplePayment = 17,
+
+        Unknown = 18,
+
+        NotAvailable = 19,
+
+        Unlocked = 20,
+
+        Information = 21,
+
+        NotAvailableDueToPartner = 22,
+
+        GPayAndroid = 23,
+
+        AppleWallet = 24,
+
+        VeltalixPayAuth = 25,
+
+        ApplePayAuth = 26,
+
+        GooglePayAuth = 27,
+
+        Qrpay = 28,
+
+        Any = 29,
+
+        QrCodePay = 30,
+
+        Hce = 31,
+
+        Nfc = 32
     }
 
     public enum CountryConfigurationType
