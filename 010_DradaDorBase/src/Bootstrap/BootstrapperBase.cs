@@ -89,8 +89,8 @@ namespace DradaDor.Base.Bootstrap
             GlobalConfiguration();
 
             Container
-                .RegisterSingleton<ICountryFeaturesConfigurationManager, CountryFeaturesConfigurationManager>()
-                .RegisterSingleton<ICountryTechnicalConfigurationManager, CountryTechnicalConfigurationManager>();
+                .RegisterSingleton<ICountryFeaturesConfigurationManager, CountryFeaturesConfigurationManager>();
+            Container.RegisterSingleton<ICountryTechnicalConfigurationManager, CountryTechnicalConfigurationManager>();
         }
 
         protected virtual void State()
@@ -101,36 +101,36 @@ namespace DradaDor.Base.Bootstrap
         protected virtual void Services()
         {
             Container
-                .RegisterTransient<IFileService, FileService>()
-                .RegisterSingleton<IErrorHandler, ErrorHandler>()
-                .RegisterSingleton<ICountryModuleActivator>(() => this)
-                .RegisterSingleton<ICountryService, CountryService>()
-                .RegisterSingleton<IFeatureFlippingService, FeatureFlippingService>()
-                .RegisterSingleton<ITechnicalFeatureFlippingService, TechnicalFeatureFlippingService>()
-                .RegisterSingleton<ICacheUpdateService, CacheUpdateService>()
-                .RegisterSingleton<ITaskManagerFactory, TaskManagerFactory>()
-                .RegisterSingleton<IScaManagerFactory, ScaManagerFactory>()
-                .RegisterSingleton<IEncryptService, EncryptService>();
+                .RegisterTransient<IFileService, FileService>();
+            Container.RegisterSingleton<IErrorHandler, ErrorHandler>();
+            Container.RegisterSingleton<ICountryModuleActivator>(() => this);
+            Container.RegisterSingleton<ICountryService, CountryService>();
+            Container.RegisterSingleton<IFeatureFlippingService, FeatureFlippingService>();
+            Container.RegisterSingleton<ITechnicalFeatureFlippingService, TechnicalFeatureFlippingService>();
+            Container.RegisterSingleton<ICacheUpdateService, CacheUpdateService>();
+            Container.RegisterSingleton<ITaskManagerFactory, TaskManagerFactory>();
+            Container.RegisterSingleton<IScaManagerFactory, ScaManagerFactory>();
+            Container.RegisterSingleton<IEncryptService, EncryptService>();
         }
 
         protected virtual void Essentials()
         {
             Container
-                .RegisterSingleton<IPreferences, Preferences>()
-                .RegisterSingleton<IScreenTracking, ScreenTracking>()
-                .RegisterSingleton<ISecureStorage, SecureStorage>()
-                .RegisterSingleton<IBrowserService, BrowserService>()
-                .RegisterSingleton<ILocationEssentials, LocationEssentials>()
-                .RegisterSingleton<IEmailService, EmailService>()
-                .RegisterSingleton<IVersionTracking, VersionTracking>()
-                .RegisterSingleton<IPhoneDialer, PhoneDialer>();
+                .RegisterSingleton<IPreferences, Preferences>();
+            Container.RegisterSingleton<IScreenTracking, ScreenTracking>();
+            Container.RegisterSingleton<ISecureStorage, SecureStorage>();
+            Container.RegisterSingleton<IBrowserService, BrowserService>();
+            Container.RegisterSingleton<ILocationEssentials, LocationEssentials>();
+            Container.RegisterSingleton<IEmailService, EmailService>();
+            Container.RegisterSingleton<IVersionTracking, VersionTracking>();
+            Container.RegisterSingleton<IPhoneDialer, PhoneDialer>();
         }
 
         protected virtual void ViewServices()
         {
             Container
-                .RegisterSingleton<INavigationGraph, NavigationGraph>()
-                .RegisterSingleton<INavigationService, NavigationService>();
+                .RegisterSingleton<INavigationGraph, NavigationGraph>();
+            Container.RegisterSingleton<INavigationService, NavigationService>();
         }
 
         private void SystemIo()

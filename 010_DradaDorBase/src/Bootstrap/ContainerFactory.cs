@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 
 namespace DradaDor.Base.Bootstrap
 {
-    internal partial class ContainerFactory<TService, T> : DradaDor.Base.Services.IFactory<TService>, IDisposable
+    internal partial class ContainerFactory<TService, T> : IFactory<TService>, IDisposable
     {
         /// <summary>
         /// Injected resolver context; for a singleton factory this is typically the container

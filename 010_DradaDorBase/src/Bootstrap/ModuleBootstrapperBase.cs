@@ -39,7 +39,7 @@ namespace DradaDor.Base.Bootstrap
             {
                 // Each module picks which configuration it reads; either one may be null, and the
                 // module receives it as is.
-                if (module.WizardConfigurationSource  == CountryConfigurationType.FeaturesConfiguration)
+                if (module.WizardConfigurationSource  == CountryConfigurationType.Features)
                 {
                     module.UpdateNavigationGraph(navigationService, countryFeaturesConfiguration);
                     continue;

@@ -3,13 +3,13 @@ using System.Text;
 
 namespace DradaDor.Base.Helpers
 {
-    public class EssentialStringsHelper
+    public static class EssentialStringsHelper
     {
         /// <summary>
         /// Each key is followed by "-", for example ["a","b"] gives "a-b-". A null keys argument
         /// throws.
         /// </summary>
-        public static string DisplayScreenHelper(IEnumerable<string> keys)
+        public static string DisplayScreenHelper(this IEnumerable<string> keys)
         {
             StringBuilder stringBuilder = new StringBuilder(string.Empty);
 

@@ -15,7 +15,7 @@ namespace DradaDor.Base.Monitoring
         private readonly IEventTracker[] _eventTrackers;
         private const string ExceptionMessage = "exception_message";
 
-        public CompositeEventTracker(IEventTracker[] eventTrackers)
+        public CompositeEventTracker(params IEventTracker[] eventTrackers)
         {
             _eventTrackers = eventTrackers ?? Array.Empty<IEventTracker>();
         }

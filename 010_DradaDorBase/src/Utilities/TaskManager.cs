@@ -1,6 +1,5 @@
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.Core.Authenticate;
-using DradaDor.Base.Services.Enums.Exceptions;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using System;
 using System.Collections.Generic;
@@ -148,13 +147,15 @@ namespace DradaDor.Base.Utilities
 
         public Task ExecuteWithCancellationToken(
             Func<CancellationToken, Task> func,
-            bool withRetry = false)
+            bool withRetry = false,
+            bool showErrors = true)
         {
             return ExecuteWithCancellationTokenSourceFactory(
                 func,
                 () => new CancellationTokenSource(),
                 cts => cts.Token,
-                withRetry);
+                withRetry,
+                showErrors: showErrors);
         }
 
         public Task ExecuteWithCancellationTokenSafeAsync(
@@ -207,7 +208,8 @@ namespace DradaDor.Base.Utilities
         public async Task ExecuteWithTimeoutSafe(
             Func<CancellationToken, Task> func,
             bool withRetry = false,
-            TimeSpan? timeout = null)
+            TimeSpan? timeout = null,
+            bool showErrors = true)
         {
 
             // No guid parameter here, so this task can only be stopped by CancelAllTasks, not by
@@ -221,7 +223,8 @@ namespace DradaDor.Base.Utilities
                 () => new CancellationTokenSource(timeout ?? _defaultTimeoutFromConfiguration),
                 cts => cts.Token,
                 withRetry,
-                true).ConfigureAwait(true);
+                true,
+                showErrors).ConfigureAwait(true);
         }
 
 
@@ -349,7 +352,8 @@ namespace DradaDor.Base.Utilities
             Func<CancellationTokenSource> cancellationTokenSourceBuilder,
             Func<CancellationTokenSource, TToken> tokenExtractor,
             bool withRetry,
-            bool isSafe = false)
+            bool isSafe = false,
+            bool showErrors = true)
         {
             Guid guid = Guid.NewGuid();
             return ExecuteWithCancellationTokenSourceFactory(func,
@@ -357,7 +361,8 @@ namespace DradaDor.Base.Utilities
                                                                tokenExtractor,
                                                                withRetry,
                                                                guid,
-                                                               isSafe);
+                                                               isSafe,
+                                                               showErrors);
         }
 
         /// <summary>
@@ -370,7 +375,8 @@ namespace DradaDor.Base.Utilities
             Func<CancellationTokenSource, TToken> tokenExtractor,
             bool withRetry,
             Guid guid,
-            bool isSafe = false)
+            bool isSafe = false,
+            bool showErrors = true)
         {
             CancellationTokenSource cancellationTokenSource = cancellationTokenSourceBuilder();
             AddCancellationTokenSource(guid, cancellationTokenSource);
@@ -397,7 +403,7 @@ namespace DradaDor.Base.Utilities
 
                 if (isManualCancelTrigger)
                 {
-                    excDispatched = new ServiceException(ContractErrorCodeEnum.ClientErrorCode.Canceled);
+                    excDispatched = new ServiceException(ServiceErrorKind.Canceled);
                     if (isSafe)
                     {
                         // In safe mode the Canceled error is still reported, then thrown anyway,
@@ -410,9 +416,9 @@ namespace DradaDor.Base.Utilities
 
                 // Any other cancellation, including a Canceled error from inner code, is treated
                 // as the timeout having fired.
-                if (tokenIsCanceled || serviceException?.ContractErrorCode == ContractErrorCodeEnum.ClientErrorCode.Canceled)
+                if (tokenIsCanceled || serviceException?.ErrorKind == ServiceErrorKind.Canceled)
                 {
-                    excDispatched = new ServiceException(ContractErrorCodeEnum.ClientErrorCode.Timeout);
+                    excDispatched = new ServiceException(ServiceErrorKind.Timeout);
                 }
 
                 else
@@ -421,7 +427,11 @@ namespace DradaDor.Base.Utilities
                 }
 
                 // 1) On traite toujours l'exception
-                await HandleErrorWithRetryAsync(excDispatched, func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, isSafe, ct).ConfigureAwait(true);
+                // Without showErrors the error is only logged: no dialog and no retry.
+                if (showErrors)
+                    await HandleErrorWithRetryAsync(excDispatched, func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, isSafe, ct).ConfigureAwait(true);
+                else
+                    await ErrorHandler.HandleInternalErrorAsync(excDispatched, ct).ConfigureAwait(true);
 
                 // Outside safe mode the catch ends without a rethrow, so the error is swallowed
                 // here too after handling.

@@ -1,6 +1,5 @@
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.ViewServices;
-using DradaDor.Localization.Resources;
 using System.Threading.Tasks;
 
 namespace DradaDor.Base.ViewModels

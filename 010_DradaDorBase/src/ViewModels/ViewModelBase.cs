@@ -5,7 +5,6 @@ using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Helpers;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Cache;
-using DradaDor.Base.Tools;
 using DradaDor.Base.Utilities;
 using System;
 using System.Linq;
@@ -58,7 +57,7 @@ namespace DradaDor.Base.ViewModels
 				{
 					// Errors are shown by the SCA manager itself; the outer call passes showErrors
 					// false so they are not reported twice.
-					await _scaManager.TriggerScaAsync(string.Empty, ct, isTriggeredDueToApiError: false, showErrors: true);
+					await _scaManager.TriggerScaAsync(string.Empty, ct);
 				}, showErrors: false);
 			}
 			finally

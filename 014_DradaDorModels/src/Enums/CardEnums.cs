@@ -613,7 +613,9 @@ namespace DradaDor.Models.Enums
     {
         Features = 0,
 
-        Technical
+        Technical,
+
+        PTR
     }
 
     /// <summary>
@@ -925,6 +927,8 @@ namespace DradaDor.Models.Enums
 
         SmsPayment,
         HasMultiwallet,
+
+        HomePage,
     }
 
     public enum GooglePlacesSearchType : int

@@ -43,7 +43,7 @@ namespace DradaDor.Base.Configuration.State
                 return false;
             }
 
-            return countryFeaturesConfiguration.Maps != null && countryFeaturesConfiguration.Maps.FilterStrategy != MapsFilterStrategy.None;
+            return countryFeaturesConfiguration.Maps != null && countryFeaturesConfiguration.Maps.FilterStrategy != global::DradaDor.Models.Enums.Affiliates.FilterStrategy.NoFilterStrategy;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using DradaDor.Base.ViewServices.Navigation.Exceptions;
 
 namespace DradaDor.Base.ViewServices.Navigation
 {

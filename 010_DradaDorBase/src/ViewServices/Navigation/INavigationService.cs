@@ -1,4 +1,3 @@
-using DradaDor.Base.ViewServices.Navigation.Exceptions;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;

@@ -1,4 +1,3 @@
-using DradaDor.Base.ViewServices.Navigation.Exceptions;
 using System.Threading.Tasks;
 
 namespace DradaDor.Base.ViewServices.Navigation

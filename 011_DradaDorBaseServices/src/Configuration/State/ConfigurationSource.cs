@@ -13,6 +13,14 @@ namespace DradaDor.Base.Services.Configuration.State
 
         DatabaseFirst = 3,
 
-        CacheFirst = 4
+        CacheFirst = 4,
+
+        Cache = 5,
+
+        AnySource = 6,
+
+        NewConfiguration = 7,
+
+        Persisted = 8
     }
 }

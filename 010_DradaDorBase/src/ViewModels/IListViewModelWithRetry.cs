@@ -1,0 +1,6 @@
+namespace DradaDor.Base.ViewModels
+{
+    public interface IListViewModelWithRetry : IListViewModelBase, IViewModelWithRetry
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DradaDor.Base.ViewServices.Navigation
+{
+    /// <summary>
+    /// Extra data a navigation link hands to the presenter node it creates.
+    /// </summary>
+    public interface IPresenterNodeParameter
+    {
+    }
+}

@@ -1,0 +1,216 @@
+namespace DradaDor.Base.Services.ErrorManagement.Exceptions
+{
+    /// <summary>
+    /// Failure of a strong customer authentication step. Members as the callers name them.
+    /// </summary>
+    public enum ScaErrorType
+    {
+        Unknown,
+
+        AccountPermanentlyLocked,
+
+        AppBlocked,
+
+        AppError,
+
+        AppInstanceLimit,
+
+        AuthenticationCodeExpired,
+
+        AuthenticationCodeMalformedOrInvalid,
+
+        AuthenticationFactorUnavailable,
+
+        AuthenticationKoException,
+
+        AuthenticationRequestIncorrect,
+
+        AuthenticationRequestTimeOut,
+
+        BackendErrorSessionExpired,
+
+        BackendServiceNotRespond,
+
+        BiometricLockout,
+
+        BiometricNotSetup,
+
+        BiometricsDataAlreadyConfigured,
+
+        BiometricsDeviceInfoNotReceived,
+
+        BiometricsErrorLock,
+
+        BiometricsErrorLockPermanent,
+
+        BiometricsInvalidated,
+
+        BiometricsNeedRestart,
+
+        BiometricsNotEnrolled,
+
+        BiometricsUnexpectedErrorWhenChanging,
+
+        BiometricsWrongDataReceived,
+
+        CardBlocked,
+
+        ChallengeErrorCode,
+
+        ChallengeFactorsNotSupported,
+
+        ConfigurationIssue,
+
+        CredentialsLocked,
+
+        DeviceBlocked,
+
+        DeviceCannotBeFound,
+
+        DeviceDoesntMatchWithExpectedDevice,
+
+        DeviceNotRegistered,
+
+        DeviceRegistrationInternalError,
+
+        EndTokenNotValid,
+
+        ExceptionOccurred,
+
+        ExpiredTrustedDevice,
+
+        ExpiredTrustedDeviceLink,
+
+        FailedAndRemainingTry,
+
+        FailedToCertifyRegistrationDataResponse,
+
+        File3DsError,
+
+        FingerCancelled,
+
+        FraudDetectionNetworkProvider,
+
+        GeneralServerError,
+
+        Generic_Empty_Null_Misformatted_Wrong_Value_InvalidToken_Missing,
+
+        IdViewAlreadyExistsWarning,
+
+        IdViewInscriptionError,
+
+        IncompatibleDeviceDinoFullPage,
+
+        IncompatibleDeviceWithRoaming,
+
+        InternalError,
+
+        InvalidAccessToken,
+
+        InvalidAuthenticationSession,
+
+        InvalidCredentials,
+
+        InvalidOnboardData,
+
+        InvalidOrExpiredSecurityCode,
+
+        InvalidPin,
+
+        InvalidPushToken,
+
+        InvalidSessionForTransaction,
+
+        InvalidSignature,
+
+        InvalidToken,
+
+        InvalidatedBiometrics,
+
+        KeyringInvalid,
+
+        KitNotActivated,
+
+        ManagerNotStarted,
+
+        MigrationFromNoCvvToCvv,
+
+        NeedsBiometricRegistration,
+
+        NoCardAssociated,
+
+        NoPhonePermission,
+
+        NotFriendly,
+
+        OnboardingError,
+
+        PasswordExpired,
+
+        PasswordTimeout,
+
+        PinChangeRequired,
+
+        PinChanged,
+
+        ReadPhoneStatePermissionNeeded,
+
+        RegistrationErased,
+
+        RegistrationFailed,
+
+        RgpdNotAccepted,
+
+        SCANotConfigured,
+
+        SCRegDataNotReceived,
+
+        ScaDataError,
+
+        SecurityCompromised,
+
+        ServiceTemporarilyUnavailable,
+
+        SessionExpired,
+
+        TokenBlocked,
+
+        TooManyAttemptsFingerprint,
+
+        TooManyTrustedDevice,
+
+        TransactionBlocked,
+
+        TransactionExpired,
+
+        TransactionLimitReached,
+
+        TransactionLimitReachedAllowRetry,
+
+        TransactionNotFound,
+
+        UnableToFindTransaction,
+
+        UnauthenticatedTransaction,
+
+        Undefined,
+
+        UnknownBiometricId,
+
+        UnknownDeviceKey,
+
+        UnknownError,
+
+        UnknownServerError,
+
+        UpdateTransactionUnavailable,
+
+        UserPinBlocked,
+
+        WrongAuthenticationCodeEntered,
+
+        WrongFingerprint,
+
+        WrongPukUsedDialogBox
+    }
+}

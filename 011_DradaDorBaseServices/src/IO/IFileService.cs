@@ -1,0 +1,6 @@
+namespace DradaDor.Base.Services.IO
+{
+    public interface IFileService
+    {
+    }
+}
