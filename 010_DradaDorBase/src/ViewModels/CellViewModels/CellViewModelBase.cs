@@ -154,6 +154,27 @@ namespace DradaDor.Base.ViewModels.CellViewModels
             return defaultValue;
         }
 
+        public T GetDataOrValue()
+        {
+            return GetDataOrValue(default);
+        }
+
+        /// <summary>
+        /// Reads the data as another type; data of any other type gives the default value.
+        /// </summary>
+        public TValue GetDataOrValue<TValue>(TValue defaultValue)
+        {
+            return Data is TValue data ? data : defaultValue;
+        }
+
+        /// <summary>
+        /// The cell's data; a cell that can load its data when it has none overrides this.
+        /// </summary>
+        public virtual Task<T> GetDataOrFetchAsync(CancellationToken cancellationToken)
+        {
+            return Task.FromResult(GetDataOrValue());
+        }
+
         /// <summary>
         /// Typed overload that hides the object version so callers pass a T.
         /// </summary>

@@ -10,7 +10,6 @@ using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.CustomerEngagement;
 using DradaDor.Localization;
-using static DradaDor.Base.Commands.CommandManager;
 
 namespace DradaDor.Core.Modules.NotificationList
 {

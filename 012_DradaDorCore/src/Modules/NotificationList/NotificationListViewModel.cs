@@ -1,5 +1,4 @@
 using DradaDor.Base.Commands;
-using DradaDor.Base.Commands.Implementation;
 using DradaDor.Base.Extensions;
 
 namespace DradaDor.Core.Modules.NotificationList

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Commands.SecondGeneration;
 using DradaDor.Base.ErrorManagement.Exceptions;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;

@@ -1,0 +1,69 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels.CellViewModels;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace DradaDor.Base.ViewModels.ComponentViewModels
+{
+    /// <summary>
+    /// A list component whose data of type TData is turned into cells of type TCell each time it
+    /// is set; the previous cells are cleaned up first.
+    /// </summary>
+    public abstract class ListComponentViewModelBase<TData, TCell> : ListComponentViewModelBase
+        where TCell : CellViewModelBase
+    {
+        private List<TCell> _cellViewModels;
+
+        protected ListComponentViewModelBase(ITaskManagerFactory taskManagerFactory, IScaManager scaManager) : base(taskManagerFactory, scaManager)
+        {
+        }
+
+        public new IReadOnlyList<TCell> CellViewModels => _cellViewModels;
+
+        protected new TData Data => base.Data is TData data ? data : default;
+
+        public virtual async Task SetDataAsync(TData data, CancellationToken cancellationToken)
+        {
+            await base.SetDataAsync(data, cancellationToken);
+
+            CleanupCellViewModels();
+            var cellViewModels = await CreateCellsFromDataAsync(data, cancellationToken);
+            _cellViewModels = cellViewModels is null ? null : new List<TCell>(cellViewModels);
+            RaisePropertyChanged(nameof(CellViewModels));
+        }
+
+        protected abstract Task<IReadOnlyList<TCell>> CreateCellsFromDataAsync(TData data, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// Builds a cell of the given type and hands it its data.
+        /// </summary>
+        protected async Task<TCellViewModel> CreateCellViewModelAsync<TCellViewModel, TCellData>(TCellData data, CancellationToken cancellationToken)
+            where TCellViewModel : CellViewModelBase<TCellData>, new()
+        {
+            var cellViewModel = new TCellViewModel();
+            await cellViewModel.SetDataAsync(data, cancellationToken);
+            return cellViewModel;
+        }
+
+        protected override IReadOnlyList<CellViewModelBase> GetCellViewModels() => _cellViewModels;
+
+        protected void CleanupCellViewModels()
+        {
+            if (_cellViewModels is null)
+                return;
+
+            foreach (var cellViewModel in _cellViewModels)
+                cellViewModel?.Cleanup();
+
+            _cellViewModels = null;
+        }
+
+        public override void Cleanup()
+        {
+            CleanupCellViewModels();
+            base.Cleanup();
+        }
+    }
+}
