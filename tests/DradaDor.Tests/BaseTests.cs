@@ -5,7 +5,9 @@ using System.Threading.Tasks;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Configuration.State;
 using DradaDor.Base.Essentials;
+using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Models.Configuration;
 using Xunit;
 
 namespace DradaDor.Tests
@@ -167,23 +169,37 @@ namespace DradaDor.Tests
             public void Remove(string key) => _values.Remove(key);
         }
 
+        private sealed class FixedGlobalConfigurationManager : IGlobalConfigurationManager
+        {
+            public Task<GlobalConfiguration> GetAsync(CancellationToken cancellationToken, ConfigurationSource source = ConfigurationSource.AnySource) =>
+                Task.FromResult(new GlobalConfiguration
+                {
+                    RemoteConfigurations = new[]
+                    {
+                        new RemoteConfiguration { Key = "uat", Uri = "http://127.0.0.1/uat" },
+                        new RemoteConfiguration { Key = "PREPROD", Uri = "http://127.0.0.1/preprod" },
+                        new RemoteConfiguration { Key = "prod", Uri = "http://127.0.0.1/prod" },
+                    }
+                });
+        }
+
         [Fact]
-        public void ConfigurationSwitchTogglesTheEnvironmentKeptInPreferences()
+        public async Task ConfigurationSwitchPicksTheRemoteConfigurationAndKeepsTheChoice()
         {
             var preferences = new MemoryIntPreferences();
             var manager = new ConfigurationSwitchManager(preferences);
-            manager.SetDefaultEnvironment(ApiEnvironment.Preprod);
-            var provider = new SwitchEnvironmentProvider(manager);
+            var provider = new SwitchableGlobalConfigurationProvider(new FixedGlobalConfigurationManager(), manager);
 
-            Assert.Equal("PPROD", provider.GetEnvironment());
+            Assert.Equal("http://127.0.0.1/prod", (await provider.GetRemoteConfigurationAsync(CancellationToken.None)).Uri);
+            Assert.Equal(string.Empty, new SwitchEnvironmentProvider(manager).GetEnvironment());
+
             manager.Switch();
-            Assert.Equal(string.Empty, provider.GetEnvironment());
-            // A new manager over the same preferences reads the switched value, not its default.
+
+            Assert.Equal("http://127.0.0.1/preprod", (await provider.GetRemoteConfigurationAsync(CancellationToken.None)).Uri);
+            // A new manager over the same preferences (the next start) reads the switched value.
             var restarted = new ConfigurationSwitchManager(preferences);
-            restarted.SetDefaultEnvironment(ApiEnvironment.Preprod);
-            Assert.Equal(ApiEnvironment.Prod, restarted.GetEnvironment());
-            restarted.Switch();
-            Assert.Equal(ApiEnvironment.Preprod, manager.GetEnvironment());
+            Assert.Equal(ApiEnvironment.Preprod, restarted.GetEnvironment());
+            Assert.Equal("PPROD", new SwitchEnvironmentProvider(restarted).GetEnvironment());
         }
 
         #endregion
