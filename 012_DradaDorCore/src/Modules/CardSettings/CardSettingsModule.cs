@@ -60,7 +60,7 @@ namespace DradaDor.Core.Modules.CardSettings
             // This view model is scoped with GPayAndroid as its IPaymentFacade key, while the two
             // DeletePaymentCard view models above use GooglePay, so each flow resolves its own
             // payment facade.
-            container.RegisterScope<DeleteCardFromGPayViewModel>(overrideParams: (typeof(IPaymentFacade), ContactLessPayment.GPayAndroid));
+            container.RegisterScope<DeleteCardFromGPayViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GPayAndroid) });
             container.RegisterScope<ReplacementFeeViewModel>();
             container.RegisterScope<ReplacementFeeTermsAndConditionsViewModel>();
             // The IfNeeded variant leaves an existing CountrySelectionViewModel registration in
