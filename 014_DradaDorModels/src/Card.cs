@@ -2,6 +2,7 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Helpers;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DradaDor.Models
 {
@@ -54,6 +55,22 @@ namespace DradaDor.Models
         public bool HasUndefinedProduct { get; set; }
 
         public CardProvider CardProvider { get; set; }
+
+        /// <summary>
+        /// Card sequence number, shown beside the masked PAN where the country identifies cards by
+        /// it.
+        /// </summary>
+        public string Csn { get; set; }
+
+        public Balance GetBalance(string productReference) => MultiWalletHelper.GetBalance(this, productReference);
+
+        public Balance GetLastBalance() => Balances?.LastOrDefault();
+
+        public string GetCardHolderName() => CardHolder?.FullName;
+
+        public string GetCardEmployerName() => Employer?.Name;
+
+        public CardStatus GetCardStatus() => Status;
 
         /// <summary>
         /// Selects one product. Does nothing when Balances is null, when the reference is blank, or

@@ -6,7 +6,12 @@ namespace DradaDor.Models.Configuration
     public enum BalanceAmountDisplayType : int
     {
         Loaded = 0,
-        Remaining = 1
+        Remaining = 1,
+
+        // Names the callers use.
+        LoadedAmount = 2,
+
+        RemainingAmount = 3
     }
 
     /// <summary>
@@ -26,6 +31,11 @@ namespace DradaDor.Models.Configuration
         Call,
 
         Email,
+
+        // Names the callers use.
+        SendEmail = 3,
+
+        Phone = 4
     }
 
     /// <summary>
@@ -74,7 +84,86 @@ namespace DradaDor.Models.Configuration
 
         Legals,
 
-        DataPrivacy
+        DataPrivacy,
+
+        // Names the callers use.
+        Applications = 17,
+
+        Help = 18,
+
+        Help2 = 19,
+
+        Legal = 20,
+
+        News = 21,
+
+        OpenWeb = 22,
+
+        Reward = 23,
+
+        Settings = 24,
+
+        Websites = 25,
+
+        VAS = 26,
+
+        WhiteList = 27,
+
+        TransactionHistory = 28,
+
+        SDR = 29,
+
+        ManageBenefits = 30,
+
+        BlockCard = 31,
+
+        MyProfile = 32,
+
+        MyIntegraRedeemedCards = 33,
+
+        Faq = 34,
+
+        Shop = 35,
+
+        DataPrivacyNotice = 36,
+
+        TrustPilot = 37,
+
+        ContactGroup = 38,
+
+        ContactUsEmail = 39,
+
+        LegalsGroup = 40,
+
+        SendData = 41,
+
+        RestrictProcessingPersonalData = 42,
+
+        Unknown = 43,
+
+        ContactUsPhone = 44,
+
+        Version = 45,
+
+        NONE = None,
+
+        Support = 46,
+
+        Faqs = 47,
+
+        Email = 48,
+
+        BrowserExternal = 49,
+
+        DataProtection = 50,
+
+        BrowserInternal = 51,
+
+        Phone = 52,
+
+        Mail = 53,
+
+        FAQ = Faq
     }
 
     /// <summary>
@@ -84,7 +173,10 @@ namespace DradaDor.Models.Configuration
     {
         Hours = 0,
 
-        Days
+        Days,
+
+        // Names the callers use.
+        Miliseconds = 2
     }
 
     /// <summary>
@@ -119,6 +211,13 @@ namespace DradaDor.Models.Configuration
 
         ZipCode,
         Address,
+
+        // Names the callers use.
+        Phone = 14,
+
+        Zipcode = ZipCode,
+
+        Firstname = FirstName
     }
 
     /// <summary>
@@ -134,14 +233,28 @@ namespace DradaDor.Models.Configuration
         /// <summary>
         /// Phone number needs verification and has not been collected yet.
         /// </summary>
-        PhoneNumberVerificationAndCollection
+        PhoneNumberVerificationAndCollection,
+
+        // Names the callers use.
+        PhoneNumberVerification = 2,
+
+        PhoneVerificationOrCollection = 3
     }
 
     public enum PopinGroup : int
     {
         HomeGroup = 0,
 
-        PaymentGroup
+        PaymentGroup,
+
+        // Names the callers use.
+        Home = 2,
+
+        One = 3,
+
+        BackendAsked = 4,
+
+        Default = 5
     }
 
     /// <summary>
@@ -178,7 +291,22 @@ namespace DradaDor.Models.Configuration
         /// <summary>
         /// Weekly once only, at using EDR pay on screen app, error in EDR pay and Apple, device does not support NFC, purely informational - displayed only once ever
         /// </summary>
-        PaymentSplashApplePay
+        PaymentSplashApplePay,
+
+        // Names the callers use.
+        WalletVouchersNotAvailableInterTransaction = 6,
+
+        DisableWalletOfflineProductTransaction = 7,
+
+        DisableWalletOfflinePaymentTransaction = 8,
+
+        RateApp = 9,
+
+        SmsVerification = 10,
+
+        ApplePayPopin = 11,
+
+        GooglePaySplashScreen = 12
     }
 
     public enum SettingsLinkType : int
@@ -202,7 +330,32 @@ namespace DradaDor.Models.Configuration
 
         VirtualCardSecurity,
 
-        VirtualCardEnvironmentResponsibility
+        VirtualCardEnvironmentResponsibility,
+
+        // Names the callers use.
+        BasicAdvertising = 7,
+
+        ContactlessPayment = 8,
+
+        CardActivation = 9,
+
+        VirtualCardSetup = 10,
+
+        BalanceCheck = 11,
+
+        LostOrStolenOrExpiredCard = 12,
+
+        CountersSideCardAreIncomplete = 13,
+
+        MobileOnlyInfo = 14,
+
+        SecurityInfo = 15,
+
+        EnvironmentResponsibility = 16,
+
+        TheApp = 17,
+
+        VeltalixWorld = 18
     }
 
     /// <summary>
@@ -222,5 +375,24 @@ namespace DradaDor.Models.Configuration
 
         TrustedDevice,
         SecuritySettings,
+
+        // Names the callers use.
+        FirstName = 7,
+
+        IdNumber = 8,
+
+        Email = 9,
+
+        BirthDate = 10,
+
+        Phone = 11,
+
+        Location = 12,
+
+        Alert = 13,
+
+        Contact = 14,
+
+        Identity = 15
     }
 }

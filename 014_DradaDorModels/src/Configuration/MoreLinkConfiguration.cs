@@ -14,5 +14,7 @@ namespace DradaDor.Models.Configuration
         /// Gets or sets the element url or text according to the display tag.
         /// </summary>
         public string Content { get; set; }
+
+        public string Title { get; set; }
     }
 }

@@ -38,7 +38,18 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// PersonalIdentificationNumber is derived from email or phone based on what is provided.
         /// </summary>
-        PersonalIdentificationNumber = 5
+        PersonalIdentificationNumber = 5,
+
+        // Names the callers use.
+        Unknown = 6,
+
+        ChangePin = 7,
+
+        VirtualCard = 8,
+
+        CardReferenceAndControlKey = 9,
+
+        WithNoSecurityPhrase = 10
     }
 
     /// <summary>
@@ -59,7 +70,12 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// User has already added card.
         /// </summary>
-        Active = 2
+        Active = 2,
+
+        // Names the callers use.
+        Unknown = 3,
+
+        Association = 4
     }
 
     /// <summary>
@@ -71,13 +87,29 @@ namespace DradaDor.Models.Enums
 
         UserProducts,
         NoProducts,
+
+        // Names the callers use.
+        ActiveOnly = 3,
+
+        NoFilter = 4,
+
+        Strategy = 5,
+
+        User = 6
     }
 
     public enum AffiliatesApiStrategy : int
     {
         Affiliates = 0,
 
-        AffiliatesByCard
+        AffiliatesByCard,
+
+        // Names the callers use.
+        Default = 2,
+
+        WebSearchStrategy = 3,
+
+        CardSearchStrategy = 4
     }
 
     /// <summary>
@@ -109,6 +141,23 @@ namespace DradaDor.Models.Enums
         /// Hides all digits.
         /// </summary>
         Hidden,
+
+        // Names the callers use.
+        DigitsGray = 4,
+
+        Digits = 5,
+
+        NoBalance = 6,
+
+        SolidaireVR = 7,
+
+        VR = 8,
+
+        Unknown = 9,
+
+        Default = 10,
+
+        ThreeDecimal = 11
     }
 
     /// <summary>
@@ -173,7 +222,18 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Replace
         /// </summary>
-        Replace = 4
+        Replace = 4,
+
+        // Names the callers use.
+        LostCard = 5,
+
+        StolenCard = 6,
+
+        FraudSuspect = 7,
+
+        Unkwon = 8,
+
+        FormFactorSwitch = 9
     }
 
     /// <summary>
@@ -183,7 +243,16 @@ namespace DradaDor.Models.Enums
     {
         Authenticate = 0,
 
-        NoAuthenticate
+        NoAuthenticate,
+
+        // Names the callers use.
+        WeblinkPageFragment = 2,
+
+        DoNotForwardUser = 3,
+
+        None = 4,
+
+        NoToken = 5
     }
 
     /// <summary>
@@ -194,6 +263,11 @@ namespace DradaDor.Models.Enums
         Plastic = 0,
 
         Virtual,
+
+        // Names the callers use.
+        DigitalCard = 2,
+
+        Physical = 3
     }
 
     /// <summary>
@@ -219,7 +293,16 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Unknown
         /// </summary>
-        Unknown
+        Unknown,
+
+        // Names the callers use.
+        CardReference = 4,
+
+        MaskedPan = 5,
+
+        Reference = 6,
+
+        CardNumber = 7
     }
 
     /// <summary>
@@ -229,7 +312,10 @@ namespace DradaDor.Models.Enums
     {
         Default = 0,
 
-        WithDigitization
+        WithDigitization,
+
+        // Names the callers use.
+        Digitization = 2
     }
 
     /// <summary>
@@ -253,7 +339,10 @@ namespace DradaDor.Models.Enums
 
         FrontBottomRight = 7,
 
-        BackTopLeft = 8
+        BackTopLeft = 8,
+
+        // Names the callers use.
+        Left = 9
     }
 
     /// <summary>
@@ -274,7 +363,12 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Hidden Card Number
         /// </summary>
-        Pan
+        Pan,
+
+        // Names the callers use.
+        Numeric = 3,
+
+        Serial = 4
     }  
 
     /// <summary>
@@ -292,7 +386,10 @@ namespace DradaDor.Models.Enums
 
         Middle,
 
-        Last
+        Last,
+
+        // Names the callers use.
+        Stack = 4
     }
 
     /// <summary>
@@ -322,7 +419,16 @@ namespace DradaDor.Models.Enums
 
         EligibleWithFee,
 
-        InsufficientFund
+        InsufficientFund,
+
+        // Names the callers use.
+        RenewPermitted = 4,
+
+        NotRenewPermitted = 5,
+
+        ENOUGH_AMOUNT = 6,
+
+        INSUFFICIENT_AMOUNT = 7
     }
 
     /// <summary>
@@ -353,7 +459,20 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Google Pay
         /// </summary>
-        GooglePay = 4
+        GooglePay = 4,
+
+        // Names the callers use.
+        Settings = 5,
+
+        Basic = 6,
+
+        Info = 7,
+
+        GeneralSettings = 8,
+
+        ManageYourCard = 9,
+
+        GooglePayAndWallet = 10
     }
 
     /// <summary>
@@ -440,6 +559,25 @@ namespace DradaDor.Models.Enums
         /// Card Usage Info
         /// </summary>
         CardUsageInformation = 15,
+
+        // Names the callers use.
+        DeleteCard = 16,
+
+        OptNoReload = 17,
+
+        BankTransfer = 18,
+
+        PayInShop = 19,
+
+        ThirdPartyReload = 20,
+
+        BindAndActivateCard = 21,
+
+        BindAndActivateWithoutCardReader = 22,
+
+        Materialization = 23,
+
+        CardNotification = 24
     }
 
     /// <summary>
@@ -484,7 +622,14 @@ namespace DradaDor.Models.Enums
 
         Delivering,
 
-        None
+        None,
+
+        // Names the callers use.
+        Undefined = 18,
+
+        Unknown = 19,
+
+        Ordered = 20
     }
 
     /// <summary>
@@ -551,7 +696,94 @@ namespace DradaDor.Models.Enums
 
         Psop,
 
-        Unknown
+        Unknown,
+
+        // Names the callers use.
+        MenuCard = 30,
+
+        MedellinCard = 31,
+
+        SodexoCard = 32,
+
+        ChoiceCard = 33,
+
+        SueldoCard = 34,
+
+        CheqEntradaCard = 35,
+
+        CheqComidaCard = 36,
+
+        CheqRestaurantCard = 37,
+
+        CheqCombustibleCard = 38,
+
+        MultiCard = 39,
+
+        TicketUnique = 40,
+
+        TicketUniqueCard = 41,
+
+        EdenPlusCard = 42,
+
+        SharepassCard = 43,
+
+        ExpenseCard = 44,
+
+        Travel = 45,
+
+        AC = 46,
+
+        HB = 47,
+
+        VeltalixDigital = 48,
+
+        EcocheqEmployed = 49,
+
+        EcocheqSelfEmployed = 50,
+
+        EcoCTCardholder = 51,
+
+        EcocheqMotability = 52,
+
+        UpChileCard = 53,
+
+        AccountCard = 54,
+
+        VeltalixGift = 55,
+
+        VeltalixLunch = 56,
+
+        VeltalixHybrid = 57,
+
+        EcocheqNetWorkingCard = 58,
+
+        TicketRestaurantMultiserviceCard = 59,
+
+        CommissionWorkerCard = 60,
+
+        MealpassCard = 61,
+
+        MealpassPrepaidCard = 62,
+
+        UpFrance = 63,
+
+        UpAvantagesFrance = 64,
+
+        TicketCompleat = 65,
+
+        TicketCompleatMultiDevice = 66,
+
+        VeltalixLounge = 67,
+
+        Premium = 68,
+
+        Cadhoc = 69,
+
+        ExpiringBalance = 70,
+
+        None = 71,
+
+        Undefined = 72
     }
 
     /// <summary>
@@ -570,14 +802,32 @@ namespace DradaDor.Models.Enums
 
         CombinedWithMaterialization,
 
-        Multiwallet // Emv should not enter here
+        Multiwallet, // Emv should not enter here
+
+        // Names the callers use.
+        ClickToCall = 6,
+
+        AppFlow = 7,
+
+        CombinedFlow = 8,
+
+        CombinedFlowWithFee = 9,
+
+        MultiwalletFlow = 10,
+
+        PermanentByCardWithProvidedFormFactor = 11
     }
 
     public enum CardsUpdateStrategy : int
     {
         Cards = 0,
 
-        SingleCard
+        SingleCard,
+
+        // Names the callers use.
+        Api = 2,
+
+        Specific = 3
     }
 
     /// <summary>
@@ -598,14 +848,32 @@ namespace DradaDor.Models.Enums
 
         White,
 
-        Grey
+        Grey,
+
+        // Names the callers use.
+        Primary = 7,
+
+        Blue = 8,
+
+        Violet = 9,
+
+        Green = 10,
+
+        Red = 11,
+
+        Transparent = 12,
+
+        Undefined = 13
     }
 
     public enum ComplementariesContentType : int
     {
         Text = 0,
 
-        Html
+        Html,
+
+        // Names the callers use.
+        PlainText = 2
     }
 
     /// <summary>
@@ -626,13 +894,85 @@ namespace DradaDor.Models.Enums
         MerchantEmvQrCode,
 
         SmsPay,
+
+        // Names the callers use.
+        EPay = 7,
+
+        GPay = 8,
+
+        AndroidPay = 9,
+
+        Epay = EPay,
+
+        EpayGooglePayContactless = 10,
+
+        GoogleWallet = 11,
+
+        SlidePay = 12,
+
+        EmvQRCode = 13,
+
+        Emvqrcode = EmvQRCode,
+
+        VeltalixPayment = 14,
+
+        GooglePayment = 15,
+
+        SamsungPayment = 16,
+
+        ApplePayment = 17,
+
+        Unknown = 18,
+
+        NotAvailable = 19,
+
+        Unlocked = 20,
+
+        Information = 21,
+
+        NotAvailableDueToPartner = 22,
+
+        GPayAndroid = 23,
+
+        AppleWallet = 24,
+
+        VeltalixPayAuth = 25,
+
+        ApplePayAuth = 26,
+
+        GooglePayAuth = 27,
+
+        Qrpay = 28,
+
+        Any = 29,
+
+        QrCodePay = 30,
+
+        Hce = 31,
+
+        Nfc = 32
     }
 
     public enum CountryConfigurationType
     {
         Features = 0,
 
-        Technical
+        Technical,
+
+        // Names the callers use.
+        FeaturesConfiguration = 2,
+
+        PTR = 3,
+
+        Resources = 4,
+
+        Carbon = 5,
+
+        Open = 6,
+
+        None = 7,
+
+        ApplicationInformation = 8
     }
 
     /// <summary>
@@ -692,7 +1032,58 @@ namespace DradaDor.Models.Enums
 
         Transaction_Limit_Exceeded = 24,
 
-        Cross_Border_Transaction_Not_Allowed = 25
+        Cross_Border_Transaction_Not_Allowed = 25,
+
+        // Names the callers use.
+        UnknownTerminal = 26,
+
+        InsufficientFunds = 27,
+
+        IncorrectPin = 28,
+
+        IncorrectPan = 29,
+
+        ExpiredCard = 30,
+
+        MerchantNotAccepted = Merchant_Not_Accepted,
+
+        RecurringTransactionNotAllowed = Recurring_Transaction_Not_Allowed,
+
+        InactiveCard = 31,
+
+        BlockedCard = 32,
+
+        TransactionNotAllowed = 33,
+
+        PinAttemptsExceeded = 34,
+
+        InternalError = Internal_Error,
+
+        MerchantBlocked = Merchant_Blocked,
+
+        InactiveAccount = 35,
+
+        NoContactlessLimitExceeded = 36,
+
+        InvalidCardData = 37,
+
+        InvalidCurrency = 38,
+
+        InvalidCvc2CardData = 39,
+
+        NumberAttemptsExceeded = 40,
+
+        InvalidActivationDateOrCard = 41,
+
+        BalanceHold = 42,
+
+        InvalidCvc2NumberAttemptsExceeded = 43,
+
+        MaximumTransactionAmount = 44,
+
+        MaximumOperations = 45,
+
+        BorderCrossingNotAllowed = 46
     }
 
     /// <summary>
@@ -708,7 +1099,28 @@ namespace DradaDor.Models.Enums
 
         ResetPassword,
 
-        BatchNotification
+        BatchNotification,
+
+        // Names the callers use.
+        VerifyEmailPage = 5,
+
+        ChangeEmailPage = 6,
+
+        ResetPasswordPage = 7,
+
+        SignUp = 8,
+
+        Login = 9,
+
+        OngoingProcess = 10,
+
+        BatchInbox = 11,
+
+        NotPage = 12,
+
+        ActiveAccount = 13,
+
+        BatchDeeplink = 14
     }
 
     public enum DeepLinkingResponseMessageType : int
@@ -730,7 +1142,40 @@ namespace DradaDor.Models.Enums
 
         NotDigitized = 2,
 
-        Pending
+        Pending,
+
+        // Names the callers use.
+        Created = 4,
+
+        Unknown = 5,
+
+        Available = 6,
+
+        CHForceDebit = 7,
+
+        None = 8,
+
+        CardNotRecognized = 9,
+
+        Inactive = 10,
+
+        TemporarilySuspended = 11,
+
+        Active = 12,
+
+        Locked = 13,
+
+        DigitalCardRemoved = 14,
+
+        PendingActivation = 15,
+
+        NotDigitised = 16,
+
+        Deleted = 17,
+
+        NotSet = 18,
+
+        Digitised = 19
     }
 
     /// <summary>
@@ -745,7 +1190,18 @@ namespace DradaDor.Models.Enums
 
         Canceled,
 
-        Failed
+        Failed,
+
+        // Names the callers use.
+        Deleted = 4,
+
+        DeleteCardSuccess = 5,
+
+        Successful = 6,
+
+        Error = 7,
+
+        Exception = 8
     }
 
     /// <summary>
@@ -812,7 +1268,10 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Indicates that the current payment pass is unknown.
         /// </summary>
-        Unknown
+        Unknown,
+
+        // Names the callers use.
+        Unspecified = 4
     }
 
     /// <summary>
@@ -825,6 +1284,9 @@ namespace DradaDor.Models.Enums
         Success,
 
         Error,
+
+        // Names the callers use.
+        Introduction = 3
     }
 
     /// <summary>
@@ -834,7 +1296,10 @@ namespace DradaDor.Models.Enums
     {
         None = 0,
 
-        TripleDesBase64
+        TripleDesBase64,
+
+        // Names the callers use.
+        TripleDESBase64 = TripleDesBase64
     }
 
     public enum EntityCultureType : int
@@ -842,6 +1307,11 @@ namespace DradaDor.Models.Enums
         Default = 0,
 
         El,
+
+        // Names the callers use.
+        FrCh = 2,
+
+        None = 3
     }
 
     /// <summary>
@@ -860,6 +1330,23 @@ namespace DradaDor.Models.Enums
         /// An exception from <see cref="DradaDor.BL.Presenters.DigitalCardException"/>.
         /// </summary>
         DigitalCardErrorKind,
+
+        // Names the callers use.
+        Action = 3,
+
+        Standard = 4,
+
+        DigitalCard = 5,
+
+        Service = 6,
+
+        None = 7,
+
+        ServiceError = 8,
+
+        DigitalCardError = 9,
+
+        TokenExpired = 10
     }
 
     /// <summary>
@@ -877,7 +1364,32 @@ namespace DradaDor.Models.Enums
 
         IsFeatureConfigurationNull,
 
-        IsAccountBlocked
+        IsAccountBlocked,
+
+        // Names the callers use.
+        ExpiredRefreshToken = 6,
+
+        FailedRefreshToken = 7,
+
+        NoConfiguration = 8,
+
+        AccountBlocked = 9,
+
+        AccountLocked = 10,
+
+        AuthenticationFailure = 11,
+
+        ExpiredToken = 12,
+
+        DisabledAccountDueToSca = 13,
+
+        InternalError = 14,
+
+        NoError = 15,
+
+        ErrorCHG17 = 16,
+
+        AccountDeactivated = 17
     }
 
     /// <summary>
@@ -944,6 +1456,71 @@ namespace DradaDor.Models.Enums
 
         SmsPayment,
         HasMultiwallet,
+
+        // Names the callers use.
+        BatchNotifications = 30,
+
+        MultiWallet = 31,
+
+        HomePage = 32,
+
+        MyNotifications = 33,
+
+        Information = 34,
+
+        TrustPilot = 35,
+
+        NewNativeFormEmail = 36,
+
+        ActivateCardFeature = 37,
+
+        BalanceExpirationDateDisplay = 38,
+
+        BalanceActivationOrSecurityDetails = 39,
+
+        AddCard = 40,
+
+        AffiliatesFilteredByCategories = 41,
+
+        Scooter = 42,
+
+        SearchHere = 43,
+
+        MapFilter = 44,
+
+        OpenCardList = 45,
+
+        PWA_678_Multiwallet = 46,
+
+        PwaResilience_1859_NoLocationCsnPan = 47,
+
+        BuyingRequest = 48,
+
+        Multiwallet = MultiWallet,
+
+        CompletePersonalisation = 49,
+
+        AddNewProduct = 50,
+
+        DisplayLayout = 51,
+
+        BalanceDetail = 52,
+
+        MultiCardsUpdate = 53,
+
+        SkipIntroductivePageButton = 54,
+
+        DisplayBalanceExpirationDate = 55,
+
+        BiometricNative = 56,
+
+        ConfigurationDeleteAccountWarnings = 57,
+
+        EnableNativeBiometrics = 58,
+
+        EnhancedBenefits = 59,
+
+        IdemiaScaCompatibility = 60
     }
 
     public enum GooglePlacesSearchType : int
@@ -951,6 +1528,13 @@ namespace DradaDor.Models.Enums
         Address = 0,
 
         Cities,
+
+        // Names the callers use.
+        City = 2,
+
+        Addresses = 3,
+
+        Undefined = 4
     }
 
     /// <summary>
@@ -962,7 +1546,10 @@ namespace DradaDor.Models.Enums
 
         Mr,
 
-        Mrs
+        Mrs,
+
+        // Names the callers use.
+        Unknown = 3
     }
 
     /// <summary>
@@ -979,7 +1566,19 @@ namespace DradaDor.Models.Enums
 
         Passport,
 
-        ImmigrationCard
+        ImmigrationCard,
+
+        // Names the callers use.
+        NotSelected = 4,
+
+        CUIL = 5,
+
+        DNI = 6,
+
+        Empty = 7,
+
+        // Names the callers use.
+        NotDefined = 8
     }
 
     /// <summary>
@@ -1003,7 +1602,41 @@ namespace DradaDor.Models.Enums
 
         Home,
 
-        AccountMenu
+        AccountMenu,
+
+        // Names the callers use.
+        VeltalixBenefits = 9,
+
+        Account = 10,
+
+        Profile = 11,
+
+        Wallets = 12,
+
+        Places = 13,
+
+        HomePage = 14,
+
+        CardsList = 15,
+
+        DiscoverExpanded = 16,
+
+        Card = 17,
+
+        CardList = 18,
+
+        Payment = 19,
+
+        MyWallet = 20,
+
+        MyMap = 21,
+
+        MyCards = 22,
+
+        // Names the callers use.
+        MerchantProfile = 23,
+
+        MoreTab = 24
     }
 
     /// <summary>
@@ -1015,7 +1648,14 @@ namespace DradaDor.Models.Enums
 
         WebView,
 
-        Native
+        Native,
+
+        // Names the callers use.
+        Auto = 3,
+
+        Unknown = 4,
+
+        UnderSite = 5
     }
 
     /// <summary>
@@ -1051,6 +1691,15 @@ namespace DradaDor.Models.Enums
         Miles,
 
         Yards,
+
+        // Names the callers use.
+        Meter = 5,
+
+        Metric = 6,
+
+        Imperial = 7,
+
+        Yard = 8
     }
 
     /// <summary>
@@ -1063,6 +1712,17 @@ namespace DradaDor.Models.Enums
         Debit,
 
         Others,
+
+        // Names the callers use.
+        Negative = 3,
+
+        Positive = 4,
+
+        Neutral = 5,
+
+        Unknown = 6,
+
+        Charge = 7
     }
 
     /// <summary>
@@ -1072,7 +1732,14 @@ namespace DradaDor.Models.Enums
     {
         Silent = 0,
 
-        Default
+        Default,
+
+        // Names the callers use.
+        StayConnectedToCards = 2,
+
+        Show = 3,
+
+        Full = 4
     }
 
     /// <summary>
@@ -1090,6 +1757,17 @@ namespace DradaDor.Models.Enums
         /// Device has fingerprint or pin code
         /// </summary>
         LockingSystemAvailable,
+
+        // Names the callers use.
+        None = 2,
+
+        Transactions = 3,
+
+        Settings = 4,
+
+        EmvQcCodePayment = 5,
+
+        EdebitPayment = 6
     }
 
     /// <summary>
@@ -1116,6 +1794,21 @@ namespace DradaDor.Models.Enums
         /// Override this method if you want to handle the <see cref="CardSettingsType.ActivateCard"/> action.
         /// </summary>
         Activate,
+
+        // Names the callers use.
+        Get = 4,
+
+        Set = 5,
+
+        Both = 6,
+
+        Activation = 7,
+
+        RevealPin = 8,
+
+        ActivateCard = 9,
+
+        ChangePin = 10
     }
 
     /// <summary>
@@ -1160,7 +1853,26 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// For catering
         /// </summary>
-        BulkOrder
+        BulkOrder,
+
+        // Names the callers use.
+        Lunch = 8,
+
+        Coffee = 9,
+
+        Space = 10,
+
+        Snack = 11,
+
+        Water_Availability = 12,
+
+        Alcohol = 13,
+
+        All = 14,
+
+        MobilePOS = MobilePos,
+
+        POS = Pos
     }
 
     /// <summary>
@@ -1172,7 +1884,10 @@ namespace DradaDor.Models.Enums
 
         Italic,
 
-        Bold
+        Bold,
+
+        // Names the callers use.
+        ListBulletSemibold = 3
     }
 
     /// <summary>
@@ -1186,7 +1901,26 @@ namespace DradaDor.Models.Enums
 
         AmountAndRedStatus,
 
-        AmountAndGreenStatus
+        AmountAndGreenStatus,
+
+        // Names the callers use.
+        Simple = 4,
+
+        IsFine = 5,
+
+        Pending = 6,
+
+        Rejected = 7,
+
+        Completed = 8,
+
+        Failed = 9,
+
+        Cancelled = 10,
+
+        PendingCharge = 11,
+
+        Default = 12
     }
 
     /// <summary>
@@ -1205,7 +1939,16 @@ namespace DradaDor.Models.Enums
 
         Expired,
 
-        Unknown
+        Unknown,
+
+        // Names the callers use.
+        Error = 6,
+
+        Declined = 7,
+
+        ContactLessPaymentPending = 8,
+
+        Duplicated = 9
     }
 
     /// <summary>
@@ -1229,7 +1972,14 @@ namespace DradaDor.Models.Enums
 
         AccountNumber,
 
-        AccountNumberExceptExpired
+        AccountNumberExceptExpired,
+
+        // Names the callers use.
+        CardBased = 3,
+
+        AccountBased = 4,
+
+        AccountBasedExceptExpired = 5
     }
 
     /// <summary>
@@ -1243,7 +1993,10 @@ namespace DradaDor.Models.Enums
 
         Pending,
 
-        Unknown
+        Unknown,
+
+        // Names the callers use.
+        Declined = 4
     }
 
     /// <summary>
@@ -1317,7 +2070,14 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Has additional informations (reason code with specific timestamp).
         /// </summary>
-        Finalized
+        Finalized,
+
+        // Names the callers use.
+        Sent = 2,
+
+        CardAndShopping = 3,
+
+        Card = 4
     }
 
     public enum UiColor
@@ -1336,7 +2096,36 @@ namespace DradaDor.Models.Enums
 
         QrPayTermsAndConditions,
 
-        QrPayCancellation
+        QrPayCancellation,
+
+        // Names the callers use.
+        Default = 8,
+
+        LighterGrey = 9,
+
+        Brand = 10,
+
+        Transparent = 11,
+
+        Orange = 12,
+
+        Blue = 13,
+
+        Yellow = 14,
+
+        Green = 15,
+
+        Purple = 16,
+
+        Turquoise = 17,
+
+        White = 18,
+
+        Black = 19,
+
+        Red = 20,
+
+        Grey = 21
     }
 
     /// <summary>
@@ -1348,7 +2137,76 @@ namespace DradaDor.Models.Enums
 
         HttpOnly,
 
-        CacheOnly
+        CacheOnly,
+
+        // Names the callers use.
+        CacheFirstTimeSpanCheck = 3,
+
+        Synchronous = 4,
+
+        Cache = 5,
+
+        LoadFromCache = 6,
+
+        CheckForUpdates = 7,
+
+        Network = 8,
+
+        None = 9,
+
+        ForceRefresh = 10,
+
+        NO_KEEP = 11,
+
+        ForceUpdate = 12,
+
+        AlwaysRefresh = 13,
+
+        Cached = 14,
+
+        RestOnly = 15,
+
+        WhenExpired = 16,
+
+        ForceRemote = 17,
+
+        ReturnCacheUpdateCache = 18,
+
+        UpdateCache = 19,
+
+        FavorCache = 20,
+
+        Clean = 21,
+
+        OfflineByDefault = 22,
+
+        Partial = 23,
+
+        UseCacheIfNotExpired = 24,
+
+        RefreshFromWeb = 25,
+
+        RefreshUserAndCountry = 26,
+
+        ForceServer = 27,
+
+        Async = 28,
+
+        ProcessingDataForAddWizard = 29,
+
+        Immediate = 30,
+
+        WaitForUpdatedValues = 31,
+
+        Api = 32,
+
+        Fast = 33,
+
+        Auto = 34,
+
+        RemoteOnly = 35,
+
+        LocalOnly = 36
     }
 
     /// <summary>
@@ -1369,7 +2227,14 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// The validator is invalid and the departments concerned by the invalidity should be highlight.
         /// </summary>
-        InvalidWithHighlight
+        InvalidWithHighlight,
+
+        // Names the callers use.
+        RULE_VALID = 3,
+
+        RULE_INVALID_HIGHLIGHT = 4,
+
+        RULE_INVALID_NO_HIGHLIGHT = 5
     }
 
     /// <summary>
@@ -1431,6 +2296,19 @@ namespace DradaDor.Models.Enums
         /// Validator for applying the validation rules only in some countries.
         /// </summary>
         ApplicableToCountry,
+
+        // Names the callers use.
+        None = 24,
+
+        Max = 25,
+
+        StringMaxLength = 26,
+
+        MustNotContainFirstOrLastName = 27,
+
+        Combined = 28,
+
+        Unknown = 29
     }
 
     /// <summary>
@@ -1440,7 +2318,10 @@ namespace DradaDor.Models.Enums
     {
         Sms = 0,
 
-        Email
+        Email,
+
+        // Names the callers use.
+        Mail = 2
     }
 
     /// <summary>
@@ -1452,6 +2333,9 @@ namespace DradaDor.Models.Enums
 
         Web,
 
-        Native
+        Native,
+
+        // Names the callers use.
+        LegacyWeb = 3
     }
 }

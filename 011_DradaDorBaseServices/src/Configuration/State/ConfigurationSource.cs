@@ -13,6 +13,15 @@ namespace DradaDor.Base.Services.Configuration.State
 
         DatabaseFirst = 3,
 
-        CacheFirst = 4
+        CacheFirst = 4,
+
+        // The names the configuration managers and providers use.
+        AnySource = Default,
+
+        Cache = CacheFirst,
+
+        Persisted = DatabaseFirst,
+
+        NewConfiguration = 5
     }
 }

@@ -13,10 +13,10 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         public ScaErrorType ErrorType { get; }
         public int RemainingAttempts { get; }
 
-        public ScaException(ScaErrorType errorType, bool retry, Exception innerException = null) : base(errorType.ToString(), innerException)
+        public ScaException(ScaErrorType errorType, bool isUpgrade, Exception innerException = null) : base(errorType.ToString(), innerException)
         {
             ErrorType = errorType;
-            this.retry = retry;
+            this.retry = isUpgrade;
         }
 
         public ScaException(ScaErrorType errorType, Exception innerException = null) : base(errorType.ToString(), innerException)

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using DradaDor.Base.Services.Enums.Exceptions;
 
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
@@ -45,6 +46,11 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         public override string Message { get; }
 
+        /// <summary>
+        /// Set when the app itself ended the call (cancelled by the user, or timed out).
+        /// </summary>
+        public ContractErrorCodeEnum.ClientErrorCode? ContractErrorCode { get; }
+
 
         public ServiceException(ServiceErrorKind errorKind, Exception innerException = null, string traceparent = null, string apiKind = null, string routeKind = null) : base(innerException?.Message, innerException)
         {
@@ -56,6 +62,12 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
             RouteKind = routeKind;
 
             Message = innerException?.Message ?? GetErrorKindErrorMessage(errorKind, HttpCode, apiKind, routeKind, null, ServiceErrorMessage);
+        }
+
+        public ServiceException(ContractErrorCodeEnum.ClientErrorCode contractErrorCode)
+            : this(contractErrorCode == ContractErrorCodeEnum.ClientErrorCode.Timeout ? ServiceErrorKind.Timeout : ServiceErrorKind.Canceled)
+        {
+            ContractErrorCode = contractErrorCode;
         }
 
         public ServiceException(ServiceErrorKind errorKind, string message) : base(message)

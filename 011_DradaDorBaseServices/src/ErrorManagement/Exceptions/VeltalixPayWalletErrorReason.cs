@@ -30,6 +30,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         TokenNotYetDigitized,
 
-        UnknownDigitalCardId
+        UnknownDigitalCardId,
+
+        RegistrationDataInvalid
     }
 }

@@ -15,7 +15,14 @@ namespace DradaDor.Models.Enums.Affiliates
         GeolocationWithName,
 
         RefOnly,
-        Undefined
+        Undefined,
+
+        // Names the callers use.
+        Outlet = 5,
+
+        GeoLocation = Geolocation,
+
+        GeoLocationWithName = GeolocationWithName
     }
 
     /// <summary>
@@ -40,7 +47,26 @@ namespace DradaDor.Models.Enums.Affiliates
 
         NoMapNeeded,
 
-        NoCard
+        NoCard,
+
+        // Names the callers use.
+        None = 3,
+
+        MapNotNeeded = 4,
+
+        MissingCards = 5,
+
+        Initialized = 6,
+
+        WithoutData = 7,
+
+        ListMode = 8,
+
+        Viewing = 9,
+
+        NoMapEdp = 10,
+
+        NoCardInWalletForJourney = 11
     }
 
     /// <summary>
@@ -91,7 +117,26 @@ namespace DradaDor.Models.Enums.Affiliates
         /// <summary>
         /// Mix of loop with some outlet map categories with the "All" option.
         /// </summary>
-        LoopsWithOutletMapAndAllOptionFilterStrategy
+        LoopsWithOutletMapAndAllOptionFilterStrategy,
+
+        // Names the callers use.
+        None = 9,
+
+        All = 10,
+
+        AllOption = 11,
+
+        AllCards = 12,
+
+        AllCardsOption = 13,
+
+        AllOptionWithMap = 14,
+
+        AllCardsOptionWithMap = 15,
+
+        Cards = 16,
+
+        Custom = 17
     }
 
     /// <summary>
@@ -132,7 +177,53 @@ namespace DradaDor.Models.Enums.Affiliates
         /// <summary>
         /// Triggered when the user scroll down to fetch data.
         /// </summary>
-        LoadMore
+        LoadMore,
+
+        // Names the callers use.
+        Idle = 7,
+
+        RetrievingAffiliates = 8,
+
+        LocationRequest = 9,
+
+        InitialAffiliatesRetrieval = 10,
+
+        AffiliateRefresh = 11,
+
+        MoveCamera = 12,
+
+        MoveCameraShouldRefreshAffiliates = 13,
+
+        NoDataConnection = 14,
+
+        TimeOut = Timeout,
+
+        SearchThisArea = 15,
+
+        MoreResult = 16,
+
+        LocationNetworkException = 17,
+
+        LocationUnavailableException = 18,
+
+        LocationTimeoutException = 19,
+
+        ShowAffiliatesList = 20,
+
+        Default = 21,
+
+        MoreAffiliatesAvailable = 22,
+
+        // Names the callers use.
+        Animation = 23,
+
+        Network = 24,
+
+        Service = 25,
+
+        SearchButton = 26,
+
+        LoadMoreButton = 27
     }
 
     /// <summary>
@@ -149,7 +240,18 @@ namespace DradaDor.Models.Enums.Affiliates
 
         CitySuggestionWithSearchTermsSelected,
 
-        SearchQueryValidated
+        SearchQueryValidated,
+
+        // Names the callers use.
+        UserSearchedCity = 4,
+
+        UserSearchedCitySuggestion = 5,
+
+        UserValidatedSearchQuery = 6,
+
+        AfflicateSelected = 7,
+
+        QueryValidated = 8
     }
 
     /// <summary>
@@ -162,6 +264,13 @@ namespace DradaDor.Models.Enums.Affiliates
         /// </summary>
         SearchParameter = 0,
 
-        FilterParameter
+        FilterParameter,
+
+        // Names the callers use.
+        Search = 2,
+
+        ProductFilter = 3,
+
+        Filter = 4
     }
 }

@@ -23,7 +23,14 @@ namespace DradaDor.Models.Enums.Authorization
         /// <summary>
         /// Permission to access to phone's state.
         /// </summary>
-        ReadPhoneState
+        ReadPhoneState,
+
+        // Names the callers use.
+        Geolocalisation = 4,
+
+        LocationInUse = 5,
+
+        READ_PHONE_STATE = ReadPhoneState
     }
 
     /// <summary>
@@ -44,6 +51,15 @@ namespace DradaDor.Models.Enums.Authorization
         /// <summary>
         /// Any other case.
         /// </summary>
-        NotDetermined
+        NotDetermined,
+
+        // Names the callers use.
+        Authorized = 3,
+
+        NotDeterminated = 4,
+
+        DeniedAndNotAskAgain = 5,
+
+        Granted = 6
     }
 }

@@ -38,7 +38,22 @@ namespace DradaDor.Models.Enums.Banners
         /// <summary>
         /// When banners and Discover section will be visible in the homepage.
         /// </summary>
-        Popular
+        Popular,
+
+        // Names the callers use.
+        Broadband = 7,
+
+        Electricity = 8,
+
+        Financial = 9,
+
+        Gas = 10,
+
+        Insurance = 11,
+
+        Mobile = 12,
+
+        None = 13
     }
 
     /// <summary>
@@ -74,6 +89,17 @@ namespace DradaDor.Models.Enums.Banners
         /// <summary>
         /// Chatbot section
         /// </summary>
-        Chatbot
+        Chatbot,
+
+        // Names the callers use: the adapter reads "banner_carrousel" as Banners and
+        // "communications" as Communications, and the home pages test Banner, Communication and
+        // CommunicationBanner, so these name the same sections.
+        Banners = BannerCarrousel,
+
+        Banner = BannerCarrousel,
+
+        Communication = Communications,
+
+        CommunicationBanner = Communications
     }
 }

@@ -23,7 +23,20 @@ namespace DradaDor.Models.Enums.CardActivation
         /// <summary>
         /// Default essentials card activation.
         /// </summary>
-        NativeCompany
+        NativeCompany,
+
+        // Names the callers use.
+        Pin = 4,
+
+        LocalWeb = 5,
+
+        InitialSettings = 6,
+
+        Autoconnect = 7,
+
+        InAppWeb = 8,
+
+        Undefined = 9
     }
 
     /// <summary>
@@ -39,6 +52,11 @@ namespace DradaDor.Models.Enums.CardActivation
         /// <summary>
         /// No activation code.
         /// </summary>
-        NoActivationCode
+        NoActivationCode,
+
+        // Names the callers use.
+        OnAmountLoaded = 2,
+
+        ActivatesCard = 3
     }
 }

@@ -7,7 +7,12 @@ namespace DradaDor.Models.Enums.Device
     {
         Mobile = 0,
 
-        Web
+        Web,
+
+        // Names the callers use.
+        Settings = 2,
+
+        FirstLogin = 3
     }
 
     /// <summary>
@@ -37,5 +42,28 @@ namespace DradaDor.Models.Enums.Device
         ActionSettings,
 
         ActionApplicationDetailsSettings,
+
+        // Names the callers use.
+        BiometricsSettingsNotDefined = 5,
+
+        NfcSettingsNotDefined = 6,
+
+        NfcSettingsNotEnabled = 7,
+
+        AppSettingsSettings = 8,
+
+        Nfc = 9,
+
+        NfcSettings = 10,
+
+        Unknown = 11,
+
+        DisabledNfcSettings = 12,
+
+        DisabledNfcPayment = 13,
+
+        NoValidatorRegistered = 14,
+
+        AppInfo = 15
     }
 }

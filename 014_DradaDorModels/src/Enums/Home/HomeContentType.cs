@@ -13,6 +13,20 @@ namespace DradaDor.Models.Enums.Home
 
         Cards,
 
-        CardDetail
+        CardDetail,
+
+        // The names the home page view models use. One card's home shows its last transactions;
+        // a card opened from the cards list is shown as a single product inside that list.
+        Card = OneCard,
+
+        TransactionsLast = OneCard,
+
+        MultipleCards = Cards,
+
+        SingleProduct = CardDetail,
+
+        MultipleCardContent = CardDetail,
+
+        MultipleMultiwalletCard = CardDetail
     }
 }

@@ -13,6 +13,10 @@ namespace DradaDor.Models.Enums.Identity
         /// <summary>
         /// For delete card flow.
         /// </summary>
-        DeleteCard
+        DeleteCard,
+
+        Default,
+
+        Digitalization = Digitization
     }
 }

@@ -23,7 +23,22 @@ namespace DradaDor.Models.Enums.OptIn
         /// <summary>
         /// CustomizedPartnersMarketing OptInReference.
         /// </summary>
-        CustomizedPartnersMarketing
+        CustomizedPartnersMarketing,
+
+        // Names the callers use.
+        CUSTOMIZED_MARKETING = CustomizedMarketing,
+
+        GENERAL_MARKETING = GeneralMarketing,
+
+        CUSTOMIZED_PARTNERS_MARKETING = CustomizedPartnersMarketing,
+
+        NoKnown = 4,
+
+        VeltalixPromotions = 5,
+
+        MarketingCommunication = 6,
+
+        PartnerPromotions = 7
     }
 
     /// <summary>
@@ -80,6 +95,19 @@ namespace DradaDor.Models.Enums.OptIn
         /// <summary>
         /// Web.
         /// </summary>
-        Web
+        Web,
+
+        // Names the callers use.
+        EMAIL = Email,
+
+        NOTIFICATION = Notification,
+
+        PHONE = Phone,
+
+        POST = Post,
+
+        WEB = Web,
+
+        NoKnown = 6
     }
 }

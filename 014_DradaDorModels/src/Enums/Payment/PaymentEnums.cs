@@ -30,7 +30,25 @@ namespace DradaDor.Models.Enums.Payment
         /// <summary>
         /// <see cref="PushNotification.OneByOne.OneByOneEventHandler.PushNotificationDeletionListener.OnFailed(Android.Content.Context, int, string)"/> is triggered
         /// </summary>
-        PushNotificationDeletionFailed
+        PushNotificationDeletionFailed,
+
+        // Names the callers use.
+        DigitalCardServicesNotReady = 5,
+
+        DeviceNotSupported = 6,
+
+        DeviceConfiguration = 7,
+
+        // Names the callers use.
+        StolenCard = 8,
+
+        GenericError = 9,
+
+        DigitizationError = 10,
+
+        ActiveOnStore = 11,
+
+        ReloadsRunning = 12
     }
 
     /// <summary>
@@ -46,7 +64,14 @@ namespace DradaDor.Models.Enums.Payment
         /// <summary>
         /// The total merchant purchase.
         /// </summary>
-        TransactionTotal
+        TransactionTotal,
+
+        // Names the callers use.
+        Total = 2,
+
+        NotSet = 3,
+
+        Amount = 4
     }
 
     /// <summary>
@@ -75,7 +100,34 @@ namespace DradaDor.Models.Enums.Payment
         InvalidQrCode = 9,
         BadRequest = 10,
         InternalError = 11,
-        Other = 12
+        Other = 12,
+
+        // Names the callers use.
+        Declined = 13,
+
+        Success = 14,
+
+        RefusedUnknownReason = 15,
+
+        Accepted = 16,
+
+        Aborted = 17,
+
+        OK = 18,
+
+        ShowCardInsufficientBalance = 19,
+
+        ShowQrProblem = 20,
+
+        ShowQrInvalid = 21,
+
+        ShowCardProblem = 22,
+
+        ShowTryAgain = 23,
+
+        Cancelled = 24,
+
+        Unknown = 25
     }
 
     /// <summary>
@@ -94,7 +146,18 @@ namespace DradaDor.Models.Enums.Payment
 
         InvalidCode,
 
-        MailNotSend
+        MailNotSend,
+
+        // Names the callers use.
+        NoError = 5,
+
+        InvalidOneTimePassword = 6,
+
+        CodeMustBeSixLong = 7,
+
+        MustContainMinimumSixNumbers = 8,
+
+        CodeUnavailableLimitExceeded = 9
     }
 
     /// <summary>
@@ -111,7 +174,23 @@ namespace DradaDor.Models.Enums.Payment
 
         Error,
 
-        Success
+        Success,
+
+        // Names the callers use.
+        Waiting = 5,
+
+        Fingerprint = 6,
+
+        FingerprintError = FingerPrintError,
+
+        Fail = 7,
+
+        // Names the callers use.
+        None = 8,
+
+        FingerPrintOn = 9,
+
+        Succeed = 10
     }
 
     /// <summary>
@@ -200,6 +279,21 @@ namespace DradaDor.Models.Enums.Payment
         /// A weak biometric sensor is temporarily unable to meet the requirements.
         /// </summary>
         WeakBiometrics = 14,
+
+        // Names the callers use.
+        HardwareUnavailable = 15,
+
+        HardwareNotPresent = 16,
+
+        Cancelled = 17,
+
+        VendorBase = 18,
+
+        NoError = 19,
+
+        PaymentAuthenticationStateManagementError = 20,
+
+        BioWeakAuth = 21
     }
 
     /// <summary>
@@ -225,7 +319,24 @@ namespace DradaDor.Models.Enums.Payment
         /// <summary>
         /// Not supported by the device
         /// </summary>
-        Unsupported
+        Unsupported,
+
+        // Names the callers use.
+        Undefined = 4,
+
+        BiometricTimeout = 5,
+
+        DeviceKeyguard = 6,
+
+        Pin = 7,
+
+        SecuredBiometry = 8,
+
+        Fingerprint = FingerPrint,
+
+        Unknown = 9,
+
+        NoCvm = 10
     }
 
     /// <summary>
@@ -245,7 +356,14 @@ namespace DradaDor.Models.Enums.Payment
 
         Error,
 
-        Success
+        Success,
+
+        // Names the callers use.
+        Succeed = 5,
+
+        Ongoing = 6,
+
+        FingerPrintOngoing = 7
     }
 
     /// <summary>
@@ -291,7 +409,56 @@ namespace DradaDor.Models.Enums.Payment
         /// <summary>
         /// The type is SmsPay ask funds.
         /// </summary>
-        SmsPayAskForFunds
+        SmsPayAskForFunds,
+
+        // Names the callers use.
+        ePay = Epay,
+
+        QrCode = 11,
+
+        SeeStatements = 12,
+
+        AskForFunds = 13,
+
+        QRCode = QrCode,
+
+        EPay = Epay,
+
+        Disabled = 14,
+
+        Enabled = 15,
+
+        AddToGoogleWallet = 16,
+
+        LockIsOpened = 17,
+
+        InfoEdebitHistory = 18,
+
+        MerchantIdentification = 19,
+
+        InfoEmvQrCode = 20,
+
+        EdebitInformationReadOnly = 21,
+
+        LockIsNotAvailable = 22,
+
+        MerchantQrCodeNotAvailable = 23,
+
+        RequestSmsPayment = 24,
+
+        ContactsSmsPayment = 25,
+
+        RequestForFunds = 26,
+
+        RequestStatements = 27,
+
+        CanPay = 28,
+
+        SmsPayment = 29,
+
+        SmsPaymentAskForFunds = 30,
+
+        SmsPaymentStatements = 31
     }
 
     /// <summary>
@@ -304,6 +471,9 @@ namespace DradaDor.Models.Enums.Payment
         Native,
 
         Link,
+
+        // Names the callers use.
+        SPP = 3
     }
 
     /// <summary>
@@ -367,7 +537,12 @@ namespace DradaDor.Models.Enums.Payment
         /// <summary>
         /// Sends an animation showing the transaction has failed with information from the backend as to why.
         /// </summary>
-        Error
+        Error,
+
+        // Names the callers use.
+        Unknown = 5,
+
+        Success = 6
     }
 
     /// <summary>

@@ -7,7 +7,10 @@ namespace DradaDor.Models.Enums.Token
     {
         AuthorizationCode = 0,
 
-        Password
+        Password,
+
+        // Names the callers use.
+        TokenCustomerFlow = 2
     }
     /// <summary>
     /// Values rise from Low = 0 to High = 2, in the order of the member names.
@@ -27,6 +30,19 @@ namespace DradaDor.Models.Enums.Token
         /// <summary>
         /// Wallet and App Store Bearer token.
         /// </summary>
-        High
+        High,
+
+        // Names the callers use.
+        HighToken = 3,
+
+        HighAccess = 4,
+
+        MobileService = 5,
+
+        Authentication = 6,
+
+        UserTokenLow = 7,
+
+        HIGH = High
     }
 }
