@@ -1,5 +1,6 @@
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.Enums.Exceptions;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using System;
 using System.Collections.Generic;
@@ -403,7 +404,7 @@ namespace DradaDor.Base.Utilities
 
                 if (isManualCancelTrigger)
                 {
-                    excDispatched = new ServiceException(ServiceErrorKind.Canceled);
+                    excDispatched = new ServiceException(ContractErrorCodeEnum.ClientErrorCode.Canceled);
                     if (isSafe)
                     {
                         // In safe mode the Canceled error is still reported, then thrown anyway,
@@ -416,9 +417,9 @@ namespace DradaDor.Base.Utilities
 
                 // Any other cancellation, including a Canceled error from inner code, is treated
                 // as the timeout having fired.
-                if (tokenIsCanceled || serviceException?.ErrorKind == ServiceErrorKind.Canceled)
+                if (tokenIsCanceled || serviceException?.ContractErrorCode == ContractErrorCodeEnum.ClientErrorCode.Canceled)
                 {
-                    excDispatched = new ServiceException(ServiceErrorKind.Timeout);
+                    excDispatched = new ServiceException(ContractErrorCodeEnum.ClientErrorCode.Timeout);
                 }
 
                 else

@@ -1,16 +1,29 @@
 namespace DradaDor.Base.Services.Countries
 {
     /// <summary>
-    /// The countries the app serves, named as in the configuration files. The callers name the
-    /// "no country" value in several ways; they all stand for NONE.
+    /// Countries the app can run for; the name is the one the configuration files carry.
+    /// NONE = 0 is "no country"; None, Unknown, Undefined, NotAllowed and NOT_DEFINED are other
+    /// names the callers use for it.
     /// </summary>
     public enum Country
     {
         NONE = 0,
 
-        Colombia = 1,
+        Austria,
 
-        Peru = 2,
+        Belgium,
+
+        Colombia,
+
+        France,
+
+        Germany,
+
+        Peru,
+
+        Romania,
+
+        Spain,
 
         None = NONE,
 

@@ -5,6 +5,9 @@ using System.Threading.Tasks;
 
 namespace DradaDor.Base.Services.Countries
 {
+    /// <summary>
+    /// The user's country: the one kept in preferences, and the enabled ones with their locales.
+    /// </summary>
     public interface ICountryService
     {
         Task<Country> GetCountryFromLocaleAsync(string locale, CancellationToken cancellationToken);

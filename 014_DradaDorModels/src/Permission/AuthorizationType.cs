@@ -3,7 +3,7 @@ using DradaDor.Models.Enums.Authorization;
 namespace DradaDor.Models.Permission
 {
     /// <summary>
-    /// The outcome of a permission request: which permission, and whether the user allowed it.
+    /// A permission (AuthorizationCode) and the status the user gave it.
     /// </summary>
     public class AuthorizationType
     {

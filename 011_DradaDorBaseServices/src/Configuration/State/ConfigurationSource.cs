@@ -15,12 +15,13 @@ namespace DradaDor.Base.Services.Configuration.State
 
         CacheFirst = 4,
 
-        Cache = 5,
+        // The names the configuration managers and providers use.
+        AnySource = Default,
 
-        AnySource = 6,
+        Cache = CacheFirst,
 
-        NewConfiguration = 7,
+        Persisted = DatabaseFirst,
 
-        Persisted = 8
+        NewConfiguration = 5
     }
 }

@@ -1,14 +1,16 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
     /// <summary>
-    /// Why an authentication failed.
+    /// Why the user's session could not be authenticated.
     /// </summary>
     public enum AuthenticationErrorReason
     {
-        MissingToken,
+        Unknown = 0,
+
+        ConnectionExpired,
 
         ExpiredRefreshToken,
 
-        ConnectionExpired
+        MissingToken
     }
 }

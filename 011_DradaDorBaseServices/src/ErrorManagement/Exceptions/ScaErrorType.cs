@@ -1,11 +1,11 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
     /// <summary>
-    /// Failure of a strong customer authentication step. Members as the callers name them.
+    /// Why a strong customer authentication (SCA) step failed. Unknown = 0.
     /// </summary>
     public enum ScaErrorType
     {
-        Unknown,
+        Unknown = 0,
 
         AccountPermanentlyLocked,
 
@@ -72,8 +72,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         DeviceNotRegistered,
 
         DeviceRegistrationInternalError,
-
-        EndTokenNotValid,
 
         ExceptionOccurred,
 

@@ -1,11 +1,12 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
     /// <summary>
-    /// Kind of failure of a service call, as the screens tell it to the user. Members as the callers name them.
+    /// What kind of failure a service call met. None = 0 means no failure; ServiceException
+    /// starts from NoService when no kind is given.
     /// </summary>
     public enum ServiceErrorKind
     {
-        None,
+        None = 0,
 
         AccessDenied,
 
@@ -38,6 +39,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         Connectivity,
 
         Default,
+
+        Device,
 
         EmptyApiResponse,
 
@@ -117,6 +120,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         Security,
 
+        Server,
+
         ServerError,
 
         ServiceNotAvailable,
@@ -132,8 +137,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         Timeout,
 
         TokenExpired,
-
-        UnAuthorized,
 
         Unauthorized,
 

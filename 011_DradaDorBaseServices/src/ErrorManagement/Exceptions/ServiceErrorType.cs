@@ -1,28 +1,29 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
     /// <summary>
-    /// Functional error named by the meta message of a failed service call.
+    /// Business error named by the server's meta message (see ServiceException). The
+    /// spellings OPTLimitExceeded, OTPExpired and InvalidOPT stand for the same values.
     /// </summary>
     public enum ServiceErrorType
     {
-        Unknown,
-
-        ImpossibleAssociation,
-
-        InvalidOPT,
-
-        InvalidOtp,
-
-        OPTLimitExceeded,
-
-        OTPExpired,
-
-        OtpExpired,
+        Unknown = 0,
 
         OtpLimitExceeded,
 
+        TooManyRequests,
+
+        OtpExpired,
+
+        InvalidOtp,
+
+        ImpossibleAssociation,
+
         RequestOPTLimitExceeded,
 
-        TooManyRequests
+        OPTLimitExceeded = OtpLimitExceeded,
+
+        OTPExpired = OtpExpired,
+
+        InvalidOPT = InvalidOtp
     }
 }

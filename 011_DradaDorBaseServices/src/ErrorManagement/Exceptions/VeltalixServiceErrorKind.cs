@@ -1,11 +1,8 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
-    /// <summary>
-    /// Kind of failure of a wallet card action.
-    /// </summary>
     public enum VeltalixServiceErrorKind
     {
-        None,
+        None = 0,
 
         ActionNotPossible,
 
