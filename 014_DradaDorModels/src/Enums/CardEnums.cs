@@ -225,9 +225,9 @@ namespace DradaDor.Models.Enums
         Replace = 4,
 
         // Names the callers use.
-        LostCard = 5,
+        LostCard = Lost,
 
-        StolenCard = 6,
+        StolenCard = Stolen,
 
         FraudSuspect = 7,
 
@@ -265,9 +265,9 @@ namespace DradaDor.Models.Enums
         Virtual,
 
         // Names the callers use.
-        DigitalCard = 2,
+        DigitalCard = Virtual,
 
-        Physical = 3
+        Physical = Plastic
     }
 
     /// <summary>
@@ -315,7 +315,7 @@ namespace DradaDor.Models.Enums
         WithDigitization,
 
         // Names the callers use.
-        Digitization = 2
+        Digitization = WithDigitization
     }
 
     /// <summary>
@@ -805,15 +805,15 @@ namespace DradaDor.Models.Enums
         Multiwallet, // Emv should not enter here
 
         // Names the callers use.
-        ClickToCall = 6,
+        ClickToCall = Call,
 
-        AppFlow = 7,
+        AppFlow = App,
 
-        CombinedFlow = 8,
+        CombinedFlow = Combined,
 
-        CombinedFlowWithFee = 9,
+        CombinedFlowWithFee = CombinedWithFee,
 
-        MultiwalletFlow = 10,
+        MultiwalletFlow = Multiwallet,
 
         PermanentByCardWithProvidedFormFactor = 11
     }
@@ -1530,9 +1530,9 @@ namespace DradaDor.Models.Enums
         Cities,
 
         // Names the callers use.
-        City = 2,
+        City = Cities,
 
-        Addresses = 3,
+        Addresses = Address,
 
         Undefined = 4
     }
@@ -1796,11 +1796,11 @@ namespace DradaDor.Models.Enums
         Activate,
 
         // Names the callers use.
-        Get = 4,
+        Get = GetPin,
 
-        Set = 5,
+        Set = SetPin,
 
-        Both = 6,
+        Both = All,
 
         Activation = 7,
 
@@ -1975,11 +1975,11 @@ namespace DradaDor.Models.Enums
         AccountNumberExceptExpired,
 
         // Names the callers use.
-        CardBased = 3,
+        CardBased = CardNumber,
 
-        AccountBased = 4,
+        AccountBased = AccountNumber,
 
-        AccountBasedExceptExpired = 5
+        AccountBasedExceptExpired = AccountNumberExceptExpired
     }
 
     /// <summary>
