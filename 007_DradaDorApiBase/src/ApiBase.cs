@@ -161,7 +161,7 @@ public abstract class ApiBase
 
         if (ShouldAddAuthorizationHeader)
         {
-            var hasHighTokenEnabled = await _tokenManager.IsTokenTypeEnabledAsync(TokenType.HighToken, cancellationToken)
+            var hasHighTokenEnabled = await _tokenManager.IsTokenTypeEnabledAsync(TokenType.High, cancellationToken)
                 .ConfigureAwait(false);
 
             // These four routes always use the login token, because they run before or while the
@@ -214,7 +214,7 @@ public abstract class ApiBase
     private async Task DoTokenManagementAsync(string tokenKey, CancellationToken cancellationToken)
     {
         await _tokenManager.RefreshAndStoreAsync(
-                forceRefresh: false,
+                shouldForceRenew: false,
                 cancellationToken: cancellationToken)
             .ConfigureAwait(false);
 
@@ -223,7 +223,7 @@ public abstract class ApiBase
         if (!tokenKey.Equals("HighToken"))
             return;
 
-        var isExpired = await _tokenManager.IsTokenExpiredAsync(TokenType.HighToken, cancellationToken)
+        var isExpired = await _tokenManager.IsTokenExpiredAsync(TokenType.High, cancellationToken)
             .ConfigureAwait(false);
 
         if (isExpired)
@@ -460,7 +460,7 @@ public abstract class ApiBase
             url,
             form,
             headers,
-            usePaging: true,
+            resultWithHeader: true,
             cancellationToken: cancellationToken)
             .ConfigureAwait(false);
 

@@ -42,7 +42,7 @@ namespace DradaDor.Models
 
         public CardRenewalEligibilityType CardRenewalEligibility { get; set; }
 
-        public CardActivation.ActivationType ActivationType { get; set; }
+        public Enums.CardActivation.ActivationType ActivationType { get; set; }
 
         public bool CardRevealDisplayed { get; set; }
 

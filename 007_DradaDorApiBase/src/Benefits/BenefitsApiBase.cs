@@ -1,4 +1,3 @@
-using DradaDor.Base.Exceptions;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;

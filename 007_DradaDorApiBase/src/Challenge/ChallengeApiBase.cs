@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Base.Exceptions;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;

@@ -210,7 +210,7 @@ namespace DradaDor.Models.Enums
     {
         Default = 0,
 
-        WithDigitization
+        Digitization
     }
 
     /// <summary>
@@ -607,6 +607,8 @@ namespace DradaDor.Models.Enums
         MerchantEmvQrCode,
 
         SmsPay,
+
+        SlidePay,
     }
 
     public enum CountryConfigurationType
@@ -1206,11 +1208,11 @@ namespace DradaDor.Models.Enums
     /// </summary>
     public enum TransactionLoadingStrategy : int
     {
-        CardNumber = 0,
+        CardBased = 0,
 
-        AccountNumber,
+        AccountBased,
 
-        AccountNumberExceptExpired
+        AccountBasedExceptExpired
     }
 
     /// <summary>

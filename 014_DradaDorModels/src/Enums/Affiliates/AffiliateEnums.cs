@@ -10,12 +10,14 @@ namespace DradaDor.Models.Enums.Affiliates
     {
         Full = 0,
 
-        Geolocation,
+        GeoLocation,
 
-        GeolocationWithName,
+        GeoLocationWithName,
 
         RefOnly,
-        Undefined
+        Undefined,
+
+        Outlet
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace DradaDor.Models.Enums.OptIn
         /// <summary>
         /// Unknown OptInReference.
         /// </summary>
-        None = 0,
+        NoKnown = 0,
 
         /// <summary>
         /// General Marketing OptInReference.
@@ -55,7 +55,7 @@ namespace DradaDor.Models.Enums.OptIn
         /// <summary>
         /// Unknown channel.
         /// </summary>
-        None = 0,
+        NoKnown = 0,
 
         /// <summary>
         /// Email.

@@ -304,6 +304,8 @@ namespace DradaDor.Models.Enums.Payment
         Native,
 
         Link,
+
+        SPP,
     }
 
     /// <summary>

@@ -1,0 +1,7 @@
+namespace DradaDor.Base.Services.Essentials
+{
+    public interface IConnectivityService
+    {
+        bool IsNetworkAccessAvailable();
+    }
+}

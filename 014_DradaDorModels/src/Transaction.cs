@@ -1,0 +1,25 @@
+using System;
+using DradaDor.Models.Enums;
+
+namespace DradaDor.Models
+{
+    /// <summary>
+    /// One card or account operation; Amount is in major currency units.
+    /// </summary>
+    public class Transaction
+    {
+        public string OperationRef { get; set; }
+        public string ProductRef { get; set; }
+        public string SolutionCode { get; set; }
+        public TransactionType Type { get; set; }
+        public MovementType Movement { get; set; }
+        public decimal Amount { get; set; }
+        public DateTime Date { get; set; }
+        public string Currency { get; set; }
+        public TransactionStatus Status { get; set; }
+        public TransactionOutlet Outlet { get; set; }
+        public string Reason { get; set; }
+        public DeclinedReasonType DeclinedReason { get; set; }
+        public TransactionFinalizedStatus FinalizedStatus { get; set; }
+    }
+}

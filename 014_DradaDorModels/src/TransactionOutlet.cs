@@ -1,0 +1,11 @@
+
+namespace DradaDor.Models
+{
+    /// <summary>
+    /// The outlet where a transaction took place.
+    /// </summary>
+    public class TransactionOutlet
+    {
+        public string Name { get; set; }
+    }
+}
