@@ -43,6 +43,13 @@ namespace DradaDor.Models
                 throw new InvalidOperationException("This distance is not a number.");
         }
 
+        /// <summary>
+        /// A distance the server gives as a bare number, in meters.
+        /// </summary>
+        public Distance(double meters) : this(meters, Metric.Meters)
+        {
+        }
+
         Distance(Metric metric)
         {
             _value = 0;

@@ -9,9 +9,9 @@ namespace DradaDor.Api.V1.Adapters
     /// Turns sign-up details into the request body, including the card to add, marketing consents
     /// and home address.
     /// </summary>
-    public class AccountAdapter : AdapterPostBase<AccountDto, Account>
+    public class AccountAdapter : AdapterPostBase<AccountDto, Models.Account>
     {
-        public override AccountDto? Adapt(Account model)
+        public override AccountDto? Adapt(Models.Account model)
         {
             // A null account gives no body, which the list overload in the base class skips.
             if (model == null)
@@ -77,7 +77,7 @@ namespace DradaDor.Api.V1.Adapters
             return dto;
         }
 
-        private List<OptInDto>? ToOptIns(List<OptIn>? model)
+        private List<OptInDto>? ToOptIns(List<Models.OptIn>? model)
         {
             if (model == null)
                 return null;

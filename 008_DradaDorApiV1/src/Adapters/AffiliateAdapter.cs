@@ -1,3 +1,4 @@
+using DeliveryPlatform = DradaDor.Models.DeliveryPlatform;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -7,9 +7,9 @@ namespace DradaDor.Api.V1.Adapters
     /// <summary>
     /// Converts a marketing consent choice into its request item with one subscription per channel.
     /// </summary>
-    public class EditOptInAdapter: AdapterPostBase<UpdateOptInsRequestItemDto, OptIn>
+    public class EditOptInAdapter: AdapterPostBase<UpdateOptInsRequestItemDto, Models.OptIn>
     {
-        public override UpdateOptInsRequestItemDto Adapt(OptIn model)
+        public override UpdateOptInsRequestItemDto Adapt(Models.OptIn model)
         {
             if (model == null)
                 return null;
@@ -45,11 +45,11 @@ namespace DradaDor.Api.V1.Adapters
         {
             switch (categoryReference)
             {
-                case Models.Enums.OptIn.OptInCategoryReference.CUSTOMIZED_MARKETING:
+                case Models.Enums.OptIn.OptInCategoryReference.CustomizedMarketing:
                     return "customized_marketing";
-                case Models.Enums.OptIn.OptInCategoryReference.GENERAL_MARKETING:
+                case Models.Enums.OptIn.OptInCategoryReference.GeneralMarketing:
                     return "general_marketing";
-                case Models.Enums.OptIn.OptInCategoryReference.CUSTOMIZED_PARTNERS_MARKETING:
+                case Models.Enums.OptIn.OptInCategoryReference.CustomizedPartnersMarketing:
                     return "customized_partners_marketing";
                 default:
                     return null;
@@ -64,15 +64,15 @@ namespace DradaDor.Api.V1.Adapters
         {
             switch (type)
             {
-                case Models.Enums.OptIn.OptInChannelType.EMAIL:
+                case Models.Enums.OptIn.OptInChannelType.Email:
                     return "email";
-                case Models.Enums.OptIn.OptInChannelType.NOTIFICATION:
+                case Models.Enums.OptIn.OptInChannelType.Notification:
                     return "notification";
-                case Models.Enums.OptIn.OptInChannelType.PHONE:
+                case Models.Enums.OptIn.OptInChannelType.Phone:
                     return "phone";
-                case Models.Enums.OptIn.OptInChannelType.POST:
+                case Models.Enums.OptIn.OptInChannelType.Post:
                     return "post";
-                case Models.Enums.OptIn.OptInChannelType.WEB:
+                case Models.Enums.OptIn.OptInChannelType.Web:
                     return "web";
                 default:
                     return null;

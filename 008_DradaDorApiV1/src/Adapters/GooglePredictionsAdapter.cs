@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DradaDor.Api.Base.Contracts;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Models;
 

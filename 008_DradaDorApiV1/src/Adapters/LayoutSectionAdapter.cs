@@ -1,4 +1,3 @@
-using DradaDor.Api.Base.Contracts;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Models.Enums.Banners;

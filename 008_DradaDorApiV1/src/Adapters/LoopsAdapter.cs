@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DradaDor.Api.Base.Contracts;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Models;
 using DradaDor.Models.Enums;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DradaDor.Api.Base.Contracts;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Models;
 using DradaDor.Models.Enums.OptIn;
@@ -9,16 +8,16 @@ namespace DradaDor.Api.V1.Adapters
     /// <summary>
     /// Maps a user's saved opt-in, keeping each channel's subscription state.
     /// </summary>
-    public class OptInAdapter : AdapterGetBase<OptInDto, OptIn>
+    public class OptInAdapter : AdapterGetBase<OptInDto, Models.OptIn>
     {
-        public override OptIn Adapt(OptInDto dto)
+        public override Models.OptIn Adapt(OptInDto dto)
         {
             if (dto == null)
             {
                 return null;
             }
 
-            return new OptIn
+            return new Models.OptIn
             {
                 CategoryReference = ToCategoryReferenceType(dto.OptInReference),
                 Channels = ToOptInChannels(dto.Subscriptions)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DradaDor.Api.Base.Contracts;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Models;
 using DradaDor.Models.Enums.OptIn;
@@ -9,16 +8,16 @@ namespace DradaDor.Api.V1.Adapters
     /// <summary>
     /// Maps an opt-in definition, which lists available channels without any user choice.
     /// </summary>
-    public class OptInConfigurationAdapter : AdapterGetBase<OptInConfigurationDto, OptIn>
+    public class OptInConfigurationAdapter : AdapterGetBase<OptInConfigurationDto, Models.OptIn>
     {
-        public override OptIn Adapt(OptInConfigurationDto dto)
+        public override Models.OptIn Adapt(OptInConfigurationDto dto)
         {
             if (dto == null)
             {
                 return null;
             }
 
-            return new OptIn
+            return new Models.OptIn
             {
                 CategoryReference = ToCategoryReferenceType(dto.OptInRef),
                 Channels = ToOptInChannels(dto.Channels)

@@ -1,3 +1,4 @@
+using DradaDor.Api.Base;
 using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Api.Base.Dtos;

@@ -1,3 +1,4 @@
+using DradaDor.Api.Base;
 using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.V1.Adapters;
 using DradaDor.Base.Services.Configuration.State;

@@ -936,11 +936,11 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             };
         }
 
-        private static Transactions? ToTransactions(TransactionsDto? dto)
+        private static Models.Configuration.Transactions? ToTransactions(TransactionsDto? dto)
         {
             if (dto == null)
                 return null;
-            return new Transactions
+            return new Models.Configuration.Transactions
             {
                 StatusType = dto.StatusType,
             };
