@@ -1045,7 +1045,7 @@ namespace DradaDor.Models.Enums
 
         Debit,
 
-        Others,
+        Unknown,
     }
 
     /// <summary>
@@ -1184,7 +1184,7 @@ namespace DradaDor.Models.Enums
 
         Pending,
 
-        Exception,
+        Error,
 
         Expired,
 
