@@ -14,5 +14,7 @@ namespace DradaDor.Models
         /// Represents an unknown type
         /// </summary>
         Unknown,
+
+        Video
     }
 }

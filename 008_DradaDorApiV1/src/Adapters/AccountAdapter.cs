@@ -158,7 +158,7 @@ namespace DradaDor.Api.V1.Adapters
         /// </summary>
         private string? ToGreetings(Enums.HonorificPerson accountHonorificPerson)
         {
-            return accountHonorificPerson == Enums.HonorificPerson.Unknown ?
+            return accountHonorificPerson == Enums.HonorificPerson.None ?
                    (string?)null :
                    accountHonorificPerson.ToString().ToLowerInvariant();
         }

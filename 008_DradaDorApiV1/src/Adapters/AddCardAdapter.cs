@@ -42,12 +42,12 @@ namespace DradaDor.Api.V1.Adapters
         {
             if (status == null)
             {
-                return Enums.AddCardStatusType.Unknown;
+                return Enums.AddCardStatusType.None;
             }
 
             // Matching ignores case; a text that parses to Unknown itself is reported too.
-            var type = Enum.TryParse<Enums.AddCardStatusType>(status, true, out var result) ? result : Enums.AddCardStatusType.Unknown;
-            if (type == Enums.AddCardStatusType.Unknown)
+            var type = Enum.TryParse<Enums.AddCardStatusType>(status, true, out var result) ? result : Enums.AddCardStatusType.None;
+            if (type == Enums.AddCardStatusType.None)
                 _eventTracker.UnknownData(status, "AddCardAssociationStatus");
             return type;
         }
@@ -56,14 +56,14 @@ namespace DradaDor.Api.V1.Adapters
         {
             if (channel == null)
             {
-                return Enums.AddCardChannelType.Unknown;
+                return Enums.AddCardChannelType.None;
             }
 
             // Underscores are removed before matching, so "push_notification" can match
             // PushNotification; the report holds the cleaned text.
             var sanitizedChannel = channel.Replace("_", string.Empty);
-            var type = Enum.TryParse<Enums.AddCardChannelType>(sanitizedChannel, true, out var result) ? result : Enums.AddCardChannelType.Unknown;
-            if (type == Enums.AddCardChannelType.Unknown)
+            var type = Enum.TryParse<Enums.AddCardChannelType>(sanitizedChannel, true, out var result) ? result : Enums.AddCardChannelType.None;
+            if (type == Enums.AddCardChannelType.None)
                 _eventTracker.UnknownData(sanitizedChannel ?? string.Empty, "AddCardAssociationChannel");
             return type;
         }

@@ -345,8 +345,8 @@ namespace DradaDor.Api.V1.Adapters
         {
             switch (type)
             {
-                case GalleryItemDtoType.image: return GalleryItemType.Image;
-                case GalleryItemDtoType.video: return GalleryItemType.Video;
+                case GalleryItemDtoType.Image: return GalleryItemType.Image;
+                case GalleryItemDtoType.Video: return GalleryItemType.Video;
                 // Any type other than image is shown as a video.
                 default: return GalleryItemType.Video;
             }

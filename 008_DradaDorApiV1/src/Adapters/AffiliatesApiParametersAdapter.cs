@@ -11,7 +11,7 @@ namespace DradaDor.Api.V1.Adapters
     /// </summary>
     public static class AffiliatesApiParametersAdapter
     {
-        public static AffiliatesApiParameters ToAffiliatesApiParameters(AffiliateState affiliateState, bool suggestionsWanted)
+        public static AffiliatesApiParameters ToAffiliatesApiParameters(this AffiliateState affiliateState, bool suggestionsWanted)
         {
             // State is required; a null would otherwise fail at the first property read.
             if (affiliateState == null)

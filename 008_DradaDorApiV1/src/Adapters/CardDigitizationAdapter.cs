@@ -43,7 +43,7 @@ namespace DradaDor.Api.V1.Adapters
                 case ContactLessPayment.SamsungPay:
                     return "samsung_pay";
 
-                case ContactLessPayment.EmvQRCode:
+                case ContactLessPayment.MerchantEmvQrCode:
                     return "emv_qr_code";
 
                 default:

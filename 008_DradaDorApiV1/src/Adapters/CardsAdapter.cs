@@ -222,7 +222,7 @@ namespace DradaDor.Api.V1.Adapters
                 // maps to Emvqrcode whatever the casing.
                 if (stringContactLessValue.ToLower().Equals("emvqrcode"))
                 {
-                    contactLessPayments.Add(ContactLessPayment.Emvqrcode);
+                    contactLessPayments.Add(ContactLessPayment.MerchantEmvQrCode);
                     continue;
                 }
 
@@ -245,7 +245,7 @@ namespace DradaDor.Api.V1.Adapters
         private CardStatus TrackAndParseStatus(CardDto source)
         {
             if (source == null)
-                return CardStatus.Undefined;
+                return CardStatus.None;
 
             if (Enum.TryParse(source.Status, true, out CardStatus status))
                 return status;
@@ -253,7 +253,7 @@ namespace DradaDor.Api.V1.Adapters
             // Unparsed status, null included, is reported and becomes Undefined.
             _eventTracker.UnknownData(source.Status ?? string.Empty, nameof(CardStatus));
 
-            return CardStatus.Undefined;
+            return CardStatus.None;
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace DradaDor.Api.V1.Adapters
             }
             else
             {
-                status = DigitizationTokenStatus.Unspecified;
+                status = DigitizationTokenStatus.Unknown;
                 _eventTracker.UnknownData(source ?? string.Empty, nameof(DigitizationTokenStatus));
             }
 
@@ -491,27 +491,27 @@ namespace DradaDor.Api.V1.Adapters
             switch (source)
             {
                 case "veltalix_pay":
-                    contactLess = ContactLessPayment.VeltalixPayment;
+                    contactLess = ContactLessPayment.VeltalixPay;
                     break;
                 case "google_pay":
                 case "android pay":
-                    contactLess = ContactLessPayment.GooglePayment;
+                    contactLess = ContactLessPayment.GooglePay;
                     break;
                 case "samsung_pay":
-                    contactLess = ContactLessPayment.SamsungPayment;
+                    contactLess = ContactLessPayment.SamsungPay;
                     break;
                 case "apple_pay":
                 case "apple pay":
-                    contactLess = ContactLessPayment.ApplePayment;
+                    contactLess = ContactLessPayment.ApplePay;
                     break;
                 case "emv_qr_code":
-                    contactLess = ContactLessPayment.Emvqrcode;
+                    contactLess = ContactLessPayment.MerchantEmvQrCode;
                     break;
                 case "unknown":
-                    contactLess = ContactLessPayment.Unknown;
+                    contactLess = ContactLessPayment.None;
                     break;
                 default:
-                    contactLess = ContactLessPayment.Unknown;
+                    contactLess = ContactLessPayment.None;
                     _eventTracker.UnknownData(source ?? string.Empty, nameof(ContactLessPayment));
                     break;
             }

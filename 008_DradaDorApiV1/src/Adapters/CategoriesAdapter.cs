@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DradaDor.Api.V1.Dtos;
-using DradaDor.Base.Services.Exceptions;
 using DradaDor.Models;
 
 namespace DradaDor.Api.V1.Adapters

@@ -40,7 +40,7 @@ namespace DradaDor.Api.V1.Adapters
             var result = type switch
             {
                 "communications" => LayoutSectionType.Communications,
-                "banner_carrousel" => LayoutSectionType.Banners,
+                "banner_carrousel" => LayoutSectionType.BannerCarrousel,
                 "outlets" => LayoutSectionType.Outlets,
                 "partners" => LayoutSectionType.Partners,
                 _ => LayoutSectionType.Unknown

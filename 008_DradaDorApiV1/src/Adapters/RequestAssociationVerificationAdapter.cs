@@ -37,7 +37,7 @@ namespace DradaDor.Api.V1.Adapters
             var result =
                 Enum.TryParse(channel, true, out AddCardChannelType cardChannelType)
                 ? cardChannelType
-                : AddCardChannelType.Unknown;
+                : AddCardChannelType.None;
             _eventTracker.UnknownData(channel ?? string.Empty, "AddCardRequestAssociationVerification");
 
             return result;

@@ -73,7 +73,7 @@ namespace DradaDor.Api.V1.Cards
 
             // The flag is read after both requests complete, and without ConfigureAwait(false)
             // unlike the surrounding awaits, so the continuation resumes on the captured context.
-            var hasMultiWalletActive = await _featureFlippingService.IsActiveAsync(Feature.MultiWallet, cancellationToken);
+            var hasMultiWalletActive = await _featureFlippingService.IsActiveAsync(Feature.HasMultiwallet, cancellationToken);
 
             var result = new CardsAdapter(_eventTracker, products, hasMultiWalletActive).Adapt(cardDtos?.Data);
 
@@ -108,7 +108,7 @@ namespace DradaDor.Api.V1.Cards
 
             // As in GetCardsAsync, the flag is read without ConfigureAwait(false), so the
             // continuation resumes on the captured context.
-            var hasMultiWalletActive = await _featureFlippingService.IsActiveAsync(Feature.MultiWallet, cancellationToken);
+            var hasMultiWalletActive = await _featureFlippingService.IsActiveAsync(Feature.HasMultiwallet, cancellationToken);
 
             var result = new CardsAdapter(_eventTracker, products, hasMultiWalletActive).Adapt(cardDto?.Data);
 

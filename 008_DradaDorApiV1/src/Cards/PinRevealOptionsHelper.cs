@@ -14,10 +14,10 @@ namespace DradaDor.Api.V1.Cards
         public static string GetPinRevealOptionApiString(this PinRevealOptions pinRevealOptions) =>
             pinRevealOptions switch
             {
-                PinRevealOptions.Get => "GET_PIN",
-                PinRevealOptions.Set => "SET_PIN",
-                PinRevealOptions.Both => "ALL",
-                PinRevealOptions.Activation => "ACTIVATE",
+                PinRevealOptions.GetPin => "GET_PIN",
+                PinRevealOptions.SetPin => "SET_PIN",
+                PinRevealOptions.All => "ALL",
+                PinRevealOptions.Activate => "ACTIVATE",
                 _ => String.Empty
             };
     }

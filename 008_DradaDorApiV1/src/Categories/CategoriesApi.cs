@@ -1,8 +1,6 @@
 using DradaDor.Api.Base;
 using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.Base.Benefits.Parameters;
-using DradaDor.Api.Base.Dtos;
-using DradaDor.Api.Base.Extensions;
 using DradaDor.Api.V1.Adapters;
 using DradaDor.Api.V1.Dtos;
 using DradaDor.Base.Services.Configuration.State;
@@ -11,7 +9,6 @@ using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.Helpers;
 using DradaDor.Base.Services.Utilities;
 using DradaDor.Models;
-using DradaDor.Models.Referentials;
 using DradaDor.Repository.Core.Referentials;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Api.V1.Adapters;
 using DradaDor.Api.V1.Dtos;
-using DradaDor.Base.Exceptions;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;

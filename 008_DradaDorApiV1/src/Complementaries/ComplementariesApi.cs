@@ -59,7 +59,7 @@ namespace DradaDor.Api.V1.Complementaries
             CancellationToken cancellationToken)
         {
             // Any content type other than PlainText takes the HTML path.
-            if (responseContentType == ComplementariesContentType.PlainText)
+            if (responseContentType == ComplementariesContentType.Text)
                 return await GetComplementariesFromPlainTextAsync(cardRef, cardProductRef, cancellationToken).ConfigureAwait(false);
             return await GetComplementariesFromHtmlAsync(cardRef, cardProductRef, cancellationToken).ConfigureAwait(false);
         }

@@ -13,7 +13,6 @@ using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.Helpers;
 using DradaDor.Base.Services.Monitoring;
-using DradaDor.Base.Services.Services.Storage;
 using DradaDor.Base.Services.Utilities;
 
 namespace DradaDor.Api.V1.Contact

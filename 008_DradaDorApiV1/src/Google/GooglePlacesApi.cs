@@ -101,7 +101,7 @@ namespace DradaDor.Api.V1.Google
 			return searchType switch
 			{
 				GooglePlacesSearchType.Address => "address",
-				GooglePlacesSearchType.City => "(cities)",
+				GooglePlacesSearchType.Cities => "(cities)",
 				_ => "address",
 			};
 		}

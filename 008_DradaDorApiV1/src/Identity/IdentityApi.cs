@@ -55,7 +55,7 @@ namespace DradaDor.Api.V1.Identity
                 case VerificationMethod.Sms:
                     return "text-message";
 
-                case VerificationMethod.Mail:
+                case VerificationMethod.Email:
                     return "email";
 
                 default:
@@ -71,7 +71,7 @@ namespace DradaDor.Api.V1.Identity
         {
             switch (identityVerificationContext)
             {
-                case IdentityVerificationContext.Digitalization:
+                case IdentityVerificationContext.Digitization:
                     return "digitalization";
 
                 case IdentityVerificationContext.DeleteCard:

@@ -1,5 +1,4 @@
 using DradaDor.Models.Configuration;
-using DradaDor.Models.Configuration.Options;
 
 namespace DradaDor.Api.V1.RemoteConfiguration
 {

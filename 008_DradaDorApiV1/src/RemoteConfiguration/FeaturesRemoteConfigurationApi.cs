@@ -4,7 +4,6 @@ using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Api.V1.Adapters.Configuration;
 using DradaDor.Api.V1.Dtos.Configuration;
 using DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.Countries;

@@ -3,7 +3,6 @@ using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Api.V1.Adapters.Configuration;
 using DradaDor.Api.V1.Dtos.Configuration;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Helpers;

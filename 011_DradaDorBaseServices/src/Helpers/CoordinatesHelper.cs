@@ -7,7 +7,7 @@ namespace DradaDor.Base.Services.Helpers
 {
     public static class CoordinatesHelper
     {
-        public static Coordinates ConvertToCoordinates(string coordinates)
+        public static Coordinates ConvertToCoordinates(this string coordinates)
         {
             double positionLatitude = 0;
             double positionLongitude = 0;

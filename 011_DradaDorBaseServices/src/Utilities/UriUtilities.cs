@@ -7,7 +7,7 @@ namespace DradaDor.Base.Services.Utilities
 {
     public static class UriUtilities
     {
-        public static Uri AddParameters(string uri, IEnumerable<KeyValuePair<string, string>> keyValuePairs)
+        public static Uri AddParameters(this string uri, IEnumerable<KeyValuePair<string, string>> keyValuePairs)
         {
             var uriBuilder = new UriBuilder(uri);
 

@@ -84,7 +84,9 @@ namespace DradaDor.Models.Configuration
     {
         Hours = 0,
 
-        Days
+        Days,
+
+        Miliseconds
     }
 
     /// <summary>

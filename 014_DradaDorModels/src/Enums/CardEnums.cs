@@ -71,6 +71,8 @@ namespace DradaDor.Models.Enums
 
         UserProducts,
         NoProducts,
+
+        ActiveOnly
     }
 
     public enum AffiliatesApiStrategy : int
@@ -109,6 +111,10 @@ namespace DradaDor.Models.Enums
         /// Hides all digits.
         /// </summary>
         Hidden,
+
+        SolidaireVR,
+
+        VR
     }
 
     /// <summary>
@@ -164,7 +170,9 @@ namespace DradaDor.Models.Enums
     {
         Authenticate = 0,
 
-        NoAuthenticate
+        NoAuthenticate,
+
+        WeblinkPageFragment
     }
 
     /// <summary>
@@ -255,7 +263,9 @@ namespace DradaDor.Models.Enums
         /// <summary>
         /// Hidden Card Number
         /// </summary>
-        Pan
+        Pan,
+
+        Numeric
     }  
 
     /// <summary>
@@ -825,6 +835,8 @@ namespace DradaDor.Models.Enums
         Default = 0,
 
         El,
+
+        FrCh
     }
 
     /// <summary>
@@ -998,7 +1010,9 @@ namespace DradaDor.Models.Enums
 
         WebView,
 
-        Native
+        Native,
+
+        Auto
     }
 
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DradaDor.Api.V1.Dtos.Configuration;
-using DradaDor.Api.Base.Adapters;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
@@ -10,7 +9,6 @@ using DradaDor.Models.Enums.CardActivation;
 using Newtonsoft.Json;
 using DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration;
 using DradaDor.Api.V1.Dtos.Configuration.TechnicalConfiguration;
-using DradaDor.Api.V1.Adapters.Configuration.FeaturesConfigurationAdapters;
 using BalanceDetailsConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.BalanceDetailsConfigurationDto;
 using VeltalixBenefitsLinkConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration.VeltalixBenefitsLinkConfigurationDto;
 using NewsLinkConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration.NewsLinkConfigurationDto;
@@ -531,9 +529,9 @@ namespace DradaDor.Api.V1.Adapters.Configuration
                 foreach (var item in dtos)
                 {
                     var validation = new ValidatorConfiguration();
-                    // Unparsable validator keys become ValidatorType.None rather than being
+                    // Unparsable validator keys become ValidatorType.UnknownValidator rather than being
                     // rejected. The validator is still added with its Min, Max and Text.
-                    validation.Key = Enum.TryParse<ValidatorType>(item.Key, true, out var validatorType) ? validatorType : ValidatorType.None;
+                    validation.Key = Enum.TryParse<ValidatorType>(item.Key, true, out var validatorType) ? validatorType : ValidatorType.UnknownValidator;
                     validation.Min = item.Min;
                     validation.Max = item.Max;
                     validation.Text = item.Text;
@@ -573,7 +571,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
 
         /// <summary>
         /// Gives the same field mapping as the loop in ToValidatorConfigurations, with the same
-        /// fallback to ValidatorType.None for an unknown key.
+        /// fallback to ValidatorType.UnknownValidator for an unknown key.
         /// </summary>
         private static ValidatorConfiguration? ToValidatorConfiguration(ValidatorConfigurationDto? dto)
         {
@@ -583,7 +581,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             return new ValidatorConfiguration
             {
                 IgnoreCase = dto.IgnoreCase,
-                Key = Enum.TryParse<ValidatorType>(dto.Key, true, out var validatorType) ? validatorType : ValidatorType.None,
+                Key = Enum.TryParse<ValidatorType>(dto.Key, true, out var validatorType) ? validatorType : ValidatorType.UnknownValidator,
                 Max = dto.Max,
                 Min = dto.Min,
                 Text = dto.Text,
@@ -619,8 +617,8 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             var affilProductStrategy = Enum.TryParse<AffiliateProductStrategy>(dto.AffiliateProductStrategy, true, out var affiliateProductStrategy) ? affiliateProductStrategy : AffiliateProductStrategy.ActiveOnly;
             var affilApiStrategy = Enum.TryParse<AffiliatesApiStrategy>(dto.AffiliatesApiStrategy, true, out var affiliatesApiStrategy)
                 ? affiliatesApiStrategy
-                : AffiliatesApiStrategy.Default;
-            var filterStrat = Enum.TryParse<FilterStrategy>(dto.FilterStrategy, true, out var filterStrategy) ? filterStrategy : FilterStrategy.None;
+                : AffiliatesApiStrategy.Affiliates;
+            var filterStrat = Enum.TryParse<FilterStrategy>(dto.FilterStrategy, true, out var filterStrategy) ? filterStrategy : FilterStrategy.UnknownStrategy;
 
             return new MapsConfiguration
             {

@@ -43,7 +43,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             var validator = new ValidatorConfiguration()
             {
                 IgnoreCase = dto.IgnoreCase,
-                Key = Enum.TryParse(dto.Key, true, out ValidatorType key) ? key : ValidatorType.Max,
+                Key = Enum.TryParse(dto.Key, true, out ValidatorType key) ? key : ValidatorType.UnknownValidator,
                 Max = dto.Max,
                 Min = dto.Min,
                 Text = dto.Text,

@@ -16,10 +16,10 @@ namespace DradaDor.Api.V1.Adapters.MerchantEmv
             // or "transaction_error".
             return model?.TransactionResult == null ? new MerchantEmvTransactionResult
                 {
-                    Status = ResultType.RefusedUnknownReason,
+                    Status = ResultType.TransactionError,
                 } : new MerchantEmvTransactionResult
                 {
-                    Status = model.TransactionResult.Equals("accepted") ? ResultType.Accepted : ResultType.RefusedUnknownReason,
+                    Status = model.TransactionResult.Equals("accepted") ? ResultType.Approved : ResultType.TransactionError,
                     ResponseCode = model.TransactionResult.Equals("accepted") ? "ok" : "transaction_error",
                 };
         }

@@ -10,5 +10,11 @@ namespace DradaDor.Api.V1.Dtos.Outlet
         /// </summary>
         [EnumMember(Value = "image")]
         Image,
+
+        /// <summary>
+        /// Serialised as "video" rather than by the member name.
+        /// </summary>
+        [EnumMember(Value = "video")]
+        Video,
     }
 }

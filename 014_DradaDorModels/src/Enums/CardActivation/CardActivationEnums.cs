@@ -23,7 +23,9 @@ namespace DradaDor.Models.Enums.CardActivation
         /// <summary>
         /// Default essentials card activation.
         /// </summary>
-        NativeCompany
+        NativeCompany,
+
+        Pin
     }
 
     /// <summary>
@@ -39,6 +41,8 @@ namespace DradaDor.Models.Enums.CardActivation
         /// <summary>
         /// No activation code.
         /// </summary>
-        NoActivationCode
+        NoActivationCode,
+
+        OnAmountLoaded
     }
 }

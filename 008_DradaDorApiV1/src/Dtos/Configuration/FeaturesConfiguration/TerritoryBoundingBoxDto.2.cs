@@ -4,7 +4,7 @@ namespace DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration
     /// Latitude and longitude limits of a territory. The code does not check that minimum is at
     /// most maximum.
     /// </summary>
-    public class TerritoryBoundingBoxDto
+    public partial class TerritoryBoundingBoxDto
     {
         public bool IsMain { get; set; }
         public double MinimumLatitude { get; set; }

@@ -3,7 +3,7 @@ namespace DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration
     /// <summary>
     /// A DTO that describes the position of a rectangle that represents the bounding of a country.
     /// </summary>
-    public class TerritoryBoundingBoxDto
+    public partial class TerritoryBoundingBoxDto
     {
         /// <summary>
         /// Gets or sets the northern latitude of the rectangle.
