@@ -44,9 +44,9 @@ namespace DradaDor.Models
         }
 
         /// <summary>
-        /// A distance the server gives as a bare number, in meters.
+        /// A distance the server gives as a bare number, in kilometers like the search radius.
         /// </summary>
-        public Distance(double meters) : this(meters, Metric.Meters)
+        public Distance(double kilometers) : this(kilometers, Metric.Kilometers)
         {
         }
 

@@ -14,7 +14,7 @@ namespace DradaDor.Api.V1.Dtos
 		[JsonProperty("name")]
 		public string Name { get; set; }
 
-		[JsonProperty("products_refs")]
+		[JsonProperty("products_references")]
 		public List<string> ProductsReferences { get; set; }
 	}
 }

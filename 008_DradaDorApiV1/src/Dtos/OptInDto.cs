@@ -8,7 +8,7 @@ namespace DradaDor.Api.V1.Dtos
 	/// </summary>
 	public class OptInDto
 	{
-		[JsonProperty("optin_ref")]
+		[JsonProperty("opt_in_reference")]
 		public string OptInReference { get; set; }
 
 		[JsonProperty("subscriptions")]

@@ -8,7 +8,7 @@ namespace DradaDor.Api.V1.Dtos
 	/// </summary>
 	public class UpdateOptInsRequestItemDto
 	{
-		[JsonProperty("optin_ref")]
+		[JsonProperty("opt_in_ref")]
 		public string OptInRef { get; set; }
 
 		[JsonProperty("subscriptions")]

@@ -1218,7 +1218,7 @@ namespace DradaDor.Models.Enums
     }
 
     /// <summary>
-    /// CardNumber is 0 and is the default way transactions are loaded.
+    /// CardBased is 0 and is the default way transactions are loaded.
     /// </summary>
     public enum TransactionLoadingStrategy : int
     {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace DradaDor.Api.V1.Dtos.Outlet
 {
 	/// <summary>
-	/// An outlet; Distance is in meters.
+	/// An outlet; Distance is in kilometers.
 	/// </summary>
 	public class OutletDto
 	{

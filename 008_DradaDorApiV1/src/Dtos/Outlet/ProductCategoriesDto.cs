@@ -8,7 +8,7 @@ namespace DradaDor.Api.V1.Dtos.Outlet
 	/// </summary>
 	public class ProductCategoriesDto
 	{
-		[JsonProperty("product_ref")]
+		[JsonProperty("product_reference")]
 		public string ProductReference { get; set; }
 
 		[JsonProperty("categories")]

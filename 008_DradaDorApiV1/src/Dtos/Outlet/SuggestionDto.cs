@@ -4,7 +4,7 @@ using DradaDor.Api.V1.Dtos;
 namespace DradaDor.Api.V1.Dtos.Outlet
 {
 	/// <summary>
-	/// A suggested place; Radius is in meters.
+	/// A suggested place; Radius is in kilometers.
 	/// </summary>
 	public class SuggestionDto
 	{
