@@ -9,6 +9,8 @@ namespace DradaDor.Models.Payment.MerchantEmvQrCode
     {
         public string RawQrCode { get; set; }
 
+        public int? PayloadFormat { get; set; }
+
         public QrCodeType QrCodeType { get; set; }
 
         public List<EmvDataObject> ReservedMerchantAccountInformation { get; } = new List<EmvDataObject>();
