@@ -161,7 +161,7 @@ public abstract class ApiBase
 
         if (ShouldAddAuthorizationHeader)
         {
-            var hasHighTokenEnabled = await _tokenManager.IsTokenTypeEnabledAsync(TokenType.High, cancellationToken)
+            var hasHighTokenEnabled = await _tokenManager.IsTokenTypeEnabledAsync(TokenType.HighToken, cancellationToken)
                 .ConfigureAwait(false);
 
             // These four routes always use the login token, because they run before or while the
@@ -223,7 +223,7 @@ public abstract class ApiBase
         if (!tokenKey.Equals("HighToken"))
             return;
 
-        var isExpired = await _tokenManager.IsTokenExpiredAsync(TokenType.High, cancellationToken)
+        var isExpired = await _tokenManager.IsTokenExpiredAsync(TokenType.HighToken, cancellationToken)
             .ConfigureAwait(false);
 
         if (isExpired)

@@ -1,4 +1,5 @@
 using DradaDor.Models.Enums;
+using CardActivation = DradaDor.Models.Enums.CardActivation;
 
 namespace DradaDor.Models
 {
@@ -42,7 +43,7 @@ namespace DradaDor.Models
 
         public CardRenewalEligibilityType CardRenewalEligibility { get; set; }
 
-        public Enums.CardActivation.ActivationType ActivationType { get; set; }
+        public CardActivation.ActivationType ActivationType { get; set; }
 
         public bool CardRevealDisplayed { get; set; }
 

@@ -15,6 +15,6 @@ namespace DradaDor.Models
         /// </summary>
         Unknown,
 
-        Video
+        Video,
     }
 }

@@ -4,11 +4,12 @@ using DradaDor.Models.Enums.OptIn;
 namespace DradaDor.Models
 {
     /// <summary>
-    /// The user's consent for one marketing category, per channel.
+    /// A marketing consent and the channels it is given through.
     /// </summary>
     public class OptIn
     {
         public OptInCategoryReference CategoryReference { get; set; }
+
         public List<OptInChannel> Channels { get; set; }
     }
 }

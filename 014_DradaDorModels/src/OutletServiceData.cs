@@ -3,12 +3,13 @@ using DradaDor.Models.Enums.Affiliates;
 namespace DradaDor.Models
 {
     /// <summary>
-    /// A service an outlet can offer, used to filter outlets.
+    /// A service outlets can offer (delivery, payment...), listed with the categories used to
+    /// filter outlets, so it is a Category with its label and service type.
     /// </summary>
-    public class OutletServiceData
+    public class OutletServiceData : Category
     {
-        public string Reference { get; set; }
-        public AffiliateServiceType ServiceType { get; set; }
         public string Label { get; set; }
+
+        public AffiliateServiceType ServiceType { get; set; }
     }
 }

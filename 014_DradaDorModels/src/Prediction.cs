@@ -1,12 +1,12 @@
-
 namespace DradaDor.Models
 {
     /// <summary>
-    /// One place suggested by the places search.
+    /// An address suggestion from the places search.
     /// </summary>
     public class Prediction
     {
         public string Description { get; set; }
+
         public string PlaceId { get; set; }
     }
 }

@@ -158,7 +158,7 @@ namespace DradaDor.Api.V1.Adapters
         /// </summary>
         private string? ToGreetings(Enums.HonorificPerson accountHonorificPerson)
         {
-            return accountHonorificPerson == Enums.HonorificPerson.None ?
+            return accountHonorificPerson == Enums.HonorificPerson.Unknown ?
                    (string?)null :
                    accountHonorificPerson.ToString().ToLowerInvariant();
         }

@@ -42,12 +42,12 @@ namespace DradaDor.Api.V1.Adapters
         {
             if (status == null)
             {
-                return Enums.AddCardStatusType.None;
+                return Enums.AddCardStatusType.Unknown;
             }
 
             // Matching ignores case; a text that parses to Unknown itself is reported too.
-            var type = Enum.TryParse<Enums.AddCardStatusType>(status, true, out var result) ? result : Enums.AddCardStatusType.None;
-            if (type == Enums.AddCardStatusType.None)
+            var type = Enum.TryParse<Enums.AddCardStatusType>(status, true, out var result) ? result : Enums.AddCardStatusType.Unknown;
+            if (type == Enums.AddCardStatusType.Unknown)
                 _eventTracker.UnknownData(status, "AddCardAssociationStatus");
             return type;
         }
@@ -56,14 +56,14 @@ namespace DradaDor.Api.V1.Adapters
         {
             if (channel == null)
             {
-                return Enums.AddCardChannelType.None;
+                return Enums.AddCardChannelType.Unknown;
             }
 
             // Underscores are removed before matching, so "push_notification" can match
             // PushNotification; the report holds the cleaned text.
             var sanitizedChannel = channel.Replace("_", string.Empty);
-            var type = Enum.TryParse<Enums.AddCardChannelType>(sanitizedChannel, true, out var result) ? result : Enums.AddCardChannelType.None;
-            if (type == Enums.AddCardChannelType.None)
+            var type = Enum.TryParse<Enums.AddCardChannelType>(sanitizedChannel, true, out var result) ? result : Enums.AddCardChannelType.Unknown;
+            if (type == Enums.AddCardChannelType.Unknown)
                 _eventTracker.UnknownData(sanitizedChannel ?? string.Empty, "AddCardAssociationChannel");
             return type;
         }

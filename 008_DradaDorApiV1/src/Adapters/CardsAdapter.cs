@@ -222,7 +222,7 @@ namespace DradaDor.Api.V1.Adapters
                 // maps to Emvqrcode whatever the casing.
                 if (stringContactLessValue.ToLower().Equals("emvqrcode"))
                 {
-                    contactLessPayments.Add(ContactLessPayment.MerchantEmvQrCode);
+                    contactLessPayments.Add(ContactLessPayment.Emvqrcode);
                     continue;
                 }
 
@@ -245,7 +245,7 @@ namespace DradaDor.Api.V1.Adapters
         private CardStatus TrackAndParseStatus(CardDto source)
         {
             if (source == null)
-                return CardStatus.None;
+                return CardStatus.Undefined;
 
             if (Enum.TryParse(source.Status, true, out CardStatus status))
                 return status;
@@ -253,7 +253,7 @@ namespace DradaDor.Api.V1.Adapters
             // Unparsed status, null included, is reported and becomes Undefined.
             _eventTracker.UnknownData(source.Status ?? string.Empty, nameof(CardStatus));
 
-            return CardStatus.None;
+            return CardStatus.Undefined;
         }
 
         /// <summary>
@@ -473,7 +473,7 @@ namespace DradaDor.Api.V1.Adapters
             }
             else
             {
-                status = DigitizationTokenStatus.Unknown;
+                status = DigitizationTokenStatus.Unspecified;
                 _eventTracker.UnknownData(source ?? string.Empty, nameof(DigitizationTokenStatus));
             }
 
@@ -491,27 +491,27 @@ namespace DradaDor.Api.V1.Adapters
             switch (source)
             {
                 case "veltalix_pay":
-                    contactLess = ContactLessPayment.VeltalixPay;
+                    contactLess = ContactLessPayment.VeltalixPayment;
                     break;
                 case "google_pay":
                 case "android pay":
-                    contactLess = ContactLessPayment.GooglePay;
+                    contactLess = ContactLessPayment.GooglePayment;
                     break;
                 case "samsung_pay":
-                    contactLess = ContactLessPayment.SamsungPay;
+                    contactLess = ContactLessPayment.SamsungPayment;
                     break;
                 case "apple_pay":
                 case "apple pay":
-                    contactLess = ContactLessPayment.ApplePay;
+                    contactLess = ContactLessPayment.ApplePayment;
                     break;
                 case "emv_qr_code":
-                    contactLess = ContactLessPayment.MerchantEmvQrCode;
+                    contactLess = ContactLessPayment.Emvqrcode;
                     break;
                 case "unknown":
-                    contactLess = ContactLessPayment.None;
+                    contactLess = ContactLessPayment.Unknown;
                     break;
                 default:
-                    contactLess = ContactLessPayment.None;
+                    contactLess = ContactLessPayment.Unknown;
                     _eventTracker.UnknownData(source ?? string.Empty, nameof(ContactLessPayment));
                     break;
             }

@@ -45,11 +45,11 @@ namespace DradaDor.Api.V1.Adapters
         {
             switch (categoryReference)
             {
-                case Models.Enums.OptIn.OptInCategoryReference.CustomizedMarketing:
+                case Models.Enums.OptIn.OptInCategoryReference.CUSTOMIZED_MARKETING:
                     return "customized_marketing";
-                case Models.Enums.OptIn.OptInCategoryReference.GeneralMarketing:
+                case Models.Enums.OptIn.OptInCategoryReference.GENERAL_MARKETING:
                     return "general_marketing";
-                case Models.Enums.OptIn.OptInCategoryReference.CustomizedPartnersMarketing:
+                case Models.Enums.OptIn.OptInCategoryReference.CUSTOMIZED_PARTNERS_MARKETING:
                     return "customized_partners_marketing";
                 default:
                     return null;
@@ -64,15 +64,15 @@ namespace DradaDor.Api.V1.Adapters
         {
             switch (type)
             {
-                case Models.Enums.OptIn.OptInChannelType.Email:
+                case Models.Enums.OptIn.OptInChannelType.EMAIL:
                     return "email";
-                case Models.Enums.OptIn.OptInChannelType.Notification:
+                case Models.Enums.OptIn.OptInChannelType.NOTIFICATION:
                     return "notification";
-                case Models.Enums.OptIn.OptInChannelType.Phone:
+                case Models.Enums.OptIn.OptInChannelType.PHONE:
                     return "phone";
-                case Models.Enums.OptIn.OptInChannelType.Post:
+                case Models.Enums.OptIn.OptInChannelType.POST:
                     return "post";
-                case Models.Enums.OptIn.OptInChannelType.Web:
+                case Models.Enums.OptIn.OptInChannelType.WEB:
                     return "web";
                 default:
                     return null;

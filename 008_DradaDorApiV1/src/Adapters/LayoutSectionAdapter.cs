@@ -40,7 +40,7 @@ namespace DradaDor.Api.V1.Adapters
             var result = type switch
             {
                 "communications" => LayoutSectionType.Communications,
-                "banner_carrousel" => LayoutSectionType.BannerCarrousel,
+                "banner_carrousel" => LayoutSectionType.Banners,
                 "outlets" => LayoutSectionType.Outlets,
                 "partners" => LayoutSectionType.Partners,
                 _ => LayoutSectionType.Unknown

@@ -55,7 +55,7 @@ namespace DradaDor.Api.V1.Identity
                 case VerificationMethod.Sms:
                     return "text-message";
 
-                case VerificationMethod.Email:
+                case VerificationMethod.Mail:
                     return "email";
 
                 default:
@@ -71,7 +71,7 @@ namespace DradaDor.Api.V1.Identity
         {
             switch (identityVerificationContext)
             {
-                case IdentityVerificationContext.Digitization:
+                case IdentityVerificationContext.Digitalization:
                     return "digitalization";
 
                 case IdentityVerificationContext.DeleteCard:

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace DradaDor.Base.Services.Countries
 {
     /// <summary>
-    /// Resolves countries from locales and keeps the user's chosen country in the preferences.
+    /// The user's country: the one kept in preferences, and the enabled ones with their locales.
     /// </summary>
     public interface ICountryService
     {

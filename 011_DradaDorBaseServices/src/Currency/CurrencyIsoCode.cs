@@ -1,161 +1,467 @@
 namespace DradaDor.Base.Services.Currency
 {
     /// <summary>
-    /// ISO 4217 currencies, valued by their numeric code; IsoCulture names the culture used to
-    /// display amounts in that currency.
+    /// ISO 4217 currency codes. Each carries the culture whose number format shows amounts in
+    /// it; Unknown = 0 stands for a code that could not be read.
     /// </summary>
     public enum CurrencyIsoCode
     {
         Unknown = 0,
 
-        [IsoCulture("ar-AE")]
-        AED = 784,
+        [IsoCulture("en-AE")]
+        AED,
+
+        [IsoCulture("fa-AF")]
+        AFN,
+
+        [IsoCulture("sq-AL")]
+        ALL,
+
+        [IsoCulture("hy-AM")]
+        AMD,
+
+        [IsoCulture("en-SX")]
+        ANG,
+
+        [IsoCulture("ln-AO")]
+        AOA,
 
         [IsoCulture("es-AR")]
-        ARS = 32,
+        ARS,
 
         [IsoCulture("en-AU")]
-        AUD = 36,
+        AUD,
+
+        [IsoCulture("nl-AW")]
+        AWG,
+
+        [IsoCulture("az-Cyrl-AZ")]
+        AZN,
+
+        [IsoCulture("hr-BA")]
+        BAM,
+
+        [IsoCulture("en-BB")]
+        BBD,
+
+        [IsoCulture("bn-BD")]
+        BDT,
 
         [IsoCulture("bg-BG")]
-        BGN = 975,
+        BGN,
 
         [IsoCulture("ar-BH")]
-        BHD = 48,
+        BHD,
 
-        [IsoCulture("pt-BR")]
-        BRL = 986,
+        [IsoCulture("en-BI")]
+        BIF,
+
+        [IsoCulture("en-BM")]
+        BMD,
+
+        [IsoCulture("ms-BN")]
+        BND,
+
+        [IsoCulture("es-BO")]
+        BOB,
+
+        [IsoCulture("es-BR")]
+        BRL,
+
+        [IsoCulture("en-BS")]
+        BSD,
+
+        [IsoCulture("dz-BT")]
+        BTN,
+
+        [IsoCulture("en-BW")]
+        BWP,
+
+        [IsoCulture("be-BY")]
+        BYN,
+
+        [IsoCulture("en-BZ")]
+        BZD,
 
         [IsoCulture("en-CA")]
-        CAD = 124,
+        CAD,
 
-        [IsoCulture("de-CH")]
-        CHF = 756,
+        [IsoCulture("fr-CD")]
+        CDF,
+
+        [IsoCulture("en-CH")]
+        CHF,
 
         [IsoCulture("es-CL")]
-        CLP = 152,
+        CLP,
 
-        [IsoCulture("zh-CN")]
-        CNY = 156,
+        [IsoCulture("bo-CN")]
+        CNY,
 
         [IsoCulture("es-CO")]
-        COP = 170,
+        COP,
+
+        [IsoCulture("es-CR")]
+        CRC,
+
+        [IsoCulture("es-CU")]
+        CUP,
+
+        [IsoCulture("pt-CV")]
+        CVE,
 
         [IsoCulture("cs-CZ")]
-        CZK = 203,
+        CZK,
 
         [IsoCulture("fr-DJ")]
-        DJF = 262,
+        DJF,
 
-        [IsoCulture("da-DK")]
-        DKK = 208,
+        [IsoCulture("en-DK")]
+        DKK,
+
+        [IsoCulture("es-DO")]
+        DOP,
+
+        [IsoCulture("fr-DZ")]
+        DZD,
+
+        [IsoCulture("ar-EG")]
+        EGP,
+
+        [IsoCulture("en-ER")]
+        ERN,
+
+        [IsoCulture("am-ET")]
+        ETB,
 
         [IsoCulture("fr-FR")]
-        EUR = 978,
+        EUR,
+
+        [IsoCulture("en-FJ")]
+        FJD,
+
+        [IsoCulture("en-FK")]
+        FKP,
 
         [IsoCulture("en-GB")]
-        GBP = 826,
+        GBP,
+
+        [IsoCulture("ka-GE")]
+        GEL,
+
+        [IsoCulture("en-GH")]
+        GHS,
+
+        [IsoCulture("en-GI")]
+        GIP,
+
+        [IsoCulture("en-GM")]
+        GMD,
 
         [IsoCulture("fr-GN")]
-        GNF = 324,
+        GNF,
+
+        [IsoCulture("es-GT")]
+        GTQ,
+
+        [IsoCulture("en-GY")]
+        GYD,
+
+        [IsoCulture("en-HK")]
+        HKD,
+
+        [IsoCulture("es-HN")]
+        HNL,
+
+        [IsoCulture("fr-HT")]
+        HTG,
 
         [IsoCulture("hu-HU")]
-        HUF = 348,
+        HUF,
 
         [IsoCulture("id-ID")]
-        IDR = 360,
+        IDR,
 
-        [IsoCulture("hi-IN")]
-        INR = 356,
+        [IsoCulture("en-IL")]
+        ILS,
+
+        [IsoCulture("en-IN")]
+        INR,
 
         [IsoCulture("ar-IQ")]
-        IQD = 368,
+        IQD,
+
+        [IsoCulture("fa-IR")]
+        IRR,
 
         [IsoCulture("is-IS")]
-        ISK = 352,
+        ISK,
+
+        [IsoCulture("en-JM")]
+        JMD,
 
         [IsoCulture("ar-JO")]
-        JOD = 400,
+        JOD,
 
         [IsoCulture("ja-JP")]
-        JPY = 392,
+        JPY,
+
+        [IsoCulture("en-KE")]
+        KES,
+
+        [IsoCulture("ky-KG")]
+        KGS,
+
+        [IsoCulture("km-KH")]
+        KHR,
 
         [IsoCulture("fr-KM")]
-        KMF = 174,
+        KMF,
+
+        [IsoCulture("ko-KP")]
+        KPW,
 
         [IsoCulture("ko-KR")]
-        KRW = 410,
+        KRW,
 
         [IsoCulture("ar-KW")]
-        KWD = 414,
+        KWD,
+
+        [IsoCulture("en-KY")]
+        KYD,
+
+        [IsoCulture("kk-KZ")]
+        KZT,
+
+        [IsoCulture("lo-LA")]
+        LAK,
+
+        [IsoCulture("ar-LB")]
+        LBP,
+
+        [IsoCulture("si-LK")]
+        LKR,
+
+        [IsoCulture("en-LR")]
+        LRD,
 
         [IsoCulture("ar-LY")]
-        LYD = 434,
+        LYD,
 
         [IsoCulture("fr-MA")]
-        MAD = 504,
+        MAD,
+
+        [IsoCulture("ro-MD")]
+        MDL,
+
+        [IsoCulture("mg-MG")]
+        MGA,
+
+        [IsoCulture("mk-MK")]
+        MKD,
+
+        [IsoCulture("my-MM")]
+        MMK,
+
+        [IsoCulture("mn-MN")]
+        MNT,
+
+        [IsoCulture("en-MO")]
+        MOP,
+
+        [IsoCulture("fr-MR")]
+        MRU,
+
+        [IsoCulture("en-MU")]
+        MUR,
+
+        [IsoCulture("en-MV")]
+        MVR,
+
+        [IsoCulture("en-MW")]
+        MWK,
 
         [IsoCulture("es-MX")]
-        MXN = 484,
+        MXN,
+
+        [IsoCulture("en-MY")]
+        MYR,
+
+        [IsoCulture("pt-MZ")]
+        MZN,
+
+        [IsoCulture("en-NA")]
+        NAD,
+
+        [IsoCulture("en-NG")]
+        NGN,
+
+        [IsoCulture("es-NI")]
+        NIO,
 
         [IsoCulture("nb-NO")]
-        NOK = 578,
+        NOK,
+
+        [IsoCulture("ne-NP")]
+        NPR,
+
+        [IsoCulture("en-NZ")]
+        NZD,
 
         [IsoCulture("ar-OM")]
-        OMR = 512,
+        OMR,
+
+        [IsoCulture("es-PA")]
+        PAB,
 
         [IsoCulture("es-PE")]
-        PEN = 604,
+        PEN,
+
+        [IsoCulture("en-PG")]
+        PGK,
+
+        [IsoCulture("en-PH")]
+        PHP,
+
+        [IsoCulture("en-PK")]
+        PKR,
 
         [IsoCulture("pl-PL")]
-        PLN = 985,
+        PLN,
 
         [IsoCulture("es-PY")]
-        PYG = 600,
+        PYG,
+
+        [IsoCulture("ar-QA")]
+        QAR,
 
         [IsoCulture("ro-RO")]
-        RON = 946,
+        RON,
+
+        [IsoCulture("sr-Cyrl-RS")]
+        RSD,
+
+        [IsoCulture("ru-RU")]
+        RUB,
 
         [IsoCulture("rw-RW")]
-        RWF = 646,
+        RWF,
 
-        [IsoCulture("sv-SE")]
-        SEK = 752,
+        [IsoCulture("ar-SA")]
+        SAR,
 
-        [IsoCulture("ar-TN")]
-        TND = 788,
+        [IsoCulture("en-SB")]
+        SBD,
+
+        [IsoCulture("en-SC")]
+        SCR,
+
+        [IsoCulture("en-SD")]
+        SDG,
+
+        [IsoCulture("se-SE")]
+        SEK,
+
+        [IsoCulture("en-SG")]
+        SGD,
+
+        [IsoCulture("en-SH")]
+        SHP,
+
+        [IsoCulture("en-SL")]
+        SLE,
+
+        [IsoCulture("so-SO")]
+        SOS,
+
+        [IsoCulture("nl-SR")]
+        SRD,
+
+        [IsoCulture("en-SS")]
+        SSP,
+
+        [IsoCulture("pt-ST")]
+        STN,
+
+        [IsoCulture("fr-SY")]
+        SYP,
+
+        [IsoCulture("en-SZ")]
+        SZL,
+
+        [IsoCulture("th-TH")]
+        THB,
+
+        [IsoCulture("tg-TJ")]
+        TJS,
+
+        [IsoCulture("tk-TM")]
+        TMT,
+
+        [IsoCulture("fr-TN")]
+        TND,
+
+        [IsoCulture("to-TO")]
+        TOP,
 
         [IsoCulture("tr-TR")]
-        TRY = 949,
+        TRY,
 
-        [IsoCulture("zh-TW")]
-        TWD = 901,
+        [IsoCulture("en-TT")]
+        TTD,
+
+        [IsoCulture("zh-Hant-TW")]
+        TWD,
+
+        [IsoCulture("en-TZ")]
+        TZS,
+
+        [IsoCulture("ru-UA")]
+        UAH,
 
         [IsoCulture("en-UG")]
-        UGX = 800,
+        UGX,
 
         [IsoCulture("en-US")]
-        USD = 840,
+        USD,
 
         [IsoCulture("es-UY")]
-        UYU = 858,
+        UYU,
+
+        [IsoCulture("uz-Cyrl-UZ")]
+        UZS,
+
+        [IsoCulture("es-VE")]
+        VES,
 
         [IsoCulture("vi-VN")]
-        VND = 704,
+        VND,
 
         [IsoCulture("en-VU")]
-        VUV = 548,
+        VUV,
 
-        [IsoCulture("fr-CM")]
-        XAF = 950,
+        [IsoCulture("en-WS")]
+        WST,
 
-        [IsoCulture("fr-SN")]
-        XOF = 952,
+        [IsoCulture("en-CM")]
+        XAF,
 
-        [IsoCulture("fr-PF")]
-        XPF = 953,
+        [IsoCulture("en-AG")]
+        XCD,
+
+        [IsoCulture("fr-BF")]
+        XOF,
+
+        [IsoCulture("fr-NC")]
+        XPF,
+
+        [IsoCulture("ar-YE")]
+        YER,
 
         [IsoCulture("en-ZA")]
-        ZAR = 710
+        ZAR,
+
+        [IsoCulture("en-ZM")]
+        ZMW
     }
 }

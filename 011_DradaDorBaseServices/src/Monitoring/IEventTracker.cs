@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace DradaDor.Base.Services.Monitoring
 {
     /// <summary>
-    /// Records user actions, screens, API timings, errors and diagnostics for monitoring.
+    /// Records what the user sees and does, and what goes wrong, for the analytics services.
+    /// Methods taking a productRef tie the event to one card product.
     /// </summary>
     public interface IEventTracker
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace DradaDor.Models.Outlet
 {
     /// <summary>
-    /// The places suggested for one keyword of an outlet search.
+    /// Places suggested for a keyword the search matched.
     /// </summary>
     public class DataSuggestion
     {

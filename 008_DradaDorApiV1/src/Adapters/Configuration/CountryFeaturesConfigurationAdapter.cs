@@ -529,9 +529,9 @@ namespace DradaDor.Api.V1.Adapters.Configuration
                 foreach (var item in dtos)
                 {
                     var validation = new ValidatorConfiguration();
-                    // Unparsable validator keys become ValidatorType.UnknownValidator rather than being
+                    // Unparsable validator keys become ValidatorType.None rather than being
                     // rejected. The validator is still added with its Min, Max and Text.
-                    validation.Key = Enum.TryParse<ValidatorType>(item.Key, true, out var validatorType) ? validatorType : ValidatorType.UnknownValidator;
+                    validation.Key = Enum.TryParse<ValidatorType>(item.Key, true, out var validatorType) ? validatorType : ValidatorType.None;
                     validation.Min = item.Min;
                     validation.Max = item.Max;
                     validation.Text = item.Text;
@@ -571,7 +571,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
 
         /// <summary>
         /// Gives the same field mapping as the loop in ToValidatorConfigurations, with the same
-        /// fallback to ValidatorType.UnknownValidator for an unknown key.
+        /// fallback to ValidatorType.None for an unknown key.
         /// </summary>
         private static ValidatorConfiguration? ToValidatorConfiguration(ValidatorConfigurationDto? dto)
         {
@@ -581,7 +581,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             return new ValidatorConfiguration
             {
                 IgnoreCase = dto.IgnoreCase,
-                Key = Enum.TryParse<ValidatorType>(dto.Key, true, out var validatorType) ? validatorType : ValidatorType.UnknownValidator,
+                Key = Enum.TryParse<ValidatorType>(dto.Key, true, out var validatorType) ? validatorType : ValidatorType.None,
                 Max = dto.Max,
                 Min = dto.Min,
                 Text = dto.Text,
@@ -617,8 +617,8 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             var affilProductStrategy = Enum.TryParse<AffiliateProductStrategy>(dto.AffiliateProductStrategy, true, out var affiliateProductStrategy) ? affiliateProductStrategy : AffiliateProductStrategy.ActiveOnly;
             var affilApiStrategy = Enum.TryParse<AffiliatesApiStrategy>(dto.AffiliatesApiStrategy, true, out var affiliatesApiStrategy)
                 ? affiliatesApiStrategy
-                : AffiliatesApiStrategy.Affiliates;
-            var filterStrat = Enum.TryParse<FilterStrategy>(dto.FilterStrategy, true, out var filterStrategy) ? filterStrategy : FilterStrategy.UnknownStrategy;
+                : AffiliatesApiStrategy.Default;
+            var filterStrat = Enum.TryParse<FilterStrategy>(dto.FilterStrategy, true, out var filterStrategy) ? filterStrategy : FilterStrategy.None;
 
             return new MapsConfiguration
             {

@@ -1,12 +1,16 @@
 namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 {
     /// <summary>
-    /// Why the user's session can no longer be authenticated.
+    /// Why the user's session could not be authenticated.
     /// </summary>
     public enum AuthenticationErrorReason
     {
-        MissingToken = 0,
+        Unknown = 0,
+
+        ConnectionExpired,
+
         ExpiredRefreshToken,
-        ConnectionExpired
+
+        MissingToken
     }
 }

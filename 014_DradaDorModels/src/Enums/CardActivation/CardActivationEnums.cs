@@ -25,7 +25,18 @@ namespace DradaDor.Models.Enums.CardActivation
         /// </summary>
         NativeCompany,
 
-        Pin
+        // Names the callers use.
+        Pin = 4,
+
+        LocalWeb = 5,
+
+        InitialSettings = 6,
+
+        Autoconnect = 7,
+
+        InAppWeb = 8,
+
+        Undefined = 9
     }
 
     /// <summary>
@@ -43,6 +54,9 @@ namespace DradaDor.Models.Enums.CardActivation
         /// </summary>
         NoActivationCode,
 
-        OnAmountLoaded
+        // Names the callers use.
+        OnAmountLoaded = 2,
+
+        ActivatesCard = 3
     }
 }

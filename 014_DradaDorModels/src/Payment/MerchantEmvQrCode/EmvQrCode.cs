@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace DradaDor.Models.Payment.MerchantEmvQrCode
 {
     /// <summary>
-    /// A merchant-presented EMV QR code, as parsed; Currency is the ISO 4217 numeric code.
+    /// A merchant-presented EMV QR code, field by field (ids as in the EMV QR specification).
     /// </summary>
     public class EmvQrCode
     {
@@ -12,10 +12,6 @@ namespace DradaDor.Models.Payment.MerchantEmvQrCode
         public int? PayloadFormat { get; set; }
 
         public QrCodeType QrCodeType { get; set; }
-
-        public List<EmvDataObject> ReservedMerchantAccountInformation { get; } = new List<EmvDataObject>();
-
-        public List<EmvDataTemplate> OtherMerchantAccountInformation { get; } = new List<EmvDataTemplate>();
 
         public int MerchantCategoryCode { get; set; }
 
@@ -37,12 +33,27 @@ namespace DradaDor.Models.Payment.MerchantEmvQrCode
 
         public string PostalCode { get; set; }
 
+        public string Crc { get; set; }
+
         public MerchantAdditionalInformation MerchantAdditionalInformation { get; set; }
 
         public MerchantLanguageInformation MerchantLanguageInformation { get; set; }
 
-        public List<EmvDataTemplate> Unreserved { get; } = new List<EmvDataTemplate>();
+        public bool IsCancellation { get; set; }
 
-        public string Crc { get; set; }
+        /// <summary>
+        /// Ids 2 to 25, kept as raw values. Never null.
+        /// </summary>
+        public List<EmvDataObject> ReservedMerchantAccountInformation { get; } = new List<EmvDataObject>();
+
+        /// <summary>
+        /// Ids 26 to 51. Never null.
+        /// </summary>
+        public List<EmvDataTemplate> OtherMerchantAccountInformation { get; } = new List<EmvDataTemplate>();
+
+        /// <summary>
+        /// Ids 80 to 99. Never null.
+        /// </summary>
+        public List<EmvDataTemplate> Unreserved { get; } = new List<EmvDataTemplate>();
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace DradaDor.Models.Payment.MerchantEmvQrCode
 {
     /// <summary>
-    /// The additional data template of an EMV QR code.
+    /// Additional data template (id 62) of a merchant EMV QR code.
     /// </summary>
     public class MerchantAdditionalInformation
     {
@@ -29,6 +29,9 @@ namespace DradaDor.Models.Payment.MerchantEmvQrCode
 
         public string MerchantChannel { get; set; }
 
-        public List<EmvDataTemplate> PaymentSpecificTemplates { get; set; } = new List<EmvDataTemplate>();
+        /// <summary>
+        /// Never null; the parser adds the payment system specific templates to it.
+        /// </summary>
+        public List<EmvDataTemplate> PaymentSpecificTemplates { get; } = new List<EmvDataTemplate>();
     }
 }

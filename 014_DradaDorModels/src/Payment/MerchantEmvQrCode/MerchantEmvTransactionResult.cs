@@ -2,9 +2,6 @@ using DradaDor.Models.Enums.Payment;
 
 namespace DradaDor.Models.Payment.MerchantEmvQrCode
 {
-    /// <summary>
-    /// The outcome of a merchant EMV QR payment.
-    /// </summary>
     public class MerchantEmvTransactionResult
     {
         public MerchantEmvTransactionResultType Status { get; set; }
@@ -12,5 +9,7 @@ namespace DradaDor.Models.Payment.MerchantEmvQrCode
         public string ResponseCode { get; set; }
 
         public string Message { get; set; }
+
+        public int NumberOfRetries { get; set; }
     }
 }
