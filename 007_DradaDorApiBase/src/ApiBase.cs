@@ -214,7 +214,7 @@ public abstract class ApiBase
     private async Task DoTokenManagementAsync(string tokenKey, CancellationToken cancellationToken)
     {
         await _tokenManager.RefreshAndStoreAsync(
-                forceRefresh: false,
+                shouldForceRenew: false,
                 cancellationToken: cancellationToken)
             .ConfigureAwait(false);
 
@@ -460,7 +460,7 @@ public abstract class ApiBase
             url,
             form,
             headers,
-            usePaging: true,
+            resultWithHeader: true,
             cancellationToken: cancellationToken)
             .ConfigureAwait(false);
 

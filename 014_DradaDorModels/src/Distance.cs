@@ -43,6 +43,13 @@ namespace DradaDor.Models
                 throw new InvalidOperationException("This distance is not a number.");
         }
 
+        /// <summary>
+        /// A distance the server gives as a bare number, in kilometers like the search radius.
+        /// </summary>
+        public Distance(double kilometers) : this(kilometers, Metric.Kilometers)
+        {
+        }
+
         Distance(Metric metric)
         {
             _value = 0;

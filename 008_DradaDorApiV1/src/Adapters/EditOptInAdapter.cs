@@ -7,9 +7,9 @@ namespace DradaDor.Api.V1.Adapters
     /// <summary>
     /// Converts a marketing consent choice into its request item with one subscription per channel.
     /// </summary>
-    public class EditOptInAdapter: AdapterPostBase<UpdateOptInsRequestItemDto, OptIn>
+    public class EditOptInAdapter: AdapterPostBase<UpdateOptInsRequestItemDto, Models.OptIn>
     {
-        public override UpdateOptInsRequestItemDto Adapt(OptIn model)
+        public override UpdateOptInsRequestItemDto Adapt(Models.OptIn model)
         {
             if (model == null)
                 return null;
