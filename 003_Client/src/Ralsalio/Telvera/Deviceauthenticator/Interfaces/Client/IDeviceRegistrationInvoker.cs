@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Ralsalio.Telvera.Deviceauthenticator.Interfaces.Client {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='ralsalio.telvera.deviceauthenticator.interfaces.client']/interface[@name='DeviceRegistration']"
