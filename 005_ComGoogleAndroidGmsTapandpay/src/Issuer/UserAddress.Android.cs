@@ -12,7 +12,7 @@ namespace Com.Google.Android.Gms.Tapandpay.Issuer
     /// is emitted for it.
     /// </summary>
     [global::Android.Runtime.Register("com/google/android/gms/tapandpay/issuer/UserAddress", DoNotGenerateAcw = true)]
-    public sealed class UserAddress : global::Android.Gms.Common.Internal.SafeParcel.AbstractSafeParcelable, global::Android.Gms.Common.Internal.IReflectedParcelable, global::Android.OS.IParcelable
+    public sealed unsafe class UserAddress : global::Android.Gms.Common.Internal.SafeParcel.AbstractSafeParcelable, global::Android.Gms.Common.Internal.IReflectedParcelable, global::Android.OS.IParcelable
     {
 
         [global::Android.Runtime.Register("CREATOR")]
