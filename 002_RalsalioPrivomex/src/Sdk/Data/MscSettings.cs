@@ -11,7 +11,7 @@ namespace Ralsalio.Privomex.Sdk.Data {
     [global::Android.Runtime.Register ("ralsalio/privomex/sdk/data/MscSettings", DoNotGenerateAcw=true)]
     public class MscSettings : global::Java.Lang.Object, global::Java.IO.ISerializable {
 
-        [Android.Runtime.Register (".ctor", "()V", "")]
+        [global::Android.Runtime.Register (".ctor", "()V", "")]
         public unsafe MscSettings () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A handle is already set when the Java side created this object and the runtime is

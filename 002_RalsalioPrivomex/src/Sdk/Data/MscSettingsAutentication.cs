@@ -12,7 +12,7 @@ namespace Ralsalio.Privomex.Sdk.Data {
     [global::Android.Runtime.Register ("ralsalio/privomex/sdk/data/MscSettingsAuthentication", DoNotGenerateAcw=true)]
     public class MscSettingsAuthentication : global::Java.Lang.Object, global::Java.IO.ISerializable {
 
-        [Android.Runtime.Register (".ctor", "()V", "")]
+        [global::Android.Runtime.Register (".ctor", "()V", "")]
         public unsafe MscSettingsAuthentication () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // Skips creation when the Java side already built this object and the runtime is only

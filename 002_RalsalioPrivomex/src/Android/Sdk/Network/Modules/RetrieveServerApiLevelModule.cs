@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Ralsalio.Privomex.Android.Sdk.Network.Modules
 {
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/modules/RetrieveServerApiLevelModule", DoNotGenerateAcw = true)]
-    public partial class RetrieveServerApiLevelModule : global::Ralsalio.Privomex.Android.Sdk.Network.GenericNetworkModule
+    public partial class RetrieveServerApiLevelModule : global::Ralsalio.Privomex.Android.Sdk.Network.Modules.GenericNetworkModule
     {
         /// <summary>
         /// Managed peer of the Java server API level module; each call below is forwarded over JNI

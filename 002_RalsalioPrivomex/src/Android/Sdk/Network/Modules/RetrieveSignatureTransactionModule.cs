@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Ralsalio.Privomex.Android.Sdk.Network.Modules
 {
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/modules/RetrieveSignatureTransactionModule", DoNotGenerateAcw = true)]
-    public partial class RetrieveSignatureTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.GenericNetworkModule
+    public partial class RetrieveSignatureTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.Modules.GenericNetworkModule
     {
         /// <summary>
         /// Managed peer of the Java signature transaction module. This property holds the JNI class

@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Ralsalio.Privomex.Android.Sdk.Network.Modules
 {
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/modules/RetrieveUpdateAfTransactionModule", DoNotGenerateAcw = true)]
-    public partial class RetrieveUpdateAfTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.GenericNetworkModule
+    public partial class RetrieveUpdateAfTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.Modules.GenericNetworkModule
     {
         /// <summary>
         /// Managed peer of the Java update transaction module. This property holds the JNI class

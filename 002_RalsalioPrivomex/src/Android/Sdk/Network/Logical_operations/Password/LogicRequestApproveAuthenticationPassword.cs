@@ -9,7 +9,7 @@ using Java.Interop;
 
 namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Password {
 	[global::Android.Runtime.RegisterAttribute ("ralsalio/privomex/android/sdk/network/logical_operations/password/LogicRequestApproveAuthenticationPassword", DoNotGenerateAcw=true)]
-	public class LogicRequestApproveAuthenticationPassword : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.AbstractLogicRequest {
+	public class LogicRequestApproveAuthenticationPassword : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/network/logical_operations/password/LogicRequestApproveAuthenticationPassword", typeof (LogicRequestApproveAuthenticationPassword));
 
 		internal static new nint class_ref {

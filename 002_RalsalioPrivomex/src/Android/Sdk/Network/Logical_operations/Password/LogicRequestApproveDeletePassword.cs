@@ -9,7 +9,7 @@ using Java.Interop;
 
 namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Password {
 	[global::Android.Runtime.RegisterAttribute ("ralsalio/privomex/android/sdk/network/logical_operations/password/LogicRequestApproveDeletePassword", DoNotGenerateAcw=true)]
-	public class LogicRequestApproveDeletePassword : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.AbstractLogicRequest {
+	public class LogicRequestApproveDeletePassword : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/network/logical_operations/password/LogicRequestApproveDeletePassword", typeof (LogicRequestApproveDeletePassword));
 
 		internal static new nint class_ref {

@@ -1,5 +1,4 @@
 using Android.Runtime;
-using Android.Util;
 using Java.Interop;
 using Ralsalio.Privomex.Android.Sdk.Network;
 using Ralsalio.Privomex.Android.Sdk.Network.Responses;
@@ -12,7 +11,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin
     /// wrapper is emitted for it, so that Java class must already be in the app.
     /// </summary>
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestApproveDeletePin", DoNotGenerateAcw = true)]
-    public class LogicRequestApproveDeletePin : global::Ralsalio.Privomex.Android.Sdk.Network.AbstractLogicRequest
+    public class LogicRequestApproveDeletePin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
 	{
 
 		internal static IntPtr class_ref {

@@ -1,5 +1,4 @@
 using Android.Runtime;
-using Android.Util;
 using Java.Interop;
 using Ralsalio.Privomex.Android.Sdk.Network;
 using Ralsalio.Privomex.Android.Sdk.Network.Responses;
@@ -8,7 +7,7 @@ using System;
 namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin
 {
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestApprovePukPin", DoNotGenerateAcw = true)]
-    public class LogicRequestApprovePukPin : global::Ralsalio.Privomex.Android.Sdk.Network.AbstractLogicRequest
+    public class LogicRequestApprovePukPin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
 	{
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using Android.Runtime;
-using Android.Util;
 using Java.Interop;
 using Ralsalio.Privomex.Android.Sdk.Network;
 using Ralsalio.Privomex.Android.Sdk.Network.Responses;
@@ -12,7 +11,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin
     /// has to exist already.
     /// </summary>
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestCreatePin", DoNotGenerateAcw = true)]
-    public class LogicRequestCreatePin : global::Ralsalio.Privomex.Android.Sdk.Network.AbstractLogicRequest
+    public class LogicRequestCreatePin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
 	{
 
 		internal static IntPtr class_ref {

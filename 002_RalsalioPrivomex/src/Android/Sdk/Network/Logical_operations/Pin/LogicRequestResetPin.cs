@@ -13,7 +13,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 	/// exist in the library under exactly this name.
 	/// </summary>
 	[global::Android.Runtime.RegisterAttribute ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestResetPin", DoNotGenerateAcw=true)]
-	public class LogicRequestResetPin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.AbstractLogicRequest {
+	public class LogicRequestResetPin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestResetPin", typeof (LogicRequestResetPin));
 
 		internal static new nint class_ref {

@@ -9,7 +9,7 @@ using Java.Interop;
 
 namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 	[global::Android.Runtime.RegisterAttribute ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestUpdatePin", DoNotGenerateAcw=true)]
-	public class LogicRequestUpdatePin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin.AbstractLogicRequest {
+	public class LogicRequestUpdatePin : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/network/logical_operations/pin/LogicRequestUpdatePin", typeof (LogicRequestUpdatePin));
 
 		internal static new nint class_ref {
