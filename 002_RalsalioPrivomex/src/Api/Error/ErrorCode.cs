@@ -8,7 +8,7 @@ namespace Ralsalio.Privomex.Api.Error
     /// Class ErrorCode.
     /// </summary>
     [Register("ralsalio/privomex/api/error/ErrorCode", DoNotGenerateAcw = true)]
-    public sealed class ErrorCode : Java.Lang.Enum
+    public sealed unsafe class ErrorCode : Java.Lang.Enum
     {
         /// <summary>
         /// Static field for AF_UPDATE_AF_NOT_SUPPORTED.

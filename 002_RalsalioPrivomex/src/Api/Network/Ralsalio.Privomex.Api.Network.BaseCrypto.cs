@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Api.Network {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='ralsalio.privomex.api.network']/class[@name='BaseCrypto']"
 	[global::Android.Runtime.Register ("ralsalio/privomex/api/network/BaseCrypto", DoNotGenerateAcw=true)]
-	public partial class BaseCrypto : global::Java.Lang.Object {
+	public unsafe partial class BaseCrypto : global::Java.Lang.Object {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='ralsalio.privomex.api.network']/class[@name='BaseCrypto']/field[@name='AES_KEY_LENGTH']"
 		[Register ("AES_KEY_LENGTH")]
