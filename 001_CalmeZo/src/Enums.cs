@@ -88,7 +88,7 @@ namespace CalmeZo
     }
 
     /// <summary>
-    /// Default sits last, so it is 7, not 0; a zero-initialized field reads as Registration.
+    /// Default is 7, not 0; a zero-initialized field reads as Registration.
     /// </summary>
     public enum TransactionType : long
     {
@@ -99,6 +99,7 @@ namespace CalmeZo
         Delete,
         Roaming,
         OfflineAuthentication,
-        Default
+        Default,
+        SignUp
     }
 }

@@ -53,7 +53,11 @@ namespace Java.Interop
             /// <summary>Runs the constructor: the class's stand-in gets "&lt;init&gt;" with the new peer.</summary>
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                JavaHost.Call(self, members.Class, "<init>", constructorSignature, JavaHost.Arguments(constructorSignature, parameters));
+                var args = JavaHost.Arguments(constructorSignature, parameters);
+                JavaHost.Call(self, members.Class, "<init>", constructorSignature, args);
+                // java.lang.Throwable(String) keeps its detail message.
+                if (self is Java.Lang.Throwable && constructorSignature.StartsWith("(Ljava/lang/String;", StringComparison.Ordinal) && JavaHost.GetField(self.Handle, "detailMessage") == null)
+                    JavaHost.SetField(self.Handle, "detailMessage", args [0]);
             }
 
             unsafe object Call(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
