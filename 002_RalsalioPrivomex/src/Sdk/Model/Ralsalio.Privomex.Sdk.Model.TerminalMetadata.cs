@@ -139,7 +139,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 		/// overrides AppID. The this-reference belongs to the JNI call, so DoNotTransfer leaves it
 		/// untouched.
 		/// </summary>
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetAppID (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -161,7 +160,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 		/// <summary>
 		/// Entry point for setAppID calls that reach a managed override.
 		/// </summary>
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetAppID_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -210,7 +208,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getApplicationInstanceId;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetApplicationInstanceId (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -227,7 +224,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setApplicationInstanceId_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetApplicationInstanceId_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_applicationInstanceId)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -268,7 +264,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getClientVersion;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetClientVersion (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -285,7 +280,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setClientVersion_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetClientVersion_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -328,7 +322,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getJSONObject;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetJSONObject (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -360,7 +353,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getNotificationServiceProvider;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetNotificationServiceProvider (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -377,7 +369,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setNotificationServiceProvider_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetNotificationServiceProvider_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -418,7 +409,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getTerminalFriendlyName;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalFriendlyName (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -435,7 +425,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setTerminalFriendlyName_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetTerminalFriendlyName_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -476,7 +465,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getTerminalManufacturer;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalManufacturer (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -493,7 +481,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setTerminalManufacturer_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetTerminalManufacturer_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -534,7 +521,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getTerminalModel;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalModel (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -551,7 +537,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setTerminalModel_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetTerminalModel_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -591,7 +576,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getTerminalOS;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalOS (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -608,7 +592,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setTerminalOS_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetTerminalOS_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -648,7 +631,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_getTerminalPushID;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_GetTerminalPushID (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -665,7 +647,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_setTerminalPushID_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static void n_SetTerminalPushID_Ljava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_data)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -708,7 +689,6 @@ namespace Ralsalio.Privomex.Sdk.Model {
 			return cb_toJSON;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointer (System.Runtime.InteropServices.CallingConvention.Winapi)]
 		static IntPtr n_ToJSON (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

@@ -8,40 +8,6 @@ namespace Ralsalio.Privomex.Android.Sdk.Service {
     public abstract partial class PrivomexBasicTerminalService : Java.Lang.Object, IPrivomexBasicTerminalService {
         
         /// <summary>
-        /// Binds the Java method getLogicRequestManagementTransaction. The name and JNI signature
-        /// must match the Java declaration exactly, and the third value must match the name of the
-        /// static handler getter. The shown code has no such getter for this method, so it gets no
-        /// managed override callback.
-        /// </summary>
-        [global::Android.Runtime.Register ("getLogicRequestManagementTransaction", "(Lmorpho/privomex/sdk/data/Transaction;Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor$TYPE;)Lmorpho/privomex/android/sdk/network/logical_operations/AbstractLogicRequest;", "GetGetLogicRequestManagementTransaction_Lmorpho_privomex_sdk_data_Transaction_Lmorpho_privomex_sdk_data_authenticators_IAuthenticatorFactor_TYPE_Handler")]
-        protected unsafe virtual Network.Logical_operations.AbstractLogicRequest? GetLogicRequestManagementTransaction (Ralsalio.Privomex.Sdk.Data.Transaction? transaction, Ralsalio.Privomex.Sdk.Data.Authenticators.AuthenticatorFactorTYPE? authenticatorFactorType)
-        {
-            // The lookup key is "name.signature" and must stay identical to the Register
-            // attribute. A mismatch fails at run time when the method is resolved, not at compile
-            // time.
-            const string __id = "getLogicRequestManagementTransaction.(Lmorpho/privomex/sdk/data/Transaction;Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor$TYPE;)Lmorpho/privomex/android/sdk/network/logical_operations/AbstractLogicRequest;";
-            try {
-                var __args = stackalloc JniArgumentValue [2];
-                // A null managed argument becomes a null JNI reference (IntPtr.Zero), so Java
-                // receives null rather than an error.
-                __args [0] = new JniArgumentValue ((transaction == null) ? IntPtr.Zero : ((global::Java.Lang.Object) transaction).Handle);
-                __args [1] = new JniArgumentValue ((authenticatorFactorType == null) ? IntPtr.Zero : ((global::Java.Lang.Object) authenticatorFactorType).Handle);
-                // This is a virtual invoke, so a Java or managed subclass override of the method
-                // is dispatched, not only the base implementation.
-                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
-                // The returned local reference is handed to the wrapper (TransferLocalRef), which
-                // becomes responsible for releasing it. A null result handle yields null.
-                return global::Java.Lang.Object.GetObject<Network.Logical_operations.AbstractLogicRequest> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
-            } finally {
-                // Keeps the managed wrappers reachable until the Java call has returned. Without
-                // this, the collector could finalize them and invalidate the handles while Java is
-                // still using them.
-                GC.KeepAlive (transaction);
-                GC.KeepAlive (authenticatorFactorType);
-            }
-        }
-        
-        /// <summary>
         /// Builds the JNI-callable delegate once and caches it in a static field. The same instance
         /// is handed out on later registrations and stays referenced, so native code never calls a
         /// collected delegate.

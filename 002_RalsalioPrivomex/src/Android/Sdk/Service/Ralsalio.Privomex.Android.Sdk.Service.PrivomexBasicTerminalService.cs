@@ -6,7 +6,6 @@ namespace Ralsalio.Privomex.Android.Sdk.Service
 {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='ralsalio.privomex.android.sdk.service']/class[@name='PrivomexBasicTerminalService']"
-	[global::Android.Runtime.Register("ralsalio/privomex/android/sdk/service/PrivomexBasicTerminalService", DoNotGenerateAcw=true)]
 	public abstract partial class PrivomexBasicTerminalService : global::Java.Lang.Object, global::Ralsalio.Privomex.Android.Sdk.Service.IPrivomexBasicTerminalService
 	{
 

@@ -6,7 +6,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Util {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='ralsalio.privomex.android.sdk.util']/class[@name='VersionUtils']"
 	[global::Android.Runtime.Register ("ralsalio/privomex/android/sdk/util/VersionUtils", DoNotGenerateAcw=true)]
-	public class VersionUtils : global::Java.Lang.Object {
+	public unsafe class VersionUtils : global::Java.Lang.Object {
 
 		[global::Android.Runtime.Register ("CHANGE_AF_STATUS_MIN_VERSION")]
 		public static global::Ralsalio.Privomex.Android.Sdk.Util.VersionUtils.ServerVersion ChangeAfStatusMinVersion {

@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Sdk.Data.Authenticators.Comparators {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='ralsalio.privomex.sdk.data.authenticators.comparators']/class[@name='SortComparatorsByRegistrationRequired']"
 	[global::Android.Runtime.Register ("ralsalio/privomex/sdk/data/authenticators/comparators/SortComparatorsByRegistrationRequired", DoNotGenerateAcw=true)]
-	public partial class SortComparatorsByRegistrationRequired : global::Java.Lang.Object, global::Java.Util.IComparator {
+	public unsafe partial class SortComparatorsByRegistrationRequired : global::Java.Lang.Object, global::Java.Util.IComparator {
 		internal static IntPtr class_ref {
 			get { return _members.JniPeerType.PeerReference.Handle; }
 		}

@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Finger
     /// wrapper class being generated for it.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/finger/LogicRequestApproveAuthenticationFinger", DoNotGenerateAcw = true)]
-    public class LogicRequestApproveAuthenticationFinger : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
+    public unsafe class LogicRequestApproveAuthenticationFinger : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.License
     /// class is generated for it.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/license/LogicRequestLKMSDataLicense", DoNotGenerateAcw = true)]
-    public class LogicRequestLKMSDataLicense : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
+    public unsafe class LogicRequestLKMSDataLicense : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
     {
 
         /// <summary>

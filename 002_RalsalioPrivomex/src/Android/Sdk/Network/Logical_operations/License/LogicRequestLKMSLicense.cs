@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.License
     /// class being generated.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/license/LogicRequestLKMSLicense", DoNotGenerateAcw = true)]
-    public class LogicRequestLKMSLicense : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
+    public unsafe class LogicRequestLKMSLicense : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.License
     /// wrapper class is generated for it.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/license/LogicRequestQcpnCertificate", DoNotGenerateAcw = true)]
-    public class LogicRequestQcpnCertificate : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
+    public unsafe class LogicRequestQcpnCertificate : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
     {
 
         /// <summary>

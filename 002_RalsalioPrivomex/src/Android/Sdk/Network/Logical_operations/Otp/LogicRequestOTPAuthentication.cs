@@ -7,7 +7,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Otp
     /// class being generated for it.
     /// </summary>
     [global::Android.Runtime.RegisterAttribute("ralsalio/privomex/android/sdk/network/logical_operations/otp/LogicRequestOTPAuthentication", DoNotGenerateAcw = true)]
-    public class LogicRequestOTPAuthentication : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
+    public unsafe class LogicRequestOTPAuthentication : global::Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.AbstractLogicRequest
     {
 
         /// <summary>

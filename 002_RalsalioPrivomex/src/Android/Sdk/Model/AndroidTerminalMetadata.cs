@@ -1,0 +1,38 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Ralsalio.Privomex.Android.Sdk.Model {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='ralsalio.privomex.android.sdk.model']/class[@name='AndroidTerminalMetadata']"
+	[global::Android.Runtime.Register ("ralsalio/privomex/android/sdk/model/AndroidTerminalMetadata", DoNotGenerateAcw=true)]
+	public class AndroidTerminalMetadata : global::Ralsalio.Privomex.Sdk.Model.TerminalMetadata {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("ralsalio/privomex/android/sdk/model/AndroidTerminalMetadata", typeof (AndroidTerminalMetadata));
+
+		internal static new IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected AndroidTerminalMetadata (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
