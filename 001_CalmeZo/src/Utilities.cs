@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading.Tasks;
+using Android.OS;
+using NativeAuthenticationMode = Ralsalio.Privomex.Android.Sdk.Service.PrivomexBasicTerminalServiceAuthenticationMode;
 using NativeFactorStatus = Ralsalio.Privomex.Sdk.Data.Authenticators.AuthenticatorFactorSTATUS;
 using NativeFactorType = Ralsalio.Privomex.Sdk.Data.Authenticators.AuthenticatorFactorTYPE;
+using NativeTransactionType = Ralsalio.Privomex.Sdk.Data.TransactionType;
 
 namespace CalmeZo
 {
@@ -26,6 +32,93 @@ namespace CalmeZo
                 case AuthenticationFactorType.DeviceOnly: return NativeFactorType.DeviceOnly;
                 default: return NativeFactorType.Unknown;
             }
+        }
+
+        public static NativeAuthenticationMode ToNative(AuthenticationMode mode)
+        {
+            switch (mode)
+            {
+                case AuthenticationMode.ValidateOtp: return NativeAuthenticationMode.ValidateOtp;
+                case AuthenticationMode.ValidateRoaming: return NativeAuthenticationMode.ValidateRoaming;
+                case AuthenticationMode.ValidateReset: return NativeAuthenticationMode.ValidateReset;
+                default: return NativeAuthenticationMode.Normal;
+            }
+        }
+
+        /// <summary>
+        /// SignUp is an authentication on the native side; Default has no native type and maps to
+        /// the native Unknown.
+        /// </summary>
+        public static NativeTransactionType ToNative(TransactionType type)
+        {
+            switch (type)
+            {
+                case TransactionType.Registration: return NativeTransactionType.Registration;
+                case TransactionType.Authentication:
+                case TransactionType.SignUp: return NativeTransactionType.Authentication;
+                case TransactionType.Signature: return NativeTransactionType.Signature;
+                case TransactionType.Update: return NativeTransactionType.UpdateAf;
+                case TransactionType.Delete: return NativeTransactionType.DeleteKeyring;
+                case TransactionType.Roaming: return NativeTransactionType.Roaming;
+                case TransactionType.OfflineAuthentication: return NativeTransactionType.OfflineAuthentication;
+                default: return NativeTransactionType.Unknown;
+            }
+        }
+
+        public static NativeFactorStatus ToNative(StatusType status)
+        {
+            switch (status)
+            {
+                case StatusType.Valid: return NativeFactorStatus.Valid;
+                case StatusType.Locked: return NativeFactorStatus.Locked;
+                case StatusType.Blocked: return NativeFactorStatus.Blocked;
+                case StatusType.MustChange: return NativeFactorStatus.MustChange;
+                case StatusType.RegistrationLocked: return NativeFactorStatus.RegistrationLocked;
+                case StatusType.RegistrationBlocked: return NativeFactorStatus.RegistrationBlocked;
+                case StatusType.Suspended: return NativeFactorStatus.Suspended;
+                case StatusType.NotEnroled: return NativeFactorStatus.NotEnroled;
+                case StatusType.Skipped: return NativeFactorStatus.Skipped;
+                default: return NativeFactorStatus.Unknown;
+            }
+        }
+
+        public static byte[] ToUtf8Bytes(string text)
+        {
+            return text == null ? null : Encoding.UTF8.GetBytes(text);
+        }
+
+        /// <summary>
+        /// Null options stay null; each entry becomes a string extra of the bundle.
+        /// </summary>
+        public static Bundle ToBundle(IDictionary<string, string> options)
+        {
+            if (options == null)
+            {
+                return null;
+            }
+
+            var bundle = new Bundle();
+            foreach (var option in options)
+            {
+                bundle.PutString(option.Key, option.Value);
+            }
+            return bundle;
+        }
+
+        /// <summary>
+        /// Releases the native callback once its task has finished, then hands on the task's
+        /// result, or rethrows its exception as it was thrown.
+        /// </summary>
+        public static T DisposeAndContinue<T>(this Task<T> task, IDisposable callback)
+        {
+            callback?.Dispose();
+            return task.GetAwaiter().GetResult();
+        }
+
+        public static void DisposeAndContinue(this Task task, IDisposable callback)
+        {
+            callback?.Dispose();
+            task.GetAwaiter().GetResult();
         }
 
         public static AuthenticationFactorType ToShared(NativeFactorType type)
