@@ -348,7 +348,9 @@ namespace Android.Runtime
                 if (cls.StaticFields.TryGetValue(name, out var value))
                     return value;
                 // An enum constant: a static field of the class's own type holds one instance of it.
-                if (signature == "L" + cls.Name + ";") {
+                // (The bindings may name the type under another package prefix, so the simple names are compared.)
+                if (signature.StartsWith("L", StringComparison.Ordinal) && signature.EndsWith(";", StringComparison.Ordinal)
+                    && SimpleName(signature.Substring(1, signature.Length - 2)) == SimpleName(cls.Name)) {
                     var constant = NewInstance(cls);
                     constant.Fields ["name"] = name;
                     constant.Fields ["ordinal"] = cls.EnumConstants++;
@@ -358,6 +360,8 @@ namespace Android.Runtime
                 return null;
             }
         }
+
+        static string SimpleName(string jniName) => jniName.Substring(jniName.LastIndexOf('/') + 1);
 
         public static void SetStatic(JavaClass cls, string name, object value)
         {
