@@ -199,6 +199,8 @@ namespace Android.Runtime
                 foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies()) {
                     if (!scanned.Add(assembly) || assembly.IsDynamic)
                         continue;
+                    if (assembly != typeof (JavaHost).Assembly && !assembly.GetReferencedAssemblies().Any(a => a.Name == typeof (JavaHost).Assembly.GetName().Name))
+                        continue;
                     Type[] types;
                     try {
                         types = assembly.GetTypes();
