@@ -162,6 +162,10 @@ namespace Android.Runtime
                 if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Boolean)))
                     return (T) (object) new Java.Lang.Boolean(handle, JniHandleOwnership.DoNotTransfer);
                 break;
+            case sbyte _:
+                if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Byte)))
+                    return (T) (object) new Java.Lang.Byte(handle, JniHandleOwnership.DoNotTransfer);
+                break;
             case int _:
                 if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Integer)))
                     return (T) (object) new Java.Lang.Integer(handle, JniHandleOwnership.DoNotTransfer);
