@@ -37,9 +37,9 @@ namespace Ralsalio.Privomex.Sdk.Data {
 
 		public virtual unsafe global::Ralsalio.Privomex.Sdk.Model.ApplicationInstance ApplicationInstance {
 			// Metadata.xml XPath method reference: path="/api/package[@name='ralsalio.privomex.sdk.data']/class[@name='Transaction']/method[@name='getApplicationInstance' and count(parameter)=0]"
-			[Register ("getApplicationInstance", "()Lralsalio/privomex/sdk/model/ApplicationInstance;", "")]
+			[Register ("getApplicationInstance", "()Lmorpho/privomex/sdk/model/ApplicationInstance;", "")]
 			get {
-				const string __id = "getApplicationInstance.()Lralsalio/privomex/sdk/model/ApplicationInstance;";
+				const string __id = "getApplicationInstance.()Lmorpho/privomex/sdk/model/ApplicationInstance;";
 				return global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.ApplicationInstance> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
@@ -73,26 +73,26 @@ namespace Ralsalio.Privomex.Sdk.Data {
 
 		public virtual unsafe global::Ralsalio.Privomex.Sdk.Model.Keyring Keyring {
 			// Metadata.xml XPath method reference: path="/api/package[@name='ralsalio.privomex.sdk.data']/class[@name='Transaction']/method[@name='getKeyring' and count(parameter)=0]"
-			[Register ("getKeyring", "()Lralsalio/privomex/sdk/model/Keyring;", "")]
+			[Register ("getKeyring", "()Lmorpho/privomex/sdk/model/Keyring;", "")]
 			get {
-				const string __id = "getKeyring.()Lralsalio/privomex/sdk/model/Keyring;";
+				const string __id = "getKeyring.()Lmorpho/privomex/sdk/model/Keyring;";
 				return global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.Keyring> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
 		public virtual unsafe global::Ralsalio.Privomex.Sdk.Model.SessionContext SessionContext {
 			// Metadata.xml XPath method reference: path="/api/package[@name='ralsalio.privomex.sdk.data']/class[@name='Transaction']/method[@name='getSessionContext' and count(parameter)=0]"
-			[Register ("getSessionContext", "()Lralsalio/privomex/sdk/model/SessionContext;", "")]
+			[Register ("getSessionContext", "()Lmorpho/privomex/sdk/model/SessionContext;", "")]
 			get {
-				const string __id = "getSessionContext.()Lralsalio/privomex/sdk/model/SessionContext;";
+				const string __id = "getSessionContext.()Lmorpho/privomex/sdk/model/SessionContext;";
 				return global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.SessionContext> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 
-		[Register ("getAuthenticatorFactor", "(Lralsalio/privomex/sdk/data/authenticators/AuthenticatorFactor$TYPE;)Lralsalio/privomex/sdk/data/authenticators/AuthenticatorFactor;", "")]
+		[Register ("getAuthenticatorFactor", "(Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor$TYPE;)Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor;", "")]
 		public virtual unsafe global::Ralsalio.Privomex.Sdk.Data.Authenticators.IAuthenticatorFactor GetAuthenticatorFactor (global::Ralsalio.Privomex.Sdk.Data.Authenticators.AuthenticatorFactorTYPE type)
 		{
-			const string __id = "getAuthenticatorFactor.(Lralsalio/privomex/sdk/data/authenticators/AuthenticatorFactor$TYPE;)Lralsalio/privomex/sdk/data/authenticators/AuthenticatorFactor;";
+			const string __id = "getAuthenticatorFactor.(Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor$TYPE;)Lmorpho/privomex/sdk/data/authenticators/IAuthenticatorFactor;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((type == null) ? IntPtr.Zero : ((global::Java.Lang.Object) type).Handle);

@@ -37,9 +37,9 @@ namespace Ralsalio.Privomex.Sdk.Model {
 
 		public virtual unsafe global::Ralsalio.Privomex.Sdk.Model.AuthenticationContext AuthenticationContext {
 			// Metadata.xml XPath method reference: path="/api/package[@name='ralsalio.privomex.sdk.model']/class[@name='SessionContext']/method[@name='getAuthenticationContext' and count(parameter)=0]"
-			[Register ("getAuthenticationContext", "()Lralsalio/privomex/sdk/model/AuthenticationContext;", "")]
+			[Register ("getAuthenticationContext", "()Lmorpho/privomex/sdk/model/AuthenticationContext;", "")]
 			get {
-				const string __id = "getAuthenticationContext.()Lralsalio/privomex/sdk/model/AuthenticationContext;";
+				const string __id = "getAuthenticationContext.()Lmorpho/privomex/sdk/model/AuthenticationContext;";
 				return global::Java.Lang.Object.GetObject<global::Ralsalio.Privomex.Sdk.Model.AuthenticationContext> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
