@@ -1,10 +1,11 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Ralsalio.Privomex.Android.Sdk.Network.Modules
 {
     [global::Android.Runtime.Register("ralsalio/privomex/android/sdk/network/modules/RetrieveUpdateAfTransactionModule", DoNotGenerateAcw = true)]
-    public partial class RetrieveUpdateAfTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.GenericNetworkModule
+    public partial class RetrieveUpdateAfTransactionModule : global::Ralsalio.Privomex.Android.Sdk.Network.Modules.GenericNetworkModule
     {
         /// <summary>
         /// Managed peer of the Java update transaction module. This property holds the JNI class
