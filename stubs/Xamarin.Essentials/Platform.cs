@@ -1,6 +1,4 @@
-// Stand-in for Xamarin.Essentials.Platform: the activity the app hands to Essentials. Built only
-// with the Android host stand-in (stubs/Mono.Android), which provides Activity and Bundle.
-#if ANDROID_HOST
+// Stand-in for Xamarin.Essentials.Platform: the activity the app hands to Essentials.
 using Android.App;
 using Android.OS;
 
@@ -23,4 +21,3 @@ namespace Xamarin.Essentials
         }
     }
 }
-#endif
