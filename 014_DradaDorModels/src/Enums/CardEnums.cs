@@ -123,7 +123,26 @@ namespace DradaDor.Models.Enums
         NotStarted = 0,
         WaitingInstallation = 1,
         WaitingActivation = 2,
-        Completed = 4
+        Completed = 4,
+
+        // The states below are the ones the wallet services and the digitization screen name.
+        None = 5,
+        NotPresent = 6,
+        Pending = 7,
+        Waiting = 8,
+        Digitized = 9,
+        Retry = 10,
+        DeleteAndRetry = 11,
+        Ineligible = 12,
+        BeingSetup = 13,
+        ProcessingValidation = 14,
+        WaitingValidation = 15,
+        Processing = 16,
+        Active = 17,
+        Suspended = 18,
+        Failed = 19,
+        Deleted = 20,
+        DeletionFailed = 21
     }
 
     /// <summary>
@@ -607,6 +626,63 @@ namespace DradaDor.Models.Enums
         MerchantEmvQrCode,
 
         SmsPay,
+
+        // Names the callers use.
+        EPay = 7,
+
+        GPay = 8,
+
+        AndroidPay = 9,
+
+        Epay = EPay,
+
+        EpayGooglePayContactless = 10,
+
+        GoogleWallet = 11,
+
+        SlidePay = 12,
+
+        EmvQRCode = 13,
+
+        Emvqrcode = EmvQRCode,
+
+        VeltalixPayment = 14,
+
+        GooglePayment = 15,
+
+        SamsungPayment = 16,
+
+        ApplePayment = 17,
+
+        Unknown = 18,
+
+        NotAvailable = 19,
+
+        Unlocked = 20,
+
+        Information = 21,
+
+        NotAvailableDueToPartner = 22,
+
+        GPayAndroid = 23,
+
+        AppleWallet = 24,
+
+        VeltalixPayAuth = 25,
+
+        ApplePayAuth = 26,
+
+        GooglePayAuth = 27,
+
+        Qrpay = 28,
+
+        Any = 29,
+
+        QrCodePay = 30,
+
+        Hce = 31,
+
+        Nfc = 32
     }
 
     public enum CountryConfigurationType
