@@ -72,6 +72,13 @@ namespace Android.Runtime
 
         public static IntPtr FindClass(string classname) => JavaHost.Class(classname.Replace('.', '/')).Handle;
 
+        public static IntPtr FindClass(string classname, ref IntPtr cachedJniClassHandle)
+        {
+            if (cachedJniClassHandle == IntPtr.Zero)
+                cachedJniClassHandle = FindClass(classname);
+            return cachedJniClassHandle;
+        }
+
         public static IntPtr GetObjectClass(IntPtr jobject)
         {
             return JavaHost.Get(jobject) is JavaInstance instance ? instance.Class.Handle
@@ -90,6 +97,9 @@ namespace Android.Runtime
         public static IntPtr StartCreateInstance(Type type, string jniCtorSignature, params JValue[] parms)
             => JavaHost.NewInstance(JavaHost.Class(JavaHost.JniNameOf(type) ?? "java/lang/Object")).Handle;
 
+        public static unsafe IntPtr StartCreateInstance(Type type, string jniCtorSignature, JValue* constructorParameters)
+            => JavaHost.NewInstance(JavaHost.Class(JavaHost.JniNameOf(type) ?? "java/lang/Object")).Handle;
+
         public static IntPtr StartCreateInstance(string jniClassName, string jniCtorSignature, params JValue[] parms)
             => JavaHost.NewInstance(JavaHost.Class(jniClassName)).Handle;
 
@@ -104,6 +114,9 @@ namespace Android.Runtime
             fixed (JValue* p = parms)
                 Construct(instance, null, jniCtorSignature, p);
         }
+
+        public static unsafe void FinishCreateInstance(IntPtr instance, string jniCtorSignature, JValue* constructorParameters)
+            => Construct(instance, null, jniCtorSignature, constructorParameters);
 
         public static unsafe void FinishCreateInstance(IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)
             => Construct(instance, JavaHost.Get(constructorId) as JavaMember, null, constructorParameters);

@@ -57,6 +57,10 @@ namespace Java.Lang
             JavaHost.Bind(this, value);
         }
 
+        /// <summary>The Java instance of a throwable, seen as a plain Java object (004's bindings cast to it).</summary>
+        public static explicit operator Object(Throwable value)
+            => value == null ? null : new Object(value.Handle, JniHandleOwnership.DoNotTransfer);
+
         public void Dispose()
         {
             Dispose(true);

@@ -234,7 +234,7 @@ namespace Util.Bindings2 {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.l']/class[@name='b']/method[@name='ˊ' and count(parameter)=0]"
 		[Register ("ˊ", "()Lutil/h/xy/l/b$ma;", "")]
-		public global::Util.Bindings2.DataBatch.BatchKind? GetKind ()
+		public unsafe global::Util.Bindings2.DataBatch.BatchKind? GetKind ()
 		{
 			// No handler is registered, as the empty third Register argument shows, so Java never
 			// calls into managed code for these members.

@@ -2614,7 +2614,7 @@ namespace Util.JavaBindings {
 		/// a zero handle with DoNotTransfer, so the handle is set only by the code below.
 		/// </summary>
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public StaticStrings () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe StaticStrings () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle that is already set means a Java peer exists. Creating a second Java object
 			// would leave one of them unattached.

@@ -52,7 +52,7 @@ namespace Util.Payments {
 		protected PaymentContextBridge (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(Lutil/h/xy/j/ra;Lutil/h/xy/bc/ma;)V", "")]
-		public unsafe PaymentContextBridge (IPaymentRequest p0, PaymentRequest p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe PaymentContextBridge (global::Util.H.XY.J.IRa p0, PaymentRequest p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A managed subclass may already have created the Java peer. Returning here avoids
 			// making a second Java object.

@@ -75,7 +75,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_ctor_Lutil_h_xy_dj_a_Ljava_lang_String_;
 		[Register (".ctor", "(Lutil/h/xy/dj/a;Ljava/lang/String;)V", "")]
-		public unsafe Collector (global::Util.Bridge.Messaging.IHandler p0, string p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Collector (global::Util.H.XY.DJ.IA p0, string p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -110,7 +110,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_ctor_Lutil_h_xy_dj_a_arrayLutil_h_xy_dj_b_;
 		[Register (".ctor", "(Lutil/h/xy/dj/a;[Lutil/h/xy/dj/b;)V", "")]
-		public unsafe Collector (global::Util.Bridge.Messaging.IHandler p0, global::Util.Bridge.Messaging.Item[] p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Collector (global::Util.H.XY.DJ.IA p0, global::Util.Bridge.Messaging.Item[] p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;

@@ -74,7 +74,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_ctor_Lutil_h_xy_dj_a_;
 		[Register (".ctor", "(Lutil/h/xy/dj/a;)V", "")]
-		public unsafe Gateway2 (global::Util.Bridge.Messaging.IHandler p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Gateway2 (global::Util.H.XY.DJ.IA p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != IntPtr.Zero)
 				return;
@@ -117,7 +117,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_Bind;
 		[Register ("ˋ", "([Lutil/h/xy/ct/me;[Lutil/h/xy/ct/rb;)Lutil/h/xy/dj/ma;", "")]
-		public unsafe global::Util.Bridge.Messaging.Gateway2 Bind (global::Util.H.XY.CT.CatalogEntry[] p0, global::Util.H.XY.CT.IChangeListener[] p1)
+		public unsafe global::Util.Bridge.Messaging.Gateway2 Bind (global::Util.H.XY.CT.CatalogEntry[] p0, global::Util.H.XY.CT.IRb[] p1)
 		{
 			if (id_Bind == IntPtr.Zero)
 				id_Bind = JNIEnv.GetMethodID (class_ref, "ˋ", "([Lutil/h/xy/ct/me;[Lutil/h/xy/ct/rb;)Lutil/h/xy/dj/ma;");
@@ -171,7 +171,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_Attach;
 		[Register ("ˏ", "(Lutil/h/xy/ct/me;Lutil/h/xy/ct/rb;)Lutil/h/xy/dj/ma;", "")]
-		public unsafe global::Util.Bridge.Messaging.Gateway2 Attach (global::Util.H.XY.CT.CatalogEntry p0, global::Util.H.XY.CT.IChangeListener p1)
+		public unsafe global::Util.Bridge.Messaging.Gateway2 Attach (global::Util.H.XY.CT.CatalogEntry p0, global::Util.H.XY.CT.IRb p1)
 		{
 			if (id_Attach == IntPtr.Zero)
 				id_Attach = JNIEnv.GetMethodID (class_ref, "ˏ", "(Lutil/h/xy/ct/me;Lutil/h/xy/ct/rb;)Lutil/h/xy/dj/ma;");

@@ -37,7 +37,7 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_ctor_Lutil_h_xy_ct_me_Lutil_h_xy_ct_rb_;
 		[Register (".ctor", "(Lutil/h/xy/ct/me;Lutil/h/xy/ct/rb;)V", "")]
-		public unsafe Pair (global::Util.H.XY.CT.CatalogEntry p0, global::Util.H.XY.CT.IChangeListener p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe Pair (global::Util.H.XY.CT.CatalogEntry p0, global::Util.H.XY.CT.IRb p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// If a handle is already set, the Java object exists and no second one is created.
 			if (Handle != IntPtr.Zero)
@@ -83,13 +83,13 @@ namespace Util.Bridge.Messaging {
 
 		static IntPtr id_GetValue;
 		[Register ("ˋ", "()Lutil/h/xy/ct/rb;", "")]
-		public unsafe global::Util.H.XY.CT.IChangeListener GetValue ()
+		public unsafe global::Util.H.XY.CT.IRb GetValue ()
 		{
 			// Method IDs are resolved against this class only, so a Java name reused in another
 			// class does not clash.
 			if (id_GetValue == IntPtr.Zero)
 				id_GetValue = JNIEnv.GetMethodID (class_ref, "ˋ", "()Lutil/h/xy/ct/rb;");
-			return global::Java.Lang.Object.GetObject<global::Util.H.XY.CT.IChangeListener> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_GetValue), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Util.H.XY.CT.IRb> (JNIEnv.CallObjectMethod (((global::Java.Lang.Object) this).Handle, id_GetValue), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_GetKey;

@@ -150,11 +150,11 @@ namespace Util.Card.Service {
 #pragma warning restore 0169
 
 		IntPtr id_GetAid;
-		public global::Util.Card.Service.B GetAid ()
+		public global::Util.H.XY.EA.B GetAid ()
 		{
 			if (id_GetAid == IntPtr.Zero)
 				id_GetAid = JNIEnv.GetMethodID (class_ref, "ˏ", "()Lutil/h/xy/ea/b;");
-			return global::Java.Lang.Object.GetObject<global::Util.Card.Service.B> (JNIEnv.CallObjectMethod (Handle, id_GetAid), JniHandleOwnership.TransferLocalRef);
+			return global::Java.Lang.Object.GetObject<global::Util.H.XY.EA.B> (JNIEnv.CallObjectMethod (Handle, id_GetAid), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("util/h/xy/ea/rb", typeof (ICardCallbackInvoker));
@@ -247,7 +247,7 @@ namespace Util.Card.Service {
 		static IntPtr n_ProcessData_Lutil_h_xy_ea_b_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
 			var __this = global::Java.Lang.Object.GetObject<global::Util.Card.Service.CardDataProcessor> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p0 = global::Java.Lang.Object.GetObject<global::Util.Card.Service.B> (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<global::Util.H.XY.EA.B> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// The managed byte array is copied into a new Java array. Changes made later to the
 			// managed array do not reach Java.
 			IntPtr __ret = JNIEnv.NewArray (__this.ProcessData (p0));
@@ -256,7 +256,7 @@ namespace Util.Card.Service {
 #pragma warning restore 0169
 
 		[Register ("ˋ", "(Lutil/h/xy/ea/b;)[B", "GetProcessDataHandler")]
-		public abstract byte[] ProcessData (global::Util.Card.Service.B p0);
+		public abstract byte[] ProcessData (global::Util.H.XY.EA.B p0);
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("util/h/xy/ea/mb", typeof (CardDataProcessor));
 	}
@@ -279,7 +279,7 @@ namespace Util.Card.Service {
 		public CardDataProcessorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		[Register ("ˋ", "(Lutil/h/xy/ea/b;)[B", "GetProcessDataHandler")]
-		public override unsafe byte[] ProcessData (global::Util.Card.Service.B p0)
+		public override unsafe byte[] ProcessData (global::Util.H.XY.EA.B p0)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];

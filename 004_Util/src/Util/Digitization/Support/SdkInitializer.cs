@@ -81,7 +81,7 @@ namespace Util.Digitization.Support
         }
 
         [global::Android.Runtime.Register("ᐝ", "(Lutil/h/xy/e/d;Lcom/dalmevik/mfs/mwsdk/sdkconfig/SDKControllerListener;)V", "")]
-        public static unsafe void Initialize(global::Util.Card.Aid.CardIdentity p0, global::Com.Dalmevik.Mfs.Mwsdk.Sdkconfig.ISDKControllerListener? p1)
+        public static unsafe void Initialize(global::Util.H.XY.E.ID p0, global::Com.Dalmevik.Mfs.Mwsdk.Sdkconfig.ISDKControllerListener? p1)
         {
             const string __id = "ᐝ.(Lutil/h/xy/e/d;Lcom/dalmevik/mfs/mwsdk/sdkconfig/SDKControllerListener;)V";
             try

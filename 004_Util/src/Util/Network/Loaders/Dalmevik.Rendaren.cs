@@ -431,7 +431,7 @@ namespace Util.Network.Loaders {
 			// The Java string is copied into a managed string. DoNotTransfer leaves its reference
 			// with Java.
 			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::Util.Card.Aid.CardIdentity p1 = global::Java.Lang.Object.GetObject<global::Util.Card.Aid.CardIdentity> (native_p1, JniHandleOwnership.DoNotTransfer)!;
+			global::Util.H.XY.E.ID p1 = global::Java.Lang.Object.GetObject<global::Util.H.XY.E.ID> (native_p1, JniHandleOwnership.DoNotTransfer)!;
 			// Only a new local reference crosses back to Java. The managed result keeps its own
 			// reference.
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.SubmitRequest (p0, p1));
@@ -441,7 +441,7 @@ namespace Util.Network.Loaders {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.bz']/class[@name='mb']/method[@name='ˎ' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='util.h.xy.e.d']]"
 		[global::Android.Runtime.Register ("ˎ", "(Ljava/lang/String;Lutil/h/xy/e/d;)Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;", "GetSubmitRequestHandler")]
-		public virtual unsafe global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult SubmitRequest (string p0, global::Util.Card.Aid.CardIdentity? p1)
+		public virtual unsafe global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult SubmitRequest (string p0, global::Util.H.XY.E.ID? p1)
 		{
 			const string __id = "ˎ.(Ljava/lang/String;Lutil/h/xy/e/d;)Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;";
 			IntPtr native_p0 = JNIEnv.NewString (p0);

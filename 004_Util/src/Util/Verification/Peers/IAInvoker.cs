@@ -1,7 +1,5 @@
 using System;
 using Android.Runtime;
-using Android.Views;
-using Android.Widget;
 using Android.OS;
 using Com.Dalmevik.Mfs.Mwsdk.Payment;
 
@@ -12,7 +10,7 @@ namespace Util.Verification.Peers
 	/// INativeConstants so managed code can call it.
 	/// </summary>
 	[global::Android.Runtime.Register ("util/h/xy/bi/a", DoNotGenerateAcw=true)]
-	internal class IAInvoker : global::Java.Lang.Object, global::INativeConstants {
+	internal class IAInvoker : global::Java.Lang.Object, global::Util.Verification.Peers.IA {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("util/h/xy/bi/a", typeof (IAInvoker));
 
 		/// <summary>
@@ -48,9 +46,9 @@ namespace Util.Verification.Peers
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static global::INativeConstants? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static global::Util.Verification.Peers.IA? GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
-			return global::Java.Lang.Object.GetObject<global::INativeConstants> (handle, transfer);
+			return global::Java.Lang.Object.GetObject<global::Util.Verification.Peers.IA> (handle, transfer);
 		}
 
 		static IntPtr Validate (IntPtr handle)
@@ -97,7 +95,7 @@ namespace Util.Verification.Peers
 		/// </summary>
 		static IntPtr n_ˋ_Lcom_dalmevik_mfs_mwsdk_payment_CHVerificationMethod_arrayLjava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
 		{
-			var __this = global::Java.Lang.Object.GetObject<global::INativeConstants> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var __this = global::Java.Lang.Object.GetObject<global::Util.Verification.Peers.IA> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			var p0 = global::Java.Lang.Object.GetObject<global::Com.Dalmevik.Mfs.Mwsdk.Payment.CHVerificationMethod> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			var p1 = (global::Java.Lang.Object[]?) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (global::Java.Lang.Object));
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Verify (p0, p1!));

@@ -27,7 +27,7 @@ namespace Util.Verification.Peers
 
 			try {
 				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				((global::Java.Lang.Object) this).SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

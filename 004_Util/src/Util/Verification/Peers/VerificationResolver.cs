@@ -30,7 +30,7 @@ namespace Util.Verification.Peers
 				// The runtime type lets a subclass get its own Java class; the handle must be set
 				// before FinishCreateInstance runs the Java constructor for this peer.
 				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
-				((global::Java.Lang.Object) this).SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

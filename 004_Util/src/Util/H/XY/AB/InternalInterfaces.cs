@@ -300,7 +300,7 @@ namespace Util.H.XY.CR {
 namespace Util.H.XY.CT {
 	/// <summary>
 	/// This interface extends both IMx and IRb. An implementation must therefore supply ͺ and ʻ,
-	/// each returning Mf, alongside ˏ.
+	/// each returning Descriptor, alongside ˏ.
 	/// </summary>
 	[Register ("util/h/xy/ct/g", "", "Util.H.XY.CT.IGInvoker")]
 	public interface IG : IMx, IJavaObject, IDisposable, IJavaPeerable, IRb {
@@ -321,16 +321,16 @@ namespace Util.H.XY.CT {
 	[Register ("util/h/xy/ct/mx", "", "Util.H.XY.CT.IMxInvoker")]
 	public interface IMx : IJavaObject, IDisposable, IJavaPeerable {
 		/// <summary>
-		/// Returns the same Mf type as IRb.ʻ. IG inherits both members.
+		/// Returns the same Descriptor type as IRb.ʻ. IG inherits both members.
 		/// </summary>
 		[Register ("ͺ", "()Lutil/h/xy/ct/mf;", "GetͺHandler:Util.H.XY.CT.IMxInvoker, Dalmevik.Rendaren")]
-		Mf ͺ ();
+		Descriptor ͺ ();
 	}
 
 	[Register ("util/h/xy/ct/rb", "", "Util.H.XY.CT.IRbInvoker")]
 	public interface IRb : IJavaObject, IDisposable, IJavaPeerable {
 		[Register ("ʻ", "()Lutil/h/xy/ct/mf;", "GetʻHandler:Util.H.XY.CT.IRbInvoker, Dalmevik.Rendaren")]
-		Mf ʻ ();
+		Descriptor ʻ ();
 	}
 }
 

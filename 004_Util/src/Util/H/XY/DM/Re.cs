@@ -9,7 +9,7 @@ namespace Util.H.XY.DM
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.dm']/interface[@name='re']/method[@name='ˊ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ˊ", "()Lutil/h/xy/ct/me;", "GetˊHandler:Util.H.XY.DM.IReInvoker, Dalmevik.Rendaren")]
-        global::Util.H.XY.CT.Me ˊ();
+        global::Util.H.XY.CT.CatalogEntry ˊ();
 
     }
 }

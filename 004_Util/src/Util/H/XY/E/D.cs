@@ -49,7 +49,7 @@ namespace Util.H.XY.E
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.e']/interface[@name='d']/method[@name='ˋ' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='util.h.xy.e.mb'] and parameter[3][@type='util.h.xy.e.rc']]"
         [global::Android.Runtime.Register("ˋ", "(Ljava/lang/String;Lutil/h/xy/e/mb;Lutil/h/xy/e/rc;)Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;", "Getˋ_Ljava_lang_String_Lutil_h_xy_e_mb_Lutil_h_xy_e_rc_Handler:Util.H.XY.E.IDInvoker, Dalmevik.Rendaren")]
-        global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult ˋ(string p0, global::Util.H.XY.E.Mb p1, global::Util.H.XY.E.Rc p2);
+        global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult ˋ(string p0, global::Util.Card.Aid.DigitizedCard p1, global::Util.H.XY.E.Rc p2);
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.e']/interface[@name='d']/method[@name='ˎ' and count(parameter)=1 and parameter[1][@type='com.dalmevik.mfs.mwsdk.dcm.PaymentType']]"
         [global::Android.Runtime.Register("ˎ", "(Lcom/dalmevik/mfs/mwsdk/dcm/PaymentType;)Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;", "Getˎ_Lcom_dalmevik_mfs_mwsdk_dcm_PaymentType_Handler:Util.H.XY.E.IDInvoker, Dalmevik.Rendaren")]
@@ -73,7 +73,7 @@ namespace Util.H.XY.E
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.e']/interface[@name='d']/method[@name='ˎ' and count(parameter)=2 and parameter[1][@type='java.lang.String'] and parameter[2][@type='util.h.xy.e.ra']]"
         [global::Android.Runtime.Register("ˎ", "(Ljava/lang/String;Lutil/h/xy/e/ra;)Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;", "Getˎ_Ljava_lang_String_Lutil_h_xy_e_ra_Handler:Util.H.XY.E.IDInvoker, Dalmevik.Rendaren")]
-        global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult ˎ(string p0, global::Util.H.XY.E.Ra p1);
+        global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult ˎ(string p0, global::Util.Card.Aid.RequestContext p1);
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.e']/interface[@name='d']/method[@name='ˏ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ˏ", "()[B", "GetˏHandler:Util.H.XY.E.IDInvoker, Dalmevik.Rendaren")]

@@ -13,7 +13,7 @@ namespace Util.H.XY.EA
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.ea']/interface[@name='a']/method[@name='ˎ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ˎ", "()Lutil/h/xy/dg/b;", "GetˎHandler:Util.H.XY.EA.IAInvoker, Dalmevik.Rendaren")]
-        global::Util.H.XY.DG.B ˎ();
+        global::Util.Callbacks.EventRelay ˎ();
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.ea']/interface[@name='a']/method[@name='ᐝ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ᐝ", "()[B", "GetᐝHandler:Util.H.XY.EA.IAInvoker, Dalmevik.Rendaren")]

@@ -13,7 +13,7 @@ namespace Util.H.XY.EA
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.ea']/interface[@name='rb']/method[@name='ˎ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ˎ", "()Lutil/h/xy/dg/b;", "GetˎHandler:Util.H.XY.EA.IRbInvoker, Dalmevik.Rendaren")]
-        global::Util.H.XY.DG.B ˎ();
+        global::Util.Callbacks.EventRelay ˎ();
 
         // Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.ea']/interface[@name='rb']/method[@name='ˏ' and count(parameter)=0]"
         [global::Android.Runtime.Register("ˏ", "()Lutil/h/xy/ea/b;", "GetˏHandler:Util.H.XY.EA.IRbInvoker, Dalmevik.Rendaren")]

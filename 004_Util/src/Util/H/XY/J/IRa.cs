@@ -13,11 +13,11 @@ namespace Util.H.XY.J {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.j']/interface[@name='ra']/method[@name='ˎ' and count(parameter)=0]"
 		[Register ("ˎ", "()Lutil/h/xy/l/b$ma;", "GetˎHandler:Util.H.XY.J.IRaInvoker, Dalmevik.Rendaren")]
-		Util.H.XY.L.B.Ma ˎ ();
+		global::Util.Bindings2.DataBatch.BatchKind ˎ ();
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='util.h.xy.j']/interface[@name='ra']/method[@name='ˏ' and count(parameter)=0]"
 		[Register ("ˏ", "()Lutil/h/xy/j/mb;", "GetˏHandler:Util.H.XY.J.IRaInvoker, Dalmevik.Rendaren")]
-		Mb ˏ ();
+		global::Util.H.XY.J.Mb ˏ ();
 
 	}
 }

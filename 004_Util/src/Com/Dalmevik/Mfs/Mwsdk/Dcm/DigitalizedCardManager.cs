@@ -4,7 +4,6 @@ using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
 using Java.Util;
-using Android.Graphics;
 
 namespace Com.Dalmevik.Mfs.Mwsdk.Dcm {
 	/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Dalmevik.Mfs.Mwsdk.Mobilegateway {
 	/// <summary>

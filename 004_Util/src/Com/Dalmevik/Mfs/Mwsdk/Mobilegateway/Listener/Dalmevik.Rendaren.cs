@@ -106,7 +106,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Mobilegateway.Listener {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.mobilegateway.listener']/interface[@name='TransactionHistoryListener']/method[@name='onSuccess' and count(parameter)=3 and parameter[1][@type='java.util.List&lt;com.dalmevik.mfs.mwsdk.mobilegateway.listener.MGTransactionRecord&gt;'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
 		[global::Android.Runtime.Register ("onSuccess", "(Ljava/util/List;Ljava/lang/String;Ljava/lang/String;)V", "GetOnSuccess_Ljava_util_List_Ljava_lang_String_Ljava_lang_String_Handler:Com.Dalmevik.Mfs.Mwsdk.Mobilegateway.Listener.ITransactionHistoryListenerInvoker, Dalmevik.Rendaren")]
-		void OnSuccess (global::System.Collections.Generic.IList<global::Com.Dalmevik.Mfs.Mwsdk.Mobilegateway.Listener.IMGTransactionRecord> transactionRecord, string digitalCardId, string timeStamp);
+		void OnSuccess (global::System.Collections.Generic.IList<global::Com.Dalmevik.Mfs.Mwsdk.Mobilegateway.IMGTransactionRecord> transactionRecord, string digitalCardId, string timeStamp);
 
 	}
 

@@ -36,7 +36,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Payment.Engine {
 		protected MerchantIdentifier (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public MerchantIdentifier () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe MerchantIdentifier () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the Java object already exists and this managed peer is being
 			// attached to it. Returning here avoids creating a second Java object.

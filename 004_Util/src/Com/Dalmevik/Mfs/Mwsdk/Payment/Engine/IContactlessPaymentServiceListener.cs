@@ -5,7 +5,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Payment.Engine
 {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.payment.engine']/interface[@name='ContactlessPaymentServiceListener']"
     [global::Android.Runtime.Register ("com/dalmevik/mfs/mwsdk/payment/engine/ContactlessPaymentServiceListener", "", "Com.Dalmevik.Mfs.Mwsdk.Payment.Engine.IContactlessPaymentServiceListenerInvoker")]
-    public partial interface IContactlessPaymentServiceListener : global::Android.Runtime.IJavaObject, global::Com.Dalmevik.Mfs.Mwsdk.Payment.Engine.IPaymentServiceListener {
+    public partial interface IContactlessPaymentServiceListener : global::Android.Runtime.IJavaObject, global::Com.Dalmevik.Mfs.Mwsdk.Payment.IPaymentServiceListener {
 
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.payment.engine']/interface[@name='ContactlessPaymentServiceListener']/method[@name='onFirstTapCompleted' and count(parameter)=0]"

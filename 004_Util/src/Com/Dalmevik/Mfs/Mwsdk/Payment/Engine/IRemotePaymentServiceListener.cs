@@ -5,7 +5,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Payment.Engine
 {
     // Metadata.xml XPath interface reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.payment.engine']/interface[@name='RemotePaymentServiceListener']"
     [global::Android.Runtime.Register ("com/dalmevik/mfs/mwsdk/payment/engine/RemotePaymentServiceListener", "", "Com.Dalmevik.Mfs.Mwsdk.Payment.Engine.IRemotePaymentServiceListenerInvoker")]
-    public partial interface IRemotePaymentServiceListener : global::Android.Runtime.IJavaObject, global::Com.Dalmevik.Mfs.Mwsdk.Payment.Engine.IPaymentServiceListener {
+    public partial interface IRemotePaymentServiceListener : global::Android.Runtime.IJavaObject, global::Com.Dalmevik.Mfs.Mwsdk.Payment.IPaymentServiceListener {
 
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.payment.engine']/interface[@name='RemotePaymentServiceListener']/method[@name='onDataReadyForPayment' and count(parameter)=2 and parameter[1][@type='com.dalmevik.mfs.mwsdk.payment.engine.PaymentService'] and parameter[2][@type='com.dalmevik.mfs.mwsdk.payment.engine.TransactionContext']]"

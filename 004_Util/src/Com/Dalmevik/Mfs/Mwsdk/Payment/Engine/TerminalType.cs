@@ -3,8 +3,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Views;
-using Android.Widget;
 using Java.Interop;
 
 namespace Com.Dalmevik.Mfs.Mwsdk.Payment.Engine

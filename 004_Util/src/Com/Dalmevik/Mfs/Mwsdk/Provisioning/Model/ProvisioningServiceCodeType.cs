@@ -1,5 +1,4 @@
 using Android.Runtime;
-using Com.Dalmevik.Mfs.Mwsdk.Dsrp;
 using Com.Dalmevik.Mfs.Mwsdk.Utils;
 using Java.Interop;
 using System;

@@ -1,0 +1,18 @@
+// Stand-in for Android's android.app.IntentService (Mono.Android): a service that handles each
+// intent it is started with through OnHandleIntent. Subclassed by 004's MGConfigurationChangeService.
+using System;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+    [Register("android/app/IntentService", DoNotGenerateAcw = true)]
+    public abstract class IntentService : Context
+    {
+        protected IntentService(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        protected abstract void OnHandleIntent(Intent intent);
+    }
+}

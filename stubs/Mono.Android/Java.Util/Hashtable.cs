@@ -1,0 +1,18 @@
+// Stand-in for Android's java.util.Hashtable (Mono.Android): named by 004's binding signatures.
+using System;
+using Android.Runtime;
+
+namespace Java.Util
+{
+    [Register("java/util/Hashtable", DoNotGenerateAcw = true)]
+    public class Hashtable : Java.Lang.Object
+    {
+        public Hashtable()
+        {
+        }
+
+        protected Hashtable(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+}
