@@ -25,5 +25,13 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Utils.Async {
 		protected override global::System.Type ThresholdType {
 			get { return _members_AbstractAsyncHandler.ManagedPeerType; }
 		}
+
+		[Register ("onComplete", "(Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;)V", "GetOnComplete_Lcom_dalmevik_mfs_mwsdk_utils_async_AsyncResult_Handler")]
+		public override unsafe void OnComplete (global::Com.Dalmevik.Mfs.Mwsdk.Utils.Async.IAsyncResult result)
+		{
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((result == null) ? IntPtr.Zero : ((global::Java.Lang.Object) result).Handle);
+			_members_AbstractAsyncHandler.InstanceMethods.InvokeAbstractVoidMethod ("onComplete.(Lcom/dalmevik/mfs/mwsdk/utils/async/AsyncResult;)V", this, __args);
+		}
 	}
 }
