@@ -66,5 +66,14 @@ namespace Com.Dalmevik.Mfs.Mwsdk.Payment {
 		}
 
 		internal CHVerificationMethod (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.dalmevik.mfs.mwsdk.payment']/class[@name='CHVerificationMethod']/method[@name='getValue' and count(parameter)=0]"
+		public unsafe int Value {
+			[Register ("getValue", "()I", "")]
+			get {
+				const string __id = "getValue.()I";
+				return _members.InstanceMethods.InvokeAbstractInt32Method (__id, this, null);
+			}
+		}
 	}
 }
