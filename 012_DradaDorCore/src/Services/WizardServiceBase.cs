@@ -328,6 +328,11 @@ namespace DradaDor.Core.Services
             return _wizardInMemoryRepository?.BackNavigationSkips?.ContainsKey(currentStep) ?? false;
         }
 
+        /// <summary>
+        /// Calls the backend at the wizard's API step; wizards without such a call do nothing.
+        /// </summary>
+        public virtual Task CallWizardApiAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+
         protected abstract Task<WizardNativeConfiguration> GetWizardConfigurationAsync(CancellationToken cancellationToken);
 
         protected abstract bool IsNavigationKeyAValidStepType(string navigationKey);

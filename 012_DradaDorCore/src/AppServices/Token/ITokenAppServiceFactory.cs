@@ -11,10 +11,10 @@ namespace DradaDor.Core.AppServices.Token
     /// </summary>
     public interface ITokenAppServiceFactory
     {
-        Task<IAppServiceBase<Token>> GetTokenAsync(string code,string codeVerifier, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+        Task<IAppServiceBase<global::DradaDor.Models.Token>> GetTokenAsync(string code,string codeVerifier, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
 
-        Task<IAppServiceBase<Token>> RefreshTokenAsync(string refreshToken, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+        Task<IAppServiceBase<global::DradaDor.Models.Token>> RefreshTokenAsync(string refreshToken, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
 
-        Task<IAppServiceBase<Token>> GetAutoConnectTokenAsync(string accessToken, string targetId, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
+        Task<IAppServiceBase<global::DradaDor.Models.Token>> GetAutoConnectTokenAsync(string accessToken, string targetId, Dictionary<string, string> localFormData, CancellationToken cancellationToken);
     }
 }

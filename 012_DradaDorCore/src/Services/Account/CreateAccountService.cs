@@ -4,7 +4,6 @@ namespace DradaDor.Core.Services.Account
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.Services.Configuration.State;
-    using DradaDor.Core.Services.Navigation;
     using DradaDor.Models;
     using DradaDor.Models.Configuration;
     using DradaDor.Repository.Core.ConfigurationState;

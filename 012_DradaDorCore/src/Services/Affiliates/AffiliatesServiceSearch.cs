@@ -3,7 +3,6 @@ using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Core.Comparer;
-using DradaDor.Core.Extensions;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Outlet;

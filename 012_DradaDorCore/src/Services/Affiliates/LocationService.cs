@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Configuration.State;
-using DradaDor.Core.Exceptions;
 using DradaDor.Core.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models;

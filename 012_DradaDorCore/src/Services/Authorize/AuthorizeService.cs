@@ -1,7 +1,6 @@
 using DradaDor.Api.V2.Authorize;
 using DradaDor.Base.Helpers;
 using DradaDor.Base.Services.Core;
-using DradaDor.Base.Services.Diagnostics;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Services.Authenticate;
 using DradaDor.Models;

@@ -3,7 +3,6 @@ using DradaDor.Api.V1.BalanceDetails;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Security;
 using DradaDor.Base.Services.Configuration.State;
-using DradaDor.Base.Services.Core.BalanceDetails;
 using DradaDor.Core.Helpers;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;

@@ -1,5 +1,4 @@
 using Localization = DradaDor.Localization.Strings;
-using BaseLocalization = DradaDor.Base.Localization.Strings;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.ErrorManagement;
 using DradaDor.Base.Helpers;

@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using Localization = DradaDor.Localization.Strings;
-using BaseLocalization = DradaDor.Base.Localization.Strings;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewServices;
 

@@ -1,5 +1,4 @@
 using DradaDor.Api.Base.Benefits;
-using DradaDor.Core.Services.Map;
 using DradaDor.Models.Devices;
 
 namespace DradaDor.Core.Services.Devices

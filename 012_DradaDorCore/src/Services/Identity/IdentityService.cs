@@ -1,3 +1,4 @@
+using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.V1.Identity;
 using DradaDor.Models.Enums;
 using System.Threading;

@@ -10,13 +10,13 @@ namespace DradaDor.Core.Services.OptIn
     /// </summary>
     public interface IOptInService
     {
-        Task<IReadOnlyList<OptIn>> GetAvailableOptInsAsync(CancellationToken cancellationToken);
+        Task<IReadOnlyList<Models.OptIn>> GetAvailableOptInsAsync(CancellationToken cancellationToken);
 
-        Task<IReadOnlyList<OptIn>> GetOptInsAsync(CancellationToken cancellationToken);
+        Task<IReadOnlyList<Models.OptIn>> GetOptInsAsync(CancellationToken cancellationToken);
 
         /// <summary>
         /// Sends the whole edited list in one call rather than one opt-in at a time.
         /// </summary>
-        Task EditOptInsAsync(List<OptIn> optIns, CancellationToken cancellationToken);
+        Task EditOptInsAsync(List<Models.OptIn> optIns, CancellationToken cancellationToken);
     }
 }

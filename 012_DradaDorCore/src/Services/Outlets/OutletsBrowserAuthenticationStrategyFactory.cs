@@ -1,7 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Essentials;
-using DradaDor.Base.Ressources;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
 using DradaDor.Core.Services.Browser;

@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Base.Diagnostics;
-using DradaDor.Base.Internationalization;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.ViewServices;
 using DradaDor.Core.Services.Permission;

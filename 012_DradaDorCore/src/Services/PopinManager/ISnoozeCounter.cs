@@ -3,19 +3,6 @@ using DradaDor.Models.Configuration;
 
 namespace DradaDor.Core.Services.PopinManager
 {
-    public interface IPopinCounter
-    {
-        int Openings { get; set; }
-        DateTime GetStartDate(PopinType type);
-        void SetStartDate(PopinType type, DateTime startDate);
-        bool IsSnoozed(PopinType type);
-        void Snoozed(PopinType type, bool snooze);
-        bool IsDismissed(PopinType type);
-        void Dismissed(PopinType type, bool dismiss);
-        bool IsDone(PopinType type);
-        void Done(PopinType type, bool done);
-    }
-
     /// <summary>
     /// Keeps per-popin state in preferences under keys prefixed with the current user name, so each
     /// user on a device has separate counters and flags.

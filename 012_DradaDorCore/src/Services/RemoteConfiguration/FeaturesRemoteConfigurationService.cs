@@ -52,7 +52,7 @@ public class FeaturesRemoteConfigurationService : RemoteConfigurationServiceBase
         return result;
     }
 
-    protected override async Task<(CountryFeaturesConfiguration? Configuration, bool IsModified, long? Timestamp)> GetFromApiAsync(Country country, string osCode, CancellationToken cancellationToken)
+    protected override async Task<(CountryFeaturesConfiguration? configuration, bool isModified, long? Timestamp)> GetFromApiAsync(Country country, string osCode, CancellationToken cancellationToken)
     {
         // Without a stored refresh token no request is made and the result reads as unmodified
         // with no configuration.

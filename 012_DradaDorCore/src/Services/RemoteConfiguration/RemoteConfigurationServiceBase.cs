@@ -5,8 +5,6 @@ using DradaDor.Base.Configuration.Exceptions;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Models.Configuration.Technical;
-using DradaDor.Models.Database.RemoteConfiguration;
 using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.RemoteConfiguration;
 using Xamarin.Essentials;

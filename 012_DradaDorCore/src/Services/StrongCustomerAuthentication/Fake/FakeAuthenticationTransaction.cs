@@ -1,4 +1,3 @@
-using DradaDor.Base.StrongCustomerAuthentication;
 using DradaDor.Core.Services.StrongCustomerAuthentication.Enums;
 
 namespace DradaDor.Core.Services.StrongCustomerAuthentication.Fake

@@ -1,7 +1,5 @@
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Sca;
-using DradaDor.Base.StrongCustomerAuthentication;
-using DradaDor.Base.StrongCustomerAuthentication.Interfaces;
 using DradaDor.Core.Services.Biometric;
 using DradaDor.Core.Services.StrongCustomerAuthentication.Enums;
 using DradaDor.Models.Enums;

@@ -22,6 +22,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
 using AuthenticationFactorType = CalmeZo.AuthenticationFactorType;
+using TransactionType = CalmeZo.TransactionType;
 
 namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
 {
@@ -38,7 +39,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
         private const int RoamingDelayTimeoutMs = 1000;
 
         private const int RemainingAttempts = 3;
-        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.Face;
+        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.FaceDevice;
 
         private readonly IFeatureFlippingService _featureFlippingService;
         private readonly IScaTransactionService _scaTransactionService;
@@ -206,7 +207,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 try
                 {
-                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.Face, null, cancellationToken).ConfigureAwait(false);
+                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.FaceDevice, null, cancellationToken).ConfigureAwait(false);
                 }
                 catch (CalmeZoException) { }
             }
@@ -523,7 +524,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // Both face variants are looked up as the generic Face factor in the transaction.
             if (authenticationFactorType == ScaAuthenticationFactorType.FaceDevice || authenticationFactorType == ScaAuthenticationFactorType.FaceServer)
             {
-                idemiaAuthenticationFactor = AuthenticationFactorType.Face;
+                idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
             }
             var status = GetAuthenticationFactorStatus(idemiaTransaction.Transaction, idemiaAuthenticationFactor);
 
@@ -553,7 +554,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // instance.
             foreach (var af in idemiaTransaction.Transaction.AuthenticationFactors)
             {
-                if (af.AuthenticationFactorType == AuthenticationFactorType.Face)
+                if (af.AuthenticationFactorType == AuthenticationFactorType.FaceDevice)
                 {
                     afEnabled = af.StatusType == StatusType.Active;
                 }
@@ -612,7 +613,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
 
@@ -651,7 +652,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 return false;
             }
-            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.Face || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
+            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
         }
 
         public async Task<bool> HasBiometricsRegisteredAndValidAsync(CancellationToken cancellationToken)
@@ -866,7 +867,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
             if (transaction == null)
@@ -992,7 +993,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
 
@@ -1079,7 +1080,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (idemiaAuthenticationFactor == AuthenticationFactorType.FaceDevice || idemiaAuthenticationFactor == AuthenticationFactorType.FaceServer)
                 {
-                    idemiaAuthenticationFactor = AuthenticationFactorType.Face;
+                    idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
                 }
             }
             try
@@ -1511,7 +1512,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             }
             foreach (var authenticationFactor in transaction.AuthenticationFactors)
             {
-                if (authenticationFactor != null && AuthenticationFactorType.Face == authenticationFactor.AuthenticationFactorType)
+                if (authenticationFactor != null && AuthenticationFactorType.FaceDevice == authenticationFactor.AuthenticationFactorType)
                 {
                     remainingAuthenticationAttempts = authenticationFactor.RemainingAuthenticationAttempts;
                     break;
@@ -1579,7 +1580,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // ArgumentOutOfRangeException.
             return authenticationFactorType switch
             {
-                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.Face,
+                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.FaceDevice,
                 ScaAuthenticationFactorType.Unknown => AuthenticationFactorType.Unknown,
                 ScaAuthenticationFactorType.PinSrp => AuthenticationFactorType.Pin,
                 ScaAuthenticationFactorType.Otp => AuthenticationFactorType.Otp,

@@ -1,8 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Api.Base.Merchant;
-using DradaDor.Api.Base.Orders;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewServices.Navigation;
@@ -10,9 +8,7 @@ using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Biometric;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.MerchantEmv;
-using DradaDor.Core.Services.Merchants;
 using DradaDor.Core.Services.Outlets;
-using DradaDor.Core.Services.Rewards;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Payment;

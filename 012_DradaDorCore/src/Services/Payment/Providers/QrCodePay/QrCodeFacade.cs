@@ -1,14 +1,11 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Api.Base.Merchant;
-using DradaDor.Api.Base.Orders;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Biometric;
 using DradaDor.Core.Services.Hardware;
-using DradaDor.Core.Services.Merchants;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Payment;

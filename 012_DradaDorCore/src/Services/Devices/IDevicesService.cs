@@ -1,0 +1,9 @@
+namespace DradaDor.Core.Services.Devices
+{
+    /// <summary>
+    /// Service over the devices API.
+    /// </summary>
+    public interface IDevicesService
+    {
+    }
+}
