@@ -16,7 +16,12 @@ namespace CalmeZo
         PukSrp,
         Finger,
         Sensor,
-        DeviceOnly
+        DeviceOnly,
+
+        // Names the callers use.
+        Pin = PinSrp,
+        Puk = PukSrp,
+        WatchProximity = Sensor
     }
 
     public enum AuthenticationMode : long
@@ -24,7 +29,12 @@ namespace CalmeZo
         Normal,
         ValidateOtp,
         ValidateRoaming,
-        ValidateReset
+        ValidateReset,
+
+        // Names the callers use.
+        Default = Normal,
+        RemoteCaller = Normal,
+        TransactionRemoteCaller = Normal
     }
 
     public enum ErrorCode : long
@@ -70,7 +80,33 @@ namespace CalmeZo
         PinMismatch,
         RegistrationBlocked,
         RegistrationLocked,
-        BiometricsFailure
+        BiometricsFailure,
+
+        // Names the callers use.
+        AuthenticationFailed = InvalidCredentials,
+        CredentialBlocked = CredentialsBlocked,
+        LockedAuthenticationAttemptsNumber = CredentialsLocked,
+        NetworkProblem = ConnectionLost,
+        CommunicationError = ConnectionTimedOut,
+        InvalidUserSession = InvalidAppInstanceSession,
+        KeyringDestroyed = KeyringNotFound,
+        InvalidSignature = DeviceAuthenticationVerifyFailed,
+        DecryptionError = DeviceAuthenticationDecryptFailed,
+        BlockingCodeInvalid = 100,
+        InvalidAuthenticationCodeEntered,
+        NoError,
+        SecureChannelProblem,
+        AuthCodeBlocked,
+        CredentialsCanceled,
+        LockedAuthenticationCodeAttemptsNumber,
+        KeyringCredentialsNotRegistered,
+        KeyringDeviceBlocked,
+        PinChangeRequired,
+        InvalidConfiguration,
+        InvalidParameter,
+        InvalidState,
+        InvalidAntiFraudData,
+        AuthCodeCancelled
     }
 
     public enum StatusType : long
@@ -84,7 +120,18 @@ namespace CalmeZo
         RegistrationBlocked,
         Suspended,
         NotEnroled,
-        Skipped
+        Skipped,
+
+        // Names the callers use.
+        Active = Valid,
+        PinLocked = Locked,
+        Disabled = Blocked,
+        TemporarilyDisabled = Suspended,
+        NotActive = NotEnroled,
+        None = Unknown,
+        Pending = MustChange,
+        Expired = RegistrationLocked,
+        Lost = Blocked
     }
 
     /// <summary>
@@ -100,6 +147,14 @@ namespace CalmeZo
         Roaming,
         OfflineAuthentication,
         Default,
-        SignUp
+        SignUp,
+
+        // Names the callers use.
+        AuthenticationTransaction = Authentication,
+        SignatureTransaction = Signature,
+        UpdateTransaction = Update,
+        DeleteTransaction = Delete,
+        RoamingTransaction = Roaming,
+        DefaultTransaction = Default
     }
 }

@@ -70,7 +70,7 @@ namespace CalmeZo
         /// <see cref="CalmeZoValidationPinTooShortException"/>, <see cref="CalmeZoInvalidMethodException"/>,
         /// <see cref="CalmeZoBadSslException"/>, <see cref="CalmeZoInternetException"/>,
         /// <see cref="KeyringNotFoundException"/>.</exception>
-        public static Task ValidatePukAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, AuthenticationMode authenticationMode, object signature, IDictionary<string, string> options)
+        public static Task ValidatePukAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, AuthenticationMode authenticationMode, object signature = null, IDictionary<string, string> options = null)
         {
             return PlatformValidatePukAuthenticationFactorAsync(transaction, pin, authenticationFactorType, authenticationMode, signature, options);
         }
@@ -92,7 +92,7 @@ namespace CalmeZo
         /// <see cref="CalmeZoValidationPinTooShortException"/>, <see cref="CalmeZoInvalidMethodException"/>,
         /// <see cref="CalmeZoBadSslException"/>, <see cref="CalmeZoInternetException"/>,
         /// <see cref="KeyringNotFoundException"/>.</exception>
-        public static Task ValidateAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, AuthenticationMode authenticationMode, object signature, IDictionary<string, string> options)
+        public static Task ValidateAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, AuthenticationMode authenticationMode, object signature = null, IDictionary<string, string> options = null)
         {
             return PlatformValidateAuthenticationFactorAsync(transaction, pin, authenticationFactorType, authenticationMode, signature, options);
         }
@@ -126,7 +126,7 @@ namespace CalmeZo
         /// <param name="transaction">A valid transaction for the person's authorized account.</param>
         /// <param name="pin">The users entered PIN without any modifications applied.</param>
         /// <param name="authenticationFactorType"><see cref="AuthenticationFactorType"/> identifier for intended registration algorithm</param>
-        public static Task<EnrolmentData> RegisterAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, IDictionary<string, string> extraOptions)
+        public static Task<EnrolmentData> RegisterAuthenticationFactorAsync(Transaction transaction, string pin, AuthenticationFactorType authenticationFactorType, IDictionary<string, string> extraOptions = null)
         {
             return PlatformRegisterAuthenticationFactorAsync(transaction, pin, authenticationFactorType, extraOptions);
         }
@@ -206,7 +206,7 @@ namespace CalmeZo
         /// Update an authenticator factor status.  For example, this command can be used to lock or unlock a given authenticator factor.
         /// </summary>
         /// <param name="newStatus">The new status of the authenticator factor.</param>
-        public static Task<string> UpdateAuthenticatorFactorStatusAsync(Transaction transaction, AuthenticationFactorType authenticationFactorType, StatusType newStatus, IDictionary<string, string> extraOptions)
+        public static Task<string> UpdateAuthenticatorFactorStatusAsync(Transaction transaction, AuthenticationFactorType authenticationFactorType, StatusType newStatus, IDictionary<string, string> extraOptions = null)
         {
             return PlatformUpdateAuthenticatorFactorStatusAsync(transaction, authenticationFactorType, newStatus, extraOptions);
         }

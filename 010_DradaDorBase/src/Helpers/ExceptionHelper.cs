@@ -13,7 +13,7 @@ namespace DradaDor.Base.Helpers
         /// </summary>
         [SuppressMessage("Style", "IDE0072:Add missing cases", Justification = "ServiceErrorKind.UnAuthorized and ServiceErrorKind.Unknown not handled on purpose")]
         [SuppressMessage("Style", "IDE0010:Add missing cases", Justification = "ServiceErrorKind.UnAuthorized and ServiceErrorKind.Unknown not handled on purpose")]
-        public static (string, string) BuildServiceExceptionDialogTitleAndMessage(ServiceException exception)
+        public static (string title, string message) BuildServiceExceptionDialogTitleAndMessage(ServiceException exception)
         {
             string title = Strings.DialogService_Info_ErrorMessage;
             string message = string.Empty;

@@ -43,6 +43,24 @@ namespace DradaDor.Base.Sca
         Successful,
         SuccessfulWithRedirectInteractive,
         SuccessfulWithApiCall,
-        Unsuccessful
+        Unsuccessful,
+
+        // Names the callers use.
+        Success,
+        Success_LowToken,
+        Success_Authorized,
+        Failed,
+        ChallengeRequired,
+        ChallengingSuccess,
+        AuthenticationSuccess,
+        AuthenticationSuccessHighTokenNeeded,
+        AuthenticationBlocked,
+        InvalidFactor,
+        InvalidResult,
+        InteractiveStepNeeded,
+        InteractiveStepNotRequired,
+        InteractiveStepNotPossible,
+        PinProvidedButAnotherFactorRequired,
+        PinProvidedButWaitingForRetryFactor
     }
 }

@@ -83,7 +83,7 @@ namespace DradaDor.Core.Helpers
         /// The order of cases matters because the first matching type wins, so a subclass placed
         /// after its base type would never be reached. Throws on an unmapped validator type.
         /// </summary>
-        public static string GetValidatorErrorName(IValidator validator)
+        public static string GetValidatorErrorName(this IValidator validator)
         {
             switch (validator)
             {

@@ -21,9 +21,7 @@ namespace DradaDor.Core.Services
         {
             // Falls back to cached configuration if fetching fails; the continuation does not need
             // the caller's context.
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(
-                    cancellationToken,
-                    useCacheIfFails: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(continueOnCapturedContext: false);
 
             // A null configuration or missing amount-display section falls back to the default
@@ -33,9 +31,7 @@ namespace DradaDor.Core.Services
 
         public async Task<AmountDisplayKind> GetTransactionAmountDisplayKindAsync(CancellationToken cancellationToken)
         {
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(
-                    cancellationToken,
-                    useCacheIfFails: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(continueOnCapturedContext: false);
 
             return configuration?.AmountDisplay?.TransactionAmountDisplay ?? AmountDisplayKind.Default;
@@ -43,9 +39,7 @@ namespace DradaDor.Core.Services
 
         public async Task<AmountDisplayKind> GetBalanceDetailAmountDisplayKindAsync(CancellationToken cancellationToken)
         {
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(
-                    cancellationToken,
-                    useCacheIfFails: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(continueOnCapturedContext: false);
 
             return configuration?.AmountDisplay?.BalanceDetailAmountDisplay ?? AmountDisplayKind.Default;
@@ -53,9 +47,7 @@ namespace DradaDor.Core.Services
 
         public async Task<AmountDisplayKind> GetPaymentBalanceKindAsync(CancellationToken cancellationToken)
         {
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(
-                    cancellationToken,
-                    useCacheIfFails: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(continueOnCapturedContext: false);
 
             // Unlike the other amounts, payment balances fall back to three-decimal display when
@@ -66,9 +58,7 @@ namespace DradaDor.Core.Services
         public async Task<AmountDisplayKind> GetReplacementFeeAmountDisplayKindAsync(
             CancellationToken cancellationToken)
         {
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(
-                    cancellationToken,
-                    useCacheIfFails: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(continueOnCapturedContext: false);
 
             return configuration?.AmountDisplay?.ReplacementFeeAmountDisplay ?? AmountDisplayKind.Default;

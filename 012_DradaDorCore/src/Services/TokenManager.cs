@@ -187,7 +187,7 @@ namespace DradaDor.Core.Services
 
         private static string GetStorageKey(TokenType tokenType)
         {
-            return tokenType == TokenType.High || tokenType == TokenType.HighToken ? HighTokenKey : LoginTokenKey;
+            return tokenType == TokenType.High ? HighTokenKey : LoginTokenKey;
         }
 
         /// <summary>

@@ -236,9 +236,9 @@ namespace DradaDor.Models.Configuration
         PhoneNumberVerificationAndCollection,
 
         // Names the callers use.
-        PhoneNumberVerification = 2,
+        PhoneNumberVerification = PhoneNumberNeedsVerification,
 
-        PhoneVerificationOrCollection = 3
+        PhoneVerificationOrCollection = PhoneNumberVerificationAndCollection
     }
 
     public enum PopinGroup : int

@@ -2206,7 +2206,9 @@ namespace DradaDor.Models.Enums
 
         RemoteOnly = 35,
 
-        LocalOnly = 36
+        LocalOnly = 36,
+
+        TouchBackEnd = 37
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ namespace DradaDor.Core.Services.Account
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.Services.Configuration.State;
+    using DradaDor.Core.Constants;
     using DradaDor.Models;
     using DradaDor.Models.Configuration;
     using DradaDor.Repository.Core.ConfigurationState;

@@ -75,12 +75,12 @@ namespace DradaDor.Core.Services.AddCard
 		{
 			// Returns null if the configuration, the add-card section or a step with that key is
 			// missing.
-			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, silent: true).ConfigureAwait(false))?.AddCard?.Native?.Steps?.Find(x => x.Key == navigationKey)?.Parameters;
+			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, throwExceptionOnFail: false).ConfigureAwait(false))?.AddCard?.Native?.Steps?.Find(x => x.Key == navigationKey)?.Parameters;
 		}
 
 		protected override async Task<WizardNativeConfiguration> GetWizardConfigurationAsync(CancellationToken cancellationToken)
 		{
-			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, silent: true).ConfigureAwait(false))?.AddCard?.Native;
+			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, throwExceptionOnFail: false).ConfigureAwait(false))?.AddCard?.Native;
 		}
 
 		protected override bool IsNavigationKeyAValidStepType(string navigationKey)

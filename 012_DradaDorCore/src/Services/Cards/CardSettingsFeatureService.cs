@@ -5,6 +5,7 @@ using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
+using DradaDor.Models.Enums.Payment;
 
 namespace DradaDor.Core.Services.Cards
 {
@@ -143,7 +144,7 @@ namespace DradaDor.Core.Services.Cards
                                     // A null visual also compares unequal to NONE, so a provider
                                     // that returns no visual makes the payment settings count as
                                     // available.
-                                    if (paymentCardVisual?.PaymentButton != PaymentButtonType.NONE)
+                                    if (paymentCardVisual?.PaymentButton != PaymentButtonType.None)
                                     {
                                         return true;
                                     }

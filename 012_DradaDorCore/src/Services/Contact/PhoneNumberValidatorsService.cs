@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Modules.Base.Validators;
 using DradaDor.Localization;
@@ -9,6 +8,8 @@ using DradaDor.Models.Configuration;
 
 namespace DradaDor.Core.Services.Contact
 {
+    using System.Linq;
+
     public class PhoneNumberValidatorsService : IPhoneNumberValidatorsService
     {
         /// <summary>

@@ -1,11 +1,12 @@
 using System.Threading;
 using System.Threading.Tasks;
-using Localization = DradaDor.Localization.Strings;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewServices;
 
 namespace DradaDor.Core.Services.CustomErrorDialogs
 {
+    using Localization = DradaDor.Localization.Strings;
+
     public class ChangeEmailErrorDialogService : IChangeEmailErrorDialogService
     {
         private readonly IDialogService _dialogService;

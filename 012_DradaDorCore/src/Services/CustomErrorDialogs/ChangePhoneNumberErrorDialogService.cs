@@ -1,10 +1,11 @@
-using Localization = DradaDor.Localization.Strings;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.ErrorManagement;
 using DradaDor.Base.Helpers;
 
 namespace DradaDor.Core.Services.CustomErrorDialogs
 {
+    using Localization = DradaDor.Localization.Strings;
+
     public class ChangePhoneNumberErrorDialogService : IChangePhoneNumberErrorDialogService
     {
         public string GetErrorMessage(ServiceException serviceException)

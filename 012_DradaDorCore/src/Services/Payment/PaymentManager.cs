@@ -285,7 +285,7 @@ namespace DradaDor.Core.Services.Payment
         {
             var providers = new List<IPaymentFacade>();
             var configuration = await _configurationProvider
-                .GetFeaturesConfigurationAsync(cancellationToken, consolidate: true)
+                .GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(false);
 
             cancellationToken.ThrowIfCancellationRequested();
@@ -316,7 +316,7 @@ namespace DradaDor.Core.Services.Payment
         public async Task<IPaymentFacade> GetPaymentProviderAsync(ContactLessPayment contactLessPayment, CancellationToken cancellationToken)
         {
             var configuration = await _configurationProvider
-                .GetFeaturesConfigurationAsync(cancellationToken, consolidate: true)
+                .GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(false);
 
             cancellationToken.ThrowIfCancellationRequested();

@@ -87,7 +87,7 @@ namespace DradaDor.Core.Services.PopinManager
                 ? popinGroups
                 : new[] { PopinGroup.Default };
 
-            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken: cancellationToken, canUseApi: true)
+            var configuration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken: cancellationToken)
                                                                    .ConfigureAwait(false);
 
             if (configuration == null)

@@ -8,6 +8,7 @@ using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.RemoteConfiguration;
 using Xamarin.Essentials;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 using AppState = DradaDor.Base.Services.Configuration.State.ConfigurationSource;
 
 namespace DradaDor.Core.Services.RemoteConfiguration

@@ -357,8 +357,8 @@ public class ScaManager : IScaManager
     {
         var parameter = new BiometricsParameter(
             isRegistration: false,
-            sourceKey: sourceKey,
-            hasBiometricsBeenInvalidated: transaction?.HasBiometricsBeenInvalidated ?? false);
+            sourcePage: sourceKey,
+            areBiometricsInvalidated: transaction?.HasBiometricsBeenInvalidated ?? false);
 
         var biometricType = _scaFacade.EnsureBiometricAvailable(transaction);
         var page = biometricType switch

@@ -38,7 +38,7 @@ namespace DradaDor.Core.Services.UserCountry
         /// </summary>
         public async Task<string> GetCurrentCountryEntityNameAsync(CancellationToken cancellationToken)
         {
-            var configuration = await _countryTechnicalConfigurationProvider.GetTechnicalConfigurationAsync(cancellationToken, useMemoryCache: true).ConfigureAwait(false);
+            var configuration = await _countryTechnicalConfigurationProvider.GetTechnicalConfigurationAsync(cancellationToken).ConfigureAwait(false);
 
             if (configuration?.DataControllerInformation == null)
             {

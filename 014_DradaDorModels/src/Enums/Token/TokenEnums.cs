@@ -33,7 +33,7 @@ namespace DradaDor.Models.Enums.Token
         High,
 
         // Names the callers use.
-        HighToken = 3,
+        HighToken = High,
 
         HighAccess = 4,
 

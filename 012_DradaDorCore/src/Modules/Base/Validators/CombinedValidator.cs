@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using DradaDor.Core.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models;
@@ -8,6 +7,8 @@ using DradaDor.Models.Configuration;
 
 namespace DradaDor.Core.Modules.Base.Validators
 {
+    using System.Linq;
+
     /// <summary>
     /// Combined Validator class that gets multiple Validators within it.
     /// This type of validator is only applicable for Password creation at this time.

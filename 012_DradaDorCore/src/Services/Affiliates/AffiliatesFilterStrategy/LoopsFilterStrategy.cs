@@ -26,7 +26,7 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
 		{
 			cancellationToken.ThrowIfCancellationRequested();
 
-			IOutletLoopsAppService outletLoopsAppService = await OutletsAppServiceFactory.GetOutletLoopsAsync(cancellationToken).ConfigureAwait(false);
+			var outletLoopsAppService = await OutletsAppServiceFactory.GetOutletLoopsAsync(cancellationToken).ConfigureAwait(false);
 			IReadOnlyList<Loop> loops = await outletLoopsAppService.GetAsync(cancellationToken).ConfigureAwait(false);
 
 			cancellationToken.ThrowIfCancellationRequested();

@@ -25,7 +25,7 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
 			// becomes "ABC"; a null reference stays null.
 			string productRef = reference?.Split(ReferenceSeparator)[0];
 
-			IOutletLoopByProductReferenceAppService outletLoopByProductReferenceAppService = await OutletsAppServiceFactory.GetOutletLoopByProductReferenceAsync(productRef, cancellationToken).ConfigureAwait(false);
+			var outletLoopByProductReferenceAppService = await OutletsAppServiceFactory.GetOutletLoopByProductReferenceAsync(productRef, cancellationToken).ConfigureAwait(false);
 			Loop loop = await outletLoopByProductReferenceAppService.GetAsync(cancellationToken).ConfigureAwait(false);
 
 			// First throws if no filter matches the loop's reference, including when the loop is
@@ -45,7 +45,7 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
 
 		protected override async Task<IReadOnlyList<Category>> GetCategoriesFromAffiliateFilterAsync(AffiliateFilter affiliateFilter, CancellationToken cancellationToken)
 		{
-			IOutletLoopsAppService outletLoopsAppService = await OutletsAppServiceFactory.GetOutletLoopsAsync(cancellationToken).ConfigureAwait(false);
+			var outletLoopsAppService = await OutletsAppServiceFactory.GetOutletLoopsAsync(cancellationToken).ConfigureAwait(false);
 			IReadOnlyList<Loop> loops = await outletLoopsAppService.GetAsync(cancellationToken).ConfigureAwait(false);
 
 			if (loops == null)
@@ -78,7 +78,7 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
 
 				// Products are queried one after another, so cancellation is checked between each
 				// request.
-				IOutletCategoriesAppService outletCategoriesAppService = await OutletsAppServiceFactory.GetCategoriesFromProductReferenceAsync(product.ProductRef, cancellationToken).ConfigureAwait(false);
+				var outletCategoriesAppService = await OutletsAppServiceFactory.GetCategoriesFromProductReferenceAsync(product.ProductRef, cancellationToken).ConfigureAwait(false);
 				IReadOnlyList<Category> productCategories = await outletCategoriesAppService.GetAsync(cancellationToken).ConfigureAwait(false);
 
 				cancellationToken.ThrowIfCancellationRequested();

@@ -21,6 +21,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 using AuthenticationFactorType = CalmeZo.AuthenticationFactorType;
 using TransactionType = CalmeZo.TransactionType;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Core.Constants;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Parameters;
