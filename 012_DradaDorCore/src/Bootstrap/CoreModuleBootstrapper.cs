@@ -559,20 +559,27 @@ namespace DradaDor.Core.Bootstrap
         /// </summary>
         private static void RegisterV1BenefitServices(IContainer container)
         {
-            container.RegisterSingleton<IProductsApi, ProductsApi>();
-            container.RegisterSingleton<ICardsApi, CardsApi>();
-            container.RegisterSingleton<ITransactionsApi, TransactionsApi>();
+            // Registered under the V1 interface the services ask for and under the base one it
+            // extends.
+            container.RegisterSingleton<Api.V1.Products.IProductsApi, ProductsApi>();
+            container.RegisterSingleton<Api.Base.Benefits.IProductsApi, ProductsApi>();
+            container.RegisterSingleton<Api.V1.Cards.ICardsApi, CardsApi>();
+            container.RegisterSingleton<Api.Base.Benefits.ICardsApi, CardsApi>();
+            container.RegisterSingleton<Api.V1.Transactions.ITransactionsApi, TransactionsApi>();
+            container.RegisterSingleton<Api.Base.Benefits.ITransactionsApi, TransactionsApi>();
             // Two IAffiliatesApi implementations are registered under different
             // AffiliatesApiStrategy keys; the key chosen at runtime by AffiliatesApiKeyResolver
             // decides which one is returned.
-            container.RegisterSingleton<IAffiliatesApi, AffiliatesApi>(AffiliatesApiStrategy.WebSearchStrategy);
+            container.RegisterSingleton<Api.V1.Affiliates.IAffiliatesApi, AffiliatesApi>(AffiliatesApiStrategy.WebSearchStrategy);
             // Card-based search implementation, selected when the remote configuration yields
             // CardSearchStrategy.
-            container.RegisterSingleton<IAffiliatesApi, AffiliatesByCardApi>(AffiliatesApiStrategy.CardSearchStrategy);
+            container.RegisterSingleton<Api.V1.Affiliates.IAffiliatesApi, AffiliatesByCardApi>(AffiliatesApiStrategy.CardSearchStrategy);
             container.RegisterSingleton<IAccountApi, AccountApi>();
-            container.RegisterSingleton<ICategoriesApi, CategoriesApi>();
+            container.RegisterSingleton<Api.V1.Categories.ICategoriesApi, CategoriesApi>();
+            container.RegisterSingleton<Api.Base.Benefits.ICategoriesApi, CategoriesApi>();
             container.RegisterSingleton<ILoopsApi, LoopsApi>();
-            container.RegisterSingleton<IAddCardApi, AddCardApi>();
+            container.RegisterSingleton<Api.V1.AddCard.IAddCardApi, AddCardApi>();
+            container.RegisterSingleton<Api.Base.Benefits.IAddCardApi, AddCardApi>();
             container.RegisterSingleton<IBalanceDetailsApi, BalanceDetailsApi>();
             container.RegisterSingleton<IUserProfileApi, UserProfileApi>();
             container.RegisterSingleton<IOptInApi, OptInApi>();
@@ -585,7 +592,7 @@ namespace DradaDor.Core.Bootstrap
             // Resolving IAffiliatesApi goes through this factory, which asks the country features
             // configuration for the key; the key must match one of the two strategy registrations
             // above.
-            container.RegisterTransientFactory<IAffiliatesApi, ICountryFeaturesConfigurationProvider>(AffiliatesApiKeyResolver);
+            container.RegisterTransientFactory<Api.V1.Affiliates.IAffiliatesApi, ICountryFeaturesConfigurationProvider>(AffiliatesApiKeyResolver);
             container.RegisterSingleton<IContactApi, ContactApi>();
             container.RegisterSingleton<IBannersApi, BannersApi>();
             container.RegisterSingleton<ILayoutApi, LayoutApi>();
