@@ -9,6 +9,7 @@ using DradaDor.Api.Base.Notification;
 using DradaDor.Base.AppService;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Countries;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Core.AppServices.Token;
 using DradaDor.Core.Helpers;
@@ -115,6 +116,20 @@ namespace DradaDor.Tests
             Assert.Equal("high", storage["HighToken"]);
             Assert.Equal("low", storage["LoginToken"]);
             Assert.Equal("r", storage["RefreshToken"]);
+        }
+
+        [Fact]
+        public async Task RefusedRefreshTokenMeansTheConnectionExpired()
+        {
+            var storage = new Dictionary<string, string> { ["LoginToken"] = "low", ["RefreshToken"] = "old" };
+            var factory = Fake<ITokenAppServiceFactory>.Create((name, args) => Task.FromResult(
+                Fake<IAppServiceBase<Token>>.Create((n, a) => Task.FromException<Token>(new ServiceException(401, "invalid_grant")))));
+            var manager = new TokenManager(factory, MemoryStorage(storage), null);
+
+            var exception = await Assert.ThrowsAsync<AuthenticationException>(() => manager.RefreshAndStoreAsync(true, CancellationToken.None));
+
+            Assert.Equal(AuthenticationErrorReason.ConnectionExpired, exception.Reason);
+            Assert.Equal("low", storage["LoginToken"]);
         }
 
         #endregion

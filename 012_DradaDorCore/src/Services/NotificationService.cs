@@ -37,7 +37,7 @@ namespace DradaDor.Core.Services
             _preferences = preferences;
         }
 
-        private string NotificationEnabledKey => $"{_preferences.UserName}_NotificationEnabled";
+        private string NotificationEnabledKey => string.Format(PreferencesKeys.NotificationEnabled, _preferences.UserName);
 
         public bool GetStatus()
         {

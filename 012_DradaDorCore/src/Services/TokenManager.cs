@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Core.AppServices.Token;
 using DradaDor.Models;
@@ -51,12 +52,21 @@ namespace DradaDor.Core.Services
 
         /// <summary>
         /// Exchanges the code and stores the token under the key of its type; a login token also
-        /// stores the refresh token and the user name read from the id token.
+        /// stores the refresh token and the user name read from the id token. A failed exchange
+        /// is raised as an AuthenticationException around the service error.
         /// </summary>
         public async Task<Token> RetrieveAsync(TokenType tokenType, string code, string codeVerifier, CancellationToken cancellationToken)
         {
-            var appService = await _tokenAppServiceFactory.GetTokenAsync(code, codeVerifier, null, cancellationToken).ConfigureAwait(false);
-            var token = await appService.GetAsync(cancellationToken).ConfigureAwait(false);
+            Token token;
+            try
+            {
+                var appService = await _tokenAppServiceFactory.GetTokenAsync(code, codeVerifier, null, cancellationToken).ConfigureAwait(false);
+                token = await appService.GetAsync(cancellationToken).ConfigureAwait(false);
+            }
+            catch (ServiceException serviceException)
+            {
+                throw new AuthenticationException(serviceException.Message, AuthenticationErrorReason.Unknown, serviceException);
+            }
 
             if (token != null)
             {
@@ -68,7 +78,8 @@ namespace DradaDor.Core.Services
 
         /// <summary>
         /// Renews the login token with the stored refresh token when it has expired, or always when
-        /// shouldForceRenew is true. Without a refresh token nothing is done.
+        /// shouldForceRenew is true. Without a refresh token nothing is done. A refresh token the
+        /// server refuses (400 or 401) means the connection expired.
         /// </summary>
         public async Task RefreshAndStoreAsync(bool shouldForceRenew, CancellationToken cancellationToken)
         {
@@ -83,8 +94,16 @@ namespace DradaDor.Core.Services
                 return;
             }
 
-            var appService = await _tokenAppServiceFactory.RefreshTokenAsync(refreshToken, null, cancellationToken).ConfigureAwait(false);
-            var token = await appService.GetAsync(cancellationToken).ConfigureAwait(false);
+            Token token;
+            try
+            {
+                var appService = await _tokenAppServiceFactory.RefreshTokenAsync(refreshToken, null, cancellationToken).ConfigureAwait(false);
+                token = await appService.GetAsync(cancellationToken).ConfigureAwait(false);
+            }
+            catch (ServiceException serviceException) when (serviceException.IsBadRequest || serviceException.IsUnauthorized)
+            {
+                throw new AuthenticationException(serviceException.Message, AuthenticationErrorReason.ConnectionExpired, serviceException);
+            }
 
             if (token != null)
             {
@@ -128,7 +147,8 @@ namespace DradaDor.Core.Services
         }
 
         /// <summary>
-        /// Asks for a token to open the target already signed in, from the current login token.
+        /// Asks for a token to open the target already signed in, from the current login token;
+        /// without a login token this raises a MissingToken AuthenticationException.
         /// </summary>
         public async Task<string> GetAutoconnectTokenAsync(AutoconnectTarget target, CancellationToken cancellationToken)
         {
@@ -139,6 +159,10 @@ namespace DradaDor.Core.Services
 
             await RefreshAndStoreAsync(false, cancellationToken).ConfigureAwait(false);
             var loginToken = await _secureStorage.GetAsync(LoginTokenKey).ConfigureAwait(false);
+            if (string.IsNullOrEmpty(loginToken))
+            {
+                throw new AuthenticationException("No login token to connect automatically with", AuthenticationErrorReason.MissingToken);
+            }
 
             var appService = await _tokenAppServiceFactory.GetAutoConnectTokenAsync(loginToken, target.Id, null, cancellationToken).ConfigureAwait(false);
             var token = await appService.GetAsync(cancellationToken).ConfigureAwait(false);
