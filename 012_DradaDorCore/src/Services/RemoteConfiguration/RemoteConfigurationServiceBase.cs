@@ -5,11 +5,10 @@ using DradaDor.Base.Configuration.Exceptions;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Models.Configuration.Technical;
-using DradaDor.Models.Database.RemoteConfiguration;
 using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.RemoteConfiguration;
 using Xamarin.Essentials;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 using AppState = DradaDor.Base.Services.Configuration.State.ConfigurationSource;
 
 namespace DradaDor.Core.Services.RemoteConfiguration
