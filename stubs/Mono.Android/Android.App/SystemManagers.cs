@@ -1,0 +1,115 @@
+// Stand-in for Android's android.app.NotificationManager and KeyguardManager (Mono.Android): posted
+// notifications kept as state (NotificationManager.Posted, for the host); the device has a screen
+// lock and is unlocked.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.App
+{
+    [Register("android/app/NotificationManager", DoNotGenerateAcw = true)]
+    public class NotificationManager : Java.Lang.Object
+    {
+        static readonly Dictionary<(string, int), Notification> posted = new Dictionary<(string, int), Notification>();
+        static readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel>();
+
+        /// <summary>Host: the notifications in the shade, by tag and id.</summary>
+        public static IReadOnlyDictionary<(string tag, int id), Notification> Posted {
+            get {
+                lock (posted)
+                    return new Dictionary<(string, int), Notification>(posted);
+            }
+        }
+
+        public void Notify(int id, Notification notification) => Notify(null, id, notification);
+
+        public void Notify(string tag, int id, Notification notification)
+        {
+            lock (posted)
+                posted[(tag, id)] = notification;
+        }
+
+        public void Cancel(int id) => Cancel(null, id);
+
+        public void Cancel(string tag, int id)
+        {
+            lock (posted)
+                posted.Remove((tag, id));
+        }
+
+        public void CancelAll()
+        {
+            lock (posted)
+                posted.Clear();
+        }
+
+        public void CreateNotificationChannel(NotificationChannel channel)
+        {
+            lock (channels)
+                channels[channel.Id] = channel;
+        }
+
+        public NotificationChannel GetNotificationChannel(string channelId)
+        {
+            lock (channels)
+                return channels.TryGetValue(channelId, out var c) ? c : null;
+        }
+
+        public bool AreNotificationsEnabled() => true;
+    }
+
+    [Register("android/app/NotificationChannel", DoNotGenerateAcw = true)]
+    public sealed class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, Java.Lang.ICharSequence name, [GeneratedEnum] NotificationImportance importance)
+        {
+            Id = id;
+            Name = name?.ToString();
+            Importance = importance;
+        }
+
+        public NotificationChannel(string id, string name, [GeneratedEnum] NotificationImportance importance)
+            : this(id, new Java.Lang.String(name), importance)
+        {
+        }
+
+        public string Id { get; }
+
+        public string Name { get; }
+
+        public NotificationImportance Importance { get; }
+
+        public string Description { get; set; }
+
+        public void EnableVibration(bool vibration)
+        {
+        }
+
+        public void EnableLights(bool lights)
+        {
+        }
+    }
+
+    public enum NotificationImportance
+    {
+        Unspecified = -1000,
+        None = 0,
+        Min = 1,
+        Low = 2,
+        Default = 3,
+        High = 4,
+        Max = 5,
+    }
+
+    [Register("android/app/KeyguardManager", DoNotGenerateAcw = true)]
+    public class KeyguardManager : Java.Lang.Object
+    {
+        public bool IsKeyguardSecure => true;
+
+        public bool IsDeviceSecure => true;
+
+        public bool IsKeyguardLocked => false;
+
+        public bool IsDeviceLocked => false;
+    }
+}

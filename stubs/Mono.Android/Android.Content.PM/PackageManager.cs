@@ -1,0 +1,143 @@
+// Stand-in for Android's android.content.pm.PackageManager and the package/activity info it hands
+// out (Mono.Android). The device holds the app and a web browser; the app's activities answer
+// the intents their [IntentFilter]s take, the browser every http(s) VIEW intent.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Content.PM
+{
+    [Register("android/content/pm/PackageManager", DoNotGenerateAcw = true)]
+    public class PackageManager : Java.Lang.Object
+    {
+        public const string FeatureNfc = "android.hardware.nfc";
+        public const string FeatureNfcHostCardEmulation = "android.hardware.nfc.hce";
+        public const string FeatureCamera = "android.hardware.camera";
+        public const string FeatureFingerprint = "android.hardware.fingerprint";
+        public const string BrowserPackage = "com.android.browser";
+
+        internal static readonly PackageManager Instance = new PackageManager();
+
+        /// <summary>Features the device has (the host may change them).</summary>
+        public static readonly HashSet<string> SystemFeatures = new HashSet<string> { FeatureNfc, FeatureNfcHostCardEmulation, FeatureCamera, FeatureFingerprint };
+
+        public virtual bool HasSystemFeature(string name) => SystemFeatures.Contains(name);
+
+        public virtual IList<ResolveInfo> QueryIntentActivities(Intent intent, [GeneratedEnum] PackageInfoFlags flags)
+        {
+            var list = new List<ResolveInfo>();
+            if (intent.Component?.Type != null) {
+                list.Add(Info(intent.Component.Type, null));
+                return list;
+            }
+            foreach (var t in ActivityThread.AppTypes().Where(t => typeof (Activity).IsAssignableFrom(t)))
+                foreach (var f in t.GetCustomAttributes<IntentFilterAttribute>())
+                    if (f.Matches(intent)) {
+                        list.Add(Info(t, flags.HasFlag(PackageInfoFlags.ResolvedFilter) ? new IntentFilter(intent.Action) : null));
+                        break;
+                    }
+            var scheme = intent.Data?.Scheme;
+            if (intent.Action == Intent.ActionView && (scheme == "http" || scheme == "https") && intent.Package == null)
+                list.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = BrowserPackage, Name = "com.android.browser.BrowserActivity" } });
+            return list;
+        }
+
+        public virtual ResolveInfo ResolveActivity(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => QueryIntentActivities(intent, flags).FirstOrDefault();
+
+        /// <summary>No service of another app is on the device.</summary>
+        public virtual ResolveInfo ResolveService(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => null;
+
+        public virtual IList<ResolveInfo> QueryIntentServices(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => new List<ResolveInfo>();
+
+        public virtual IList<PackageInfo> GetInstalledPackages([GeneratedEnum] PackageInfoFlags flags)
+            => new List<PackageInfo> { GetPackageInfo(ActivityThread.PackageName, 0), new PackageInfo { PackageName = BrowserPackage, VersionName = "1.0" } };
+
+        public virtual PackageInfo GetPackageInfo(string packageName, [GeneratedEnum] PackageInfoFlags flags)
+        {
+            if (packageName != ActivityThread.PackageName && packageName != BrowserPackage)
+                throw new NameNotFoundException(packageName);
+            var version = ActivityThread.AppAssembly?.GetName().Version;
+            return new PackageInfo {
+                PackageName = packageName,
+                VersionName = version == null ? "1.0" : $"{version.Major}.{version.Minor}.{version.Build}",
+                VersionCode = version == null ? 1 : version.Major * 10000 + version.Minor * 100 + Math.Max(0, version.Build),
+            };
+        }
+
+        public virtual Intent GetLaunchIntentForPackage(string packageName)
+            => packageName == ActivityThread.PackageName ? new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher) : null;
+
+        static ResolveInfo Info(Type t, IntentFilter filter)
+            => new ResolveInfo { Filter = filter, ActivityInfo = new ActivityInfo { PackageName = ActivityThread.PackageName, Name = t.FullName, Type = t } };
+
+        public class NameNotFoundException : Java.Lang.Exception
+        {
+            public NameNotFoundException(string name) : base(name)
+            {
+            }
+        }
+    }
+
+    [Register("android/content/pm/ResolveInfo", DoNotGenerateAcw = true)]
+    public class ResolveInfo : Java.Lang.Object
+    {
+        public ActivityInfo ActivityInfo { get; set; }
+
+        public ServiceInfo ServiceInfo { get; set; }
+
+        public IntentFilter Filter { get; set; }
+
+        public int Priority { get; set; }
+
+        public bool IsDefault { get; set; }
+    }
+
+    [Register("android/content/pm/PackageItemInfo", DoNotGenerateAcw = true)]
+    public class PackageItemInfo : Java.Lang.Object
+    {
+        public string Name { get; set; }
+
+        public string PackageName { get; set; }
+    }
+
+    [Register("android/content/pm/ActivityInfo", DoNotGenerateAcw = true)]
+    public class ActivityInfo : PackageItemInfo
+    {
+        internal Type Type { get; set; }
+
+        internal ComponentName ComponentName => Type != null ? new ComponentName(Application.Context, Type) : new ComponentName(PackageName, Name);
+    }
+
+    [Register("android/content/pm/ServiceInfo", DoNotGenerateAcw = true)]
+    public class ServiceInfo : PackageItemInfo
+    {
+    }
+
+    [Register("android/content/pm/ApplicationInfo", DoNotGenerateAcw = true)]
+    public class ApplicationInfo : PackageItemInfo
+    {
+        public string DataDir { get; set; }
+
+        public int TargetSdkVersion { get; set; } = 33;
+    }
+
+    [Register("android/content/pm/PackageInfo", DoNotGenerateAcw = true)]
+    public class PackageInfo : Java.Lang.Object
+    {
+        public string PackageName { get; set; }
+
+        public string VersionName { get; set; }
+
+        public int VersionCode { get; set; }
+
+        public long LongVersionCode => VersionCode;
+
+        public long FirstInstallTime { get; set; }
+
+        public long LastUpdateTime { get; set; }
+    }
+}
