@@ -204,8 +204,12 @@ namespace Android.App
             activity.PerformStart();
             activity.PerformResume();
 
-            if (top != null && top != activity && top.State != Activity.LifecycleState.Destroyed)
+            if (top != null && top != activity && top.State != Activity.LifecycleState.Destroyed) {
                 top.PerformStop();
+                // A NoHistory activity leaves the stack once the user goes on from it.
+                if (top.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true || top.Intent?.Flags.HasFlag(ActivityFlags.NoHistory) == true)
+                    top.FinishSilently();
+            }
         }
 
         /// <summary>Runs the finish of an activity: it leaves the stack; the one below it comes back with its result.</summary>

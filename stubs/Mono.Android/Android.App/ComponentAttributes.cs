@@ -16,7 +16,8 @@ namespace Android.App
         public string Label { get; set; }
         public string Name { get; set; }
         public string Theme { get; set; }
-        public int Icon { get; set; }
+        public string Icon { get; set; }
+        public string RoundIcon { get; set; }
         public bool Exported { get; set; }
         public bool NoHistory { get; set; }
         public bool AlwaysRetainTaskState { get; set; }
@@ -40,6 +41,7 @@ namespace Android.App
         public string Name { get; set; }
         public string Theme { get; set; }
         public string Icon { get; set; }
+        public string RoundIcon { get; set; }
         public bool AllowBackup { get; set; }
         public bool Debuggable { get; set; }
         public bool LargeHeap { get; set; }

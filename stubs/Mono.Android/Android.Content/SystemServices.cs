@@ -30,6 +30,7 @@ namespace Android.Content
             case Context.InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
             case Context.NotificationService: return new Android.App.NotificationManager();
             case Context.KeyguardService: return new Android.App.KeyguardManager();
+            case Context.LocationService: return new Android.Locations.LocationManager();
             default: return null;
             }
         }

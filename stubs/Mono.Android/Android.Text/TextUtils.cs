@@ -65,6 +65,11 @@ namespace Android.Text
 
 namespace Android.Text.Method
 {
+    using System;
+    using Android.Runtime;
+    using Android.Text;
+    using Java.Lang;
+
     [Register("android/text/method/TransformationMethod", "", "Android.Text.Method.ITransformationMethodInvoker")]
     public interface ITransformationMethod : IJavaObject
     {
@@ -76,9 +81,37 @@ namespace Android.Text.Method
     }
 
     [Register("android/text/method/PasswordTransformationMethod", DoNotGenerateAcw = true)]
-    public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod
+    public class PasswordTransformationMethod : Java.Lang.Object, ITransformationMethod, ITextWatcher
     {
+        public PasswordTransformationMethod()
+        {
+        }
+
+        protected PasswordTransformationMethod(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public static PasswordTransformationMethod Instance { get; } = new PasswordTransformationMethod();
+
+        /// <summary>The text as shown: one dot a character.</summary>
+        public virtual ICharSequence GetTransformationFormatted(ICharSequence source, Android.Views.View view)
+            => new Java.Lang.String(new string('\u2022', source?.ToString().Length ?? 0));
+
+        public virtual void BeforeTextChanged(ICharSequence s, int start, int count, int after)
+        {
+        }
+
+        public virtual void OnTextChanged(ICharSequence s, int start, int before, int count)
+        {
+        }
+
+        public virtual void AfterTextChanged(IEditable s)
+        {
+        }
+
+        public virtual void OnFocusChanged(Android.Views.View view, ICharSequence sourceText, bool focused, [GeneratedEnum] Android.Views.FocusSearchDirection direction, Android.Graphics.Rect previouslyFocusedRect)
+        {
+        }
     }
 
     [Register("android/text/method/HideReturnsTransformationMethod", DoNotGenerateAcw = true)]

@@ -449,6 +449,24 @@ namespace Android.Views
 
         // ---- drawing state, kept ----
 
+        /// <summary>The drawable state ids (pressed, selected, custom states...): none by default.</summary>
+        protected virtual int[] OnCreateDrawableState(int extraSpace) => new int[extraSpace];
+
+        protected static int[] MergeDrawableStates(int[] baseState, int[] additionalState)
+        {
+            var i = System.Array.IndexOf(baseState, 0);
+            if (i < 0)
+                i = baseState.Length - additionalState.Length;
+            System.Array.Copy(additionalState, 0, baseState, i, System.Math.Min(additionalState.Length, baseState.Length - i));
+            return baseState;
+        }
+
+        public int[] GetDrawableState() => OnCreateDrawableState(0);
+
+        public void RefreshDrawableState()
+        {
+        }
+
         public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
 
         public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.GetDrawable(resid);
@@ -465,9 +483,9 @@ namespace Android.Views
 
         public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
 
-        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public virtual void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
 
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public virtual void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public void SetLayerType([GeneratedEnum] LayerType layerType, Paint paint)
         {

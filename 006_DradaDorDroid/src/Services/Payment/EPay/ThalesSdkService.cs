@@ -12,7 +12,6 @@ using Android.Nfc;
 using Android.Nfc.CardEmulators;
 using Android.Text;
 using Android.Text.Method;
-using Android.Text.Util;
 using Android.Views;
 using Com.Dalmevik.Mfs.Mwsdk.Cdcvm;
 using Com.Dalmevik.Mfs.Mwsdk.Dcm;
