@@ -199,6 +199,10 @@ namespace Android.Graphics
 
         public bool IsRecycled => false;
 
+        public void EraseColor(int color)
+        {
+        }
+
         public sealed class Config
         {
             Config()

@@ -129,3 +129,13 @@ namespace Android.Views
         LightStatusBar = 8192,
     }
 }
+
+namespace Android.Views
+{
+    public enum OverScrollMode
+    {
+        Always = 0,
+        IfContentScrolls = 1,
+        Never = 2,
+    }
+}

@@ -249,6 +249,10 @@ namespace Android.Views
 
         public event EventHandler<LayoutChangeEventArgs> LayoutChange;
 
+        public event EventHandler<KeyEventArgs> KeyPress;
+
+        public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+
         public event EventHandler<ViewAttachedToWindowEventArgs> ViewAttachedToWindow;
 
         public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
@@ -519,7 +523,41 @@ namespace Android.Views
             ScrollX = x;
             ScrollY = y;
             OnScrollChanged(x, y, ox, oy);
+            ScrollChange?.Invoke(this, new ScrollChangeEventArgs(this, x, y, ox, oy));
         }
+
+        /// <summary>Host: a key pressed (down then up) while this view has focus.</summary>
+        public virtual bool DispatchKeyEvent(KeyEvent e)
+        {
+            if (keyListener != null && keyListener.OnKey(this, e.KeyCode, e))
+                return true;
+            if (KeyPress != null) {
+                var args = new KeyEventArgs(true, e.KeyCode, e);
+                KeyPress(this, args);
+                return args.Handled;
+            }
+            return false;
+        }
+
+        IOnKeyListener keyListener;
+
+        public void SetOnKeyListener(IOnKeyListener l) => keyListener = l;
+
+        [Register("android/view/View$OnKeyListener", "", "Android.Views.View/IOnKeyListenerInvoker")]
+        public interface IOnKeyListener : IJavaObject
+        {
+            bool OnKey(View v, [GeneratedEnum] Keycode keyCode, KeyEvent e);
+        }
+
+        public OverScrollMode OverScrollMode { get; set; }
+
+        public View FocusSearch([GeneratedEnum] FocusSearchDirection direction) => null;
+
+        protected virtual int ComputeVerticalScrollRange() => Height;
+
+        protected virtual int ComputeVerticalScrollExtent() => Height;
+
+        protected virtual int ComputeVerticalScrollOffset() => ScrollY;
 
         public void ScrollBy(int x, int y) => ScrollTo(ScrollX + x, ScrollY + y);
 
@@ -631,6 +669,44 @@ namespace Android.Views
 
         public class LayoutChangeEventArgs : EventArgs
         {
+        }
+
+        public class KeyEventArgs : EventArgs
+        {
+            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e)
+            {
+                Handled = handled;
+                KeyCode = keyCode;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+
+            public Keycode KeyCode { get; }
+
+            public KeyEvent Event { get; }
+        }
+
+        public class ScrollChangeEventArgs : EventArgs
+        {
+            public ScrollChangeEventArgs(View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY)
+            {
+                V = v;
+                ScrollX = scrollX;
+                ScrollY = scrollY;
+                OldScrollX = oldScrollX;
+                OldScrollY = oldScrollY;
+            }
+
+            public View V { get; }
+
+            public int ScrollX { get; }
+
+            public int ScrollY { get; }
+
+            public int OldScrollX { get; }
+
+            public int OldScrollY { get; }
         }
 
         public class ViewAttachedToWindowEventArgs : EventArgs

@@ -229,6 +229,14 @@ namespace Android.Widget
 
         public int CompoundDrawablePadding { get; set; }
 
+        public int TotalPaddingLeft => PaddingLeft + (compound[0] != null ? CompoundDrawablePadding + System.Math.Max(0, compound[0].IntrinsicWidth) : 0);
+
+        public int TotalPaddingRight => PaddingRight + (compound[2] != null ? CompoundDrawablePadding + System.Math.Max(0, compound[2].IntrinsicWidth) : 0);
+
+        public int TotalPaddingTop => PaddingTop;
+
+        public int TotalPaddingBottom => PaddingBottom;
+
         Drawable D(int id) => id == 0 ? null : Resources.GetDrawable(id);
 
         /// <summary>Host: the user presses the keyboard's action key.</summary>

@@ -118,6 +118,12 @@ namespace Android.Widget
 
         public ColorStateList ButtonTintList { get; set; }
 
+        public Drawable ButtonDrawable { get; private set; }
+
+        public void SetButtonDrawable(int resId) => ButtonDrawable = resId == 0 ? null : Resources.GetDrawable(resId);
+
+        public void SetButtonDrawable(Drawable drawable) => ButtonDrawable = drawable;
+
         [Register("android/widget/CompoundButton$OnCheckedChangeListener", "", "Android.Widget.CompoundButton/IOnCheckedChangeListenerInvoker")]
         public interface IOnCheckedChangeListener : IJavaObject
         {

@@ -1,5 +1,6 @@
 // Stand-in for Xamarin.Android's Java.Lang.RuntimeException and the runtime exceptions the host
-// throws (ClassCastException, IllegalStateException, IllegalArgumentException).
+// throws or the app catches (ClassCastException, IllegalStateException, IllegalArgumentException,
+// ClassNotFoundException, NullPointerException).
 using System;
 using Android.Runtime;
 
@@ -53,6 +54,42 @@ namespace Java.Lang
         }
 
         public IllegalArgumentException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+
+    [Register("java/lang/ClassNotFoundException", DoNotGenerateAcw = true)]
+    public class ClassNotFoundException : ReflectiveOperationException
+    {
+        public ClassNotFoundException(string message) : base(message)
+        {
+        }
+
+        public ClassNotFoundException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+
+    [Register("java/lang/ReflectiveOperationException", DoNotGenerateAcw = true)]
+    public class ReflectiveOperationException : Exception
+    {
+        public ReflectiveOperationException(string message) : base(message)
+        {
+        }
+
+        public ReflectiveOperationException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+    }
+
+    [Register("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+    public class NullPointerException : RuntimeException
+    {
+        public NullPointerException(string message) : base(message)
+        {
+        }
+
+        public NullPointerException(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }
