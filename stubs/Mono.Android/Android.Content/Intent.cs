@@ -253,6 +253,7 @@ namespace Android.Content
         public int[] GetIntArrayExtra(string name) => extras?.GetIntArray(name);
         public byte[] GetByteArrayExtra(string name) => extras?.GetByteArray(name);
         public IList<string> GetStringArrayListExtra(string name) => extras?.GetStringArrayList(name);
+        public IList<Java.Lang.Integer> GetIntegerArrayListExtra(string name) => extras?.GetIntegerArrayList(name);
         public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
         public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
         public T GetParcelableExtra<T>(string name) where T : class => extras?.Get(name) as T;

@@ -110,6 +110,8 @@ namespace Android.OS
         public int[] GetIntArray(string key) => Value<int[]>(key, null);
         public byte[] GetByteArray(string key) => Value<byte[]>(key, null);
         public IList<string> GetStringArrayList(string key) => Value<List<string>>(key, null);
+        public IList<Java.Lang.Integer> GetIntegerArrayList(string key) => Value<List<Java.Lang.Integer>>(key, null);
+        public void PutIntegerArrayList(string key, IList<Java.Lang.Integer> value) => Put(key, value == null ? null : new List<Java.Lang.Integer>(value));
         public Bundle GetBundle(string key) => Value<Bundle>(key, null);
         public Java.Lang.Object GetParcelable(string key) => Get(key);
         public Java.IO.ISerializable GetSerializable(string key) => Map.TryGetValue(key, out var v) ? v as Java.IO.ISerializable : null;

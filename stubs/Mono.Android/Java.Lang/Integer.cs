@@ -17,6 +17,8 @@ namespace Java.Lang
 
         public int IntValue() => JavaHost.Get(Handle) is int value ? value : 0;
 
+        public static explicit operator int(Integer value) => value.IntValue();
+
         public override string ToString() => IntValue().ToString();
     }
 }
