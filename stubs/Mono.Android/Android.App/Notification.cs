@@ -42,6 +42,8 @@ namespace Android.App
             public Builder SetChannelId(string channelId) { n.ChannelId = channelId; return this; }
             public Builder SetStyle(Style style) { if (style is BigTextStyle b) n.BigText = b.Text; return this; }
             public Builder SetPriority(int pri) => this;
+            public Builder SetTicker(string tickerText) => this;
+            public Builder SetTicker(Java.Lang.ICharSequence tickerText) => this;
             public Builder SetOngoing(bool ongoing) => this;
             public Builder SetColor(int argb) => this;
             public Builder SetVibrate(long[] pattern) => this;

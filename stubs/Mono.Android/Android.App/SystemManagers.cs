@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.NotificationManager and KeyguardManager (Mono.Android): posted
+// Stand-in for Android's android.app.NotificationManager (with channels and groups) and KeyguardManager (Mono.Android): posted
 // notifications kept as state (NotificationManager.Posted, for the host); the device has a screen
 // lock and is unlocked.
 using System;
@@ -49,6 +49,10 @@ namespace Android.App
                 channels[channel.Id] = channel;
         }
 
+        public void CreateNotificationChannelGroup(NotificationChannelGroup group)
+        {
+        }
+
         public NotificationChannel GetNotificationChannel(string channelId)
         {
             lock (channels)
@@ -81,6 +85,8 @@ namespace Android.App
 
         public string Description { get; set; }
 
+        public string Group { get; set; }
+
         public void EnableVibration(bool vibration)
         {
         }
@@ -88,6 +94,24 @@ namespace Android.App
         public void EnableLights(bool lights)
         {
         }
+    }
+
+    [Register("android/app/NotificationChannelGroup", DoNotGenerateAcw = true)]
+    public sealed class NotificationChannelGroup : Java.Lang.Object
+    {
+        public NotificationChannelGroup(string id, Java.Lang.ICharSequence name)
+        {
+            Id = id;
+            Name = name?.ToString();
+        }
+
+        public NotificationChannelGroup(string id, string name) : this(id, new Java.Lang.String(name))
+        {
+        }
+
+        public string Id { get; }
+
+        public string Name { get; }
     }
 
     public enum NotificationImportance

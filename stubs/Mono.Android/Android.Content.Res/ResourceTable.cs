@@ -121,6 +121,24 @@ namespace Android.Content.Res
             return null;
         }
 
+        /// <summary>The items of a style in values/*.xml (parents not followed), as an attribute set.</summary>
+        public static Android.Util.IAttributeSet StyleAttributes(int styleId)
+        {
+            var list = new List<(string ns, string local, string name, string value)>();
+            var entry = Find(styleId);
+            var dir = Path.Combine(Directory, "values");
+            if (entry != null && System.IO.Directory.Exists(dir))
+                foreach (var file in System.IO.Directory.GetFiles(dir, "*.xml"))
+                    foreach (var style in XDocument.Load(file).Root.Elements("style"))
+                        if (((string) style.Attribute("name"))?.Replace('.', '_') == entry.Value.name)
+                            foreach (var item in style.Elements("item")) {
+                                var name = (string) item.Attribute("name") ?? "";
+                                var colon = name.IndexOf(':');
+                                list.Add(("", colon >= 0 ? name.Substring(colon + 1) : name, name, item.Value.Trim()));
+                            }
+            return new Android.Util.XmlAttributeSet(list);
+        }
+
         /// <summary>A value from values/*.xml ("color/x", "dimen/x", "string/x"...), references followed.</summary>
         public static string Value(string type, string name)
         {

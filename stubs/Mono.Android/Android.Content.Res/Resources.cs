@@ -147,6 +147,8 @@ namespace Android.Content.Res
 
             public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray(resources, null, attrs);
 
+            public TypedArray ObtainStyledAttributes(int resid, int[] attrs) => new TypedArray(resources, ResourceTable.StyleAttributes(resid), attrs);
+
             public TypedArray ObtainStyledAttributes(IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new TypedArray(resources, set, attrs);
         }
 

@@ -84,6 +84,12 @@ namespace Android.Content.Res
             return id != 0 ? resources.GetDrawable(id) : null;
         }
 
+        public Typeface GetFont(int index)
+        {
+            var id = GetResourceId(index, 0);
+            return id != 0 ? resources.GetFont(id) : (Raw(index) is string family ? Typeface.Create(family, TypefaceStyle.Normal) : null);
+        }
+
         public float GetDimension(int index, float defValue)
         {
             var raw = Raw(index);

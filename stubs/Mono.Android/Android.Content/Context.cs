@@ -111,7 +111,7 @@ namespace Android.Content
 
         public Android.Content.Res.TypedArray ObtainStyledAttributes(int[] attrs) => new Android.Content.Res.TypedArray(Resources, null, attrs);
 
-        public Android.Content.Res.TypedArray ObtainStyledAttributes(int resid, int[] attrs) => new Android.Content.Res.TypedArray(Resources, null, attrs);
+        public Android.Content.Res.TypedArray ObtainStyledAttributes(int resid, int[] attrs) => Theme.ObtainStyledAttributes(resid, attrs);
 
         public virtual Java.Lang.Object GetSystemService(string name) => SystemServices.Get(this, name);
 

@@ -35,6 +35,10 @@ namespace Android.Graphics.Drawables
         {
         }
 
+        public ColorFilter ColorFilter { get; private set; }
+
+        public void SetColorFilter(ColorFilter colorFilter) => ColorFilter = colorFilter;
+
         public void SetTint(int tintColor)
         {
         }

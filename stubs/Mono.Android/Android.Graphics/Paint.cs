@@ -1,4 +1,5 @@
-// Stand-in for Android's android.graphics.Paint, Canvas, Typeface and Bitmap (Mono.Android): drawing
+// Stand-in for Android's android.graphics.Paint (with its transfer modes and color filters), Canvas,
+// Typeface and Bitmap (Mono.Android): drawing
 // state as plain objects; nothing is rendered. Text is measured at 0.5 em a character.
 using System;
 using Android.Runtime;
@@ -39,6 +40,12 @@ namespace Android.Graphics
 
         public Align TextAlign { get; set; }
 
+        public Xfermode Xfermode { get; private set; }
+
+        public Xfermode SetXfermode(Xfermode xfermode) => Xfermode = xfermode;
+
+        public ColorFilter ColorFilter { get; set; }
+
         public float MeasureText(string text) => (text ?? "").Length * TextSize * 0.5f;
 
         public void GetTextBounds(string text, int start, int end, Rect bounds) => bounds.Set(0, 0, (int) MeasureText(text.Substring(start, end - start)), (int) TextSize);
@@ -56,6 +63,41 @@ namespace Android.Graphics
             Center = 1,
             Right = 2,
         }
+    }
+
+    [Register("android/graphics/Xfermode", DoNotGenerateAcw = true)]
+    public class Xfermode : Java.Lang.Object
+    {
+    }
+
+    [Register("android/graphics/PorterDuffXfermode", DoNotGenerateAcw = true)]
+    public class PorterDuffXfermode : Xfermode
+    {
+        public PorterDuffXfermode(PorterDuff.Mode mode)
+        {
+            Mode = mode;
+        }
+
+        public PorterDuff.Mode Mode { get; }
+    }
+
+    [Register("android/graphics/ColorFilter", DoNotGenerateAcw = true)]
+    public class ColorFilter : Java.Lang.Object
+    {
+    }
+
+    [Register("android/graphics/PorterDuffColorFilter", DoNotGenerateAcw = true)]
+    public class PorterDuffColorFilter : ColorFilter
+    {
+        public PorterDuffColorFilter(Color color, PorterDuff.Mode mode)
+        {
+            Color = color;
+            Mode = mode;
+        }
+
+        public Color Color { get; }
+
+        public PorterDuff.Mode Mode { get; }
     }
 
     [Flags]

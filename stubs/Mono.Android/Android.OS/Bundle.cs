@@ -12,6 +12,9 @@ namespace Android.OS
     {
         Dictionary<string, object> local;
 
+        /// <summary>The shared empty bundle.</summary>
+        public static readonly Bundle Empty = new Bundle();
+
         public Bundle()
         {
         }

@@ -36,6 +36,10 @@ namespace Android.Views
 
         public int PointerCount => 1;
 
+        public float GetX() => X;
+
+        public float GetY() => Y;
+
         public float GetX(int pointerIndex) => X;
 
         public float GetY(int pointerIndex) => Y;

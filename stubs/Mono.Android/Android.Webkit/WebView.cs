@@ -110,6 +110,10 @@ namespace Android.Webkit
                 history.RemoveRange(0, history.Count - 1);
         }
 
+        public void ClearFormData()
+        {
+        }
+
         public void ClearCache(bool includeDiskFiles)
         {
         }

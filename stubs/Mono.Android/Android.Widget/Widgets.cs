@@ -235,17 +235,15 @@ namespace Android.Widget
 
         public void SetImageURI(Android.Net.Uri uri) => Drawable = uri == null ? null : new Drawable { Name = uri.ToString() };
 
-        public void SetColorFilter(Color color)
-        {
-        }
+        public ColorFilter ColorFilter { get; private set; }
 
-        public void SetColorFilter(Color color, PorterDuff.Mode mode)
-        {
-        }
+        public void SetColorFilter(Color color) => ColorFilter = new PorterDuffColorFilter(color, PorterDuff.Mode.SrcAtop);
 
-        public void ClearColorFilter()
-        {
-        }
+        public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
+
+        public void SetColorFilter(Color color, PorterDuff.Mode mode) => ColorFilter = new PorterDuffColorFilter(color, mode);
+
+        public void ClearColorFilter() => ColorFilter = null;
 
         public void SetScaleType(ScaleType scaleType) => ScaleTypeValue = scaleType;
 
