@@ -37,16 +37,22 @@ namespace Android.App
         }
 
         /// <summary>The package name from Properties/AndroidManifest.xml, else the app assembly's name.</summary>
-        public static string PackageName {
-            get {
-                if (packageName == null) {
-                    var manifest = Path.Combine(BaseDirectory, "Properties", "AndroidManifest.xml");
-                    if (File.Exists(manifest))
-                        packageName = (string) XDocument.Load(manifest).Root?.Attribute("package");
-                    packageName = packageName ?? AppAssembly?.GetName().Name ?? "app";
-                }
-                return packageName;
+        public static string PackageName => packageName ?? (packageName = Manifest("package") ?? AppAssembly?.GetName().Name ?? "app");
+
+        /// <summary>android:versionName and android:versionCode of the manifest.</summary>
+        public static string VersionName => Manifest("{http://schemas.android.com/apk/res/android}versionName") ?? "1.0";
+
+        public static int VersionCode => int.TryParse(Manifest("{http://schemas.android.com/apk/res/android}versionCode"), out var code) ? code : 1;
+
+        static XElement manifest;
+
+        static string Manifest(string attribute)
+        {
+            if (manifest == null) {
+                var path = Path.Combine(BaseDirectory, "Properties", "AndroidManifest.xml");
+                manifest = File.Exists(path) ? XDocument.Load(path).Root : new XElement("manifest");
             }
+            return (string) manifest.Attribute(XName.Get(attribute));
         }
 
         public static Application Application { get; private set; }
@@ -128,8 +134,10 @@ namespace Android.App
             var ctor = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             if (ctor != null)
                 return ctor.Invoke(null);
+            // As Android does: the Java instance first, then its managed peer over it.
+            var instance = Android.Runtime.JavaHost.NewInstance(Android.Runtime.JavaHost.Class(Android.Runtime.JavaHost.JniNameOf(type) ?? "java/lang/Object"));
             return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
-                new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
+                new object[] { instance.Handle, Android.Runtime.JniHandleOwnership.DoNotTransfer }, null);
         }
 
         // ---- activities ----

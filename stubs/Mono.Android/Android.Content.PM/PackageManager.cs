@@ -54,18 +54,15 @@ namespace Android.Content.PM
         public virtual IList<ResolveInfo> QueryIntentServices(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => new List<ResolveInfo>();
 
         public virtual IList<PackageInfo> GetInstalledPackages([GeneratedEnum] PackageInfoFlags flags)
-            => new List<PackageInfo> { GetPackageInfo(ActivityThread.PackageName, 0), new PackageInfo { PackageName = BrowserPackage, VersionName = "1.0" } };
+            => new List<PackageInfo> { GetPackageInfo(ActivityThread.PackageName, 0), GetPackageInfo(BrowserPackage, 0) };
 
         public virtual PackageInfo GetPackageInfo(string packageName, [GeneratedEnum] PackageInfoFlags flags)
         {
             if (packageName != ActivityThread.PackageName && packageName != BrowserPackage)
                 throw new NameNotFoundException(packageName);
-            var version = ActivityThread.AppAssembly?.GetName().Version;
-            return new PackageInfo {
-                PackageName = packageName,
-                VersionName = version == null ? "1.0" : $"{version.Major}.{version.Minor}.{version.Build}",
-                VersionCode = version == null ? 1 : version.Major * 10000 + version.Minor * 100 + Math.Max(0, version.Build),
-            };
+            if (packageName == BrowserPackage)
+                return new PackageInfo { PackageName = packageName, VersionName = "1.0", VersionCode = 1 };
+            return new PackageInfo { PackageName = packageName, VersionName = ActivityThread.VersionName, VersionCode = ActivityThread.VersionCode };
         }
 
         public virtual Intent GetLaunchIntentForPackage(string packageName)
