@@ -342,6 +342,10 @@ namespace Android.App
         internal void PerformDestroy()
         {
             State = LifecycleState.Destroyed;
+            // The activity's window goes, and the dialogs shown over it with it.
+            foreach (var dialog in Dialog.Showing)
+                if (dialog.Context == this)
+                    dialog.Dismiss();
             OnDestroy();
             Application?.Dispatch(c => c.OnActivityDestroyed(this));
         }

@@ -100,8 +100,14 @@ namespace Android.App
             StartActivity(Application.Context, intent, -1, null);
         }
 
-        /// <summary>Host: the back key: the top activity's OnBackPressed.</summary>
-        public static void PressBack() => Looper.MainLooper.Post(() => CurrentActivity?.OnBackPressed(), 0, null);
+        /// <summary>Host: the back key: the dialog on top, if one shows, else the top activity's OnBackPressed.</summary>
+        public static void PressBack() => Looper.MainLooper.Post(() => {
+            var dialogs = Dialog.Showing;
+            if (dialogs.Count > 0)
+                dialogs[dialogs.Count - 1].OnBackPressed();
+            else
+                CurrentActivity?.OnBackPressed();
+        }, 0, null);
 
         /// <summary>Host: an intent from outside the app (a deep link, a notification tap), as Android hands it in.</summary>
         public static void DeliverIntent(Intent intent)
