@@ -1,5 +1,4 @@
-// Stand-in for Android's android.content.BroadcastReceiver (Mono.Android): receives the intents
-// broadcast to it (004's MGConfigurationChangeReceiver and DeviceCVMPreEntryReceiver extend it).
+// Stand-in for Android's android.content.BroadcastReceiver (Mono.Android).
 using System;
 using Android.Runtime;
 
@@ -12,10 +11,18 @@ namespace Android.Content
         {
         }
 
-        protected BroadcastReceiver(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
         public abstract void OnReceive(Context context, Intent intent);
+
+        public bool IsOrderedBroadcast => false;
+
+        public bool IsInitialStickyBroadcast => false;
+
+        public void AbortBroadcast()
+        {
+        }
     }
 }
