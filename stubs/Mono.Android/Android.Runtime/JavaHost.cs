@@ -162,6 +162,10 @@ namespace Android.Runtime
                 if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Boolean)))
                     return (T) (object) new Java.Lang.Boolean(handle, JniHandleOwnership.DoNotTransfer);
                 break;
+            case sbyte _:
+                if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Byte)))
+                    return (T) (object) new Java.Lang.Byte(handle, JniHandleOwnership.DoNotTransfer);
+                break;
             case int _:
                 if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Integer)))
                     return (T) (object) new Java.Lang.Integer(handle, JniHandleOwnership.DoNotTransfer);
@@ -198,6 +202,8 @@ namespace Android.Runtime
             lock (gate) {
                 foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies()) {
                     if (!scanned.Add(assembly) || assembly.IsDynamic)
+                        continue;
+                    if (assembly != typeof (JavaHost).Assembly && !assembly.GetReferencedAssemblies().Any(a => a.Name == typeof (JavaHost).Assembly.GetName().Name))
                         continue;
                     Type[] types;
                     try {
@@ -348,7 +354,9 @@ namespace Android.Runtime
                 if (cls.StaticFields.TryGetValue(name, out var value))
                     return value;
                 // An enum constant: a static field of the class's own type holds one instance of it.
-                if (signature == "L" + cls.Name + ";") {
+                // (The bindings may name the type under another package prefix, so the simple names are compared.)
+                if (signature.StartsWith("L", StringComparison.Ordinal) && signature.EndsWith(";", StringComparison.Ordinal)
+                    && SimpleName(signature.Substring(1, signature.Length - 2)) == SimpleName(cls.Name)) {
                     var constant = NewInstance(cls);
                     constant.Fields ["name"] = name;
                     constant.Fields ["ordinal"] = cls.EnumConstants++;
@@ -358,6 +366,8 @@ namespace Android.Runtime
                 return null;
             }
         }
+
+        static string SimpleName(string jniName) => jniName.Substring(jniName.LastIndexOf('/') + 1);
 
         public static void SetStatic(JavaClass cls, string name, object value)
         {

@@ -12,11 +12,15 @@ namespace Java.Lang
             Type = type;
         }
 
+        public Class(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
         public Type Type { get; }
 
-        public string Name => Android.Runtime.JavaHost.JniNameOf(Type)?.Replace('/', '.') ?? Type.FullName;
+        public string Name => Android.Runtime.JavaHost.JniNameOf(Type)?.Replace('/', '.') ?? Type?.FullName;
 
-        public string SimpleName => Type.Name;
+        public string SimpleName => Type?.Name;
 
         public string CanonicalName => Name;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DradaDor.Api.V1.Dtos.Configuration;
-using DradaDor.Api.Base.Adapters;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
@@ -10,7 +9,6 @@ using DradaDor.Models.Enums.CardActivation;
 using Newtonsoft.Json;
 using DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration;
 using DradaDor.Api.V1.Dtos.Configuration.TechnicalConfiguration;
-using DradaDor.Api.V1.Adapters.Configuration.FeaturesConfigurationAdapters;
 using BalanceDetailsConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.BalanceDetailsConfigurationDto;
 using VeltalixBenefitsLinkConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration.VeltalixBenefitsLinkConfigurationDto;
 using NewsLinkConfigurationDto = DradaDor.Api.V1.Dtos.Configuration.FeaturesConfiguration.NewsLinkConfigurationDto;
@@ -936,11 +934,11 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             };
         }
 
-        private static Transactions? ToTransactions(TransactionsDto? dto)
+        private static Models.Configuration.Transactions? ToTransactions(TransactionsDto? dto)
         {
             if (dto == null)
                 return null;
-            return new Transactions
+            return new Models.Configuration.Transactions
             {
                 StatusType = dto.StatusType,
             };
