@@ -249,6 +249,10 @@ namespace Android.Views
 
         public event EventHandler<LayoutChangeEventArgs> LayoutChange;
 
+        public event EventHandler<KeyEventArgs> KeyPress;
+
+        public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+
         public event EventHandler<ViewAttachedToWindowEventArgs> ViewAttachedToWindow;
 
         public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
@@ -449,6 +453,24 @@ namespace Android.Views
 
         // ---- drawing state, kept ----
 
+        /// <summary>The drawable state ids (pressed, selected, custom states...): none by default.</summary>
+        protected virtual int[] OnCreateDrawableState(int extraSpace) => new int[extraSpace];
+
+        protected static int[] MergeDrawableStates(int[] baseState, int[] additionalState)
+        {
+            var i = System.Array.IndexOf(baseState, 0);
+            if (i < 0)
+                i = baseState.Length - additionalState.Length;
+            System.Array.Copy(additionalState, 0, baseState, i, System.Math.Min(additionalState.Length, baseState.Length - i));
+            return baseState;
+        }
+
+        public int[] GetDrawableState() => OnCreateDrawableState(0);
+
+        public void RefreshDrawableState()
+        {
+        }
+
         public void SetBackgroundColor(Color color) => Background = new ColorDrawable(color);
 
         public void SetBackgroundResource(int resid) => Background = resid == 0 ? null : Resources.GetDrawable(resid);
@@ -465,9 +487,9 @@ namespace Android.Views
 
         public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
 
-        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public virtual void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
 
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
+        public virtual void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public void SetLayerType([GeneratedEnum] LayerType layerType, Paint paint)
         {
@@ -501,7 +523,41 @@ namespace Android.Views
             ScrollX = x;
             ScrollY = y;
             OnScrollChanged(x, y, ox, oy);
+            ScrollChange?.Invoke(this, new ScrollChangeEventArgs(this, x, y, ox, oy));
         }
+
+        /// <summary>Host: a key pressed (down then up) while this view has focus.</summary>
+        public virtual bool DispatchKeyEvent(KeyEvent e)
+        {
+            if (keyListener != null && keyListener.OnKey(this, e.KeyCode, e))
+                return true;
+            if (KeyPress != null) {
+                var args = new KeyEventArgs(true, e.KeyCode, e);
+                KeyPress(this, args);
+                return args.Handled;
+            }
+            return false;
+        }
+
+        IOnKeyListener keyListener;
+
+        public void SetOnKeyListener(IOnKeyListener l) => keyListener = l;
+
+        [Register("android/view/View$OnKeyListener", "", "Android.Views.View/IOnKeyListenerInvoker")]
+        public interface IOnKeyListener : IJavaObject
+        {
+            bool OnKey(View v, [GeneratedEnum] Keycode keyCode, KeyEvent e);
+        }
+
+        public OverScrollMode OverScrollMode { get; set; }
+
+        public View FocusSearch([GeneratedEnum] FocusSearchDirection direction) => null;
+
+        protected virtual int ComputeVerticalScrollRange() => Height;
+
+        protected virtual int ComputeVerticalScrollExtent() => Height;
+
+        protected virtual int ComputeVerticalScrollOffset() => ScrollY;
 
         public void ScrollBy(int x, int y) => ScrollTo(ScrollX + x, ScrollY + y);
 
@@ -613,6 +669,44 @@ namespace Android.Views
 
         public class LayoutChangeEventArgs : EventArgs
         {
+        }
+
+        public class KeyEventArgs : EventArgs
+        {
+            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e)
+            {
+                Handled = handled;
+                KeyCode = keyCode;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+
+            public Keycode KeyCode { get; }
+
+            public KeyEvent Event { get; }
+        }
+
+        public class ScrollChangeEventArgs : EventArgs
+        {
+            public ScrollChangeEventArgs(View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY)
+            {
+                V = v;
+                ScrollX = scrollX;
+                ScrollY = scrollY;
+                OldScrollX = oldScrollX;
+                OldScrollY = oldScrollY;
+            }
+
+            public View V { get; }
+
+            public int ScrollX { get; }
+
+            public int ScrollY { get; }
+
+            public int OldScrollX { get; }
+
+            public int OldScrollY { get; }
         }
 
         public class ViewAttachedToWindowEventArgs : EventArgs
