@@ -16,7 +16,7 @@ namespace Xamarin.Essentials
         /// <summary>
         /// No Essentials permission request is ever pending in the app, so there is nothing to complete.
         /// </summary>
-        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
+        public static void OnRequestPermissionsResult(int requestCode, string[] permissions, global::Android.Content.PM.Permission[] grantResults)
         {
         }
     }

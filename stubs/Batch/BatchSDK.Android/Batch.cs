@@ -1,0 +1,99 @@
+// Stand-in for Batch's com.batch.android.Batch (an engagement service: plain). User events and
+// data go to the trace log; a push that comes in (ReceivePush, from the host) lands in the inbox;
+// an opened push's landing message becomes the pending in-app message.
+using System;
+using System.Collections.Generic;
+using Trace = System.Diagnostics.Trace;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+
+namespace BatchSDK.Android
+{
+    [Register("com/batch/android/Batch", DoNotGenerateAcw = true)]
+    public sealed class Batch : Java.Lang.Object
+    {
+        internal static readonly List<BatchInboxNotificationContent> Received = new List<BatchInboxNotificationContent>();
+
+        /// <summary>Host: a push with this data (the keys of BatchPushPayload) reaches the device; it lands in the inbox.</summary>
+        public static BatchInboxNotificationContent ReceivePush(Bundle data, string title, string body)
+        {
+            var content = new BatchInboxNotificationContent(Guid.NewGuid().ToString("N"), title, body, new Java.Util.Date(), new BatchPushPayload(data ?? new Bundle()));
+            lock (Received)
+                Received.Add(content);
+            return content;
+        }
+
+        /// <summary>An activity got an intent: one that opens a push shows (or keeps pending) its landing message.</summary>
+        public static void OnNewIntent(Activity activity, Intent intent)
+        {
+            var extras = intent?.Extras;
+            if (extras == null || !extras.ContainsKey(BatchPushPayload.PayloadKey))
+                return;
+            BatchPushPayload payload;
+            try {
+                payload = BatchPushPayload.PayloadFromBundle(extras);
+            } catch (BatchPushPayload.ParsingException) {
+                return;
+            }
+            Trace.WriteLine($"[Batch] push opened {payload.Deeplink}");
+            if (!payload.HasLandingMessage)
+                return;
+            if (Messaging.AutomaticMode && !Messaging.DoNotDisturbEnabled)
+                Messaging.Show(activity, payload.LandingMessage);
+            else
+                Messaging.Pending = payload.LandingMessage;
+        }
+
+        public static class User
+        {
+            public static BatchUserDataEditor InvokeEditor() => new BatchUserDataEditor();
+
+            public static void TrackEvent(string name, string label, BatchEventData data)
+                => Trace.WriteLine($"[Batch] event {name} label={label} {data}");
+        }
+
+        public static class Messaging
+        {
+            internal static bool AutomaticMode = true;
+
+            internal static BatchMessage Pending;
+
+            /// <summary>Host: the landing message on screen, or null.</summary>
+            public static BatchMessage Showing { get; internal set; }
+
+            public static bool DoNotDisturbEnabled { get; set; }
+
+            public static bool HasPendingMessage => Pending != null;
+
+            public static void SetAutomaticMode(bool automatic) => AutomaticMode = automatic;
+
+            public static BatchMessage PopPendingMessage()
+            {
+                var message = Pending;
+                Pending = null;
+                return message;
+            }
+
+            public static void Show(Context context, BatchMessage message)
+            {
+                if (message == null)
+                    throw new BatchMessagingException("The message cannot be null");
+                if (!(context is Activity))
+                    throw new BatchMessagingException("A landing message is shown over an activity");
+                Showing = message;
+            }
+        }
+
+        public static class Inbox
+        {
+            public static BatchInboxFetcher GetFetcher(Context context, string userIdentifier, string authenticationKey)
+            {
+                if (string.IsNullOrEmpty(userIdentifier) || string.IsNullOrEmpty(authenticationKey))
+                    throw new Java.Lang.IllegalArgumentException("The user identifier and the authentication key cannot be empty");
+                return new BatchInboxFetcher();
+            }
+        }
+    }
+}

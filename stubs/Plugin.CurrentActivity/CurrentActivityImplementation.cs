@@ -1,0 +1,13 @@
+// Stand-in for Plugin.CurrentActivity's CurrentActivityImplementation, over ActivityThread.
+using Android.App;
+using Android.Content;
+
+namespace Plugin.CurrentActivity
+{
+    public class CurrentActivityImplementation : ICurrentActivity
+    {
+        public Activity Activity => ActivityThread.CurrentActivity;
+
+        public Context AppContext => Application.Context;
+    }
+}
