@@ -2,6 +2,7 @@
 // intent it is started with.
 using System;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.App
@@ -16,6 +17,8 @@ namespace Android.App
         protected IntentService(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
+
+        public override IBinder OnBind(Intent intent) => null;
 
         protected abstract void OnHandleIntent(Intent intent);
     }
