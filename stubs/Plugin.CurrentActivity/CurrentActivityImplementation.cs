@@ -9,5 +9,10 @@ namespace Plugin.CurrentActivity
         public Activity Activity => ActivityThread.CurrentActivity;
 
         public Context AppContext => Application.Context;
+
+        /// <summary>The app hands in its Application at start; the activities are read from its process's stack.</summary>
+        public void Init(Application application)
+        {
+        }
     }
 }

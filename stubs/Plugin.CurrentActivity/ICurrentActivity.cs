@@ -9,5 +9,7 @@ namespace Plugin.CurrentActivity
         Activity Activity { get; }
 
         Context AppContext { get; }
+
+        void Init(Application application);
     }
 }

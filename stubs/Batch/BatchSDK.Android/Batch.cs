@@ -16,6 +16,11 @@ namespace BatchSDK.Android
     {
         internal static readonly List<BatchInboxNotificationContent> Received = new List<BatchInboxNotificationContent>();
 
+        /// <summary>The API key the app started the SDK with (SetConfig).</summary>
+        public static string ApiKey { get; private set; }
+
+        public static void SetConfig(Config config) => ApiKey = config?.ApiKey;
+
         /// <summary>Host: a push with this data (the keys of BatchPushPayload) reaches the device; it lands in the inbox.</summary>
         public static BatchInboxNotificationContent ReceivePush(Bundle data, string title, string body)
         {
