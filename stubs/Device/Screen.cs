@@ -1,5 +1,5 @@
 // Part of the device stand-in: what the user sees. The top activity with its fragments, the dialogs
-// and toasts over it, and each visible view by its resource id name (reverse lookup in the app's
+// (and in-app message) and toasts over it, and each visible view by its resource id name (reverse lookup in the app's
 // Resource.Id) with its text or state; list items by their position (LIST#N).
 using System;
 using System.Collections.Generic;
@@ -97,6 +97,8 @@ namespace Device
             }
             if (Google.Android.Material.Snackbar.Snackbar.Current is { } snackbar)
                 output.WriteLine($"snackbar: {snackbar.Text} {snackbar.ActionText}".TrimEnd());
+            if (BatchSDK.Android.Batch.Messaging.Showing is { } landing)
+                output.WriteLine($"in-app message: {landing.Text}");
             if (AndroidX.Biometric.BiometricPrompt.Showing != null)
                 output.WriteLine("biometric prompt");
             foreach (var toast in Toast.TakeShown())
