@@ -54,10 +54,6 @@ namespace AndroidX.Fragment.App
 
         public Fragment ParentFragment => Manager?.ParentFragment;
 
-        public FragmentManager ParentFragmentManager => Manager ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not associated with a fragment manager.");
-
-        public FragmentManager FragmentManager => Manager;
-
         public FragmentManager ChildFragmentManager => childFragmentManager ?? (childFragmentManager = new FragmentManager(this));
 
         public bool IsAdded => Manager != null && !IsRemoving;
@@ -76,17 +72,9 @@ namespace AndroidX.Fragment.App
 
         public Context RequireContext() => Context ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to a context.");
 
-        public View RequireView() => View ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " did not return a View from onCreateView().");
-
-        public LayoutInflater LayoutInflater => LayoutInflater.From(RequireContext());
-
-        public string GetString(int resId) => Resources.GetString(resId);
-
         public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
 
         public void StartActivityForResult(Intent intent, int requestCode) => RequireActivity().StartActivityFromFragment(this, intent, requestCode);
-
-        public void RequestPermissions(string[] permissions, int requestCode) => RequireActivity().RequestPermissions(permissions, requestCode);
 
         // ---- lifecycle (called by the FragmentManager) ----
 

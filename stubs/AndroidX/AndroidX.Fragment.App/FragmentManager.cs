@@ -31,6 +31,8 @@ namespace AndroidX.Fragment.App
         internal FragmentManager(Fragment parent)
         {
             ParentFragment = parent;
+            // The children follow their parent from the state it is in now.
+            state = parent.State;
         }
 
         internal Fragment ParentFragment { get; }

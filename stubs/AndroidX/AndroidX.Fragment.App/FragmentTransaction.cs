@@ -78,19 +78,11 @@ namespace AndroidX.Fragment.App
             return this;
         }
 
-        public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
-
         public int Commit() => CommitInternal(false);
 
         public int CommitAllowingStateLoss() => CommitInternal(false);
 
         public void CommitNow() => CommitInternal(true);
-
-        public void CommitNowAllowingStateLoss() => CommitInternal(true);
 
         int CommitInternal(bool now)
         {
