@@ -20,7 +20,6 @@ namespace AndroidX.RecyclerView.Widget
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
         {
             Orientation = orientation;
-            ReverseLayout = reverseLayout;
         }
 
         public LinearLayoutManager(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context)
@@ -32,8 +31,6 @@ namespace AndroidX.RecyclerView.Widget
         }
 
         public int Orientation { get; set; }
-
-        public bool ReverseLayout { get; set; }
 
         public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : RecyclerView.NoPosition;
 

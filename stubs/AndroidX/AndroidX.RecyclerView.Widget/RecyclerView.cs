@@ -42,8 +42,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public bool HasFixedSize { get; set; }
 
-        public Adapter GetAdapter() => adapter;
-
         public virtual void SetAdapter(Adapter newAdapter)
         {
             if (adapter == newAdapter)
@@ -51,17 +49,13 @@ namespace AndroidX.RecyclerView.Widget
             if (adapter != null) {
                 adapter.Observers.Remove(this);
                 Clear();
-                adapter.OnDetachedFromRecyclerView(this);
             }
             adapter = newAdapter;
             if (adapter != null) {
                 adapter.Observers.Add(this);
-                adapter.OnAttachedToRecyclerView(this);
             }
             Bind();
         }
-
-        public LayoutManager GetLayoutManager() => layout;
 
         public virtual void SetLayoutManager(LayoutManager layoutManager)
         {
@@ -79,8 +73,6 @@ namespace AndroidX.RecyclerView.Widget
             Bind();
         }
 
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
-
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
 
         public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
@@ -89,19 +81,18 @@ namespace AndroidX.RecyclerView.Widget
         {
         }
 
+        public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
+
         public int GetChildAdapterPosition(View child)
         {
             var holder = holders.FirstOrDefault(h => h.ItemView == child);
             return holder?.Position ?? NoPosition;
         }
 
-        public ViewHolder GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
-
         void Clear()
         {
             foreach (var h in holders) {
                 RemoveView(h.ItemView);
-                adapter.OnViewRecycled(h);
                 h.Position = NoPosition;
             }
             holders.Clear();
@@ -118,10 +109,8 @@ namespace AndroidX.RecyclerView.Widget
                 var type = adapter.GetItemViewType(position);
                 ViewHolder holder = position < holders.Count ? holders[position] : null;
                 if (holder == null || holder.ItemViewType != type) {
-                    if (holder != null) {
+                    if (holder != null)
                         RemoveView(holder.ItemView);
-                        adapter.OnViewRecycled(holder);
-                    }
                     holder = adapter.OnCreateViewHolder(this, type)
                         ?? throw new Java.Lang.IllegalStateException("Adapter.OnCreateViewHolder returned null");
                     holder.ItemViewType = type;
@@ -131,12 +120,12 @@ namespace AndroidX.RecyclerView.Widget
                         holders.Add(holder);
                     if (holder.ItemView.Parent is ViewGroup old && old != this)
                         old.RemoveView(holder.ItemView);
-                    if (holder.ItemView.Parent == null)
-                        AddView(holder.ItemView, position, holder.ItemView.LayoutParameters as LayoutParams ?? new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
+                    if (holder.ItemView.Parent == null) {
+                        var p = holder.ItemView.LayoutParameters;
+                        AddView(holder.ItemView, position, p as LayoutParams ?? (p != null ? new LayoutParams(p) : new LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent)));
+                    }
                 }
                 holder.Position = position;
-                if (adapter.HasStableIds)
-                    holder.ItemId = adapter.GetItemId(position);
                 adapter.OnBindViewHolder(holder, position, new List<Java.Lang.Object>());
                 if (holder.ItemView.LayoutParameters is LayoutParams lp)
                     layout.CheckLayoutParams(lp);
@@ -145,7 +134,6 @@ namespace AndroidX.RecyclerView.Widget
                 var extra = holders[holders.Count - 1];
                 holders.RemoveAt(holders.Count - 1);
                 RemoveView(extra.ItemView);
-                adapter.OnViewRecycled(extra);
                 extra.Position = NoPosition;
             }
             foreach (var d in decorations)
@@ -178,8 +166,6 @@ namespace AndroidX.RecyclerView.Widget
             public int BindingAdapterPosition => Position;
 
             public int ItemViewType { get; internal set; }
-
-            public long ItemId { get; internal set; } = -1;
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$Adapter", DoNotGenerateAcw = true)]
@@ -197,8 +183,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public abstract int ItemCount { get; }
 
-            public bool HasStableIds { get; set; }
-
             public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
@@ -209,18 +193,6 @@ namespace AndroidX.RecyclerView.Widget
 
             public virtual long GetItemId(int position) => NoPosition;
 
-            public virtual void OnViewRecycled(Java.Lang.Object holder)
-            {
-            }
-
-            public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView)
-            {
-            }
-
-            public virtual void OnDetachedFromRecyclerView(RecyclerView recyclerView)
-            {
-            }
-
             void Changed()
             {
                 foreach (var r in Observers.ToArray())
@@ -228,8 +200,6 @@ namespace AndroidX.RecyclerView.Widget
             }
 
             public void NotifyDataSetChanged() => Changed();
-
-            public void NotifyItemChanged(int position) => Changed();
 
             public void NotifyItemInserted(int position) => Changed();
 
@@ -253,11 +223,7 @@ namespace AndroidX.RecyclerView.Widget
 
             public int Width => RecyclerView?.Width ?? 0;
 
-            public int Height => RecyclerView?.Height ?? 0;
-
             public int ItemCount => RecyclerView?.adapter?.ItemCount ?? 0;
-
-            public int ChildCount => RecyclerView?.holders.Count ?? 0;
 
             public virtual bool CheckLayoutParams(LayoutParams lp) => lp != null;
         }
@@ -301,10 +267,6 @@ namespace AndroidX.RecyclerView.Widget
             }
 
             public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state) => outRect.Set(0, 0, 0, 0);
-
-            public virtual void OnDraw(Canvas c, RecyclerView parent, State state)
-            {
-            }
         }
 
         [Register("androidx/recyclerview/widget/RecyclerView$OnScrollListener", DoNotGenerateAcw = true)]
@@ -319,10 +281,6 @@ namespace AndroidX.RecyclerView.Widget
             }
 
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
-            {
-            }
-
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
             {
             }
         }

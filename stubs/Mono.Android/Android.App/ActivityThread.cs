@@ -107,8 +107,15 @@ namespace Android.App
         internal static IEnumerable<Type> AppTypes()
         {
             var assemblies = new List<Assembly>();
-            if (AppAssembly != null)
+            if (AppAssembly != null) {
                 assemblies.Add(AppAssembly);
+                // The libraries the app names (their views may appear in its layouts before its code loads them).
+                foreach (var name in AppAssembly.GetReferencedAssemblies())
+                    try {
+                        Assembly.Load(name);
+                    } catch (Exception) {
+                    }
+            }
             assemblies.AddRange(AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic && a != AppAssembly));
             foreach (var assembly in assemblies) {
                 Type[] types;
