@@ -1,7 +1,6 @@
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Localization;
 using DradaDor.Models.Enums.Affiliates;
-using DradaDor.Models.Enums.Login;
 
 namespace DradaDor.Core.Helpers
 {

@@ -7,7 +7,6 @@ using DradaDor.Base.Sca;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Services;
 using DradaDor.Localization;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using DradaDor.Core.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models;
