@@ -209,6 +209,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         WrongFingerprint,
 
-        WrongPukUsedDialogBox
+        WrongPukUsedDialogBox,
+
+        EndTokenNotValid
     }
 }

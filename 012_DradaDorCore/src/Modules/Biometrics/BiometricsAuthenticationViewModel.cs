@@ -1,4 +1,7 @@
 using DradaDor.Base.Commands;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
@@ -46,6 +49,24 @@ namespace DradaDor.Core.Modules.Biometrics
         public IAsyncCommand RetryAsyncCommand { get; }
         public IAsyncCommand UsePasscodeAsyncCommand { get; }
 
+        public BiometricsAuthenticationViewModel(ITaskManagerFactory taskManagerFactory,
+                                                 ICacheUpdateService cacheUpdateService,
+                                                 IBiometricService biometricService,
+                                                 INavigationService navigationService,
+                                                 ILogoutService logoutService,
+                                                 IEventTracker eventTracker,
+                                                 IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _biometricService = biometricService;
+            _navigationService = navigationService;
+            _logoutService = logoutService;
+            _eventTracker = eventTracker;
+
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            UsePasscodeAsyncCommand = Command.Async(ExecuteUsePasswordAsync);
+        }
+
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {
             // When the device is not secure enough, native biometrics are switched off first so
@@ -74,7 +95,8 @@ namespace DradaDor.Core.Modules.Biometrics
             _eventTracker.Display(GetEventPage(), null);
 
             var result = await _biometricService
-                .AuthenticateAsync(Strings.VeltalixPay_Native_Auth_Title, Strings.VeltalixPay_Native_Auth_SubTitle, cancel: Strings.Common_Button_Cancel, cancellationToken: cancellationToken);
+                .AuthenticateAsync(Strings.VeltalixPay_Native_Auth_Title, description: null, subtitle: Strings.VeltalixPay_Native_Auth_SubTitle,
+                    buttonTitle: Strings.Common_Button_Cancel, withCrypto: false, withFallback: false, biometricType: BiometricType.Any, cancellationToken: cancellationToken);
 
             // A null result counts as a failure and reaches the default branch, which shows the
             // Fail state.

@@ -1,3 +1,4 @@
+using DradaDor.Core.Constants;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;

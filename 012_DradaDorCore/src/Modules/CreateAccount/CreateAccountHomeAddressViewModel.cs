@@ -16,9 +16,7 @@ using DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails;
 using DradaDor.Core.Modules.UserData;
 using DradaDor.Core.Services.Account;
 using DradaDor.Models;
-using DradaDor.Models.ApiV1.Models;
 using DradaDor.Models.Configuration;
-using DradaDor.Models.ValidationFramework;
 namespace DradaDor.Core.Modules.CreateAccount
 {
     /// <summary>

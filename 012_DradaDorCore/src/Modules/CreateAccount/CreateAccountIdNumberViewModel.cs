@@ -15,7 +15,6 @@ using DradaDor.Core.Services.Account;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
-using DradaDor.Models.ValidationFramework;
 
 namespace DradaDor.Core.Modules.CreateAccount
 {

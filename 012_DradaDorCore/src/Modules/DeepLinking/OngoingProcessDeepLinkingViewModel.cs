@@ -10,10 +10,8 @@ using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
-using DradaDor.Base.ViewModels.Parameters;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Modules.DeepLinking.Factory;
 using DradaDor.Core.Modules.DeepLinking.Strategies;
 using DradaDor.Core.Modules.Parameters;
@@ -132,7 +130,7 @@ namespace DradaDor.Core.Modules.DeepLinking
 				var country = await TaskManager.ExecuteWithCancellationToken(_userCountryService.GetUserCountryAsync);
 
 				// With no country yet the user must pick one before any other page.
-				if (country != Base.Services.Countries.Country.None)
+				if (country != DradaDor.Base.Services.Countries.Country.None)
 				{
 					if (_deepLinkingStrategy == null)
 					{
@@ -159,7 +157,7 @@ namespace DradaDor.Core.Modules.DeepLinking
 			await _navigationService.NavigateToAsync(CurrentNavigationKey, destinationKey);
 		}
 
-		private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, Base.Services.Countries.Country country)
+		private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, DradaDor.Base.Services.Countries.Country country)
 		{
 			var countryParameter = new CountryParameter(country);
 			return _navigationService.NavigateToAsync(currentNavigationKey, "CountryProvider", countryParameter);

@@ -1,4 +1,7 @@
 using DradaDor.Base.Commands;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
@@ -54,6 +57,26 @@ namespace DradaDor.Core.Modules.ForgotPassword
         public IAsyncCommand CloseAsyncCommand { get; }
         public IAsyncCommand SendAsyncCommand { get; }
 
+        public RequestResetPasswordViewModel(ITaskManagerFactory taskManagerFactory,
+                                             ICacheUpdateService cacheUpdateService,
+                                             IEventTracker eventTracker,
+                                             INavigationService navigationService,
+                                             ICountryTechnicalConfigurationProvider countryTechnicalConfigurationProvider,
+                                             IUserActionsService userActionsService,
+                                             IUserCountryService userCountryService,
+                                             IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryTechnicalConfigurationProvider = countryTechnicalConfigurationProvider;
+            _userActionsService = userActionsService;
+            _userCountryService = userCountryService;
+
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            SendAsyncCommand = Command.Async(ExecuteSendAsync);
+        }
+
         /// <summary>
         /// The display event is tracked before the configuration fetch, so it is recorded even if
         /// that fetch is slow or cancelled.
@@ -100,7 +123,7 @@ namespace DradaDor.Core.Modules.ForgotPassword
             }
         }
 
-        private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, Base.Services.Countries.Country country)
+        private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, DradaDor.Base.Services.Countries.Country country)
         {
             CountryParameter parameter = new CountryParameter(country);
            return _navigationService.NavigateToAsync(currentNavigationKey, "CountryProvider", parameter);

@@ -4,22 +4,22 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Base.Bootstrap;
-using Base.Commands;
-using Base.Configuration.Exceptions;
-using Base.Configuration.State;
-using Base.ErrorManagement;
-using Base.FeatureFlipping;
-using Base.Services.Configuration.State;
-using Base.Services.Core.Authenticate;
-using Base.Services.Countries;
-using Base.Services.Essentials;
-using Base.Services.Monitoring;
-using Base.Services.ErrorManagement.Exceptions;
-using Base.Sca;
-using Base.ViewModels;
-using Base.ViewServices.Navigation;
-using Base.Essentials;
+using DradaDor.Base.Bootstrap;
+using DradaDor.Base.Commands;
+using DradaDor.Base.Configuration.Exceptions;
+using DradaDor.Base.Configuration.State;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.FeatureFlipping;
+using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.Countries;
+using DradaDor.Base.Services.Essentials;
+using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Sca;
+using DradaDor.Base.ViewModels;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Base.Essentials;
 using Core.Modules.CountrySelection;
 using Core.Modules.Parameters;
 using Core.Services;
@@ -31,8 +31,10 @@ using Models.Enums.Token;
 using Models.Navigation;
 using Services.EasterEggs;
 using Core.Services.Permission;
-using Core.Transversal.Attributes.Tracking;
 using Models.Permission;
+using static DradaDor.Core.Tracking;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 
 /// <summary>
 /// Welcome screen view model: shows the stored country, app version and feature-flipped buttons,
@@ -131,6 +133,61 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
     public IReverseAsyncCommand EasterEggDetectedReverseAsyncCommand { get; set; }
 
     public Egg EasterEggVeltalixLogo { get; }
+
+    #endregion
+
+    #region Constructor
+
+    public IntroductivePageViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     ICountryService countryService,
+                                     ITechnicalFeatureFlippingService technicalFeatureFlippingService,
+                                     ICountryTechnicalConfigurationProvider countryTechnicalConfigurationProvider,
+                                     ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                     ICountryConfigurationProvider countryConfigurationProvider,
+                                     INavigationService navigationService,
+                                     IEventTracker eventTracker,
+                                     IErrorHandler errorHandler,
+                                     IFormattedVersionService formattedVersionService,
+                                     IPreferences preferences,
+                                     ISecureStorage secureStorage,
+                                     IBrowserService browserService,
+                                     IUpdateManager updateManager,
+                                     IConfigurationService configurationService,
+                                     ILogoutService logoutService,
+                                     ICountryModuleActivator countryModuleActivator,
+                                     IScaManager scaManager,
+                                     IPermissionService permissionService) : base(taskManagerFactory, cacheUpdateService, scaManager)
+    {
+        _countryService = countryService;
+        _technicalFeatureFlippingService = technicalFeatureFlippingService;
+        _countryTechnicalConfigurationProvider = countryTechnicalConfigurationProvider;
+        _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+        _countryConfigurationProvider = countryConfigurationProvider;
+        _navigationService = navigationService;
+        _eventTracker = eventTracker;
+        _errorHandler = errorHandler;
+        _formattedVersionService = formattedVersionService;
+        _preferences = preferences;
+        _secureStorage = secureStorage;
+        _browserService = browserService;
+        _updateManager = updateManager;
+        _configurationService = configurationService;
+        _logoutService = logoutService;
+        _countryModuleActivator = countryModuleActivator;
+        _scaManager = scaManager;
+        _permissionService = permissionService;
+
+        NavigateToCountriesListAsyncCommand = Command.Async(NavigateToCountriesListAsync);
+        NavigateToLoginAsyncCommand = Command.Async(NavigateToLoginAsync);
+        NavigateToCreateAccountAsyncCommand = Command.Async(NavigateToCreateAccountAsync);
+        NavigateToDiscoverAsyncCommand = Command.Async(NavigateToDiscoverAsync);
+        NavigateToPrivacyPolicyAsyncCommand = Command.Async(NavigateToPrivacyPolicyAsync);
+        ResetTokenWarningAsyncCommand = Command.Async(ResetTokenWarningAsync);
+        VeltalixLogoEggDetectedAsyncCommand = Command.Async(ExecuteVeltalixLogoEggDetectedAsync);
+        _navigateToForgotPasswordAsyncCommand = Command.Async(NavigateToForgotPasswordAsync);
+        EasterEggVeltalixLogo = new SevenTapsCode();
+    }
 
     #endregion
 
@@ -251,7 +308,7 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         // authorize screen.
         await UpdateViewStateAsync(cancellationToken);
         
-        _eventTracker.Display(pageName: "IntroductivePage");
+        _eventTracker.Display(page: "IntroductivePage");
 
         // A null parameter counts as no forced login.
         if (parameter?.ForceNewLogin ?? false)
@@ -337,7 +394,7 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         catch (Exception ex)
         {
             // Navigation errors are tracked and handled here and not rethrown to the command.
-            _eventTracker.DisplayError(pageName: "IntroductivePage", exception: ex);
+            _eventTracker.DisplayError(productRef: null, page: "IntroductivePage", exception: ex);
                     
             await TaskManager.ExecuteWithCancellationToken(ct => _errorHandler.HandleErrorAsync(ex, ct));
         }

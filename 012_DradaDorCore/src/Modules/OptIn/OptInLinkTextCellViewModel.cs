@@ -12,7 +12,7 @@ namespace DradaDor.Core.Modules.OptIn
         public int LinkTextAttributeLength { get; }
         public OptInCellType CellType { get; }
 
-        public OptInLinkTextCellViewModel(OptInCellType cellType, string text, int linkTextAttributeStartIndex, int linkTextAttributeLength, Func<Base.ViewModels.ICellViewModel, Task> mainInteractionFunc, Func<Base.ViewModels.ICellViewModel, Task<bool>> canExecuteMainInteractionFunc)
+        public OptInLinkTextCellViewModel(OptInCellType cellType, string text, int linkTextAttributeStartIndex, int linkTextAttributeLength, Func<DradaDor.Base.ViewModels.ICellViewModel, Task> mainInteractionFunc, Func<DradaDor.Base.ViewModels.ICellViewModel, Task<bool>> canExecuteMainInteractionFunc)
             : base(mainInteractionFunc, canExecuteMainInteractionFunc)
         {
             CellType = cellType;

@@ -10,8 +10,8 @@ namespace DradaDor.Core.Modules.OptIn
 {
     public class OptInSwitchCellViewModel : InteractiveCellViewModel
     {
-        private Func<Base.ViewModels.ICellViewModel, bool, Task> _secondaryInteractionFunc;
-        private Func<Base.ViewModels.ICellViewModel, bool, Task<bool>> _canExecuteSecondaryInteractionFunc;
+        private Func<DradaDor.Base.ViewModels.ICellViewModel, bool, Task> _secondaryInteractionFunc;
+        private Func<DradaDor.Base.ViewModels.ICellViewModel, bool, Task<bool>> _canExecuteSecondaryInteractionFunc;
         private bool _isChecked;
         public string Name { get; }
         public OptInChannelType ChannelType { get; }
@@ -19,7 +19,7 @@ namespace DradaDor.Core.Modules.OptIn
         public bool IsChecked { get => _isChecked; set => Set(ref _isChecked, value); }
         public IAsyncCommand<bool> SecondaryInteractionAsyncCommand { get; private set; }
 
-        public OptInSwitchCellViewModel(OptInChannelType channelType, OptInCategoryReference categoryReference, Func<Base.ViewModels.ICellViewModel, Task> mainInteractionFunc, Func<Base.ViewModels.ICellViewModel, Task<bool>> canExecuteMainInteractionFunc, Func<Base.ViewModels.ICellViewModel, bool, Task> secondaryInteractionFunc, Func<Base.ViewModels.ICellViewModel, bool, Task<bool>> canExecuteSecondaryInteractionFunc, bool isChecked = false)
+        public OptInSwitchCellViewModel(OptInChannelType channelType, OptInCategoryReference categoryReference, Func<DradaDor.Base.ViewModels.ICellViewModel, Task> mainInteractionFunc, Func<DradaDor.Base.ViewModels.ICellViewModel, Task<bool>> canExecuteMainInteractionFunc, Func<DradaDor.Base.ViewModels.ICellViewModel, bool, Task> secondaryInteractionFunc, Func<DradaDor.Base.ViewModels.ICellViewModel, bool, Task<bool>> canExecuteSecondaryInteractionFunc, bool isChecked = false)
             : base(mainInteractionFunc, canExecuteMainInteractionFunc)
         {
             Name = SetChannelName(channelType);

@@ -4,14 +4,10 @@ using System.Threading.Tasks;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Core.Modules.ActivateCard;
 using DradaDor.Core.Modules.CardsList;
-using DradaDor.Core.Services.Cache.StartCache;
 using DradaDor.Core.Services.Cards;
-using DradaDor.Core.Services.Identification;
 using DradaDor.Core.Services.Payment;
-using DradaDor.Core.Services.Themes;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
-using DradaDor.Models.Exceptions;
 
 namespace DradaDor.Core.Modules.Payment
 {

@@ -1,5 +1,4 @@
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Helpers;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Monitoring;

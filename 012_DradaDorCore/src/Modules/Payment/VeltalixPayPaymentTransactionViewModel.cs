@@ -1,13 +1,10 @@
 using DradaDor.Base.Commands;
 using DradaDor.Base.FeatureFlipping;
-using DradaDor.Base.ObjectMapper;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Base.Services.Monitoring;
-using DradaDor.Base.Tasks;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Modules.ActivateCard;
 using DradaDor.Core.Modules.Parameters;

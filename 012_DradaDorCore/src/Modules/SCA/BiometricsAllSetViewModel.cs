@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Modules;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Configuration.State;

@@ -1,17 +1,11 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Api.Base.Http.HeaderHandlers;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Enums;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.ErrorManagement.Log;
-using DradaDor.Base.Services.ErrorManagement.Tracking;
-using DradaDor.Base.Services.Event;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
@@ -26,9 +20,6 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Token;
 using DradaDor.Models.Monitoring;
 using DradaDor.Models.Navigation;
-using DradaDor.Models.Events;
-using DradaDor.Models.Requests.Payments;
-using DradaDor.Models.Services;
 
 namespace DradaDor.Core.Modules.SCA
 {

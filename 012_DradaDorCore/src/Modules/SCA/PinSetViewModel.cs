@@ -8,7 +8,6 @@ using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
-using DradaDor.Base.Services.Tracking;
 using DradaDor.Base.Sca;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;

@@ -1,10 +1,9 @@
+using DradaDor.Core.Constants;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Helpers;
 using DradaDor.Base.Modules;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Services.Cards;
-using DradaDor.Core.Services.Identification;
-using DradaDor.Core.Services.Launcher;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;

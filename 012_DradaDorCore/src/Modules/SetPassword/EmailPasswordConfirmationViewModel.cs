@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Configuration.State;

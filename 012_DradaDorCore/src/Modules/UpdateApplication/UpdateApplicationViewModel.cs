@@ -1,6 +1,9 @@
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Services;
 
@@ -15,12 +18,19 @@ namespace DradaDor.Core.Modules.UpdateApplication
 
         public IAsyncCommand RequestApplicationUpdateAsyncCommand { get; }
 
-        /// <summary>
-        /// Multiple execution is disallowed, so repeated taps cannot start overlapping update
-        /// requests.
-        /// </summary>
+        public UpdateApplicationViewModel(ITaskManagerFactory taskManagerFactory,
+                                          ICacheUpdateService cacheUpdateService,
+                                          IUpdateManager updateManager,
+                                          IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _updateManager = updateManager;
+
+            RequestApplicationUpdateAsyncCommand = Command.Async(ExecuteRequestApplicationUpdateAsync);
+        }
+
         private Task ExecuteRequestApplicationUpdateAsync()
-          => TaskManager.ExecuteWithCancellationTokenSafeAsync(ExecuteRequestApplicationUpdateAsync, allowMultipleExecution: false);
+          => TaskManager.ExecuteWithCancellationTokenSafeAsync(ExecuteRequestApplicationUpdateAsync);
         private Task ExecuteRequestApplicationUpdateAsync(CancellationToken cancellationToken) => _updateManager.RequestUpdateAsync(cancellationToken);
 
         protected override Task StartAsync(CancellationToken cancellationToken)

@@ -1,4 +1,3 @@
-using DradaDor.Base.Navigation;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Utilities;

@@ -14,7 +14,6 @@ using DradaDor.Models.Monitoring;
 using DradaDor.Models.Navigation;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
-using DradaDor.Models.Extension;
 
 namespace DradaDor.Core.Modules.UserData
 {

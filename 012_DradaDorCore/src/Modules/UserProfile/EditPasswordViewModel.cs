@@ -7,7 +7,6 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.HelperServices;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;

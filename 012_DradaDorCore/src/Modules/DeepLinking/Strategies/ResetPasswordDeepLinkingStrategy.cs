@@ -1,12 +1,11 @@
+using DradaDor.Core.Constants;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Base.ViewServices.NavigationStacks;
 using DradaDor.Core.Services.DeepLinking;
-using DradaDor.Core.Services.Navigation;
 using DradaDor.Localization;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;

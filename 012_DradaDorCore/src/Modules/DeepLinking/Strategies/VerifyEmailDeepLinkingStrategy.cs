@@ -1,8 +1,9 @@
+using DradaDor.Core.Constants;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Base.ViewServices.NavigationStacks;
 using DradaDor.Core.Services.DeepLinking;
 using DradaDor.Core.Services.UserActions;
 using DradaDor.Localization;
@@ -141,6 +142,34 @@ namespace DradaDor.Core.Modules.DeepLinking.Strategies
 
                 return _navigationService.NavigateToAsync(navigationKey, PageKeys.InboxChecker, parameter);
             }
+        }
+
+        /// <summary>
+        /// Sends the user name and activation code of the link to the server after a short pause
+        /// that keeps the progress page visible. A link without them, or one the server refuses,
+        /// is reported as invalid.
+        /// </summary>
+        public async Task<DeepLinkingResponseMessageType> ExecuteApiCallAsync(string url, CancellationToken cancellationToken)
+        {
+            await Task.Delay(DelayTime, cancellationToken);
+
+            var code = GetCode(url);
+            var userName = GetUsername(url);
+            if (string.IsNullOrWhiteSpace(code) || string.IsNullOrWhiteSpace(userName))
+            {
+                return DeepLinkingResponseMessageType.Invalid;
+            }
+
+            try
+            {
+                await _userActionsService.VerifyEmailAsync(userName, code, cancellationToken).ConfigureAwait(false);
+            }
+            catch (ServiceException exception) when (exception.IsBadRequest)
+            {
+                return DeepLinkingResponseMessageType.Invalid;
+            }
+
+            return DeepLinkingResponseMessageType.Success;
         }
 
         /// <inheritdoc/>

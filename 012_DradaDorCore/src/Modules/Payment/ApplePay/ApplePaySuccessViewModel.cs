@@ -20,7 +20,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 		private CardParameter _parameter;
 		private readonly INavigationService _navigationService;
 		private readonly IEventTracker _eventTracker;
-		private readonly Base.Essentials.IScreenTracking _screenTracking;
+		private readonly DradaDor.Base.Essentials.IScreenTracking _screenTracking;
 		private readonly IAsyncCommand _closeCommand;
 
 		private string _title;

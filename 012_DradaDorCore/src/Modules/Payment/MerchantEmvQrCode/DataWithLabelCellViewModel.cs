@@ -63,6 +63,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
 
         DradaDor.Base.ErrorManagement.IErrorHandler ICellViewModelWithErrorHandler.ErrorHandler
         {
+            get => _errorHandler;
             set
             {
                 _errorHandler = value;

@@ -5,7 +5,6 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Configuration.State;
-using DradaDor.Base.Services.ErrorManagement.ErrorHandling;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;

@@ -1,4 +1,3 @@
-using DradaDor.Base.ViewServices.Parameter;
 
 namespace DradaDor.Core.Modules.UserProfile.EditEmail
 {

@@ -4,12 +4,10 @@ using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.ErrorManagement.Handlers;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Base.ViewServices.Tasks;
 using DradaDor.Core.Modules.UserData;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.CustomErrorDialogs;
@@ -17,7 +15,6 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.IdentityProof;
-using DradaDor.Models.Validation;
 
 namespace DradaDor.Core.Modules.UserProfile.EditEmail
 {
