@@ -13,6 +13,11 @@ using DradaDor.Core.Services.Payment.Providers.QrCodePay;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Models.Payment.MerchantEmvQrCode;
+using DradaDor.Base.Essentials;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Modules.Base;
+using DradaDor.Models.Configuration;
+using DradaDor.Models.Enums;
 using Xunit;
 
 namespace DradaDor.Tests
@@ -124,6 +129,71 @@ namespace DradaDor.Tests
 
             Assert.Equal("CountryProvider", destination);
             Assert.Equal(Country.Undefined, Assert.IsType<CountryParameter>(parameter).Country);
+        }
+
+        // --- Create-account wizard: the configured steps give the navigation order ---
+
+        /// <summary>
+        /// Same wiring as CreateAccountModule (origin IntroductivePage, entry CreateAccount, steps
+        /// from the technical configuration's CreateAccount section).
+        /// </summary>
+        private class CreateAccountWizard : TechnicalWizardModuleBase
+        {
+            protected override string OriginNavigationKey => "IntroductivePage";
+            protected override string ToNavigationKey => "CreateAccount";
+            public override void RegisterViewModels(DradaDor.Base.Bootstrap.IContainer container) { }
+            protected override WizardConfiguration GetWizardConfiguration(CountryTechnicalConfiguration configuration) => configuration?.CreateAccount;
+        }
+
+        private static (NavigationService Navigation, List<string> Shown, List<(string Name, object[] Args)> Calls) CreateWizardGraph(WizardConfiguration createAccount)
+        {
+            var shown = new List<string>();
+            var calls = new List<(string, object[])>();
+            Func<object[], object> node(NavigationLink link) => a => CoreDFake.Of<IPresenterNode>(new Dictionary<string, object>
+            {
+                ["RunNodeAsync"] = (Func<object[], object>)(_ => { shown.Add((string)a[0]); return Task.CompletedTask; }),
+                ["get_NodeNavigationLinkType"] = link,
+            });
+            var presenter = CoreDFake.Of<IPresenter>(new Dictionary<string, object>
+            {
+                ["Create"] = node(NavigationLink.Simple),
+                ["CreateDismiss"] = node(NavigationLink.Dismiss),
+                ["CreateModal"] = node(NavigationLink.Modal),
+            });
+            var navigation = new NavigationService(new NavigationGraph(), presenter, CoreDFake.Of<IBrowserService>(null, calls));
+            navigation.CreateAndAddNavigationNode("Core", "IntroductivePage");
+            new CreateAccountWizard().UpdateNavigationGraph(navigation, new CountryTechnicalConfiguration { CreateAccount = createAccount });
+            return (navigation, shown, calls);
+        }
+
+        [Fact]
+        public async Task CreateAccount_wizard_follows_the_configured_step_order()
+        {
+            var (navigation, shown, _) = CreateWizardGraph(new WizardConfiguration
+            {
+                Type = WizardType.Native,
+                Native = new WizardNativeConfiguration
+                {
+                    Steps = new List<WizardStepConfiguration> { new() { Key = "Email" }, new() { Key = "Password" }, new() { Key = "TermsAndConditions", IsBackNotAllowed = true } }
+                }
+            });
+
+            await navigation.NavigateToAsync("IntroductivePage", "CreateAccount");
+            await navigation.NavigateNextAsync("CreateAccount");
+            await navigation.NavigateNextAsync("Password");
+
+            Assert.Equal(new[] { "Core.Email", "Core.Password", "Core.TermsAndConditions" }, shown);
+        }
+
+        [Fact]
+        public async Task CreateAccount_wizard_of_type_web_opens_the_configured_page()
+        {
+            var (navigation, shown, calls) = CreateWizardGraph(new WizardConfiguration { Type = WizardType.Web, Web = "https://signup.example/start" });
+
+            await navigation.NavigateToAsync("IntroductivePage", "CreateAccount");
+
+            Assert.Empty(shown);
+            Assert.Equal("https://signup.example/start", calls.Single(c => c.Name.StartsWith("Open")).Args[0]);
         }
 
         // --- EMV QR code parser ---

@@ -176,7 +176,9 @@ namespace DradaDor.Models.Configuration
         Days,
 
         // Names the callers use.
-        Miliseconds = 2
+        Miliseconds = 2,
+
+        MonthlyPeriod = 3
     }
 
     /// <summary>

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -58,6 +61,22 @@ namespace DradaDor.Core.Modules.CreateAccount
         #endregion
 
         #region Execute Commands
+
+        public CountryPrefixSelectionViewModel(ITaskManagerFactory taskManagerFactory,
+                                               ICacheUpdateService cacheUpdateService,
+                                               IScaManager scaManager,
+                                               INavigationService navigationService,
+                                               ICountryService countryService,
+                                               IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryService = countryService;
+            _eventTracker = eventTracker;
+            CloseCommand = Command.Async(ExecuteCloseCommandAsync);
+            SelectCountryCommand = Command<Country>.Async(ExecuteSelectCountryAsync);
+            FilterCountriesCommand = Command<string>.Async(ExecuteFilterCountriesAsync);
+        }
 
         /// <summary>
         /// Blank or whitespace input leaves FilteredCountries as it was, so clearing the search box

@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -259,6 +261,25 @@ namespace DradaDor.Core.Modules.CreateAccount
                 IsNavigatingFromAddressAutocomplete = false;
                 return _addressViewModel?.NavigateToCountrySelectionAsyncCommand;
             }
+        }
+
+        public CreateAccountHomeAddressViewModel(ITaskManagerFactory taskManagerFactory,
+                                                 ICacheUpdateService cacheUpdateService,
+                                                 INavigationService navigationService,
+                                                 ICreateAccountService createAccountService,
+                                                 IEventTracker eventTracker,
+                                                 IDialogService dialogService,
+                                                 IScaManager scaManager,
+                                                 ICountryTechnicalConfigurationProvider countryTechnicalConfiguration,
+                                                 ICountryService countryService)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, createAccountService, eventTracker, dialogService, scaManager)
+        {
+            _countryTechnicalConfiguration = countryTechnicalConfiguration;
+            _countryService = countryService;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _createAccountService = createAccountService;
+            NavigateToSearchAddressAutocompleteAsyncCommand = Command.Async(NavigateToSearchAddressAutocompleteAsync);
         }
 
         /// <summary>

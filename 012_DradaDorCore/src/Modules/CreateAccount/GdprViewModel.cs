@@ -1,3 +1,9 @@
+using DradaDor.Base.ViewServices;
+using DradaDor.Core.Services.Account;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -75,6 +81,23 @@ namespace DradaDor.Core.Modules.CreateAccount
         public IAsyncCommand RetryAsyncCommand { get; }
 
         public override string Step => "Gdpr";
+
+        public GdprViewModel(ITaskManagerFactory taskManagerFactory,
+                             ICacheUpdateService cacheUpdateService,
+                             INavigationService navigationService,
+                             ICreateAccountService createAccountService,
+                             IEventTracker eventTracker,
+                             IDialogService dialogService,
+                             IScaManager scaManager,
+                             IBrowserService browserService,
+                             IConfigurationService configurationService)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, createAccountService, eventTracker, dialogService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _browserService = browserService;
+            _configurationService = configurationService;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
 
         /// <summary>
         /// Passed on as "True" or "False"; true only when both agreements are given.

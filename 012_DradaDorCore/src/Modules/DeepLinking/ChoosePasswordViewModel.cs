@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
@@ -157,6 +160,30 @@ public partial class ChoosePasswordViewModel : ViewModelBase, IViewModelWithRetr
 
 	public IAsyncCommand RetryAsyncCommand { get; }
 
+        public ChoosePasswordViewModel(ITaskManagerFactory taskManagerFactory,
+                                       ICacheUpdateService cacheUpdateService,
+                                       IScaManager scaManager,
+                                       ICountryTechnicalConfigurationProvider technicalConfigurationProvider,
+                                       IEventTracker eventTracker,
+                                       INavigationService navigationService,
+                                       IUserActionsService userActionsService,
+                                       IDeepLinkingFactory deepLinkingFactory,
+                                       IUserCountryService userCountryService,
+                                       PasswordViewModel passwordViewModel)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _technicalConfigurationProvider = technicalConfigurationProvider;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userActionsService = userActionsService;
+            _deepLinkingFactory = deepLinkingFactory;
+            _userCountryService = userCountryService;
+            _passwordViewModel = passwordViewModel;
+            ContinueCommandAsync = Command.Async(ExecuteContinueAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
+
 	/// <summary>
 	/// The link parameter and strategy are resolved before the null check, so a missing parameter
 	/// or strategy throws even when no password view model exists.
@@ -262,6 +289,39 @@ public partial class ChoosePasswordViewModel : ViewModelBase, IViewModelWithRetr
 			_passwordViewModel?.ExtractValidators(validators);
 			// The list is a computed pass-through, so the view must be told to reread it.
 			RaisePropertyChanged("PasswordFormatValidatorViewModels");
+		}
+	}
+
+	/// <summary>
+	/// Sends the new password with the user name and code of the link; the strategy then shows the
+	/// result page. A refused link is shown as invalid, other service failures offer a retry.
+	/// </summary>
+	private async Task ExecuteApiCallAsync(CancellationToken cancellationToken)
+	{
+		var url = _deepLinkingParameter?.Url;
+		IncrementBusyCounter();
+		try
+		{
+			ServiceErrorKind = ServiceErrorKind.None;
+			var response = DeepLinkingResponseMessageType.Success;
+			try
+			{
+				await _userActionsService.ResetPasswordAsync(_deepLinkingStrategy.GetUsername(url), new string(FirstPassword ?? Array.Empty<char>()), _deepLinkingStrategy.GetCode(url), cancellationToken);
+			}
+			catch (ServiceException ex) when (ex.IsBadRequest)
+			{
+				response = DeepLinkingResponseMessageType.Invalid;
+			}
+			await _deepLinkingStrategy.NavigateToNextPageAsync(CurrentNavigationKey, url, response, cancellationToken);
+		}
+		catch (ServiceException ex)
+		{
+			ServiceErrorKind = ex.ErrorKind;
+			await base.ErrorHandler.HandleInternalErrorAsync(ex);
+		}
+		finally
+		{
+			DecrementBusyCounter();
 		}
 	}
 

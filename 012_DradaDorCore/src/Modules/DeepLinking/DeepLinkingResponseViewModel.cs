@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -54,6 +57,23 @@ namespace DradaDor.Core.Modules.DeepLinking
         public IAsyncCommand CloseAsyncCommand { get; }
 
         public IAsyncCommand MainInteractionAsyncCommand { get; }
+        public DeepLinkingResponseViewModel(ITaskManagerFactory taskManagerFactory,
+                                            ICacheUpdateService cacheUpdateService,
+                                            IScaManager scaManager,
+                                            IEventTracker eventTracker,
+                                            INavigationService navigationService,
+                                            IDeepLinkingFactory deepLinkingFactory,
+                                            IUserCountryService userCountryService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _deepLinkingFactory = deepLinkingFactory;
+            _userCountryService = userCountryService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            MainInteractionAsyncCommand = Command.Async(ExecuteMainInteractionAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -45,6 +48,22 @@ namespace DradaDor.Core.Modules.DeepLinking
         public string Description { get; private set; }
 
         public IAsyncCommand CloseAsyncCommand { get; }
+        public InboxCheckerViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     IDeepLinkingFactory deepLinkingFactory,
+                                     IEventTracker eventTracker,
+                                     IUserCountryService userCountryService,
+                                     INavigationService navigationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _deepLinkingFactory = deepLinkingFactory;
+            _eventTracker = eventTracker;
+            _userCountryService = userCountryService;
+            _navigationService = navigationService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
@@ -53,6 +56,31 @@ namespace DradaDor.Core.Modules.DeepLinking
 		public IAsyncCommand CloseAsyncCommand { get; }
 
 		public IAsyncCommand RetryAsyncCommand { get; }
+        public OngoingProcessDeepLinkingViewModel(ITaskManagerFactory taskManagerFactory,
+                                                  ICacheUpdateService cacheUpdateService,
+                                                  IScaManager scaManager,
+                                                  INavigationService navigationService,
+                                                  ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                                  IEventTracker eventTracker,
+                                                  IDeepLinkingFactory deepLinkingFactory,
+                                                  IDeepLinkingUrlParserService deepLinkingUrlParserService,
+                                                  IDialogService dialogService,
+                                                  ISecureStorage secureStorage,
+                                                  IUserCountryService userCountryService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            _deepLinkingFactory = deepLinkingFactory;
+            _deepLinkingUrlParserService = deepLinkingUrlParserService;
+            _dialogService = dialogService;
+            _secureStorage = secureStorage;
+            _userCountryService = userCountryService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
+
 
 		protected override async Task StartAsync(CancellationToken cancellationToken)
 		{

@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -80,6 +82,25 @@ namespace DradaDor.Core.Modules.Payment
         public IAsyncCommand ValidateAsyncCommand { get; }
 
         public IAsyncCommand RejectAsyncCommand { get; }
+        public PendingRequestDetailsViewModel(ITaskManagerFactory taskManagerFactory,
+                                              ICacheUpdateService cacheUpdateService,
+                                              IScaManager scaManager,
+                                              IEventTracker eventTracker,
+                                              INavigationService navigationService,
+                                              IScaTransactionService scaTransactionService,
+                                              IScaFacade scaFacade)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _scaTransactionService = scaTransactionService;
+            _scaFacade = scaFacade;
+            _scaManager = scaManager;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ValidateAsyncCommand = Command.Async(ExecuteValidateAsync);
+            RejectAsyncCommand = Command.Async(ExecuteRejectAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

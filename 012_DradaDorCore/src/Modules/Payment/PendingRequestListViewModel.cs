@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -43,6 +46,24 @@ namespace DradaDor.Core.Modules.Payment
         protected override int? CellsCount => this._cellViewModels?.Count;
 
         public IAsyncCommand CloseAsyncCommand { get; }
+        public PendingRequestListViewModel(ITaskManagerFactory taskManagerFactory,
+                                           ICacheUpdateService cacheUpdateService,
+                                           IScaManager scaManager,
+                                           IEventTracker eventTracker,
+                                           INavigationService navigationService,
+                                           ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                           IScaTransactionService scaTransactionService,
+                                           IScaFacade scaFacade)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _scaTransactionService = scaTransactionService;
+            _scaFacade = scaFacade;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+        }
+
 
         private Task ExecuteCloseAsync()
         {

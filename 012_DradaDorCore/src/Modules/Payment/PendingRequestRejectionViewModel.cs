@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -26,6 +29,19 @@ namespace DradaDor.Core.Modules.Payment
         public IAsyncCommand CloseAsyncCommand { get; }
 
         public IAsyncCommand IGotItAsyncCommand { get; }
+
+        public PendingRequestRejectionViewModel(ITaskManagerFactory taskManagerFactory,
+                                                ICacheUpdateService cacheUpdateService,
+                                                IScaManager scaManager,
+                                                IEventTracker eventTracker,
+                                                INavigationService navigationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            IGotItAsyncCommand = Command.Async(ExecuteIGotItAsync);
+        }
 
         /// <summary>
         /// Runs through TaskManager so the navigation gets a cancellation token tied to this view

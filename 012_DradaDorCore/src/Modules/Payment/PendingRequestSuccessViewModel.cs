@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -23,6 +26,20 @@ namespace DradaDor.Core.Modules.Payment
         private static string NavigationKey => "PendingRequestSuccess";
 
         public IAsyncCommand CloseAsyncCommand { get; }
+        public PendingRequestSuccessViewModel(ITaskManagerFactory taskManagerFactory,
+                                              ICacheUpdateService cacheUpdateService,
+                                              IScaManager scaManager,
+                                              IEventTracker eventTracker,
+                                              INavigationService navigationService,
+                                              ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+        }
+
 
         private Task ExecuteCloseAsync()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -38,6 +41,26 @@ namespace DradaDor.Core.Modules.Payment
         public IAsyncCommand GoBackAsyncCommand { get; }
 
         public IAsyncCommand RejectAsyncCommand { get; }
+        public PendingRequestWarningViewModel(ITaskManagerFactory taskManagerFactory,
+                                              ICacheUpdateService cacheUpdateService,
+                                              IScaManager scaManager,
+                                              IEventTracker eventTracker,
+                                              IScaFacade scaFacade,
+                                              IScaTransactionService scaTransactionService,
+                                              INavigationService navigationService,
+                                              ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _scaFacade = scaFacade;
+            _scaTransactionService = scaTransactionService;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            GoBackAsyncCommand = Command.Async(ExecuteGoBackAsync);
+            RejectAsyncCommand = Command.Async(ExecuteRejectAsync);
+        }
+
 
         private Task ExecuteRejectAsync()
         {

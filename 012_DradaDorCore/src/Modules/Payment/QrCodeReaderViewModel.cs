@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -75,6 +77,35 @@ namespace DradaDor.Core.Modules.Payment
         public IReverseAsyncCommand StopCameraReverseAsyncCommand { private get; set; }
 
         public IReverseAsyncCommand<bool> FlashlightStateChangeReverseAsyncCommand { private get; set; }
+        public QrCodeReaderViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     IEventTracker eventTracker,
+                                     INavigationService navigationService,
+                                     IPermissionService permissionService,
+                                     ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                     IHardwareService hardwareService,
+                                     IEmvQrCodeParser emvQrCodeParser,
+                                     IDialogService dialogService,
+                                     IAsyncCommand trackVisionLibraryNotYetAvailableAsyncCommand,
+                                     IAsyncCommand viewDisappearAsyncCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _permissionService = permissionService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _hardwareService = hardwareService;
+            _emvQrCodeParser = emvQrCodeParser;
+            _dialogService = dialogService;
+            _trackVisionLibraryNotYetAvailableAsyncCommand = trackVisionLibraryNotYetAvailableAsyncCommand;
+            _viewDisappearAsyncCommand = viewDisappearAsyncCommand;
+            CancelAsyncCommand = Command.Async(ExecuteCancelCommandAsync);
+            BarCodeDetectedAsyncCommand = Command<string>.Async(ExecuteBarCodeDetectedAsync);
+            ViewShownAsyncCommand = Command.Async(ExecuteViewShownAsync);
+            ChangeFlashlightStateAsyncCommand = Command.Async(ExecuteChangeFlashlightStateAsync);
+        }
+
 
         private Task ExecuteTrackVisionLibraryNotYetAvailableCommandAsync()
         {

@@ -1,3 +1,4 @@
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -65,6 +66,25 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand DoneAsyncCommand { get; }
 
         private ScaErrorType _errorType;
+        public BiometricsAllSetViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         IScaManager scaManager,
+                                         IEventTracker eventTracker,
+                                         INavigationService navigationService,
+                                         ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                         IDialogService dialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _dialogService = dialogService;
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            DoneAsyncCommand = Command.Async(ExecuteDoneAsync);
+        }
+
 
         private async Task ExecuteErrorSecondaryButtonAsync()
         {

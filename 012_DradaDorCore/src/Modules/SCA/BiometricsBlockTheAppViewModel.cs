@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -55,6 +58,21 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand CloseAsyncCommand { get; }
 
         public IAsyncCommand UnblockAsyncCommand { get; }
+
+        public BiometricsBlockTheAppViewModel(ITaskManagerFactory taskManagerFactory,
+                                              ICacheUpdateService cacheUpdateService,
+                                              IScaManager scaManager,
+                                              IEventTracker eventTracker,
+                                              INavigationService navigationService,
+                                              ILogoutService logoutService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _logoutService = logoutService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            UnblockAsyncCommand = Command.Async(ExecuteUnblockAsync);
+        }
 
         /// <summary>
         /// Fields are written directly first so the defaults are in place before any change

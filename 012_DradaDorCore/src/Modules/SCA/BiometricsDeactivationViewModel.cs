@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
@@ -20,6 +23,19 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand CancelAsyncCommand { get; }
 
         public IAsyncCommand NavigateNextAsyncCommand { get; }
+
+        public BiometricsDeactivationViewModel(ITaskManagerFactory taskManagerFactory,
+                                               ICacheUpdateService cacheUpdateService,
+                                               IScaManager scaManager,
+                                               IEventTracker eventTracker,
+                                               INavigationService navigationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            NavigateNextAsyncCommand = Command.Async(ExecuteNavigateNextAsync);
+        }
 
         /// <summary>
         /// The base start task is not awaited, so the display event can be tracked before it

@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -61,6 +63,44 @@ namespace DradaDor.Core.Modules.SCA
         #endregion
 
         #region Lifecycle
+        public BiometricsRegisterFaceIdViewModel(ITaskManagerFactory taskManagerFactory,
+                                                 ICacheUpdateService cacheUpdateService,
+                                                 IScaManager scaManager,
+                                                 IEventTracker eventTracker,
+                                                 IBiometricService biometricService,
+                                                 IDialogService dialogService,
+                                                 IScaFacade strongCustomerAuthenticationFacade,
+                                                 IScaTransactionService scaTransactionService,
+                                                 INavigationService navigationService,
+                                                 ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                                 ILogoutService logoutService,
+                                                 IAsyncCommand authenticateFaceIdCommand,
+                                                 IAsyncCommand navigateToUseSecurityCodeCommand,
+                                                 IAsyncCommand continueCommand,
+                                                 IAsyncCommand retryCommand,
+                                                 IAsyncCommand closeCommand,
+                                                 IAsyncCommand errorPrimaryButtonCommand,
+                                                 IAsyncCommand errorSecondaryButtonCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _biometricService = biometricService;
+            _dialogService = dialogService;
+            _strongCustomerAuthenticationFacade = strongCustomerAuthenticationFacade;
+            _scaTransactionService = scaTransactionService;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _scaManager = scaManager;
+            _logoutService = logoutService;
+            _authenticateFaceIdCommand = authenticateFaceIdCommand;
+            _navigateToUseSecurityCodeCommand = navigateToUseSecurityCodeCommand;
+            _continueCommand = continueCommand;
+            _retryCommand = retryCommand;
+            _closeCommand = closeCommand;
+            _errorPrimaryButtonCommand = errorPrimaryButtonCommand;
+            _errorSecondaryButtonCommand = errorSecondaryButtonCommand;
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
@@ -55,6 +58,25 @@ namespace DradaDor.Core.Modules.SCA
 		public IAsyncCommand ErrorPrimaryButtonAsyncCommand { get; }
 
 		public IAsyncCommand ErrorSecondaryButtonAsyncCommand { get; }
+
+        public BiometricsRegistrationViewModel(ITaskManagerFactory taskManagerFactory,
+                                               ICacheUpdateService cacheUpdateService,
+                                               IScaManager scaManager,
+                                               IEventTracker eventTracker,
+                                               INavigationService navigationService,
+                                               IDialogService dialogService,
+                                               ILogoutService logoutService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _dialogService = dialogService;
+            _logoutService = logoutService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            StartTheSetupAsyncCommand = Command.Async(ExecuteStartTheSetupAsync);
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+        }
 
 		/// <summary>
 		/// Secondary button only clears the message for the listed error types; any other type

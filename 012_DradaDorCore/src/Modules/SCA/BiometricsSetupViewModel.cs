@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
@@ -64,6 +66,27 @@ namespace DradaDor.Core.Modules.SCA
 		public IAsyncCommand ErrorPrimaryButtonAsyncCommand { get; }
 
 		public IAsyncCommand ErrorSecondaryButtonAsyncCommand { get; }
+
+        public BiometricsSetupViewModel(ITaskManagerFactory taskManagerFactory,
+                                        ICacheUpdateService cacheUpdateService,
+                                        IScaManager scaManager,
+                                        IEventTracker eventTracker,
+                                        INavigationService navigationService,
+                                        IDialogService dialogService,
+                                        ILogoutService logoutService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _scaManager = scaManager;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _dialogService = dialogService;
+            _logoutService = logoutService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            SetupBiometricAsyncCommand = Command.Async(ExecuteSetupBiometricAsync);
+            NotNowAsyncCommand = Command.Async(ExecuteNotNowAsync);
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+        }
 
 		/// <summary>
 		/// Error types outside these cases, and the three listed under BackendServiceNotRespond,

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -79,6 +82,33 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand SendUnblockCodeAgainAsyncCommand { get; }
 
         public IReverseAsyncCommand ResetPukFieldReverseAsyncCommand { get; }
+
+        public BiometricsUnBlockTheAppViewModel(ITaskManagerFactory taskManagerFactory,
+                                                ICacheUpdateService cacheUpdateService,
+                                                IScaManager scaManager,
+                                                IEventTracker eventTracker,
+                                                INavigationService navigationService,
+                                                ILogoutService logoutService,
+                                                IDevicesApi devicesApi,
+                                                IScaFacade scaFacade,
+                                                IDialogService dialogService,
+                                                IScaTransactionService scaTransactionService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _logoutService = logoutService;
+            _devicesApi = devicesApi;
+            _scaFacade = scaFacade;
+            _dialogService = dialogService;
+            _scaTransactionService = scaTransactionService;
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmCommandAsync);
+            SendUnblockCodeAgainAsyncCommand = Command.Async(ExecuteSendUnblockCodeAsync);
+            ResetPukFieldReverseAsyncCommand = Command.ReverseAsync();
+        }
 
         /// <summary>
         /// Only the listed card and account errors clear the displayed error; the wrong code,

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -42,6 +45,26 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand SetupBiometricAsyncCommand { get; }
 
         public IAsyncCommand NotNowAsyncCommand { get; }
+        public BiometricsWarningViewModel(ITaskManagerFactory taskManagerFactory,
+                                          ICacheUpdateService cacheUpdateService,
+                                          IScaManager scaManager,
+                                          IEventTracker eventTracker,
+                                          INavigationService navigationService,
+                                          ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                          ILogoutService logoutService,
+                                          ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _logoutService = logoutService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            SetupBiometricAsyncCommand = Command.Async(ExecuteSetupBiometricAsync);
+            NotNowAsyncCommand = Command.Async(ExecuteNotNowAsync);
+        }
+
 
         private Task ExecuteNotNowAsync() => TaskManager.ExecuteWithCancellationToken(NotNowAsync);
 

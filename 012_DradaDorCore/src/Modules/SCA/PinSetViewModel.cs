@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -148,6 +150,34 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand ErrorSecondaryButtonAsyncCommand { get; }
 
         private static string NavigationKey => "PinSet";
+
+        public PinSetViewModel(ITaskManagerFactory taskManagerFactory,
+                               ICacheUpdateService cacheUpdateService,
+                               IScaManager scaManager,
+                               IScaFacade strongCustomerAuthenticationFacade,
+                               IScaTransactionService scaTransactionService,
+                               ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                               IEventTracker eventTracker,
+                               INavigationService navigationService,
+                               IBrowserService browserService,
+                               ILogoutService logoutService,
+                               IDialogService dialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _strongCustomerAuthenticationFacade = strongCustomerAuthenticationFacade;
+            _scaTransactionService = scaTransactionService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _browserService = browserService;
+            _logoutService = logoutService;
+            _scaManager = scaManager;
+            _dialogService = dialogService;
+            ViewShownAsyncCommand = Command.Async(ExecuteViewShownAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+        }
 
         /// <summary>
         /// Order matters: the parameter must be read before SetToolbarAndTitle and SetPageState,

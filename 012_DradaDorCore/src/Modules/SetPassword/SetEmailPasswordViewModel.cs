@@ -60,6 +60,22 @@ namespace DradaDor.Core.Modules.SetPassword
         private SetPasswordParameter _parameter;
 
         private EmailFormatValidator _emailValidator;
+        public SetEmailPasswordViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         IScaManager scaManager,
+                                         INavigationService navigationService,
+                                         IUserActionsService userActionsService,
+                                         IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _userActionsService = userActionsService;
+            _eventTracker = eventTracker;
+            CloseButtonAsyncCommand = Command.Async(CloseButtonAsync);
+            EmailTextChangedAsyncCommand = Command<string>.Async(EmailTextChangedAsync);
+            ValidateEmailAsyncCommand = Command<string>.Async(ValidateEmailAsync);
+        }
+
 
         private Task CloseButtonAsync()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -37,7 +40,7 @@ namespace DradaDor.Core.Modules.UserData
         private bool _shouldShowNoResult;
         private CancellationTokenSource _googleSearchCts;
 
-        private static string NavigationKey => nameof(SearchAutocompletePredictions);
+        private static string NavigationKey => "SearchAutocompletePredictions";
 
         #endregion
 
@@ -68,6 +71,22 @@ namespace DradaDor.Core.Modules.UserData
         #endregion
 
         #region Commands Methods
+        public AddressAutocompleteViewModel(ITaskManagerFactory taskManagerFactory,
+                                            ICacheUpdateService cacheUpdateService,
+                                            IScaManager scaManager,
+                                            INavigationService navigationService,
+                                            IGooglePlacesService googlePlacesService,
+                                            IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _googlePlacesService = googlePlacesService;
+            _eventTracker = eventTracker;
+            CloseCommand = Command.Async(ExecuteCloseCommandAsync);
+            SelectPredictionCommand = Command<PredictionCellViewModel>.Async(ExecuteSelectPredictionAsync);
+            PredictCommand = Command<(string SearchInput, bool ShouldDelay)>.Async(ExecutePredictAsync);
+        }
+
 
         private Task ExecutePredictAsync((string SearchInput, bool ShouldDelay) input)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Countries;
@@ -137,6 +140,17 @@ namespace DradaDor.Core.Modules.UserData
             // selection page can tell which page opened it.
             var parameter = new CountryAndPrefixParameter(CountryName, CountryDisplayOption.DisplayNames, SourceKey);
             return _navigationService.NavigateToAsync(SourceKey, "CountryPrefixSelection", parameter);
+        }
+
+        public AddressViewModel(ITaskManagerFactory taskManagerFactory,
+                                ICacheUpdateService cacheUpdateService,
+                                IScaManager scaManager,
+                                ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                INavigationService navigationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _navigationService = navigationService;
         }
 
         /// <summary>

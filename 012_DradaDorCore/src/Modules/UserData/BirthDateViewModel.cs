@@ -12,6 +12,8 @@ using System.Threading.Tasks;
 
 namespace DradaDor.Core.Modules.UserData
 {
+    using Localization = DradaDor.Localization.Strings;
+
     /// <summary>
     /// Holds the picked birth date and checks it against the validators supplied through
     /// ExtractValidators; minimum- and maximum-age rules get their own messages.

@@ -12,6 +12,8 @@ using Localization = DradaDor.Localization.Strings;
 
 namespace DradaDor.Core.Modules.UserData
 {
+    using Localization = DradaDor.Localization.Strings;
+
     /// <summary>
     /// Holds an e-mail address and its confirmation, runs the validators against them and builds
     /// the per-field error text shown on screen.
@@ -133,7 +135,7 @@ namespace DradaDor.Core.Modules.UserData
             _validators = new List<IValidator>()
             {
                 new EmailFormatValidator(),
-                new StringsEqualityValidator(ignoreCasing: true)
+                new StringsEqualityValidator(ignoreCase: true)
             };
 
             if (validators == null)

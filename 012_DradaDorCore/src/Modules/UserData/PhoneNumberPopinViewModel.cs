@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -120,6 +123,29 @@ namespace DradaDor.Core.Modules.UserData
         #endregion
         
         #region Lifecycle
+        public PhoneNumberPopinViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         IScaManager scaManager,
+                                         INavigationService navigationService,
+                                         ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                         IEventTracker eventTracker,
+                                         IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                         ICountryFeaturesConfigurationProvider configurationProvider,
+                                         IPopinManager popinManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _configurationProvider = configurationProvider;
+            _popinManager = popinManager;
+            ConfirmPhoneNumberAsyncCommand = Command.Async(ExecuteConfirmPhoneNumberAsync);
+            ChangePhoneNumberAsyncCommand = Command.Async(ExecuteChangePhoneNumberAsync);
+            SkipAsyncCommand = Command.Async(ExecuteSkipAsync);
+            NavigateToCardListAsyncCommand = Command.Async(ExecuteNavigateToCardListAsyncCommand);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

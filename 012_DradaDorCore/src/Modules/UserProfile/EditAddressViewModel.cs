@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -256,6 +259,27 @@ namespace DradaDor.Core.Modules.UserProfile
         public IAsyncCommand RetryAsyncCommand { get; }
 
         public IAsyncCommand NavigateToSearchAddressAutocompleteAsyncCommand { get; }
+        public EditAddressViewModel(ITaskManagerFactory taskManagerFactory,
+                                    ICacheUpdateService cacheUpdateService,
+                                    IScaManager scaManager,
+                                    ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                    ICountryService countryService,
+                                    INavigationService navigationService,
+                                    IEventTracker eventTracker,
+                                    IUserProfileService userProfileService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _countryService = countryService;
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _userProfileService = userProfileService;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            NavigateToSearchAddressAutocompleteAsyncCommand = Command.Async(NavigateToSearchAddressAutocompleteAsync);
+            SubmitCommand = Command.Async(ExecuteUpdateAddressAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

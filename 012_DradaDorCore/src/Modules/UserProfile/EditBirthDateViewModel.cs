@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -60,6 +63,24 @@ namespace DradaDor.Core.Modules.UserProfile
         public IAsyncCommand ConfirmAsyncCommand { get; }
 
         public IAsyncCommand BackAsyncCommand { get; }
+        public EditBirthDateViewModel(ITaskManagerFactory taskManagerFactory,
+                                      ICacheUpdateService cacheUpdateService,
+                                      IScaManager scaManager,
+                                      IEventTracker eventTracker,
+                                      INavigationService navigationService,
+                                      IUserProfileService userProfileService,
+                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            RetryAsyncCommand = Command.Async(ExecuteRetryCommandAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmCommandAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+        }
+
 
         private Task ExecuteRetryCommandAsync()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -102,6 +105,24 @@ namespace DradaDor.Core.Modules.UserProfile
         #endregion
 
         #region Methods
+        public EditFirstNameViewModel(ITaskManagerFactory taskManagerFactory,
+                                      ICacheUpdateService cacheUpdateService,
+                                      IScaManager scaManager,
+                                      IEventTracker eventTracker,
+                                      INavigationService navigationService,
+                                      IUserProfileService userProfileService,
+                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            ConfirmCommand = Command.Async(ExecuteConfirmAsyncCommand);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
+
 
         protected override void SubscribeToServiceEvents()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -109,6 +112,26 @@ namespace DradaDor.Core.Modules.UserProfile
         #endregion
 
         #region Infrastructure
+        public EditIdNumberViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     IEventTracker eventTracker,
+                                     INavigationService navigationService,
+                                     ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                     IdNumberViewModel idNumberViewModel,
+                                     IUserProfileService userProfileService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _idNumberViewModel = idNumberViewModel;
+            _userProfileService = userProfileService;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsyncCommand);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsyncCommand);
+            BackAsyncCommand = Command.Async(ExecuteBackAsyncCommand);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

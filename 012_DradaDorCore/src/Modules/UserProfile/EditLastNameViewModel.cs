@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -98,6 +101,24 @@ namespace DradaDor.Core.Modules.UserProfile
         #endregion
 
         #region Service events
+        public EditLastNameViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     IEventTracker eventTracker,
+                                     INavigationService navigationService,
+                                     IUserProfileService userProfileService,
+                                     ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            SubmitCommand = Command.Async(ExecuteUpdateLastNameAsync);
+        }
+
 
         protected override void SubscribeToServiceEvents()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Threading.Tasks;
 using System.Threading;
 using System.Collections.Generic;
@@ -45,6 +48,21 @@ namespace DradaDor.Core.Modules.UserProfile
         public IAsyncCommand BackAsyncCommand { get; }
         public IAsyncCommand ConfirmCommandAsync { get; }
         public IAsyncCommand RetryAsyncCommand { get; }
+        public EditOptInViewModel(ITaskManagerFactory taskManagerFactory,
+                                  ICacheUpdateService cacheUpdateService,
+                                  IScaManager scaManager,
+                                  IEventTracker eventTracker,
+                                  INavigationService navigationService,
+                                  IOptInService optInService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _optInService = optInService;
+            BackAsyncCommand = Command.Async(ExecuteBackAsyncCommand);
+            ConfirmCommandAsync = Command.Async(ExecuteConfirmAsyncCommand);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

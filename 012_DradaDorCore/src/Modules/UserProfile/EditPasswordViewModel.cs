@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -109,6 +112,30 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
         public IAsyncCommand NavigateToIntroductivePageAsyncCommand { get; }
+        public EditPasswordViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                     ILogoutService logoutService,
+                                     IEventTracker eventTracker,
+                                     INavigationService navigationService,
+                                     INotificationService notificationService,
+                                     IEditPasswordErrorDialogService passwordErrorsDialogService,
+                                     IUserProfileService userProfileService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _logoutService = logoutService;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _notificationService = notificationService;
+            _passwordErrorsDialogService = passwordErrorsDialogService;
+            _userProfileService = userProfileService;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            NavigateToIntroductivePageAsyncCommand = Command.Async(ExecuteNavigateToIntroductivePageAsync);
+        }
+
 
         protected override Task StartAsync(CancellationToken cancellationToken)
         {

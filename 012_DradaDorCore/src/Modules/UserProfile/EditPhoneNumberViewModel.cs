@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.ComponentModel;
 using System.Threading;
@@ -168,6 +171,34 @@ namespace DradaDor.Core.Modules.UserProfile
         public IAsyncCommand DisplayLegalDisclaimerAsyncCommand { get; }
 
         public string NavigationKey => "EditPhoneNumber";
+        public EditPhoneNumberViewModel(ITaskManagerFactory taskManagerFactory,
+                                        ICacheUpdateService cacheUpdateService,
+                                        IScaManager scaManager,
+                                        PhoneNumberViewModel phoneNumberViewModel,
+                                        IUserCountryService userCountryService,
+                                        IEventTracker eventTracker,
+                                        INavigationService navigationService,
+                                        ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                        IUserProfileService userProfileService,
+                                        ICountryService countryService,
+                                        IDialogService dialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _phoneNumberViewModel = phoneNumberViewModel;
+            _userCountryService = userCountryService;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _userProfileService = userProfileService;
+            _countryService = countryService;
+            _dialogService = dialogService;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsyncCommand);
+            BackAsyncCommand = Command.Async(ExecuteBackAsyncCommand);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsyncCommand);
+            NavigateToCardListAsyncCommand = Command.Async(ExecuteNavigateToCardListAsyncCommand);
+            DisplayLegalDisclaimerAsyncCommand = Command.Async(ExecuteDisplayLegalDisclaimerAsync);
+        }
+
 
         private async Task ExecuteDisplayLegalDisclaimerAsync()
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -125,6 +128,30 @@ namespace DradaDor.Core.Modules.UserProfile
         public IAsyncCommand ConfirmCommandAsync { get; }
         public IAsyncCommand SendOtpAgainCommandAsync { get; }
         public IAsyncCommand DisplayLegalDisclaimerAsyncCommand { get; }
+        public OneTimePasswordViaPhoneViewModel(ITaskManagerFactory taskManagerFactory,
+                                                ICacheUpdateService cacheUpdateService,
+                                                IScaManager scaManager,
+                                                IEventTracker eventTracker,
+                                                INavigationService navigationService,
+                                                ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                                IPhoneNumberService phoneNumberService,
+                                                IUserCountryService userCountryService,
+                                                IDialogService dialogService,
+                                                IChangePhoneNumberErrorDialogService changePhoneNumberErrorDialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _phoneNumberService = phoneNumberService;
+            _userCountryService = userCountryService;
+            _dialogService = dialogService;
+            _changePhoneNumberErrorDialogService = changePhoneNumberErrorDialogService;
+            DisplayLegalDisclaimerAsyncCommand = Command.Async(ExecuteDisplayLegalDisclaimerAsync);
+            ConfirmCommandAsync = Command.Async(ExecuteConfirmAsyncCommand);
+            SendOtpAgainCommandAsync = Command.Async(SendOtpAsync);
+        }
+
 
         private async Task ExecuteDisplayLegalDisclaimerAsync()
         {

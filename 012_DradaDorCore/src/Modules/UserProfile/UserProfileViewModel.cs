@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -100,6 +103,31 @@ namespace DradaDor.Core.Modules.UserProfile
                 }
             }
         }
+        public UserProfileViewModel(ITaskManagerFactory taskManagerFactory,
+                                    ICacheUpdateService cacheUpdateService,
+                                    IScaManager scaManager,
+                                    INavigationService navigationService,
+                                    IDialogService dialogService,
+                                    ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                    IScaFacade scaFacade,
+                                    IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                    IEventTracker eventTracker,
+                                    IBiometricService biometricService,
+                                    IAsyncCommand doneAsyncCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _dialogService = dialogService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _scaFacade = scaFacade;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _eventTracker = eventTracker;
+            _biometricService = biometricService;
+            _doneAsyncCommand = doneAsyncCommand;
+            PopulateUserProfileAsyncCommand = Command.Async(ExecutePopulateUserProfileAsync);
+            BackAsyncCommand = Command.Async(ExecuteNavigationBackAsync);
+        }
+
 
         public async Task OnModalResultAsync(IParameterReader reader)
         {

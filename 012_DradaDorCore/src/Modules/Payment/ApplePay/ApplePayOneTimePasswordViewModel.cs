@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -68,6 +71,33 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 		}
 
 		private static string NavigationKey => "ApplePayOneTimePassword";
+
+        public ApplePayOneTimePasswordViewModel(ITaskManagerFactory taskManagerFactory,
+                                                ICacheUpdateService cacheUpdateService,
+                                                IScaManager scaManager,
+                                                INavigationService navigationService,
+                                                IEventTracker eventTracker,
+                                                IIdentityService identityService,
+                                                ICardsService cardsService,
+                                                IApplePayController applePayController,
+                                                IDialogService dialogService,
+                                                IAsyncCommand cancelCommand,
+                                                IAsyncCommand confirmCommand,
+                                                IAsyncCommand<string> updateCodeCommand,
+                                                IAsyncCommand sendAgainCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _identityService = identityService;
+            _cardsService = cardsService;
+            _applePayController = applePayController;
+            _dialogService = dialogService;
+            _cancelCommand = cancelCommand;
+            _confirmCommand = confirmCommand;
+            _updateCodeCommand = updateCodeCommand;
+            _sendAgainCommand = sendAgainCommand;
+        }
 
 		/// <summary>
 		/// A completion handler of the Wallet Extension execution.

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -26,6 +29,21 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 		private string _title;
 
 		private static string NavigationKey => "ApplePaySuccess";
+
+        public ApplePaySuccessViewModel(ITaskManagerFactory taskManagerFactory,
+                                        ICacheUpdateService cacheUpdateService,
+                                        IScaManager scaManager,
+                                        INavigationService navigationService,
+                                        IEventTracker eventTracker,
+                                        DradaDor.Base.Essentials.IScreenTracking screenTracking,
+                                        IAsyncCommand closeCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _screenTracking = screenTracking;
+            _closeCommand = closeCommand;
+        }
 
 		/// <summary>
 		/// Executes the close command.

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -18,6 +21,18 @@ namespace DradaDor.Core.Modules.Payment.GooglePay
         public IAsyncCommand CancelAsyncCommand { get; }
 
         private static string NavigationKey => "GooglePayError";
+        public GooglePayErrorViewModel(ITaskManagerFactory taskManagerFactory,
+                                       ICacheUpdateService cacheUpdateService,
+                                       IScaManager scaManager,
+                                       INavigationService navigationService,
+                                       IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            CancelAsyncCommand = Command.Async(CancelAsync);
+        }
+
 
         protected override Task StartAsync(CancellationToken cancellationToken)
         {

@@ -40,7 +40,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
         {
             this.Content = content;
             this.Label = label;
-            ((ICellViewModelWithErrorHandler)this).ErrorHandler = errorHandler;
+            ErrorHandler = errorHandler;
             this.Enabled = enabled;
         }
 
@@ -54,21 +54,12 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
             // cleanup.
             this._enabled = false;
 
-            ((ICellViewModelWithErrorHandler)this).ErrorHandler = null;
+            ErrorHandler = null;
         }
 
         #region ICellViewModelWithErrorHandler
 
-        DradaDor.Base.ErrorManagement.IErrorHandler _errorHandler;
-
-        DradaDor.Base.ErrorManagement.IErrorHandler ICellViewModelWithErrorHandler.ErrorHandler
-        {
-            get => _errorHandler;
-            set
-            {
-                _errorHandler = value;
-            }
-        }
+        public DradaDor.Base.ErrorManagement.IErrorHandler ErrorHandler { get; private set; }
         #endregion
     }
 }

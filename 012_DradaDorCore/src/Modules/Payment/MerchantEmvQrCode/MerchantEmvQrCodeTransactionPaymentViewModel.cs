@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,6 +88,41 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
         /// Counts zero when the list is null, which is the state after Cleanup.
         /// </summary>
         protected override int? CellsCount => CellViewModels?.Count ?? 0;
+        public MerchantEmvQrCodeTransactionPaymentViewModel(ITaskManagerFactory taskManagerFactory,
+                                                            ICacheUpdateService cacheUpdateService,
+                                                            IScaManager scaManager,
+                                                            IEventTracker eventTracker,
+                                                            INavigationService navigationService,
+                                                            IMerchantEmvService merchantEmvService,
+                                                            IBiometricService biometricService,
+                                                            IBrowserService browserService,
+                                                            IEmvQrCodeParser emvQrCodeParser,
+                                                            ICardsService cardsService,
+                                                            IAmountDisplayService amountDisplayService,
+                                                            ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                                            IFactory<ILocalizedValidator> localizedValidatorFactory,
+                                                            IReverseAsyncCommand amountChangedAsyncCommand,
+                                                            IReverseAsyncCommand tipsChangedAsyncCommand,
+                                                            IReverseAsyncCommand termsAncConditionsClickedAsyncCommand)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _merchantEmvService = merchantEmvService;
+            _biometricService = biometricService;
+            _browserService = browserService;
+            _emvQrCodeParser = emvQrCodeParser;
+            _cardsService = cardsService;
+            _amountDisplayService = amountDisplayService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _localizedValidatorFactory = localizedValidatorFactory;
+            _amountChangedAsyncCommand = amountChangedAsyncCommand;
+            _tipsChangedAsyncCommand = tipsChangedAsyncCommand;
+            _termsAncConditionsClickedAsyncCommand = termsAncConditionsClickedAsyncCommand;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            KeyguardResponseReceivedAsyncCommand = Command<bool>.Async(ExecuteBiometricResponseReceivedAsync);
+        }
+
 
         private Task ExecuteBiometricResponseReceivedAsync(bool result)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -22,6 +25,22 @@ namespace DradaDor.Core.Modules.UserProfile.DeleteAccount
         private readonly INotificationService _notificationService;
 
         public IAsyncCommand ConfirmLogout { get; }
+        public DeleteAccountSuccessViewModel(ITaskManagerFactory taskManagerFactory,
+                                             ICacheUpdateService cacheUpdateService,
+                                             IScaManager scaManager,
+                                             IEventTracker eventTracker,
+                                             INavigationService navigationService,
+                                             ILogoutService logoutService,
+                                             INotificationService notificationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _logoutService = logoutService;
+            _notificationService = notificationService;
+            ConfirmLogout = Command.Async(ExecuteConfirmLogoutAsync);
+        }
+
 
         private Task ExecuteConfirmLogoutAsync()
         {

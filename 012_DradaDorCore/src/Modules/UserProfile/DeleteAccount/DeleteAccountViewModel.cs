@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -63,6 +66,31 @@ namespace DradaDor.Core.Modules.UserProfile.DeleteAccount
         }
         public IAsyncCommand LoadAsyncCommand { get; }
         public IReverseAsyncCommand LoadReverseAsyncCommand { private get; set; }
+        public DeleteAccountViewModel(ITaskManagerFactory taskManagerFactory,
+                                      ICacheUpdateService cacheUpdateService,
+                                      IScaManager scaManager,
+                                      IEventTracker eventTracker,
+                                      INavigationService navigationService,
+                                      IDialogService dialogService,
+                                      IAccountService accountService,
+                                      ILanguageService languageService,
+                                      IDeleteAccountErrorDialogService deleteAccountPasswordErrorDialogService,
+                                      ICountryFeaturesConfigurationProvider featuresConfiguration)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _dialogService = dialogService;
+            _accountService = accountService;
+            _languageService = languageService;
+            _deleteAccountPasswordErrorDialogService = deleteAccountPasswordErrorDialogService;
+            _featuresConfiguration = featuresConfiguration;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ConfirmPasswordAsyncCommand = Command<string>.Async(ExecuteConfirmPasswordAsync);
+            LoadAsyncCommand = Command.Async(ExecuteLoadCommandAsync);
+            ConfirmDeletionAsyncCommand = Command.Async(ExecuteDeleteAccountAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

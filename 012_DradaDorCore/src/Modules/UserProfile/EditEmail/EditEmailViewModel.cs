@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -154,6 +157,29 @@ namespace DradaDor.Core.Modules.UserProfile.EditEmail
         }
 
         private static string NavigationKey => "EditEmail";
+        public EditEmailViewModel(ITaskManagerFactory taskManagerFactory,
+                                  ICacheUpdateService cacheUpdateService,
+                                  IScaManager scaManager,
+                                  IEventTracker eventTracker,
+                                  INavigationService navigationService,
+                                  IUserProfileService userProfileService,
+                                  IDialogService dialogService,
+                                  IChangeEmailErrorDialogService changeEmailPasswordErrorDialogService,
+                                  ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _dialogService = dialogService;
+            _changeEmailPasswordErrorDialogService = changeEmailPasswordErrorDialogService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ChangeEmailAsyncCommand = Command.Async(ExecuteChangeEmailAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            ConfirmPasswordAsyncCommand = Command<string>.Async(ExecuteConfirmPasswordAsync);
+        }
+
 
         private async Task ExecuteConfirmPasswordAsync(string password)
         {
