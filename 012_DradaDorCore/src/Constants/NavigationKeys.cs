@@ -1,7 +1,8 @@
 namespace DradaDor.Core.Constants
 {
     /// <summary>
-    /// Navigation keys of the Core screens, as the modules register them in the navigation graph.
+    /// Navigation keys of the pages that are reached from more than one place; each value is the
+    /// key its module registers the page's navigation node under.
     /// </summary>
     public static class NavigationKeys
     {
@@ -10,10 +11,10 @@ namespace DradaDor.Core.Constants
         public const string ChoosePassword = "ChoosePassword";
         public const string DeepLinkingResponse = "DeepLinkingResponse";
         public const string InboxChecker = "InboxChecker";
-        public const string MerchantEmvQrCodePaymentTransaction = "MerchantEmvQrCodePaymentTransaction";
-        public const string MerchantEmvQrCodeReader = "QrCodeReader";
-        public const string MerchantEmvQrCodeTransactionStatus = "MerchantEmvQrCodeTransactionStatus";
         public const string OngoingProcessDeepLinking = "OngoingProcessDeepLinking";
+        public const string MerchantEmvQrCodeReader = "QrCodeReader";
+        public const string MerchantEmvQrCodePaymentTransaction = "MerchantEmvQrCodePaymentTransaction";
+        public const string MerchantEmvQrCodeTransactionStatus = "MerchantEmvQrCodeTransactionStatus";
         public const string PaymentMandatoryLockingMethod = "PaymentMandatoryLockingMethod";
     }
 }

@@ -1,18 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-
 using DradaDor.Base.Services.Countries;
 
 namespace DradaDor.Core.Helpers
 {
     /// <summary>
-    /// Maps each supported country to its international dialling prefix and its ISO 3166-1
-    /// two-letter code.
+    /// Dial prefixes and ISO two-letter codes of the countries the app serves.
     /// </summary>
     public static class CountryCodeHelper
     {
-        public static readonly IReadOnlyDictionary<Country, string> CountryCodeDictionary = new Dictionary<Country, string>
+        public static readonly Dictionary<Country, string> CountryCodeDictionary = new Dictionary<Country, string>
         {
             { Country.Austria, "+43" },
             { Country.Belgium, "+32" },
@@ -24,7 +22,7 @@ namespace DradaDor.Core.Helpers
             { Country.Spain, "+34" },
         };
 
-        private static readonly IReadOnlyDictionary<Country, string> TwoLettersCodeDictionary = new Dictionary<Country, string>
+        private static readonly Dictionary<Country, string> TwoLettersCodeDictionary = new Dictionary<Country, string>
         {
             { Country.Austria, "AT" },
             { Country.Belgium, "BE" },
@@ -37,7 +35,7 @@ namespace DradaDor.Core.Helpers
         };
 
         /// <summary>
-        /// Dialling prefix of the country (e.g. "+33"), or an empty string for an unknown country.
+        /// The dial prefix, for example "+33"; empty for a country without one.
         /// </summary>
         public static string GetCountryCode(Country country)
         {
@@ -45,7 +43,7 @@ namespace DradaDor.Core.Helpers
         }
 
         /// <summary>
-        /// Two-letter code of the country (e.g. "FR"), or an empty string for an unknown country.
+        /// The ISO two-letter code, for example "FR"; empty for a country without one.
         /// </summary>
         public static string GetCountryTwoLettersCode(Country country)
         {
@@ -53,12 +51,12 @@ namespace DradaDor.Core.Helpers
         }
 
         /// <summary>
-        /// Country of a two-letter code, in any case; Country.Undefined when the code is unknown.
+        /// The country of an ISO two-letter code, in any case; NOT_DEFINED when unknown.
         /// </summary>
         public static Country GetCountryByTwoLettersCode(string twoLettersCode)
         {
             return TwoLettersCodeDictionary
-                .FirstOrDefault(x => string.Equals(x.Value, twoLettersCode?.Trim(), StringComparison.OrdinalIgnoreCase))
+                .FirstOrDefault(pair => string.Equals(pair.Value, twoLettersCode?.Trim(), StringComparison.OrdinalIgnoreCase))
                 .Key;
         }
     }
