@@ -14,7 +14,6 @@ using DradaDor.Core.Services.Payment;
 using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Base.ViewModels;
-using DradaDor.Core.Services.Base;
 using DradaDor.Base.Services.Configuration.State;
 
 namespace DradaDor.Core.Modules.AddCard

@@ -2,16 +2,18 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Api.V1.Products;
-using DradaDor.Api.V2.Products;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
-using DradaDor.Core.Modules.Base.Viewmodels;
 using DradaDor.Core.Services.AddCard;
 using DradaDor.Localization;
 using DradaDor.Models;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Commands;
 
 
 namespace DradaDor.Core.Modules.AddCard
@@ -36,6 +38,21 @@ namespace DradaDor.Core.Modules.AddCard
         {
             _eventTracker.Click("AddCardProductSelectedCancel", "AddCardProductModal", "AddCardProductSelection");
             return _navigationService.DismissModalAsync(NavigationKey, "AddCard");
+        }
+
+        public ModalProductsViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IEventTracker eventTracker,
+            IProductsApi productsApi)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _productsApi = productsApi;
+            CancelAsyncCommand = Command.Async(OnCancelProductSelectionCommandExecutedAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Helpers;
-using DradaDor.Base.Services.DataAccess;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Core.Helpers;

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace DradaDor.Core.Modules.AddCard
 {
-    public class ProductCellViewModel : SelectableCellViewModel<Product>
+    public class ProductCellViewModel : SelectableCellViewModel<Product>, ISimpleSelectableCellViewModel
     {
         public string Title { get; set; }
 

@@ -11,6 +11,12 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Services.AddCard;
 using DradaDor.Models;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.ViewServices;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Services.Cards;
 
 namespace DradaDor.Core.Modules.AddCard
 {
@@ -30,6 +36,33 @@ namespace DradaDor.Core.Modules.AddCard
         public override string Step => "SelectProductType";
 
         public IAsyncCommand NavigateToModalAsyncCommand { get; }
+
+        public SelectProductViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            INavigationService navigationService,
+            IAddCardService addCardService,
+            IEventTracker eventTracker,
+            IDialogService dialogService,
+            ICardsService cardsService,
+            IScaManager scaManager,
+            IProductsRepository productsRepository)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, addCardService, eventTracker, dialogService, cardsService, scaManager)
+        {
+            _productsRepository = productsRepository;
+            NavigateToModalAsyncCommand = Command.Async(OnNavigateToModalAsyncCommand);
+        }
+
+        /// <summary>
+        /// The product modal hands back the index of the picked product.
+        /// </summary>
+        public async Task OnModalResultAsync(IParameterReader reader)
+        {
+            if (reader != null)
+            {
+                UpdateSelectedProduct(await reader.ReadAsync<int>());
+            }
+        }
 
         /// <summary>
         /// The product reference, not the brand, is what this step hands to the wizard.

@@ -3,7 +3,6 @@ using DradaDor.Base.Helpers;
 using DradaDor.Base.Modules;
 using DradaDor.Base.Services;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Modules.CardDetails;
 using DradaDor.Core.Modules.CardSettings.ActivateCard;
 using DradaDor.Core.Modules.CardSettings.BlockPermanently;
 using DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails;

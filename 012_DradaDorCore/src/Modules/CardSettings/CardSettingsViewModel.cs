@@ -13,26 +13,19 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
-using DradaDor.Core.Mappers;
-using DradaDor.Core.Messages;
 using DradaDor.Core.Modules.ActivateCard;
 using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Core.Services.Payment;
-using DradaDor.Core.Utils.Enums;
 using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Cache;
-using DradaDor.Base.Services.ErrorManagement.Exceptions.Validation;
-using DradaDor.Base.Validation;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
 using DradaDor.Core.Services.Cards;
-using DradaDor.Core.Modules.Base.MenuCellViewModels;
 using DradaDor.Core.Modules.CardSettings.BlockPermanently;
 using DradaDor.Core.Modules.CardSettings.Materialization.Factory;
-using DradaDor.Core.Services.SecoundaryAuthentication;
 
 namespace DradaDor.Core.Modules.CardSettings
 {

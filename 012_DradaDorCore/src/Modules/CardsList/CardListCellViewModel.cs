@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Base.ViewModels;

@@ -22,8 +22,9 @@ using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Models;
 using DradaDor.Models.Cache;
-using DradaDor.Models.Constants;
 using DradaDor.Models.Enums;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardsList
 {
@@ -173,6 +174,40 @@ namespace DradaDor.Core.Modules.CardsList
             await cellViewModel.SetActivateCardInformationAsync(cancellationToken);
 
             return cellViewModel;
+        }
+
+        public CardsListViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IEventTracker eventTracker,
+            ICardsService cardsService,
+            IFeatureFlippingService featureFlippingService,
+            INotificationService notificationService,
+            IAmountDisplayService amountDisplayService,
+            IPaymentManager paymentManager,
+            ICardIdentifierService cardIdentifierService,
+            ICardSettingsFeatureService cardSettingsFeatureService,
+            IPreferences preferences,
+            IActivateCardFactory activateCardFactory)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _cardsService = cardsService;
+            _featureFlippingService = featureFlippingService;
+            _notificationService = notificationService;
+            _amountDisplayService = amountDisplayService;
+            _paymentManager = paymentManager;
+            _cardIdentifierService = cardIdentifierService;
+            _cardSettingsFeatureService = cardSettingsFeatureService;
+            _preferences = preferences;
+            _activateCardFactory = activateCardFactory;
+            SelectCardAsyncCommand = Command<CardDetailParameter>.Async(SelectCardAsync);
+            AddCardButtonAsyncCommand = Command.Async(AddCardButtonCommandExecutedAsync);
+            UpdateCardsAsyncCommand = Command.Async(ExecuteUpdateCardsAsync);
+            SelectPendingRequestsAsyncCommand = Command.Async(ExecuteSelectPendingRequestsAsync);
         }
 
         protected override Task StartAsync(CancellationToken cancellationToken)

@@ -1,6 +1,5 @@
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
-using DradaDor.Base.Services.Mapper;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
@@ -10,6 +9,9 @@ using DradaDor.Models.Navigation;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardsList
 {
@@ -30,6 +32,22 @@ namespace DradaDor.Core.Modules.CardsList
 
         public IAsyncCommand CancelAsyncCommand { get; }
         public IAsyncCommand NavigateToCardSettingsAsyncCommand { get; }
+
+        public PendingActivationViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+            IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            NavigateToCardSettingsAsyncCommand = Command.Async(ExecuteNavigateToCardSettingsAsync);
+        }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

@@ -17,6 +17,8 @@ using DradaDor.Core.Services;
 using DradaDor.Core.Services.Transactions;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.TransactionList
 {
@@ -160,6 +162,25 @@ namespace DradaDor.Core.Modules.TransactionList
 
         private Task ExecuteNextTransactionsAsync()
           => TaskManager.ExecuteWithCancellationToken(NextTransactionsAsync, allowMultipleExecution: false);
+
+        public TransactionListViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            ITransactionsAppServiceFactory transactionsAppServiceFactory,
+            IAmountDisplayService amountDisplayService,
+            ITransactionZeroFilteringService transactionZeroFilteringService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _transactionsAppServiceFactory = transactionsAppServiceFactory;
+            _amountDisplayService = amountDisplayService;
+            _transactionZeroFilteringService = transactionZeroFilteringService;
+            SelectTransactionAsyncCommand = Command<Transaction>.Async(SelectTransactionAsync);
+            NextTransactionsAsyncCommand = Command.Async(ExecuteNextTransactionsAsync);
+            NextReverseAsyncCommand = Command<List<TransactionCellViewModel>>.ReverseAsync();
+        }
 
         /// <summary>
         /// Card parameters must be read before the guard runs, or it throws.

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
-using DradaDor.Models.Exceptions;
 
 namespace DradaDor.Core.Services.BlockAndReplace
 {

@@ -8,7 +8,7 @@ namespace DradaDor.Core.Services.Payment
     /// device setting, or rethrowing.
     /// </summary>
     [Serializable]
-    public class GeneralPaymentException : Exception
+    public partial class GeneralPaymentException : Exception
     {
         public bool Retry { set; private get; }
         public int ErrorCode { get; set; }

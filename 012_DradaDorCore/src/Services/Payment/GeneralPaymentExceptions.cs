@@ -7,7 +7,7 @@ namespace DradaDor.Core.Services.Payment
     /// Carries a typed reason so IPaymentManager.HandleGeneralPaymentExceptionAsync can choose the
     /// response without parsing text.
     /// </summary>
-    public class GeneralPaymentException : Exception
+    public partial class GeneralPaymentException : Exception
     {
         /// <summary>
         /// No message is passed to the base Exception, so Message holds the default text; the

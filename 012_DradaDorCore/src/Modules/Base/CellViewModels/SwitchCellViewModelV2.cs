@@ -26,6 +26,20 @@ namespace DradaDor.Core.Modules.Base.CellViewModels
 
         public IAsyncCommand<CellViewModelBase> TogglesAsyncCommand { get; private set; }
 
+        public SwitchCellViewModelV2(string label, IErrorHandler errorHandler, Func<CellViewModelBase, bool, Task> cellAction,
+            string description, bool isToggled, bool isSelectable, Enum cellType = null)
+        {
+            Text = label;
+            ErrorHandler = errorHandler;
+            _cellAction = cellAction;
+            _description = description;
+            IsSelected = isToggled;
+            IsSelectable = isSelectable;
+            IsEnabled = true;
+            CellType = cellType;
+            TogglesAsyncCommand = Command<CellViewModelBase>.Async(ExecuteToggleAsyncCommand, null, errorHandler);
+        }
+
         public override void Cleanup()
         {
             base.Cleanup();

@@ -4,7 +4,6 @@ namespace DradaDor.Core.Modules.CardSettings.ActivateCard
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.Commands;
-    using DradaDor.Base.Helpers.WebViewJavaScriptBridges;
     using DradaDor.Base.Sca;
     using DradaDor.Base.Services.Cache;
     using DradaDor.Base.Services.Configuration.State;
@@ -13,7 +12,6 @@ namespace DradaDor.Core.Modules.CardSettings.ActivateCard
     using DradaDor.Base.Utilities;
     using DradaDor.Base.ViewModels;
     using DradaDor.Base.ViewServices.Navigation;
-    using DradaDor.Core.JavaScriptBridges;
     using DradaDor.Core.Modules.ActivateCard;
     using DradaDor.Core.Services.Cards;
     using DradaDor.Models.Enums.CardActivation;

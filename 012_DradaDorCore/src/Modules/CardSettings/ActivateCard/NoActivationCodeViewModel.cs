@@ -5,11 +5,14 @@ namespace DradaDor.Core.Modules.CardSettings.ActivateCard
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.Commands;
+    using DradaDor.Base.Sca;
+    using DradaDor.Base.Services.Cache;
     using DradaDor.Base.Essentials;
     using DradaDor.Base.Services.Configuration.State;
     using DradaDor.Base.Services.Monitoring;
     using DradaDor.Base.ViewModels;
     using DradaDor.Base.ViewServices.Navigation;
+    using DradaDor.Base.Utilities;
     using DradaDor.Models.Configuration;
 
     /// <summary>
@@ -45,6 +48,25 @@ namespace DradaDor.Core.Modules.CardSettings.ActivateCard
         /// Gets the OpenContactUsLinkAsyncCommand.
         /// </summary>
         public IAsyncCommand OpenContactUsLinkAsyncCommand { get; }
+
+        public NoActivationCodeViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IEventTracker eventTracker,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+            IBrowserService browserService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _browserService = browserService;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            OpenQAndALinkAsyncCommand = Command.Async(ExecuteOpenQAndALinkAsync);
+            OpenContactUsLinkAsyncCommand = Command.Async(ExecuteContactUsLinkAsync);
+        }
 
         /// <inheritdoc />
         protected override async Task StartAsync(CancellationToken cancellationToken)

@@ -14,6 +14,9 @@ using DradaDor.Core.Services.Cards;
 using DradaDor.Localization;
 using DradaDor.Models.Enums;
 using System.Threading.Tasks;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 {
@@ -124,6 +127,31 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
         public IAsyncCommand BlockPermanentlyCommand { get; }
 
         public IAsyncCommand CancelCommand { get; }
+
+        public BlockPermanentlyViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IDialogService dialogService,
+            IEventTracker eventTracker,
+            ICardsService cardsService,
+            IBlockCardFactory blockCardFactory,
+            IBlockAndReplaceService blockAndReplaceService,
+            ICardsAppServiceFactory cardsAppServiceFactory)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _dialogService = dialogService;
+            _eventTracker = eventTracker;
+            _cardsService = cardsService;
+            _blockCardFactory = blockCardFactory;
+            _blockAndReplaceService = blockAndReplaceService;
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            NavigateToBlockingReasonModalCommand = Command.Async(NavigateToBlockingReasonModalAsync);
+            BlockPermanentlyCommand = Command.Async(ExecuteBlockPermanentlyAsync);
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+        }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

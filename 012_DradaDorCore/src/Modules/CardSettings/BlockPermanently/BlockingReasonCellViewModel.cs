@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using DradaDor.Base.Environments;
 using DradaDor.Base.ErrorManagement;
-using DradaDor.Base.Logging;
 using DradaDor.Core.Helpers;
 using DradaDor.Models.Enums;
 
@@ -11,14 +9,14 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
     /// <summary>
     /// One selectable row in the blocking-reason list, carrying a BlockingReasonType as its data.
     /// </summary>
-    public class BlockingReasonCellViewModel : Base.ViewModels.SelectableCellViewModel<BlockingReasonType>
+    public class BlockingReasonCellViewModel : DradaDor.Base.ViewModels.SelectableCellViewModel<BlockingReasonType>, DradaDor.Base.ViewModels.ISimpleSelectableCellViewModel
     {
         public string Title { get; set; }
         
         public IErrorHandler ErrorHandler { get; private set; }
 
         public BlockingReasonCellViewModel(BlockingReasonType data,
-            Func<Base.ViewModels.ICellViewModel, Task> mainInteractionFunc,
+            Func<DradaDor.Base.ViewModels.ICellViewModel, Task> mainInteractionFunc,
             IErrorHandler errorHandler) : base(data, mainInteractionFunc)
         {
             Title = data.Translate();

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Environments;
-using DradaDor.Base.Logging;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services;
 using DradaDor.Base.Services.Cache;
@@ -96,7 +94,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
                 new BlockingReasonParameter(_productRef, _previouslySelectedBlockingReason));
         }
 
-        protected override async Task ExecuteItemMainInteractionAsync(Base.ViewModels.ICellViewModel cellViewModel)
+        protected override async Task ExecuteItemMainInteractionAsync(DradaDor.Base.ViewModels.ICellViewModel cellViewModel)
         {
             // A null cell is ignored: no event is tracked and the dialog stays open.
             if (cellViewModel == null)

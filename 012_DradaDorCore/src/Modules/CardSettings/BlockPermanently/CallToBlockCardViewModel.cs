@@ -8,6 +8,9 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Models.Configuration;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 {
@@ -62,6 +65,26 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
         public Task OnModalResultAsync(IParameterReader reader)
         {
             return Task.CompletedTask;
+        }
+
+        public CallToBlockCardViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            IPhoneDialer phoneDialer,
+            IBlockCardFactory blockCardFactory,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _phoneDialer = phoneDialer;
+            _blockCardFactory = blockCardFactory;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            CallCommand = Command.Async(ExecuteCallAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

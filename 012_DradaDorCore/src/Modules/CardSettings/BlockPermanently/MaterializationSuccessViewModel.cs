@@ -5,6 +5,9 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 {
@@ -25,6 +28,20 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
         public IAsyncCommand CloseAsyncCommand { get; }
 
         public IAsyncCommand ConfirmAsyncCommand { get; }
+
+        public MaterializationSuccessViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsync);
+        }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

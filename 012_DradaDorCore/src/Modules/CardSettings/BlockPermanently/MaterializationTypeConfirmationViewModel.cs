@@ -8,6 +8,9 @@ using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Services.BlockAndReplace;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Models.Enums;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 {
@@ -43,6 +46,25 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
         public IAsyncCommand ConfirmAsyncCommand { get; }
 
         public IAsyncCommand AskForPlasticAsyncCommand { get; }
+
+        public MaterializationTypeConfirmationViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            IEventTracker eventTracker,
+            ICardsService cardsService,
+            IBlockAndReplaceService blockAndReplaceService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _cardsService = cardsService;
+            _blockAndReplaceService = blockAndReplaceService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsync);
+            AskForPlasticAsyncCommand = Command.Async(ExecuteAskForPlasticCardAsync);
+        }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

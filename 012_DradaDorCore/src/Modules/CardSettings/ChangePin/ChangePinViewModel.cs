@@ -8,9 +8,10 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Service;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.Identity;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.ChangePin
 {
@@ -106,6 +107,24 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
             ServiceErrorKind = ServiceErrorKind.Unknown;
 
             return Task.CompletedTask;
+        }
+
+        public ChangePinViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            ICardsService cardsService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _cardsService = cardsService;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            SubmitCommand = Command.Async(ExecuteSubmitAsync);
+            NavigateToCardSettingsAsyncCommand = Command.Async(ExecuteNavigateToCardSettingsAsyncCommand);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

@@ -9,7 +9,6 @@ using DradaDor.Base.Sca;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Modules.WebView;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.Identity;
 

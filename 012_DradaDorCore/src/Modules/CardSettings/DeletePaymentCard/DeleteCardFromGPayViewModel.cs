@@ -14,6 +14,9 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Payment;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
 {
@@ -111,6 +114,24 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
         {
             _eventTracker.Click(_productReference, "Cancel", "GPayDeleteCard", "CardSettings");
             return _navigationService.DismissModalAsync(CurrentNavigationKey, "CardSettings");
+        }
+
+        public DeleteCardFromGPayViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IPaymentFacade paymentFacade,
+            ICardsService cardsService,
+            INavigationService navigationService,
+            IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _paymentFacade = paymentFacade;
+            _cardsService = cardsService;
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            CloseAsyncCommand = Command.Async(DismissModalAsync);
+            RetryAsyncCommand = Command.Async(RetryDeleteCardAsync);
         }
 
         /// <inheritdoc />

@@ -12,6 +12,9 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Payment;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
 {
@@ -97,6 +100,21 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             // This screen dismisses under its own key; the close command does not record a click
             // event here as the other screen does.
             return _navigationService.DismissModalAsync("DeletePaymentCardProgress", "CardSettings");
+        }
+
+        public DeletePaymentCardProgressViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IPaymentFacade paymentFacade,
+            IEventTracker eventTracker,
+            INavigationService navigationService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _paymentFacade = paymentFacade;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            CloseAsyncCommand = Command.Async(DismissModalAsync);
         }
 
         /// <inheritdoc />

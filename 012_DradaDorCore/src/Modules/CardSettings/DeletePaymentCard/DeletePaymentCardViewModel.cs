@@ -12,6 +12,8 @@ using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Localization;
 using DradaDor.Models.Enums.Payment;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
 {
@@ -79,6 +81,22 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
         {
             get => _digitalCardErrorKind;
             private set => Set(ref _digitalCardErrorKind, value);
+        }
+
+        public DeletePaymentCardViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IPaymentFacade paymentFacade,
+            INavigationService navigationService,
+            IEventTracker eventTracker)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _paymentFacade = paymentFacade;
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            DeleteAsyncCommand = Command.Async(ConfirmDeleteCardAsync);
+            CloseAsyncCommand = Command.Async(DismissModalAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

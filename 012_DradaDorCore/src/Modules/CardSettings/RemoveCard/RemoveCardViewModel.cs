@@ -15,6 +15,9 @@ using DradaDor.Localization;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Monitoring;
 using DradaDor.Models.Navigation;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.RemoveCard
 {
@@ -105,6 +108,30 @@ namespace DradaDor.Core.Modules.CardSettings.RemoveCard
         {
             get => _veltalixServiceErrorKind;
             set => Set(ref _veltalixServiceErrorKind, value);
+        }
+
+        public RemoveCardViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            ICardsService cardsService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+            IScreenTracking screenTracking)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _cardsService = cardsService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _screenTracking = screenTracking;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ConfirmRemovalAsyncCommand = Command.Async(ExecuteConfirmRemovalCommandAsync);
+            SendAgainEmailAsyncCommand = Command.Async(ExecuteSendEmailAgainAsync);
+            ConfirmOtpAsyncCommand = Command.Async(ExecuteConfirmOtpAsync);
+            NavigateToCardListAsyncCommand = Command.Async(ExecuteNavigateToCardListAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

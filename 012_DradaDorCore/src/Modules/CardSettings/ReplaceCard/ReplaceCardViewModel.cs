@@ -7,6 +7,9 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Services.Cards;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
 {
@@ -48,6 +51,23 @@ namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
         {
             ServiceErrorKind = ServiceErrorKind.None;
             return Task.CompletedTask;
+        }
+
+        public ReplaceCardViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            ICardsService cardsService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _cardsService = cardsService;
+            CancelCommand = Command.Async(ExecuteCancelAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            SubmitCommand = Command.Async(ExecuteSubmitCommandAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)

@@ -8,7 +8,6 @@ using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
-using DradaDor.Base.Services.Notifications.Entry;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
@@ -177,7 +176,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
             _cellViewModels?.Add(new AddressInformationCellViewModel(Strings.Verify_Your_Address_For_Card_Replacement));
         }
 
-        private Task PopulateDeliveryDetailItemCellViewModelsAsync(UserProfile userProfile, UserProfileEditionConfiguration userProfileConfiguration, CancellationToken cancellationToken)
+        private Task PopulateDeliveryDetailItemCellViewModelsAsync(DradaDor.Models.UserProfile userProfile, UserProfileEditionConfiguration userProfileConfiguration, CancellationToken cancellationToken)
         {
             AddUserDetails(userProfile, userProfileConfiguration);
 
@@ -321,9 +320,9 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
         /// non-editable fields stay null in HomeAddress. The country is always taken from
         /// CountryCode, never from cell content.
         /// </summary>
-        private UserProfile GetUserProfile()
+        private DradaDor.Models.UserProfile GetUserProfile()
         {
-            var userProfile = new UserProfile
+            var userProfile = new DradaDor.Models.UserProfile
             {
                 HomeAddress = new UserProfileAddress()
             };

@@ -6,7 +6,6 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.FocusManagement;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
@@ -15,6 +14,9 @@ using DradaDor.Core.Services.Cards;
 using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails
 {
@@ -56,6 +58,29 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
         { 
             get => _termsText;
             private set => Set(ref _termsText, value);
+        }
+
+        public ReplacementFeeTermsAndConditionsViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            IComplementariesApi complementariesApi,
+            INavigationService navigationService,
+            ICardsService cardsService,
+            IAmountDisplayService amountDisplayService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _complementariesApi = complementariesApi;
+            _navigationService = navigationService;
+            _cardsService = cardsService;
+            _amountDisplayService = amountDisplayService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
