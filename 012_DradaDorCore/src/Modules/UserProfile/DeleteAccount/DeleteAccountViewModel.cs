@@ -148,7 +148,7 @@ namespace DradaDor.Core.Modules.UserProfile.DeleteAccount
             if (isPasswordConfirmed)
             {
                 await TaskManager.ExecuteWithCancellationToken(
-                    ct => _navigationService.NavigateToAsync(NavigationKey, nameof(DeleteAccountSuccess))
+                    ct => _navigationService.NavigateToAsync(NavigationKey, "DeleteAccountSuccess")
                 );
             }
         }
