@@ -86,9 +86,7 @@ namespace DradaDor.Core.Modules.Payment
                                      ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
                                      IHardwareService hardwareService,
                                      IEmvQrCodeParser emvQrCodeParser,
-                                     IDialogService dialogService,
-                                     IAsyncCommand trackVisionLibraryNotYetAvailableAsyncCommand,
-                                     IAsyncCommand viewDisappearAsyncCommand)
+                                     IDialogService dialogService)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _eventTracker = eventTracker;
@@ -98,10 +96,10 @@ namespace DradaDor.Core.Modules.Payment
             _hardwareService = hardwareService;
             _emvQrCodeParser = emvQrCodeParser;
             _dialogService = dialogService;
-            _trackVisionLibraryNotYetAvailableAsyncCommand = trackVisionLibraryNotYetAvailableAsyncCommand;
-            _viewDisappearAsyncCommand = viewDisappearAsyncCommand;
+            _trackVisionLibraryNotYetAvailableAsyncCommand = Command.Async(ExecuteTrackVisionLibraryNotYetAvailableCommandAsync);
+            _viewDisappearAsyncCommand = Command.Async(ExecuteViewDisappearAsync);
             CancelAsyncCommand = Command.Async(ExecuteCancelCommandAsync);
-            BarCodeDetectedAsyncCommand = Command<string>.Async(ExecuteBarCodeDetectedAsync);
+            BarCodeDetectedAsyncCommand = Command<string>.Async(ExecuteBarCodeDetectedCommandAsync);
             ViewShownAsyncCommand = Command.Async(ExecuteViewShownAsync);
             ChangeFlashlightStateAsyncCommand = Command.Async(ExecuteChangeFlashlightStateAsync);
         }
@@ -289,7 +287,8 @@ namespace DradaDor.Core.Modules.Payment
                          Strings.Payment_Allow_Camera_Access,
                          string.Empty,
                          Strings.Common_PopIn_Ok,
-                         false))
+                         false,
+                         CancellationToken.None))
                         {
                             await CancelAsyncCommand.ExecuteAsync();
                         }

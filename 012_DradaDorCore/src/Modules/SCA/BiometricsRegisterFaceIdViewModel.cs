@@ -73,14 +73,7 @@ namespace DradaDor.Core.Modules.SCA
                                                  IScaTransactionService scaTransactionService,
                                                  INavigationService navigationService,
                                                  ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
-                                                 ILogoutService logoutService,
-                                                 IAsyncCommand authenticateFaceIdCommand,
-                                                 IAsyncCommand navigateToUseSecurityCodeCommand,
-                                                 IAsyncCommand continueCommand,
-                                                 IAsyncCommand retryCommand,
-                                                 IAsyncCommand closeCommand,
-                                                 IAsyncCommand errorPrimaryButtonCommand,
-                                                 IAsyncCommand errorSecondaryButtonCommand)
+                                                 ILogoutService logoutService)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _eventTracker = eventTracker;
@@ -92,13 +85,13 @@ namespace DradaDor.Core.Modules.SCA
             _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
             _scaManager = scaManager;
             _logoutService = logoutService;
-            _authenticateFaceIdCommand = authenticateFaceIdCommand;
-            _navigateToUseSecurityCodeCommand = navigateToUseSecurityCodeCommand;
-            _continueCommand = continueCommand;
-            _retryCommand = retryCommand;
-            _closeCommand = closeCommand;
-            _errorPrimaryButtonCommand = errorPrimaryButtonCommand;
-            _errorSecondaryButtonCommand = errorSecondaryButtonCommand;
+            _authenticateFaceIdCommand = Command.Async(ExecuteAuthenticateFaceIdAsync);
+            _navigateToUseSecurityCodeCommand = Command.Async(ExecuteNavigateToUseSecurityCodeAsync);
+            _continueCommand = Command.Async(ExecuteContinueAsync);
+            _retryCommand = Command.Async(ExecuteRetryAsync);
+            _closeCommand = Command.Async(ExecuteCloseAsync);
+            _errorPrimaryButtonCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            _errorSecondaryButtonCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
         }
 
 

@@ -112,8 +112,7 @@ namespace DradaDor.Core.Modules.UserProfile
                                     IScaFacade scaFacade,
                                     IUserProfileAppServiceFactory userProfileAppServiceFactory,
                                     IEventTracker eventTracker,
-                                    IBiometricService biometricService,
-                                    IAsyncCommand doneAsyncCommand)
+                                    IBiometricService biometricService)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _navigationService = navigationService;
@@ -123,7 +122,7 @@ namespace DradaDor.Core.Modules.UserProfile
             _userProfileAppServiceFactory = userProfileAppServiceFactory;
             _eventTracker = eventTracker;
             _biometricService = biometricService;
-            _doneAsyncCommand = doneAsyncCommand;
+            _doneAsyncCommand = Command.Async(ExecuteDoneCommandAsync);
             PopulateUserProfileAsyncCommand = Command.Async(ExecutePopulateUserProfileAsync);
             BackAsyncCommand = Command.Async(ExecuteNavigationBackAsync);
         }

@@ -10,7 +10,8 @@ namespace DradaDor.Core.Services.Hardware
     {
         NotAvailable,
         TurnedOn,
-        TurnedOff
+        TurnedOff,
+        NotSupported
     }
 
     public interface IHardwareService

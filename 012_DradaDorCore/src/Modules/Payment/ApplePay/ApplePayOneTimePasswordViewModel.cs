@@ -80,11 +80,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
                                                 IIdentityService identityService,
                                                 ICardsService cardsService,
                                                 IApplePayController applePayController,
-                                                IDialogService dialogService,
-                                                IAsyncCommand cancelCommand,
-                                                IAsyncCommand confirmCommand,
-                                                IAsyncCommand<string> updateCodeCommand,
-                                                IAsyncCommand sendAgainCommand)
+                                                IDialogService dialogService)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _navigationService = navigationService;
@@ -93,10 +89,10 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
             _cardsService = cardsService;
             _applePayController = applePayController;
             _dialogService = dialogService;
-            _cancelCommand = cancelCommand;
-            _confirmCommand = confirmCommand;
-            _updateCodeCommand = updateCodeCommand;
-            _sendAgainCommand = sendAgainCommand;
+            _cancelCommand = Command.Async(ExecuteCancelAsync);
+            _confirmCommand = Command.Async(ConfirmAsync);
+            _updateCodeCommand = Command<string>.Async(UpdateCodeAsync);
+            _sendAgainCommand = Command.Async(SendAgainAsync);
         }
 
 		/// <summary>

@@ -35,14 +35,13 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
                                         IScaManager scaManager,
                                         INavigationService navigationService,
                                         IEventTracker eventTracker,
-                                        DradaDor.Base.Essentials.IScreenTracking screenTracking,
-                                        IAsyncCommand closeCommand)
+                                        DradaDor.Base.Essentials.IScreenTracking screenTracking)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _navigationService = navigationService;
             _eventTracker = eventTracker;
             _screenTracking = screenTracking;
-            _closeCommand = closeCommand;
+            _closeCommand = Command.Async(ExecuteCloseAsync);
         }
 
 		/// <summary>

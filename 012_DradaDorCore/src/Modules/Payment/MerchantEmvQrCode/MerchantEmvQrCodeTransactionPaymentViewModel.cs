@@ -100,10 +100,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
                                                             ICardsService cardsService,
                                                             IAmountDisplayService amountDisplayService,
                                                             ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
-                                                            IFactory<ILocalizedValidator> localizedValidatorFactory,
-                                                            IReverseAsyncCommand amountChangedAsyncCommand,
-                                                            IReverseAsyncCommand tipsChangedAsyncCommand,
-                                                            IReverseAsyncCommand termsAncConditionsClickedAsyncCommand)
+                                                            IFactory<ILocalizedValidator> localizedValidatorFactory)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _eventTracker = eventTracker;
@@ -116,9 +113,9 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
             _amountDisplayService = amountDisplayService;
             _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
             _localizedValidatorFactory = localizedValidatorFactory;
-            _amountChangedAsyncCommand = amountChangedAsyncCommand;
-            _tipsChangedAsyncCommand = tipsChangedAsyncCommand;
-            _termsAncConditionsClickedAsyncCommand = termsAncConditionsClickedAsyncCommand;
+            _amountChangedAsyncCommand = Command.ReverseAsync(ExecuteAmountChangedAsync);
+            _tipsChangedAsyncCommand = Command.ReverseAsync(ExecuteAmountChangedAsync);
+            _termsAncConditionsClickedAsyncCommand = Command.ReverseAsync(ExecuteTermsAndConditionsClickedAsync);
             CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
             KeyguardResponseReceivedAsyncCommand = Command<bool>.Async(ExecuteBiometricResponseReceivedAsync);
         }
