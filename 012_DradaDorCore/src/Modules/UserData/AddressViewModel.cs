@@ -151,6 +151,7 @@ namespace DradaDor.Core.Modules.UserData
         {
             _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
             _navigationService = navigationService;
+            NavigateToCountrySelectionAsyncCommand = Command.Async(ExecuteNavigateToCountrySelectionAsync);
         }
 
         /// <summary>
