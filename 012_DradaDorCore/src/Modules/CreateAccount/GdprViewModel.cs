@@ -1,8 +1,13 @@
+using DradaDor.Base.ViewServices;
+using DradaDor.Core.Services.Account;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Enums;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
@@ -76,6 +81,23 @@ namespace DradaDor.Core.Modules.CreateAccount
         public IAsyncCommand RetryAsyncCommand { get; }
 
         public override string Step => "Gdpr";
+
+        public GdprViewModel(ITaskManagerFactory taskManagerFactory,
+                             ICacheUpdateService cacheUpdateService,
+                             INavigationService navigationService,
+                             ICreateAccountService createAccountService,
+                             IEventTracker eventTracker,
+                             IDialogService dialogService,
+                             IScaManager scaManager,
+                             IBrowserService browserService,
+                             IConfigurationService configurationService)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, createAccountService, eventTracker, dialogService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _browserService = browserService;
+            _configurationService = configurationService;
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
 
         /// <summary>
         /// Passed on as "True" or "False"; true only when both agreements are given.

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Services.Account;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
@@ -89,7 +88,7 @@ namespace DradaDor.Core.Modules.CreateAccount
                     {
                         // On retry the URL value stays the same, so a change notification is
                         // raised to make the view load the page again.
-                        RaisePropertyChanged(() => TermsAndConditionsUrl);
+                        RaisePropertyChanged(nameof(TermsAndConditionsUrl));
                     }
                 });
             }

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
@@ -10,10 +13,8 @@ using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
-using DradaDor.Base.ViewModels.Parameters;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Modules.DeepLinking.Factory;
 using DradaDor.Core.Modules.DeepLinking.Strategies;
 using DradaDor.Core.Modules.Parameters;
@@ -55,6 +56,31 @@ namespace DradaDor.Core.Modules.DeepLinking
 		public IAsyncCommand CloseAsyncCommand { get; }
 
 		public IAsyncCommand RetryAsyncCommand { get; }
+        public OngoingProcessDeepLinkingViewModel(ITaskManagerFactory taskManagerFactory,
+                                                  ICacheUpdateService cacheUpdateService,
+                                                  IScaManager scaManager,
+                                                  INavigationService navigationService,
+                                                  ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                                  IEventTracker eventTracker,
+                                                  IDeepLinkingFactory deepLinkingFactory,
+                                                  IDeepLinkingUrlParserService deepLinkingUrlParserService,
+                                                  IDialogService dialogService,
+                                                  ISecureStorage secureStorage,
+                                                  IUserCountryService userCountryService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            _deepLinkingFactory = deepLinkingFactory;
+            _deepLinkingUrlParserService = deepLinkingUrlParserService;
+            _dialogService = dialogService;
+            _secureStorage = secureStorage;
+            _userCountryService = userCountryService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
+
 
 		protected override async Task StartAsync(CancellationToken cancellationToken)
 		{
@@ -132,7 +158,7 @@ namespace DradaDor.Core.Modules.DeepLinking
 				var country = await TaskManager.ExecuteWithCancellationToken(_userCountryService.GetUserCountryAsync);
 
 				// With no country yet the user must pick one before any other page.
-				if (country != Base.Services.Countries.Country.None)
+				if (country != DradaDor.Base.Services.Countries.Country.None)
 				{
 					if (_deepLinkingStrategy == null)
 					{
@@ -159,7 +185,7 @@ namespace DradaDor.Core.Modules.DeepLinking
 			await _navigationService.NavigateToAsync(CurrentNavigationKey, destinationKey);
 		}
 
-		private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, Base.Services.Countries.Country country)
+		private Task NavigateToCountryProviderPageAsync(string currentNavigationKey, DradaDor.Base.Services.Countries.Country country)
 		{
 			var countryParameter = new CountryParameter(country);
 			return _navigationService.NavigateToAsync(currentNavigationKey, "CountryProvider", countryParameter);

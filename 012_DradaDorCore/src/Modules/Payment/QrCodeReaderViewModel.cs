@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -75,6 +77,33 @@ namespace DradaDor.Core.Modules.Payment
         public IReverseAsyncCommand StopCameraReverseAsyncCommand { private get; set; }
 
         public IReverseAsyncCommand<bool> FlashlightStateChangeReverseAsyncCommand { private get; set; }
+        public QrCodeReaderViewModel(ITaskManagerFactory taskManagerFactory,
+                                     ICacheUpdateService cacheUpdateService,
+                                     IScaManager scaManager,
+                                     IEventTracker eventTracker,
+                                     INavigationService navigationService,
+                                     IPermissionService permissionService,
+                                     ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                     IHardwareService hardwareService,
+                                     IEmvQrCodeParser emvQrCodeParser,
+                                     IDialogService dialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _permissionService = permissionService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _hardwareService = hardwareService;
+            _emvQrCodeParser = emvQrCodeParser;
+            _dialogService = dialogService;
+            _trackVisionLibraryNotYetAvailableAsyncCommand = Command.Async(ExecuteTrackVisionLibraryNotYetAvailableCommandAsync);
+            _viewDisappearAsyncCommand = Command.Async(ExecuteViewDisappearAsync);
+            CancelAsyncCommand = Command.Async(ExecuteCancelCommandAsync);
+            BarCodeDetectedAsyncCommand = Command<string>.Async(ExecuteBarCodeDetectedCommandAsync);
+            ViewShownAsyncCommand = Command.Async(ExecuteViewShownAsync);
+            ChangeFlashlightStateAsyncCommand = Command.Async(ExecuteChangeFlashlightStateAsync);
+        }
+
 
         private Task ExecuteTrackVisionLibraryNotYetAvailableCommandAsync()
         {
@@ -258,7 +287,8 @@ namespace DradaDor.Core.Modules.Payment
                          Strings.Payment_Allow_Camera_Access,
                          string.Empty,
                          Strings.Common_PopIn_Ok,
-                         false))
+                         false,
+                         CancellationToken.None))
                         {
                             await CancelAsyncCommand.ExecuteAsync();
                         }

@@ -1,17 +1,13 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Api.Base.Http.HeaderHandlers;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Enums;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.ErrorManagement.Log;
-using DradaDor.Base.Services.ErrorManagement.Tracking;
-using DradaDor.Base.Services.Event;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
@@ -26,9 +22,6 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Token;
 using DradaDor.Models.Monitoring;
 using DradaDor.Models.Navigation;
-using DradaDor.Models.Events;
-using DradaDor.Models.Requests.Payments;
-using DradaDor.Models.Services;
 
 namespace DradaDor.Core.Modules.SCA
 {
@@ -70,6 +63,37 @@ namespace DradaDor.Core.Modules.SCA
         #endregion
 
         #region Lifecycle
+        public BiometricsRegisterFaceIdViewModel(ITaskManagerFactory taskManagerFactory,
+                                                 ICacheUpdateService cacheUpdateService,
+                                                 IScaManager scaManager,
+                                                 IEventTracker eventTracker,
+                                                 IBiometricService biometricService,
+                                                 IDialogService dialogService,
+                                                 IScaFacade strongCustomerAuthenticationFacade,
+                                                 IScaTransactionService scaTransactionService,
+                                                 INavigationService navigationService,
+                                                 ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                                 ILogoutService logoutService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _biometricService = biometricService;
+            _dialogService = dialogService;
+            _strongCustomerAuthenticationFacade = strongCustomerAuthenticationFacade;
+            _scaTransactionService = scaTransactionService;
+            _navigationService = navigationService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _scaManager = scaManager;
+            _logoutService = logoutService;
+            _authenticateFaceIdCommand = Command.Async(ExecuteAuthenticateFaceIdAsync);
+            _navigateToUseSecurityCodeCommand = Command.Async(ExecuteNavigateToUseSecurityCodeAsync);
+            _continueCommand = Command.Async(ExecuteContinueAsync);
+            _retryCommand = Command.Async(ExecuteRetryAsync);
+            _closeCommand = Command.Async(ExecuteCloseAsync);
+            _errorPrimaryButtonCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            _errorSecondaryButtonCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+        }
+
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {

@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -8,7 +10,6 @@ using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
-using DradaDor.Base.Services.Tracking;
 using DradaDor.Base.Sca;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
@@ -149,6 +150,34 @@ namespace DradaDor.Core.Modules.SCA
         public IAsyncCommand ErrorSecondaryButtonAsyncCommand { get; }
 
         private static string NavigationKey => "PinSet";
+
+        public PinSetViewModel(ITaskManagerFactory taskManagerFactory,
+                               ICacheUpdateService cacheUpdateService,
+                               IScaManager scaManager,
+                               IScaFacade strongCustomerAuthenticationFacade,
+                               IScaTransactionService scaTransactionService,
+                               ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                               IEventTracker eventTracker,
+                               INavigationService navigationService,
+                               IBrowserService browserService,
+                               ILogoutService logoutService,
+                               IDialogService dialogService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _strongCustomerAuthenticationFacade = strongCustomerAuthenticationFacade;
+            _scaTransactionService = scaTransactionService;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _browserService = browserService;
+            _logoutService = logoutService;
+            _scaManager = scaManager;
+            _dialogService = dialogService;
+            ViewShownAsyncCommand = Command.Async(ExecuteViewShownAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
+        }
 
         /// <summary>
         /// Order matters: the parameter must be read before SetToolbarAndTitle and SetPageState,

@@ -1,10 +1,11 @@
+using DradaDor.Models;
+
 namespace DradaDor.Core.Modules.Base.Validators
 {
     /// <summary>
-    /// Checks an entered amount.
+    /// Checks an amount with the validator chosen for it.
     /// </summary>
-    public interface IAmountValidatorStrategy
+    public interface IAmountValidatorStrategy : IValidator
     {
-        bool CheckRule(object parameter);
     }
 }

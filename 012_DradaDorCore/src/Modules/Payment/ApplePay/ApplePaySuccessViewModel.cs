@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -20,12 +23,26 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 		private CardParameter _parameter;
 		private readonly INavigationService _navigationService;
 		private readonly IEventTracker _eventTracker;
-		private readonly Base.Essentials.IScreenTracking _screenTracking;
+		private readonly DradaDor.Base.Essentials.IScreenTracking _screenTracking;
 		private readonly IAsyncCommand _closeCommand;
 
 		private string _title;
 
 		private static string NavigationKey => "ApplePaySuccess";
+
+        public ApplePaySuccessViewModel(ITaskManagerFactory taskManagerFactory,
+                                        ICacheUpdateService cacheUpdateService,
+                                        IScaManager scaManager,
+                                        INavigationService navigationService,
+                                        IEventTracker eventTracker,
+                                        DradaDor.Base.Essentials.IScreenTracking screenTracking)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _screenTracking = screenTracking;
+            _closeCommand = Command.Async(ExecuteCloseAsync);
+        }
 
 		/// <summary>
 		/// Executes the close command.

@@ -1,15 +1,16 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
-using DradaDor.Base.Services.ErrorManagement.Handlers;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Base.ViewServices.Tasks;
 using DradaDor.Core.Modules.UserData;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.CustomErrorDialogs;
@@ -17,7 +18,6 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.IdentityProof;
-using DradaDor.Models.Validation;
 
 namespace DradaDor.Core.Modules.UserProfile.EditEmail
 {
@@ -157,6 +157,29 @@ namespace DradaDor.Core.Modules.UserProfile.EditEmail
         }
 
         private static string NavigationKey => "EditEmail";
+        public EditEmailViewModel(ITaskManagerFactory taskManagerFactory,
+                                  ICacheUpdateService cacheUpdateService,
+                                  IScaManager scaManager,
+                                  IEventTracker eventTracker,
+                                  INavigationService navigationService,
+                                  IUserProfileService userProfileService,
+                                  IDialogService dialogService,
+                                  IChangeEmailErrorDialogService changeEmailPasswordErrorDialogService,
+                                  ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _dialogService = dialogService;
+            _changeEmailPasswordErrorDialogService = changeEmailPasswordErrorDialogService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ChangeEmailAsyncCommand = Command.Async(ExecuteChangeEmailAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            ConfirmPasswordAsyncCommand = Command<string>.Async(ExecuteConfirmPasswordAsync);
+        }
+
 
         private async Task ExecuteConfirmPasswordAsync(string password)
         {
