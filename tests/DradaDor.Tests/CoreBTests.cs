@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
+using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Core.Helpers;
+using DradaDor.Core.Modules.Base;
 using DradaDor.Core.Modules.Base.Validators;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
@@ -58,6 +61,89 @@ namespace DradaDor.Tests
             Assert.True(new StringsEqualityValidator(true).CheckRule(new StringsEqualityValidator.Parameter("Pass1", "pass1")));
             Assert.False(new StringsEqualityValidator().CheckRule(new StringsEqualityValidator.Parameter("Pass1", "pass1")));
             Assert.Throws<ArgumentOutOfRangeException>(() => Rule(ValidatorType.None));
+        }
+
+        private sealed class RecordingPresenter : IPresenter
+        {
+            public readonly List<string> Shown = new List<string>();
+
+            private IPresenterNode Node(string kind, string key) => new RecordingNode(() => Shown.Add($"{kind}:{key}"));
+
+            public Task ShowRootInMainThreadAsync(string presenterKey, object parameter = null) => Task.CompletedTask;
+            public IPresenterNode Create(string presenterKey) => Node("push", presenterKey);
+            public IPresenterNode CreateRoot(string presenterKey) => Node("root", presenterKey);
+            public IPresenterNode CreateBack(string presenterKey) => Node("back", presenterKey);
+            public IPresenterNode CreateDismiss(string presenterKey) => Node("dismiss", presenterKey);
+            public IPresenterNode CreateModal(string presenterKey) => Node("modal", presenterKey);
+            public IPresenterNode CreateFullScreenModal(string presenterKey) => Node("fullscreen", presenterKey);
+            public IPresenterNode CreateTab(IPresenterNodeParameter presenterNodeParameter) => Node("tab", ((TabPresenterNodeParameter)presenterNodeParameter).EnumValue.ToString());
+            public IPresenterNode CreateRootTab(string presenterKey, IPresenterNodeParameter presenterNodeParameter) => Node("roottab", presenterKey);
+            public IPresenterNode CreateReplace(string presenterKey) => Node("replace", presenterKey);
+            public IPresenterNode CreateDismissTop(string presenterKey) => Node("dismisstop", presenterKey);
+            public IPresenterNode CreateSimpleWithDismiss(string presenterKey, IPresenterNodeParameter presenterNodeParameter) => Node("pushdismiss", presenterKey);
+            public IPresenterNode CreateSimpleInModal(string presenterKey) => Node("inmodal", presenterKey);
+            public IPresenterNode CreateInsideContent(string presenterKey, bool isRootContent) => Node("inside", presenterKey);
+            public IPresenterNode CreateInsideBack(string presenterKey) => Node("insideback", presenterKey);
+        }
+
+        private sealed class RecordingNode : IPresenterNode
+        {
+            private readonly Action _run;
+            public RecordingNode(Action run) { _run = run; }
+            public NavigationLink NodeNavigationLinkType => NavigationLink.Simple;
+            public Task RunNodeAsync(object parameter = null) { _run(); return Task.CompletedTask; }
+        }
+
+        /// <summary>
+        /// The add-card module's wizard wiring (AddCardModule: features configuration, "AddCard" key),
+        /// kept to the base it runs on until AddCardModule's view models compile.
+        /// </summary>
+        private sealed class AddCardWizard : FeaturesWizardModuleBase
+        {
+            protected override string OriginNavigationKey => "CardsList";
+
+            protected override string ToNavigationKey => "AddCard";
+
+            protected override WizardConfiguration GetWizardConfiguration(CountryFeaturesConfiguration countryFeaturesConfiguration) => countryFeaturesConfiguration?.AddCard;
+        }
+
+        [Fact]
+        public async Task AddCardWizardFollowsTheConfiguredSteps()
+        {
+            var presenter = new RecordingPresenter();
+            var navigation = new NavigationService(new NavigationGraph(), presenter, null);
+            navigation.CreateAndAddNavigationNode("Core", "CardsList");
+
+            var configuration = new CountryFeaturesConfiguration
+            {
+                AddCard = new WizardConfiguration
+                {
+                    Type = WizardType.Native,
+                    Native = new WizardNativeConfiguration
+                    {
+                        Steps = new List<WizardStepConfiguration>
+                        {
+                            new WizardStepConfiguration { Key = "SelectProductType", ModalKey = "SelectProductModal" },
+                            new WizardStepConfiguration { Key = "VerificationNumber" },
+                            new WizardStepConfiguration { Key = "CardNumber" },
+                        }
+                    }
+                }
+            };
+            new AddCardWizard().UpdateNavigationGraph(navigation, configuration);
+
+            // The first configured step opens under the module key; each next step follows the
+            // configuration's order, and the last one leaves for the origin.
+            Assert.True(await navigation.NavigateToAsync("CardsList", "AddCard"));
+            Assert.True(await navigation.NavigateToAsync("AddCard", "SelectProductModal"));
+            Assert.True(await navigation.NavigateNextAsync("AddCard"));
+            Assert.True(await navigation.NavigateNextAsync("VerificationNumber"));
+            Assert.True(await navigation.NavigateNextAsync("CardNumber"));
+            Assert.Equal(new[]
+            {
+                "push:Core.SelectProductType", "modal:Core.SelectProductModal", "push:Core.VerificationNumber",
+                "push:Core.CardNumber", "dismiss:Core.CardsList"
+            }, presenter.Shown);
         }
     }
 }

@@ -1,4 +1,3 @@
-using DradaDor.Api.Base.Models;
 using DradaDor.Localization;
 
 namespace DradaDor.Core.Helpers

@@ -1,9 +1,10 @@
-using Localization = DradaDor.Localization.Strings;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 
 namespace DradaDor.Core.Helpers
 {
+    using Localization = DradaDor.Localization.Strings;
+
     /// <summary>
     /// Maps transaction states and declined reasons to localized text and display kinds, picking
     /// Status or FinalizedStatus by the list being shown.

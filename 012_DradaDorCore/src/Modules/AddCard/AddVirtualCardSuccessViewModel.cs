@@ -15,6 +15,8 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.AddCard
 {
@@ -46,6 +48,30 @@ namespace DradaDor.Core.Modules.AddCard
 
         public IAsyncCommand CloseAsyncCommand { get; }
         public IAsyncCommand ReadMoreAsyncCommand { get; }
+
+        public AddVirtualCardSuccessViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            INavigationService navigationService,
+            IAddCardService addCardService,
+            IEventTracker eventTracker,
+            IDialogService dialogService,
+            ICardsService cardsService,
+            IScaManager scaManager,
+            IPaymentManager paymentManager,
+            ICardSettingsFeatureService cardSettingsFeatureService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, addCardService, eventTracker, dialogService, cardsService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _addCardService = addCardService;
+            _paymentManager = paymentManager;
+            _cardSettingsFeatureService = cardSettingsFeatureService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _cardsService = cardsService;
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ReadMoreAsyncCommand = Command.Async(ExecuteReadMoreAsync);
+        }
 
 
         protected override object GetParameterEntry()

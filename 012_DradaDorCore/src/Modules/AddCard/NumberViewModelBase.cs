@@ -13,6 +13,12 @@ using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
 using DradaDor.Localization;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
+using DradaDor.Base.ViewServices;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Services.Cards;
 
 namespace DradaDor.Core.Modules.AddCard
 {
@@ -64,6 +70,21 @@ namespace DradaDor.Core.Modules.AddCard
 
         public IAsyncCommand<string> UpdateNumberAsyncCommand { get; }
         public IAsyncCommand OnEditFieldFocusAsyncCommand { get; }
+
+        protected NumberViewModelBase(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            INavigationService navigationService,
+            IAddCardService addCardService,
+            IEventTracker eventTracker,
+            IDialogService dialogService,
+            ICardsService cardsService,
+            IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, addCardService, eventTracker, dialogService, cardsService, scaManager)
+        {
+            UpdateNumberAsyncCommand = Command<string>.Async(ExecuteUpdateNumberCommandAsync);
+            OnEditFieldFocusAsyncCommand = Command.Async(ExecuteOnEditFieldFocusCommandAsync);
+        }
 
 
 

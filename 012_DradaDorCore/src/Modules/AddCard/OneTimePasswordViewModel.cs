@@ -16,6 +16,9 @@ using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Monitoring;
 
 namespace DradaDor.Core.Modules.AddCard
 {
@@ -109,6 +112,26 @@ namespace DradaDor.Core.Modules.AddCard
         public IAsyncCommand<string> UpdateOtpAsyncCommand { get; }
         public IAsyncCommand SendAgainAsyncCommand { get; }
         public IAsyncCommand OnEditFieldFocusAsyncCommand { get; }
+
+        public OneTimePasswordViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            INavigationService navigationService,
+            IAddCardService addCardService,
+            IEventTracker eventTracker,
+            IDialogService dialogService,
+            ICardsService cardsService,
+            IScaManager scaManager,
+            IChangePinEncryptionStrategyFactory changePinEncryptionStrategyFactory)
+            : base(taskManagerFactory, cacheUpdateService, navigationService, addCardService, eventTracker, dialogService, cardsService, scaManager)
+        {
+            _addCardService = addCardService;
+            _dialogService = dialogService;
+            _changePinEncryptionStrategyFactory = changePinEncryptionStrategyFactory;
+            UpdateOtpAsyncCommand = Command<string>.Async(ExecuteUpdateOtpAsyncCommand);
+            SendAgainAsyncCommand = Command.Async(ExecuteSendAgainAsyncCommand);
+            OnEditFieldFocusAsyncCommand = Command.Async(ExecuteOnEditFieldFocusCommandAsync);
+        }
 
         private Task ExecuteOnEditFieldFocusCommandAsync()
         {
@@ -341,7 +364,7 @@ namespace DradaDor.Core.Modules.AddCard
 
                 _addCardData.Association.Hint = requestVerificationData.Hint;
             
-                _addCardService.ChangeParameterObject(AddCardData, _addCardData);
+                _addCardService.AddParameter(AddCardData, _addCardData);
             }
             catch (ServiceException serviceException)
             {
@@ -353,6 +376,24 @@ namespace DradaDor.Core.Modules.AddCard
         {
             Otp = string.Empty;
             RaisePropertyChanged(nameof(Otp));
+        }
+
+        /// <summary>
+        /// Sends the code for the card being added; a refused code shows its error and keeps the
+        /// user on this step.
+        /// </summary>
+        private async Task<bool> VerifyAssociationAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                await _addCardService.VerifyAssociationAsync(_addCardData?.Reference, _addCardData?.Class, _otp, cancellationToken);
+                return true;
+            }
+            catch (ServiceException serviceException)
+            {
+                await HandleCustomExceptionAsync(serviceException);
+                return false;
+            }
         }
 
         private Task HandleCustomExceptionAsync(ServiceException serviceException)
@@ -373,7 +414,7 @@ namespace DradaDor.Core.Modules.AddCard
                     break;
             }
 
-            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, errorMessage);
+            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, errorMessage, Strings.DialogService_ButtonError_Ok, CancellationToken.None);
         }
 
         private string GetSpecificErrorMessage(string metaMessage)
@@ -381,7 +422,7 @@ namespace DradaDor.Core.Modules.AddCard
             SetShouldDisplaySendAgainButton(metaMessage);
 
             return AddCardCustomErrorsHelper.GetErrorMessageOrDefault(
-                serviceErrorMetaMessage: metaMessage, 
+                metaMessage: metaMessage, 
                 Strings.Add_A_Card_Failure_Registration_Unknown_PopIn_Message);
         }
 

@@ -8,5 +8,6 @@ namespace DradaDor.Core.Modules.AddCard
         None,
         Simple,
         Payment,
+        Card,
     }
 }

@@ -121,7 +121,7 @@ namespace DradaDor.Core.Modules.Base
             }
         }
 
-        private async Task NavigateNextAsync(CancellationToken cancellationToken)
+        protected async Task NavigateNextAsync(CancellationToken cancellationToken)
         {
             var shouldCallAPi = await WizardService.ShouldCallApiAsync(Step, cancellationToken);
             // Steps that need no API call move on at once, with no busy indicator and no clearing

@@ -236,7 +236,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct), ignoreLoadingBar: false);
+                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct));
             }
 
             return Task.CompletedTask;
@@ -340,7 +340,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             if (_card != null)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct), ignoreLoadingBar:false);
+                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct));
             }
 
             return Task.CompletedTask;
@@ -379,7 +379,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 return Task.CompletedTask;
             }
 
-            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct), ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct));
         }
 
         private async Task SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(CheckCellViewModel cellViewModel, CancellationToken cancellationToken)
@@ -558,7 +558,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct), ignoreLoadingBar:false);
+                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct));
             }
 
             return Task.CompletedTask;
@@ -719,7 +719,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnBlockCardPermanentlyClickedAsync(ICellViewModel cellViewModel)
         {
             _eventTracker.Click(_productReference, "BlockCardPermanentlyButtonClicked", "CardSettings", "BlockPermanently");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync, ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync);
         }
 
         private Task NavigateToBlockCardPermanentlyAsync(CancellationToken cancellationToken)
@@ -808,7 +808,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnMaterializationClickedAsync(ICellViewModel arg)
         {
             _eventTracker.Click(_productReference, "AskForPlasticCardClicked", "CardSettings", "MaterializationWebView");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync, ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync);
         }
 
         private async Task NavigateToMaterializationAsync(CancellationToken cancellationToken)

@@ -292,7 +292,7 @@ namespace DradaDor.Core.Modules.CardsList
 
         private async Task SelectCardAsync(CardDetailParameter parameter)
         {
-            var activationType = CardActivation.ActivationType.None;
+            var activationType = Models.Enums.CardActivation.ActivationType.None;
             var settingsEnabled = await TaskManager.ExecuteWithCancellationToken(
                 token => _featureFlippingService.IsActiveAsync(Feature.BalanceActivationOrSecurityDetails, token), false);
 
@@ -313,7 +313,7 @@ namespace DradaDor.Core.Modules.CardsList
                         if (settingsEnabled && card?.Settings?.CanBeActivated == true)
                         {
                             cardSettingsAvailable = true;
-                            activationType = card?.Settings?.ActivationType ?? CardActivation.ActivationType.None;
+                            activationType = card?.Settings?.ActivationType ?? Models.Enums.CardActivation.ActivationType.None;
                             supportPhoneNumber = card?.Settings?.ProviderSupportNumber;
                         }
 
@@ -330,7 +330,7 @@ namespace DradaDor.Core.Modules.CardsList
 
             if (parameter != null)
             {
-                if (cardSettingsAvailable == true && settingsEnabled && activationType != CardActivation.ActivationType.None)
+                if (cardSettingsAvailable == true && settingsEnabled && activationType != Models.Enums.CardActivation.ActivationType.None)
                 {
                     var activationStrategy = await TaskManager.ExecuteWithCancellationToken(
                         cancellationToken => _activateCardFactory.GetAsync(activationType, cancellationToken), false);
@@ -436,7 +436,7 @@ namespace DradaDor.Core.Modules.CardsList
                 }
 
                 UpdateErrorView(se);
-                await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken, nMethodName: nameof(UpdateCardsAsync));
+                await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken, callerMemberName: nameof(UpdateCardsAsync));
             }
         }
 
@@ -476,7 +476,7 @@ namespace DradaDor.Core.Modules.CardsList
                 if (IsCellViewModelsListNullOrEmpty)
                 {
                     await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken,
-                        nMethodName: nameof(UpdateCardsAsync));
+                        callerMemberName: nameof(UpdateCardsAsync));
                     UpdateErrorView(se);
                     return;
                 }
@@ -487,7 +487,7 @@ namespace DradaDor.Core.Modules.CardsList
             {
                 ServiceErrorKind = ServiceErrorKind.Timeout;
                 await ErrorHandler.HandleInternalErrorAsync(ex, cancellationToken,
-                    nMethodName: nameof(UpdateCardsAsync));
+                    callerMemberName: nameof(UpdateCardsAsync));
             }
             finally
             {

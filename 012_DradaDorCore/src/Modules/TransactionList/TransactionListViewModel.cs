@@ -161,7 +161,7 @@ namespace DradaDor.Core.Modules.TransactionList
         }
 
         private Task ExecuteNextTransactionsAsync()
-          => TaskManager.ExecuteWithCancellationToken(NextTransactionsAsync, allowMultipleExecution: false);
+          => TaskManager.ExecuteWithCancellationToken(NextTransactionsAsync);
 
         public TransactionListViewModel(
             ITaskManagerFactory taskManagerFactory,
@@ -215,7 +215,7 @@ namespace DradaDor.Core.Modules.TransactionList
                 if (IsCellViewModelsListNullOrEmpty)
                 {
                     UpdateErrorView(exception);
-                    await ErrorHandler.HandleInternalErrorAsync(exception, methodName: nameof(StartAsync));
+                    await ErrorHandler.HandleInternalErrorAsync(exception, callerMemberName: nameof(StartAsync));
                 }
                 else
                 {

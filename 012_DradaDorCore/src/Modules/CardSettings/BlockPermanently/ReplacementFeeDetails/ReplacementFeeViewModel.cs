@@ -114,7 +114,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
             {
                 ServiceErrorKind = se.ErrorKind;
                 _eventTracker.Error(se, _productReference);
-                await ErrorHandler.HandleInternalErrorAsync(se,methodName:nameof(StartAsync));
+                await ErrorHandler.HandleInternalErrorAsync(se,callerMemberName: nameof(StartAsync));
             }
             catch (Exception ex)
             {
