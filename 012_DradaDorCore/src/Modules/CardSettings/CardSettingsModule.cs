@@ -297,6 +297,22 @@ namespace DradaDor.Core.Modules.CardSettings
         /// -1 used by the other constructor. With four string arguments this overload is chosen,
         /// because a string cannot convert to the int parameter of the other one.
         /// </summary>
+        /// <summary>
+        /// Whether the card's form factor is being switched (virtual to plastic or back).
+        /// </summary>
+        public bool FormFactorSwitchedInformation { get; }
+
+        public string DeliveryMethod { get; }
+
+        public CardSettingsParameter(string productReference, string cardReference, string cardClass, bool formFactorSwitchedInformation, string deliveryMethod)
+        {
+            CardRef = cardReference;
+            CardClass = cardClass;
+            ProductReference = productReference;
+            FormFactorSwitchedInformation = formFactorSwitchedInformation;
+            DeliveryMethod = deliveryMethod;
+        }
+
         public CardSettingsParameter(string productReference, string cardReference, string cardClass, string cardProviderSupportNumber)
         {
             CardRef = cardReference;

@@ -94,7 +94,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
             _eventTracker.Click("BlockCardPermanentlyButtonClicked", "CardSettings", "CallToBlockCard",
                 new[] { new System.Collections.Generic.KeyValuePair<string, string>("BlockPermanentlyCard", card?.CardClass) });
 
-            return _navigationService.NavigateToAsync(navigationSourceKey, nameof(CallToBlockCard), cardSettingsParameter);
+            return _navigationService.NavigateToAsync(navigationSourceKey, "CallToBlockCard", cardSettingsParameter);
         }
         
         public Task<bool> ShouldShowRequestConfirmationPageAsync(CancellationToken cancellationToken)

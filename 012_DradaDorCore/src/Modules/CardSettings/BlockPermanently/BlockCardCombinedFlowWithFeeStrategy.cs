@@ -64,7 +64,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
                     new[] { new System.Collections.Generic.KeyValuePair<string, string>("BlockPermanentlyCard", card?.CardClass) });
 
                 var parameter = new CardSettingsParameter(card?.ProductReference, card?.CardReference, card?.CardClass);
-                return _navigationService.NavigateToAsync(navigationSourceKey, nameof(ReplacementFee), parameter);
+                return _navigationService.NavigateToAsync(navigationSourceKey, "ReplacementFee", parameter);
             }
             
             // Thrown synchronously, not as a faulted task, so the caller sees it at the call

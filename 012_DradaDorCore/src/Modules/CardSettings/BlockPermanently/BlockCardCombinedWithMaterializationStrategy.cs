@@ -101,7 +101,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
                 new[] { new KeyValuePair<string, string>("BlockPermanentlyCard", card?.CardClass) });
 
             var cardSettingsParameter = new CardSettingsParameter(card?.ProductReference, card?.CardReference, card?.CardClass);
-            return _navigationService.NavigateToAsync(navigationSourceKey, nameof(MaterializationTypeConfirmation), cardSettingsParameter);
+            return _navigationService.NavigateToAsync(navigationSourceKey, "MaterializationTypeConfirmation", cardSettingsParameter);
         }
     }
 }

@@ -8,6 +8,9 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Api.Base.Benefits;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.CardUsageInformation
 {
@@ -63,6 +66,24 @@ namespace DradaDor.Core.Modules.CardSettings.CardUsageInformation
         public IAsyncCommand RetryAsyncCommand { get; }
         public IReverseAsyncCommand LoadReverseAsyncCommand { private get; set; }
 
+        public CardUsageInformationWebViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            IComplementariesApi complementariesApi,
+            INavigationService navigationService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _complementariesApi = complementariesApi;
+            _navigationService = navigationService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
+
         /// <summary>
         /// The card parameter must be read before tracking and loading, since both use its product
         /// reference; a missing parameter throws before anything is loaded.
@@ -80,6 +101,41 @@ namespace DradaDor.Core.Modules.CardSettings.CardUsageInformation
         /// Runs the view's load command, when one is attached, before showing the web view, so the
         /// view is never made visible ahead of its content load.
         /// </summary>
+        /// <summary>
+        /// Fetches the card usage text in the content type the country configures, then shows it
+        /// in the web view.
+        /// </summary>
+        private async Task LoadCardInformationAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                IncrementBusyCounter();
+                var countryConfiguration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, true);
+                var cardUsageInformation = countryConfiguration?.Cards?.CardUsageInformation;
+                if (cardUsageInformation == null)
+                {
+                    throw new ArgumentNullException(ResponseContentTypeNullMessage);
+                }
+
+                ShouldDisplayNativeImage = cardUsageInformation.ShouldDisplayNativeImage;
+                var complementaries = await _complementariesApi.GetComplementariesAsync(_cardSettingsParameter?.CardRef,
+                    _cardSettingsParameter?.CardClass, cardUsageInformation.ContentType, cancellationToken);
+                CardInformationData = complementaries?.ResponseData;
+                ServiceErrorKind = ServiceErrorKind.None;
+                await LoadWebViewAsync();
+            }
+            catch (ServiceException exception)
+            {
+                ServiceErrorKind = exception.ErrorKind;
+                _eventTracker.Error(exception, _cardSettingsParameter?.ProductReference);
+                await ErrorHandler.HandleInternalErrorAsync(exception, callerMemberName: nameof(LoadCardInformationAsync));
+            }
+            finally
+            {
+                DecrementBusyCounter();
+            }
+        }
+
         private async Task LoadWebViewAsync()
         {
             if (LoadReverseAsyncCommand != null)

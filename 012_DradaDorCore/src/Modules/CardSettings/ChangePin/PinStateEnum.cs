@@ -9,5 +9,11 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
         Mismatch,
         Match,
         Changed,
+        MinLengthErrors,
+
+        // The names the change-PIN screen and its view model use for the states above.
+        Valid = Match,
+        Invalid = Mismatch,
+        Success = Changed,
     }
 }

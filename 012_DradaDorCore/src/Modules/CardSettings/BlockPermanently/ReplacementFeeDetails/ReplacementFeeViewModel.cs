@@ -13,6 +13,9 @@ using DradaDor.Models;
 using DradaDor.Models.Enums;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Localization;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 
 namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails
 {
@@ -44,6 +47,25 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
         public IAsyncCommand ConfirmAsyncCommand { get; }
 
         public IAsyncCommand RetryAsyncCommand { get; }
+
+        public ReplacementFeeViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            ICardsService cardsService,
+            IAmountDisplayService amountDisplayService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _cardsService = cardsService;
+            _amountDisplayService = amountDisplayService;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+        }
 
         public ReplacementFeeType ReplacementFeeType
         {
