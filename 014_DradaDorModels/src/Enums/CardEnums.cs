@@ -191,7 +191,10 @@ namespace DradaDor.Models.Enums
         Suspended = 18,
         Failed = 19,
         Deleted = 20,
-        DeletionFailed = 21
+        DeletionFailed = 21,
+        FatalError = 22,
+        FetchMobileAppInfo = 23,
+        Requested = 24
     }
 
     /// <summary>

@@ -48,10 +48,10 @@ namespace DradaDor.Core.Modules.CardSettings
             // The override makes IPaymentFacade resolve against the GooglePay variant for this
             // view model only.
             container.RegisterScope<DeletePaymentCardViewModel>(
-                overrideParams:(typeof(IPaymentFacade), ContactLessPayment.GooglePay)
+                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GooglePay) }
                 );
             container.RegisterScope<DeletePaymentCardProgressViewModel>(
-                overrideParams: (typeof(IPaymentFacade), ContactLessPayment.GooglePay)
+                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GooglePay) }
                 );
             container.RegisterScope<RemoveCardViewModel>();
             container.RegisterScope<ActivateCardWebViewModel>();

@@ -179,9 +179,9 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             {
                 // These progress states are shown as a digitization error; every other state
                 // clears it.
-                case CardDigitizationProgressStatus.FatalError:
-                case CardDigitizationProgressStatus.FetchMobileAppInfo:
-                case CardDigitizationProgressStatus.Requested:
+                case CardDigitizationStatus.FatalError:
+                case CardDigitizationStatus.FetchMobileAppInfo:
+                case CardDigitizationStatus.Requested:
                     DigitalCardErrorKind = DigitalCardErrorKind.DigitizationError;
                     break;
                 default:

@@ -153,11 +153,11 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             {
                 // Dismissing the dialog runs only after the removal succeeds; any caught failure
                 // leaves the screen open.
-                await _paymentFacade.RemoveCardAsync(
+                await _paymentFacade.DeleteCardAsync(
                     _cardReference,
                     cancellationToken);
 
-                await _navigationService.DismissDialogAsync(
+                await _navigationService.DismissModalAsync(
                     CurrentNavigationKey,
                     "CardSettingsViewModel");
             }
