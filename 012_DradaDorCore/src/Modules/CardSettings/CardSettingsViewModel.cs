@@ -9,6 +9,8 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
@@ -72,6 +74,35 @@ namespace DradaDor.Core.Modules.CardSettings
         public DateTime LastCacheAccessTime { get; set; }
 
         public IAsyncCommand NavigateBackAsyncCommand { get; }
+
+        public CardSettingsViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+            ICardsService cardsService,
+            IEventTracker eventTracker,
+            IPaymentManager paymentManager,
+            IBlockCardFactory blockCardFactory,
+            ICardIdentifierService cardIdentifierService,
+            IDialogService dialogService,
+            IActivateCardFactory activateCardFactory,
+            IMaterializationFactory materializationFactory)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _cardsService = cardsService;
+            _eventTracker = eventTracker;
+            _paymentManager = paymentManager;
+            _blockCardFactory = blockCardFactory;
+            _cardIdentifierService = cardIdentifierService;
+            _dialogService = dialogService;
+            _activateCardFactory = activateCardFactory;
+            _materializationFactory = materializationFactory;
+            NavigateBackAsyncCommand = Command.Async(NavigateBackAsync);
+        }
 
         private Task NavigateBackAsync()
         {
@@ -398,7 +429,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             try
             {
-                await walletService.SetAsDefaultCardAsync(_cardReference, isDefaultCard: true, cancellationToken);
+                await walletService.SetAsDefaultCardAsync(_cardReference, isDefault: true, cancellationToken);
             }
             catch (Exception e)
             {
