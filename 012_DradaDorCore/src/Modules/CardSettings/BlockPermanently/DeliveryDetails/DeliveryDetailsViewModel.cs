@@ -9,6 +9,9 @@ using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Sca;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Modules.UserData;
@@ -75,6 +78,27 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
         public bool IsNavigatingFromAddressAutocomplete { get; set; }
 
         public IAsyncCommand CancelAsyncCommand { get; }
+
+        public DeliveryDetailsViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            IEventTracker eventTracker,
+            INavigationService navigationService,
+            IUserProfileService userProfileService,
+            ICountryService countryService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+            IBlockAndReplaceService blockAndReplaceService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _userProfileService = userProfileService;
+            _countryService = countryService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _blockAndReplaceService = blockAndReplaceService;
+            CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+        }
 
         /// <summary>
         /// The order matters. The card parameter is read first because later tracking uses
