@@ -9,6 +9,8 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
@@ -72,6 +74,35 @@ namespace DradaDor.Core.Modules.CardSettings
         public DateTime LastCacheAccessTime { get; set; }
 
         public IAsyncCommand NavigateBackAsyncCommand { get; }
+
+        public CardSettingsViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
+            INavigationService navigationService,
+            ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+            ICardsService cardsService,
+            IEventTracker eventTracker,
+            IPaymentManager paymentManager,
+            IBlockCardFactory blockCardFactory,
+            ICardIdentifierService cardIdentifierService,
+            IDialogService dialogService,
+            IActivateCardFactory activateCardFactory,
+            IMaterializationFactory materializationFactory)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _cardsService = cardsService;
+            _eventTracker = eventTracker;
+            _paymentManager = paymentManager;
+            _blockCardFactory = blockCardFactory;
+            _cardIdentifierService = cardIdentifierService;
+            _dialogService = dialogService;
+            _activateCardFactory = activateCardFactory;
+            _materializationFactory = materializationFactory;
+            NavigateBackAsyncCommand = Command.Async(NavigateBackAsync);
+        }
 
         private Task NavigateBackAsync()
         {
@@ -236,7 +267,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct), ignoreLoadingBar: false);
+                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct));
             }
 
             return Task.CompletedTask;
@@ -340,7 +371,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             if (_card != null)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct), ignoreLoadingBar:false);
+                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct));
             }
 
             return Task.CompletedTask;
@@ -379,7 +410,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 return Task.CompletedTask;
             }
 
-            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct), ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct));
         }
 
         private async Task SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(CheckCellViewModel cellViewModel, CancellationToken cancellationToken)
@@ -398,7 +429,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             try
             {
-                await walletService.SetAsDefaultCardAsync(_cardReference, isDefaultCard: true, cancellationToken);
+                await walletService.SetAsDefaultCardAsync(_cardReference, isDefault: true, cancellationToken);
             }
             catch (Exception e)
             {
@@ -558,7 +589,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct), ignoreLoadingBar:false);
+                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct));
             }
 
             return Task.CompletedTask;
@@ -719,7 +750,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnBlockCardPermanentlyClickedAsync(ICellViewModel cellViewModel)
         {
             _eventTracker.Click(_productReference, "BlockCardPermanentlyButtonClicked", "CardSettings", "BlockPermanently");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync, ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync);
         }
 
         private Task NavigateToBlockCardPermanentlyAsync(CancellationToken cancellationToken)
@@ -808,7 +839,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnMaterializationClickedAsync(ICellViewModel arg)
         {
             _eventTracker.Click(_productReference, "AskForPlasticCardClicked", "CardSettings", "MaterializationWebView");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync, ignoreLoadingBar:false);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync);
         }
 
         private async Task NavigateToMaterializationAsync(CancellationToken cancellationToken)
