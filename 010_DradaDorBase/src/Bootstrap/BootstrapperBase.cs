@@ -198,7 +198,7 @@ namespace DradaDor.Base.Bootstrap
 
             // Features stay null for a logged-out user, so the navigation graphs are built from
             // the technical configuration alone.
-            Models.Configuration.CountryFeaturesConfiguration featuresConfiguration = null;
+            DradaDor.Models.Configuration.CountryFeaturesConfiguration featuresConfiguration = null;
 
             if (await IsUserLoggedInAsync().ConfigureAwait(false))
             {

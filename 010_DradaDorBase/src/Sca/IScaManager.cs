@@ -25,7 +25,7 @@ namespace DradaDor.Base.Sca
         /// Takes the navigation to run as a delegate so the caller decides where to go after the
         /// authorization type changes.
         /// </summary>
-        Task HandlePermissionChangedAsync(Func<CancellationToken, Task> navigateAsync, string sourceKey, Models.Permission.AuthorizationType authorization, CancellationToken cancellationToken);
+        Task HandlePermissionChangedAsync(Func<CancellationToken, Task> navigateAsync, string sourceKey, DradaDor.Models.Permission.AuthorizationType authorization, CancellationToken cancellationToken);
         /// <summary>
         /// Returns a bool for whether the high token step succeeded.
         /// </summary>

@@ -12,7 +12,7 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
     /// is set; the previous cells are cleaned up first.
     /// </summary>
     public abstract class ListComponentViewModelBase<TData, TCell> : ListComponentViewModelBase
-        where TCell : CellViewModelBase
+        where TCell : CellViewModels.CellViewModelBase
     {
         private List<TCell> _cellViewModels;
 
@@ -47,7 +47,7 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
             return cellViewModel;
         }
 
-        protected override IReadOnlyList<CellViewModelBase> GetCellViewModels() => _cellViewModels;
+        protected override IReadOnlyList<CellViewModels.CellViewModelBase> GetCellViewModels() => _cellViewModels;
 
         protected void CleanupCellViewModels()
         {

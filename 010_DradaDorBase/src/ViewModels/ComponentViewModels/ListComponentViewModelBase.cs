@@ -14,8 +14,8 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
         {
         }
 
-        public IReadOnlyList<CellViewModelBase> CellViewModels => GetCellViewModels();
+        public IReadOnlyList<CellViewModels.CellViewModelBase> CellViewModels => GetCellViewModels();
 
-        protected abstract IReadOnlyList<CellViewModelBase> GetCellViewModels();
+        protected abstract IReadOnlyList<CellViewModels.CellViewModelBase> GetCellViewModels();
     }
 }

@@ -1,6 +1,5 @@
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Modules;
-using DradaDor.Core.Modules.MyAccount;
 using DradaDor.Core.Modules.OpenUrlPage;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.Deals;

@@ -1,14 +1,13 @@
 using DradaDor.Core.Modules.Discover.HeaderAndSearch;
-using DradaDor.Core.Modules.Registration.Fields.CalendarLauncher;
 using System;
 
 namespace DradaDor.Core.Modules.Discover
 {
-    using Base.Bootstrap;
-    using Base.Modules;
-    using Base.Services.Configuration.State;
-    using Base.Services.Core.Affiliates;
-    using Base.ViewServices.Navigation;
+    using DradaDor.Base.Bootstrap;
+    using DradaDor.Base.Modules;
+    using DradaDor.Base.Services.Configuration.State;
+    using DradaDor.Base.Services.Core.Affiliates;
+    using DradaDor.Base.ViewServices.Navigation;
     using Edps;
     using Localization;
     using Models.Configuration;

@@ -8,6 +8,7 @@ using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.CellViewModels;
+using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.Cards;

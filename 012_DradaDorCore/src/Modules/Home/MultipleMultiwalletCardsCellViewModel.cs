@@ -1,6 +1,7 @@
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.CellViewModels;
+using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Commands;
 using DradaDor.Core.AppServices.Cards;

@@ -7,6 +7,7 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Commands;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.CellViewModels;
+using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.UserProfile;
 using DradaDor.Localization;

@@ -11,6 +11,7 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.CellViewModels;
+using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.Balance;
 using DradaDor.Core.AppServices.Cards;

@@ -11,7 +11,6 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Sca;
 using DradaDor.Core.Modules.Parameters;
-using DradaDor.Core.Navigation;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.PopinManager;
 using DradaDor.Core.ViewServices;

@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using DradaDor.Base.Commands;
 using DradaDor.Base.ViewModels.CellViewModels;
+using ICellViewModel = DradaDor.Base.ViewModels.ICellViewModel;
 using DradaDor.Models.BatchInboxNotifications;
 
 namespace DradaDor.Core.Modules.NotificationList

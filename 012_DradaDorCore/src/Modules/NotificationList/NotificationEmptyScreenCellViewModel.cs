@@ -1,5 +1,6 @@
 using System;
 using DradaDor.Base.ViewModels.CellViewModels;
+using ICellViewModel = DradaDor.Base.ViewModels.ICellViewModel;
 using DradaDor.Localization;
 
 namespace DradaDor.Core.Modules.NotificationList

@@ -10,7 +10,7 @@ namespace DradaDor.Core.Modules.NotificationList
     /// </summary>
     public class NotificationListModule : ModuleBase
     {
-        public override void RegisterViewModels(Base.Bootstrap.IContainer container)
+        public override void RegisterViewModels(IContainer container)
         {
             container.RegisterScope<NotificationListViewModel>();
             container.RegisterScope<NotificationDetailsViewModel>();

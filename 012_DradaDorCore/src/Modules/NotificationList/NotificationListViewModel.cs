@@ -1,5 +1,4 @@
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 
 namespace DradaDor.Core.Modules.NotificationList
 {
@@ -9,13 +8,12 @@ namespace DradaDor.Core.Modules.NotificationList
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.ErrorManagement;
-    using DradaDor.Base.Extensions;
     using DradaDor.Base.Services;
     using DradaDor.Base.Services.ErrorManagement.Exceptions;
     using DradaDor.Base.Services.Monitoring;
-    using DradaDor.Base.Tasks;
     using DradaDor.Base.ViewModels;
     using DradaDor.Base.ViewModels.CellViewModels;
+    using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
     using DradaDor.Base.ViewServices.Navigation;
     using DradaDor.Core.Helpers;
     using DradaDor.Core.Modules.Parameters;

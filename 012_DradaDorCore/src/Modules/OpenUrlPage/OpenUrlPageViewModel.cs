@@ -2,8 +2,11 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.Cards;
@@ -24,6 +27,24 @@ namespace DradaDor.Core.Modules.OpenUrlPage
         readonly IEventTracker _eventTracker;
         string _url;
         protected string _eventPage;
+
+        protected OpenUrlPageViewModel(ICardsService cardsService,
+                                       ITaskManagerFactory taskManagerFactory,
+                                       ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                       IAuthenticationStrategyFactory authenticationStrategyFactory,
+                                       ICacheUpdateService cacheUpdateService,
+                                       IEventTracker eventTracker,
+                                       IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _cardsService = cardsService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _authenticationStrategyFactory = authenticationStrategyFactory;
+            _eventTracker = eventTracker;
+
+            LoadAsyncCommand = Command.Async(ExecuteLoadCommandAsync);
+            OpenAsyncCommand = Command<string>.Async(ExecuteOpenPageAsync);
+        }
 
         protected abstract void GetUrlFromConfig(CountryFeaturesConfiguration features);
 

@@ -10,15 +10,12 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.ComponentViewModels;
-using DradaDor.Base.ViewModels.Lifecycle;
-using DradaDor.Base.ViewModels.RemovablePageViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Base.ComponentViewModels;
 using DradaDor.Core.Modules.Base.ViewModelComponents;
 using DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Affiliates;
-using DradaDor.Core.Utilities.EventArguments;
 using DradaDor.Models;
 
 namespace DradaDor.Core.Modules.Discover.AffiliatesSearch

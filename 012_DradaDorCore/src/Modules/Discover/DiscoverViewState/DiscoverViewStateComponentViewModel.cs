@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Xamarin.Forms.Extended;
 
 namespace DradaDor.Core.Modules.Discover.DiscoverViewState
 {

@@ -19,7 +19,6 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Affiliates;
 using DradaDor.Models.Monitoring;
 using DradaDor.Models.Navigation;
-using Xamarin.Forms.Extended;
 
 namespace DradaDor.Core.Modules.Discover.HeaderAndSearch
 {

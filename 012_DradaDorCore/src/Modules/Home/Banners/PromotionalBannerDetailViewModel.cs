@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Essentials;
-using DradaDor.Base.HttpServices.Parameters;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Helpers;

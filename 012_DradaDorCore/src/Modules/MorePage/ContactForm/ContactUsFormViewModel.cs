@@ -10,7 +10,6 @@ using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels;
-using DradaDor.Base.ViewModels.Bindings;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Modules.Parameters;

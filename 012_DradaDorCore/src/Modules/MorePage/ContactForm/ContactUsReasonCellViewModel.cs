@@ -8,7 +8,7 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
     /// <summary>
     /// List cell for one contact reason; the title mirrors the reason's label.
     /// </summary>
-    public class ContactUsReasonCellViewModel : SelectableCellViewModel<ContactReason>
+    public class ContactUsReasonCellViewModel : SelectableCellViewModel<ContactReason>, ISimpleSelectableCellViewModel
     {
         public string Title { get; set; }
         public IErrorHandler ErrorHandler { get; private set; }

@@ -13,7 +13,6 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
-using DradaDor.Core.Modules.Errors;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Contact;
 using DradaDor.Models;

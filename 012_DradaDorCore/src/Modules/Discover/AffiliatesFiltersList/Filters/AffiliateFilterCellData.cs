@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using CalmeZo;
 using DradaDor.Base.ViewModels.CellViewModels;
 using DradaDor.Core.Modules.Base.CellViewModels;
-using DradaDor.Core.Modules.Discover.AffiliatesList.Products;
 using DradaDor.Models;
-using CellConstants = DradaDor.Core.Constants.CellConstants;
 
 namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
 {

@@ -5,8 +5,6 @@ using System.Threading.Tasks;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels.CellViewModels;
-using DradaDor.Core.Enums;
-using DradaDor.Core.Models;
 
 namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
 {

@@ -3,11 +3,8 @@ using CalmeZo;
 using DradaDor.Base.Commands;
 using DradaDor.Base.ViewModels.CellViewModels;
 using DradaDor.Core.Modules.Base.CellViewModels;
-using DradaDor.Core.Modules.Discover.AffiliatesList.Products;
 using DradaDor.Models;
 
-using CellConstants = DradaDor.Core.Constants.CellConstants;
-using AccessibilityResources = DradaDor.Localization.Strings.Accessibility;
 
 namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
 {

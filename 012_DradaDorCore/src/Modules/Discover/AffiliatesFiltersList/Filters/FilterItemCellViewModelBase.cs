@@ -7,7 +7,6 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels.CellViewModels;
-using DradaDor.Base.ViewModels.ObservableObjectViewModels;
 using DradaDor.Core.Helpers;
 using DradaDor.Models;
 

@@ -12,6 +12,7 @@ using DradaDor.Core.Services.Affiliates;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
 
+using Outlet = DradaDor.Models.Outlet;
 using Strings = DradaDor.Localization.Strings;
 
 namespace DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates

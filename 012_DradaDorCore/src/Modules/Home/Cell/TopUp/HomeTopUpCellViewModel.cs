@@ -6,7 +6,6 @@ using DradaDor.Base.ViewModels.CellViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Home.Cell;
 using DradaDor.Core.Modules.Parameters;
-using DradaDor.Core.Services.Product;
 using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
