@@ -1,7 +1,7 @@
 namespace DradaDor.Core.Services.Deals
 {
     /// <summary>
-    /// Gives the browser authentication strategy that opens the deal pages.
+    /// Gives the browser authentication strategy of the deals page.
     /// </summary>
     public interface IDealsBrowserAuthentificationStrategyFactory : IAuthenticationStrategyFactory
     {

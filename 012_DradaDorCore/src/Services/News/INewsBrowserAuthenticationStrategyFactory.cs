@@ -1,7 +1,7 @@
 namespace DradaDor.Core.Services.News
 {
     /// <summary>
-    /// Gives the browser authentication strategy that opens the news pages.
+    /// Gives the browser authentication strategy of the news page.
     /// </summary>
     public interface INewsBrowserAuthenticationStrategyFactory : IAuthenticationStrategyFactory
     {

@@ -1,7 +1,7 @@
 namespace DradaDor.Core.Services.Outlets
 {
     /// <summary>
-    /// Gives the browser authentication strategy that opens the outlets pages.
+    /// Gives the browser authentication strategy of the outlets page.
     /// </summary>
     public interface IOutletsBrowserAuthenticationStrategyFactory : IAuthenticationStrategyFactory
     {

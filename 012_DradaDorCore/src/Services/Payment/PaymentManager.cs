@@ -4,8 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using DradaDor.Base.Diagnostics;
-using DradaDor.Base.Internationalization;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.ViewServices;
 using DradaDor.Core.Services.Permission;
@@ -287,7 +285,7 @@ namespace DradaDor.Core.Services.Payment
         {
             var providers = new List<IPaymentFacade>();
             var configuration = await _configurationProvider
-                .GetFeaturesConfigurationAsync(cancellationToken, consolidate: true)
+                .GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(false);
 
             cancellationToken.ThrowIfCancellationRequested();
@@ -318,7 +316,7 @@ namespace DradaDor.Core.Services.Payment
         public async Task<IPaymentFacade> GetPaymentProviderAsync(ContactLessPayment contactLessPayment, CancellationToken cancellationToken)
         {
             var configuration = await _configurationProvider
-                .GetFeaturesConfigurationAsync(cancellationToken, consolidate: true)
+                .GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(false);
 
             cancellationToken.ThrowIfCancellationRequested();

@@ -1,7 +1,7 @@
 namespace DradaDor.Core.Services.VeltalixBenefits
 {
     /// <summary>
-    /// Gives the browser authentication strategy that opens the benefits pages.
+    /// Gives the browser authentication strategy of the benefits page.
     /// </summary>
     public interface IVeltalixBenefitsBrowserAuthenticationStrategyFactory : IAuthenticationStrategyFactory
     {

@@ -21,7 +21,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 using AuthenticationFactorType = CalmeZo.AuthenticationFactorType;
+using TransactionType = CalmeZo.TransactionType;
 
 namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
 {
@@ -38,7 +40,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
         private const int RoamingDelayTimeoutMs = 1000;
 
         private const int RemainingAttempts = 3;
-        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.Face;
+        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.FaceDevice;
 
         private readonly IFeatureFlippingService _featureFlippingService;
         private readonly IScaTransactionService _scaTransactionService;
@@ -206,7 +208,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 try
                 {
-                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.Face, null, cancellationToken).ConfigureAwait(false);
+                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.FaceDevice, null, cancellationToken).ConfigureAwait(false);
                 }
                 catch (CalmeZoException) { }
             }
@@ -523,7 +525,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // Both face variants are looked up as the generic Face factor in the transaction.
             if (authenticationFactorType == ScaAuthenticationFactorType.FaceDevice || authenticationFactorType == ScaAuthenticationFactorType.FaceServer)
             {
-                idemiaAuthenticationFactor = AuthenticationFactorType.Face;
+                idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
             }
             var status = GetAuthenticationFactorStatus(idemiaTransaction.Transaction, idemiaAuthenticationFactor);
 
@@ -553,7 +555,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // instance.
             foreach (var af in idemiaTransaction.Transaction.AuthenticationFactors)
             {
-                if (af.AuthenticationFactorType == AuthenticationFactorType.Face)
+                if (af.AuthenticationFactorType == AuthenticationFactorType.FaceDevice)
                 {
                     afEnabled = af.StatusType == StatusType.Active;
                 }
@@ -612,7 +614,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
 
@@ -651,7 +653,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 return false;
             }
-            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.Face || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
+            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
         }
 
         public async Task<bool> HasBiometricsRegisteredAndValidAsync(CancellationToken cancellationToken)
@@ -866,7 +868,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
             if (transaction == null)
@@ -992,7 +994,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.Face;
+                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
                 }
             }
 
@@ -1079,7 +1081,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (idemiaAuthenticationFactor == AuthenticationFactorType.FaceDevice || idemiaAuthenticationFactor == AuthenticationFactorType.FaceServer)
                 {
-                    idemiaAuthenticationFactor = AuthenticationFactorType.Face;
+                    idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
                 }
             }
             try
@@ -1511,7 +1513,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             }
             foreach (var authenticationFactor in transaction.AuthenticationFactors)
             {
-                if (authenticationFactor != null && AuthenticationFactorType.Face == authenticationFactor.AuthenticationFactorType)
+                if (authenticationFactor != null && AuthenticationFactorType.FaceDevice == authenticationFactor.AuthenticationFactorType)
                 {
                     remainingAuthenticationAttempts = authenticationFactor.RemainingAuthenticationAttempts;
                     break;
@@ -1579,7 +1581,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // ArgumentOutOfRangeException.
             return authenticationFactorType switch
             {
-                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.Face,
+                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.FaceDevice,
                 ScaAuthenticationFactorType.Unknown => AuthenticationFactorType.Unknown,
                 ScaAuthenticationFactorType.PinSrp => AuthenticationFactorType.Pin,
                 ScaAuthenticationFactorType.Otp => AuthenticationFactorType.Otp,
