@@ -1,4 +1,5 @@
 using DradaDor.Base.Commands;
+using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewModels.CellViewModels;
@@ -31,6 +32,18 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
         public IAsyncCommand PlaceAnOrderAsyncCommand { get; private set; }
 
         public Affiliate AffiliateData => GetDataOrValue(null);
+
+        public ActionButtonsCellViewModel(IEventTracker eventTracker, IAffiliateDialogService affiliateDialogService, IPhoneDialer phoneDialer, IErrorHandler errorHandler)
+        {
+            _eventTracker = eventTracker;
+            _affiliateDialogService = affiliateDialogService;
+            _phoneDialer = phoneDialer;
+            ErrorHandler = errorHandler;
+
+            DirectionAsyncCommand = Command.Async(ExecuteDirectionAsyncCommandAsync, errorHandler: errorHandler);
+            CallAsyncCommand = Command.Async(ExecuteCallAsyncCommandAsync, errorHandler: errorHandler);
+            PlaceAnOrderAsyncCommand = Command.Async(ExecutePlaceAnOrderAsyncCommand, errorHandler: errorHandler);
+        }
 
         /// <summary>
         /// A null affiliate leaves the flags and base data exactly as they were.
