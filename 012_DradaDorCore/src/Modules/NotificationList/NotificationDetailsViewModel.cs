@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -99,6 +102,28 @@ namespace DradaDor.Core.Modules.NotificationList
         public IAsyncCommand DeleteNotificationAsyncCommand { get; }
 
         public IAsyncCommand OpenWebViewUrlAsyncCommand { get; }
+
+        public NotificationDetailsViewModel(ITaskManagerFactory taskManagerFactory,
+                                            ICacheUpdateService cacheUpdateService,
+                                            INavigationService navigationService,
+                                            IBrowserService browserService,
+                                            ICustomerEngagementService customerEngagementService,
+                                            IEventTracker eventTracker,
+                                            IDialogService dialogService,
+                                            IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _browserService = browserService;
+            _customerEngagementService = customerEngagementService;
+            _eventTracker = eventTracker;
+            _dialogService = dialogService;
+
+            NavigateBackAsyncCommand = Command.Async(ExecuteBackCommandAsync);
+            MarkNotificationAsReadAsyncCommand = Command.Async(ExecuteMarkNotificationAsReadAsync);
+            DeleteNotificationAsyncCommand = Command.Async(ExecuteDeleteNotificationAsync);
+            OpenWebViewUrlAsyncCommand = Command.Async(ExecuteOpenWebViewLinkAsync);
+        }
 
         protected async override Task StartAsync(CancellationToken cancellationToken)
         {

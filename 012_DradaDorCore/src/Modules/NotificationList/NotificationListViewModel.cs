@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
 
 namespace DradaDor.Core.Modules.NotificationList
@@ -49,6 +52,24 @@ namespace DradaDor.Core.Modules.NotificationList
 
         public IAsyncCommand NextNotificationsAsyncCommand { get; }
         public IReverseAsyncCommand NextReverseAsyncCommand { get; }
+
+        public NotificationListViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         INavigationService navigationService,
+                                         IEventTracker eventTracker,
+                                         ICustomerEngagementService customerEngagementService,
+                                         IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _customerEngagementService = customerEngagementService;
+
+            _selectMultipleNotificationsAsyncCommand = Command.Async(ExecuteSelectMultipleNotificationsAsync);
+            SelectNotificationAsyncCommand = Command<BatchNotificationContent>.Async(SelectNotificationAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseNotificationsListAsync);
+            NextNotificationsAsyncCommand = Command.Async(ExecuteNextNotificationsAsync, CanExecuteNextPage);
+        }
 
         private Task ExecuteCloseNotificationsListAsync()
         {

@@ -53,7 +53,19 @@ namespace DradaDor.Core.Modules.Discover.Edps
         public void InitializeViewModel(IReadOnlyList<DeliveryPlatform> deliveryPlatforms)
         {
             // A null platform list is passed on as null rather than as an empty list.
-            InitializeDeliveryPlatformCells(deliveryPlatforms?.ToList());
+            InitializeDeliveryPlatformCells(deliveryPlatforms is null ? null : new List<DeliveryPlatform>(deliveryPlatforms));
+        }
+
+        private void InitializeDeliveryPlatformCells(List<DeliveryPlatform> deliveryPlatforms)
+        {
+            DeliveryPlatformCellViewModels = deliveryPlatforms?
+                .Select(deliveryPlatform => new DeliveryPlatformCellViewModel(deliveryPlatform.Name,
+                                                                              deliveryPlatform.UrlLogo,
+                                                                              deliveryPlatform.Url,
+                                                                              OpenLinkAsync,
+                                                                              null,
+                                                                              ErrorHandler))
+                .ToArray();
         }
 
         /// <summary>

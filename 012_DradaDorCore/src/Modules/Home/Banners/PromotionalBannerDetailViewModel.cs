@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
@@ -37,6 +40,21 @@ namespace DradaDor.Core.Modules.Home.Banners
         private bool IsViewModelDataUpdated { set { Set(ref _isViewModelDataUpdated, value); } }
 
         public IAsyncCommand ActionAsyncCommand { get; }
+
+        public PromotionalBannerDetailViewModel(ITaskManagerFactory taskManagerFactory,
+                                                ICacheUpdateService cacheUpdateService,
+                                                IEventTracker eventTracker,
+                                                IBrowserService browserService,
+                                                ILocalize localize,
+                                                IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _browserService = browserService;
+            _localize = localize;
+
+            ActionAsyncCommand = Command.Async(ActionCommandExecuteAsync);
+        }
 
         protected override Task StartAsync(CancellationToken cancellationToken)
         {

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -37,6 +40,20 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
 
         public IAsyncCommand CloseAsyncCommand { get; }
         public IAsyncCommand ConfirmAsyncCommand { get; }
+
+        public ContactUsMessageViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         IEventTracker eventTracker,
+                                         INavigationService navigationService,
+                                         IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ConfirmAsyncCommand = Command.Async(ExecuteConfirmAsync);
+        }
 
         /// <summary>
         /// Logs the screen view first, then fills the fields from the parameter. If the reader or
