@@ -25,6 +25,8 @@ using DradaDor.Base.Services.Monitoring;
 
 namespace DradaDor.Core.Modules.Home
 {
+    using UserProfile = DradaDor.Models.UserProfile;
+
     /// <summary>
     /// Home cell for users with several cards: shows a welcome line, the last card update time and
     /// one small tile for each card, each tile opening that card's details.
@@ -47,6 +49,27 @@ namespace DradaDor.Core.Modules.Home
         public string LastUpdate { get; private set; }
 
         public string WelcomeMessage { get; private set; }
+
+        public MultipleCardsCellViewModel(ICardsAppServiceFactory cardsAppServiceFactory,
+                                          IAmountDisplayService amountDisplayService,
+                                          IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                          INavigationService navigationService,
+                                          IErrorHandler errorHandler,
+                                          IEventTracker eventTracker,
+                                          ICardIdentifierService cardIdentifierService,
+                                          IFeatureFlippingService featureFlippingService)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _amountDisplayService = amountDisplayService;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _navigationService = navigationService;
+            _errorHandler = errorHandler;
+            _eventTracker = eventTracker;
+            _cardIdentifierService = cardIdentifierService;
+            _featureFlippingService = featureFlippingService;
+
+            CardDetailNavigationAsyncCommand = Command<CellViewModelBase>.Async(ExecuteCardDetailNavigationAsync, errorHandler: errorHandler);
+        }
 
         private bool _isEngagementPageWithCsnOrPan;
         public bool IsEngagementPageWithCsnOrPan

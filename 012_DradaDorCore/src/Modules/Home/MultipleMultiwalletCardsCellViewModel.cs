@@ -23,6 +23,8 @@ using DradaDor.Base.ErrorManagement;
 
 namespace DradaDor.Core.Modules.Home
 {
+    using UserProfile = DradaDor.Models.UserProfile;
+
     /// <summary>
     /// Cell for a home screen listing several multi-wallet cards; it builds one small card cell per
     /// card and shows a welcome line and last-update text above them.
@@ -42,6 +44,25 @@ namespace DradaDor.Core.Modules.Home
 
         public string LastUpdate { get; private set; }
         public string WelcomeMessage { get; private set; }
+
+        public MultipleMultiwalletCardsCellViewModel(ICardsAppServiceFactory cardsAppServiceFactory,
+                                                     IAmountDisplayService amountDisplayService,
+                                                     IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                                     INavigationService navigationService,
+                                                     IErrorHandler errorHandler,
+                                                     IEventTracker eventTracker,
+                                                     ICardIdentifierService cardIdentifierService)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _amountDisplayService = amountDisplayService;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _navigationService = navigationService;
+            _errorHandler = errorHandler;
+            _eventTracker = eventTracker;
+            _cardIdentifierService = cardIdentifierService;
+
+            CardDetailNavigationAsyncCommand = Command<CellViewModelBase>.Async(ExecuteCardDetailNavigationAsync, errorHandler: errorHandler);
+        }
         public IReadOnlyList<CellViewModelBase> UserCards { get; private set; }
 
         /// <summary>
