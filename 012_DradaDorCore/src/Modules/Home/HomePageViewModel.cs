@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -81,6 +83,29 @@ namespace DradaDor.Core.Modules.Home
         public IAsyncCommand RetryLoadContentAsyncCommand { get; }
 
         public IAsyncCommand<Exception> NavigationErrorAsyncCommand { get; }
+
+        public HomePageViewModel(ITaskManagerFactory taskManagerFactory,
+                                 ICacheUpdateService cacheUpdateService,
+                                 ICardsAppServiceFactory cardsAppServiceFactory,
+                                 IPaymentManager paymentManager,
+                                 IPreferences preferences,
+                                 IEventTracker eventTracker,
+                                 INavigationService navigationService,
+                                 IFeatureFlippingService featureFlippingService,
+                                 IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _paymentManager = paymentManager;
+            _preferences = preferences;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _featureFlippingService = featureFlippingService;
+
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            RetryLoadContentAsyncCommand = Command.Async(ExecuteLoadContentAsync);
+            NavigationErrorAsyncCommand = Command<Exception>.Async(ExecuteNavigationErrorAsync);
+        }
 
         #endregion
 

@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -74,6 +76,29 @@ namespace DradaDor.Core.Modules.Home
         public IAsyncCommand ReloadContentAsyncCommand { get; set; }
         public IAsyncCommand OpenNotificationsNavBarAsyncCommand { get; }
         public IAsyncCommand LoadContentAsyncCommand { get; }
+
+        public NoCardContentViewModel(ITaskManagerFactory taskManagerFactory,
+                                      ICacheUpdateService cacheUpdateService,
+                                      IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                      INavigationService navigationService,
+                                      IEventTracker eventTracker,
+                                      IFeatureFlippingService featureFlippingService,
+                                      ICustomerEngagementService customerEngagementService,
+                                      ICardsAppServiceFactory cardsAppServiceFactory,
+                                      IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _featureFlippingService = featureFlippingService;
+            _customerEngagementService = customerEngagementService;
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+
+            AddCardNavBarAsyncCommand = Command.Async(AddCardNavBarCommandExecutedAsync);
+            OpenNotificationsNavBarAsyncCommand = Command.Async(OpenNotificationsNavBarCommandExecutedAsync);
+            LoadContentAsyncCommand = Command.Async(ExecuteLoadContentAsync);
+        }
 
         private Task ExecuteLoadContentAsync()
         {

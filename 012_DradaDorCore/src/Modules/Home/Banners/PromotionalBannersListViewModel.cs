@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
@@ -43,6 +45,24 @@ namespace DradaDor.Core.Modules.Home.Banners
         private BannerSectionCategory Category { set; get; }
 
         public IAsyncCommand<CellViewModelBase> OpenBannerAsyncCommand { get; }
+
+        public PromotionalBannersListViewModel(ITaskManagerFactory taskManagerFactory,
+                                               ICacheUpdateService cacheUpdateService,
+                                               INavigationService navigationService,
+                                               IEventTracker eventTracker,
+                                               IBannerService bannersService,
+                                               ILocalize localize,
+                                               IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _bannersService = bannersService;
+            _localize = localize;
+
+            _getMoreAsyncCommand = Command.Async(ExecuteGetMoreAsync);
+            OpenBannerAsyncCommand = Command<CellViewModelBase>.Async(ExecuteOpenBannerAsync);
+        }
 
         public ObservableCollection<PromotionalBannerItemCellViewModel> BannerItems { get => _bannerItems; }
         protected override int? CellsCount => _bannerItems?.Count;
