@@ -32,6 +32,14 @@ namespace DradaDor.Core.Modules.Home.Banners
 
         public IAsyncCommand OpenCommunicationAsyncCommand { get; }
 
+        public CommunicationBannerCellViewModel(IBrowserService browserService, TaskManager taskManager)
+        {
+            _browserService = browserService;
+            _taskManager = taskManager;
+
+            OpenCommunicationAsyncCommand = Command.Async(ExecuteOpenCommunicationAsync);
+        }
+
         public override async Task SetDataAsync(CommunicationItem data, CancellationToken cancellationToken)
         {
             await base.SetDataAsync(data, cancellationToken);

@@ -30,6 +30,19 @@ namespace DradaDor.Core.Modules.Home.Cell
 
         public IAsyncCommand NavigateToChatbotAsyncCommand { get; }
 
+        public ChatbotCellViewModel(ICountryFeaturesConfigurationProvider featuresConfigurationProvider,
+                                    IBrowserService browserService,
+                                    IEventTracker eventTracker,
+                                    TaskManager taskManager)
+        {
+            _featuresConfigurationProvider = featuresConfigurationProvider;
+            _browserService = browserService;
+            _eventTracker = eventTracker;
+            _taskManager = taskManager;
+
+            NavigateToChatbotAsyncCommand = Command.Async(ExecuteNavigateToChatbotAsync);
+        }
+
         private Task ExecuteNavigateToChatbotAsync()
         {
             // Runs the navigation with a cancellation token managed by the task manager.

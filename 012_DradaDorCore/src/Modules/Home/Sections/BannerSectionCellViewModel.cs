@@ -42,6 +42,24 @@ namespace DradaDor.Core.Modules.Home.Sections
 
         public IAsyncCommand SeeAllBannerAsyncCommand { get; }
 
+        public BannerSectionCellViewModel(INavigationService navigationService,
+                                          ILayoutService layoutService,
+                                          string origin,
+                                          Dictionary<string, CardTypes> productRefMapping,
+                                          IEventTracker eventTracker,
+                                          RegionInfo currentRegion)
+        {
+            _navigationService = navigationService;
+            _layoutService = layoutService;
+            _origin = origin;
+            _productRefMapping = productRefMapping;
+            _eventTracker = eventTracker;
+            _currentRegion = currentRegion;
+
+            OpenBannerAsyncCommand = Command<CellViewModelBase>.Async(ExecuteOpenBannerCommandAsync);
+            SeeAllBannerAsyncCommand = Command.Async(SeeAllBannerCommandExecuteAsync);
+        }
+
         public string Title { get; private set; }
 
         public BannerSectionCategory Category { get; private set; }
