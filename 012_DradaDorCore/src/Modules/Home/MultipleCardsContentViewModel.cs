@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,6 +104,47 @@ namespace DradaDor.Core.Modules.Home
 
         public IAsyncCommand SelectPendingRequestsAsyncCommand { get; }
 
+        public MultipleCardsContentViewModel(ITaskManagerFactory taskManagerFactory,
+                                             ICacheUpdateService cacheUpdateService,
+                                             ICardsAppServiceFactory cardsAppServiceFactory,
+                                             IAmountDisplayService amountDisplayService,
+                                             IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                             INavigationService navigationService,
+                                             IEngagementLayoutAppServiceFactory engagementLayoutAppServiceFactory,
+                                             ILayoutService layoutService,
+                                             IEventTracker eventTracker,
+                                             ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                             IBrowserService browserService,
+                                             DradaDor.Localization.ILocalize localize,
+                                             IFeatureFlippingService featureFlippingService,
+                                             IActivateCardFactory activateCardFactory,
+                                             ICardIdentifierService cardIdentifierService,
+                                             ICustomerEngagementService customerEngagementService,
+                                             IScaFacade scaFacade,
+                                             IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _amountDisplayService = amountDisplayService;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _navigationService = navigationService;
+            _engagementLayoutAppServiceFactory = engagementLayoutAppServiceFactory;
+            _layoutService = layoutService;
+            _eventTracker = eventTracker;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _browserService = browserService;
+            _localize = localize;
+            _featureFlippingService = featureFlippingService;
+            _activateCardFactory = activateCardFactory;
+            _cardIdentifierService = cardIdentifierService;
+            _customerEngagementService = customerEngagementService;
+            _scaFacade = scaFacade;
+
+            AddCardNavBarAsyncCommand = Command.Async(AddCardNavBarCommandExecutedAsync);
+            OpenNotificationsNavBarAsyncCommand = Command.Async(OpenNotificationsNavBarCommandExecutedAsync);
+            SelectPendingRequestsAsyncCommand = Command.Async(ExecuteSelectPendingRequestsAsync);
+        }
+
         public IAsyncCommand ReloadContentAsyncCommand { get; set; }
 
         private Task AddCardNavBarCommandExecutedAsync()
@@ -122,7 +165,7 @@ namespace DradaDor.Core.Modules.Home
             if (notification != null)
             {
                 _eventTracker.Click("NavigateToNotifications", "HomeMultiProducts", "NotificationDetails");
-                await _navigationService.NavigateToAsync("HomePage", "NotificationDetails", new NotificationParameter(notification, deepLinkGlobalNavigate: true));
+                await _navigationService.NavigateToAsync("HomePage", "NotificationDetails", new NotificationParameter(notification, true));
             }
         }
 
@@ -176,7 +219,7 @@ namespace DradaDor.Core.Modules.Home
                 return false;
             }
 
-            IReadOnlyList<AuthenticationTransaction> pendingRequests =
+            var pendingRequests =
                 await _scaFacade.GetPendingTransactionsAsync(AuthenticationTransactionType.Authentication,
                     cancellationToken);
 

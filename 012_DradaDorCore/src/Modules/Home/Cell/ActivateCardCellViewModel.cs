@@ -61,7 +61,8 @@ namespace DradaDor.Core.Modules.Home.Cell
                                                                  card.ProductReference, 
                                                                  card.CardReference, 
                                                                  card.CardClass, 
-                                                                 provider: card.Settings?.ProviderSupportNumber);
+                                                                 1,
+                                                                 card.Settings?.ProviderSupportNumber);
 
         }
 
