@@ -1,14 +1,13 @@
 using DradaDor.Core.Modules.Discover.HeaderAndSearch;
-using DradaDor.Core.Modules.Registration.Fields.CalendarLauncher;
 using System;
 
 namespace DradaDor.Core.Modules.Discover
 {
-    using Base.Bootstrap;
-    using Base.Modules;
-    using Base.Services.Configuration.State;
-    using Base.Services.Core.Affiliates;
-    using Base.ViewServices.Navigation;
+    using DradaDor.Base.Bootstrap;
+    using DradaDor.Base.Modules;
+    using DradaDor.Base.Services.Configuration.State;
+    using DradaDor.Base.Services.Core.Affiliates;
+    using DradaDor.Base.ViewServices.Navigation;
     using Edps;
     using Localization;
     using Models.Configuration;
@@ -44,10 +43,10 @@ namespace DradaDor.Core.Modules.Discover
             // Each keyed strategy is registered under a FilterStrategy value. The option variants
             // also carry a tuple naming another IFilterStrategy key, and both AllOption and
             // AllCardsOption map to the same strategy class.
-            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllOption, (typeof(IFilterStrategy), FilterStrategy.All));
-            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllCardsOption, (typeof(IFilterStrategy), FilterStrategy.AllCards));
-            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllOptionWithMap, (typeof(IFilterStrategy), FilterStrategy.AllCards));
-            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllCardsOptionWithMap, (typeof(IFilterStrategy), FilterStrategy.AllCardsOption));
+            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllOption, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.All) });
+            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllCardsOption, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCards) });
+            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllOptionWithMap, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCards) });
+            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllCardsOptionWithMap, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCardsOption) });
             // Custom and None both resolve to NoFilterStrategy, which applies no filtering.
             container.RegisterScope<IFilterStrategy, CardsLoopsFilterStrategy>(FilterStrategy.All);
             container.RegisterScope<IFilterStrategy, LoopsFilterStrategy>(FilterStrategy.AllCards);

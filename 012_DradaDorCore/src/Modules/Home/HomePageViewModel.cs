@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -11,10 +13,8 @@ using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.Cards;
 using DradaDor.Core.Helpers;
-using DradaDor.Core.Modules.Components;
 using DradaDor.Core.Modules.Discover;
 using DradaDor.Core.Modules.Parameters;
-using DradaDor.Core.Modules.Product.Detail;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
@@ -83,6 +83,29 @@ namespace DradaDor.Core.Modules.Home
         public IAsyncCommand RetryLoadContentAsyncCommand { get; }
 
         public IAsyncCommand<Exception> NavigationErrorAsyncCommand { get; }
+
+        public HomePageViewModel(ITaskManagerFactory taskManagerFactory,
+                                 ICacheUpdateService cacheUpdateService,
+                                 ICardsAppServiceFactory cardsAppServiceFactory,
+                                 IPaymentManager paymentManager,
+                                 IPreferences preferences,
+                                 IEventTracker eventTracker,
+                                 INavigationService navigationService,
+                                 IFeatureFlippingService featureFlippingService,
+                                 IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _paymentManager = paymentManager;
+            _preferences = preferences;
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _featureFlippingService = featureFlippingService;
+
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            RetryLoadContentAsyncCommand = Command.Async(ExecuteLoadContentAsync);
+            NavigationErrorAsyncCommand = Command<Exception>.Async(ExecuteNavigationErrorAsync);
+        }
 
         #endregion
 

@@ -1,5 +1,7 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 
 namespace DradaDor.Core.Modules.NotificationList
 {
@@ -9,13 +11,12 @@ namespace DradaDor.Core.Modules.NotificationList
     using System.Threading;
     using System.Threading.Tasks;
     using DradaDor.Base.ErrorManagement;
-    using DradaDor.Base.Extensions;
     using DradaDor.Base.Services;
     using DradaDor.Base.Services.ErrorManagement.Exceptions;
     using DradaDor.Base.Services.Monitoring;
-    using DradaDor.Base.Tasks;
     using DradaDor.Base.ViewModels;
     using DradaDor.Base.ViewModels.CellViewModels;
+    using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
     using DradaDor.Base.ViewServices.Navigation;
     using DradaDor.Core.Helpers;
     using DradaDor.Core.Modules.Parameters;
@@ -51,6 +52,24 @@ namespace DradaDor.Core.Modules.NotificationList
 
         public IAsyncCommand NextNotificationsAsyncCommand { get; }
         public IReverseAsyncCommand NextReverseAsyncCommand { get; }
+
+        public NotificationListViewModel(ITaskManagerFactory taskManagerFactory,
+                                         ICacheUpdateService cacheUpdateService,
+                                         INavigationService navigationService,
+                                         IEventTracker eventTracker,
+                                         ICustomerEngagementService customerEngagementService,
+                                         IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _customerEngagementService = customerEngagementService;
+
+            _selectMultipleNotificationsAsyncCommand = Command.Async(ExecuteSelectMultipleNotificationsAsync);
+            SelectNotificationAsyncCommand = Command<BatchNotificationContent>.Async(SelectNotificationAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseNotificationsListAsync);
+            NextNotificationsAsyncCommand = Command.Async(ExecuteNextNotificationsAsync, CanExecuteNextPage);
+        }
 
         private Task ExecuteCloseNotificationsListAsync()
         {

@@ -1,15 +1,15 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
-using DradaDor.Base.HttpServices.Parameters;
-using DradaDor.Base.Localization;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewModels.CellViewModels;
-using DradaDor.Base.ViewModels.ListViewModels;
+using CellViewModelBase = DradaDor.Base.ViewModels.CellViewModels.CellViewModelBase;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
 using DradaDor.Core.Modules.Parameters;
@@ -45,6 +45,24 @@ namespace DradaDor.Core.Modules.Home.Banners
         private BannerSectionCategory Category { set; get; }
 
         public IAsyncCommand<CellViewModelBase> OpenBannerAsyncCommand { get; }
+
+        public PromotionalBannersListViewModel(ITaskManagerFactory taskManagerFactory,
+                                               ICacheUpdateService cacheUpdateService,
+                                               INavigationService navigationService,
+                                               IEventTracker eventTracker,
+                                               IBannerService bannersService,
+                                               ILocalize localize,
+                                               IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _navigationService = navigationService;
+            _eventTracker = eventTracker;
+            _bannersService = bannersService;
+            _localize = localize;
+
+            _getMoreAsyncCommand = Command.Async(ExecuteGetMoreAsync);
+            OpenBannerAsyncCommand = Command<CellViewModelBase>.Async(ExecuteOpenBannerAsync);
+        }
 
         public ObservableCollection<PromotionalBannerItemCellViewModel> BannerItems { get => _bannerItems; }
         protected override int? CellsCount => _bannerItems?.Count;
