@@ -24,6 +24,9 @@ using DradaDor.Core.Modules.Discover;
 using DradaDor.Base.Services.Configuration.Resources;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Models.Monitoring;
 
 
 namespace DradaDor.Core.Modules.MainPage
@@ -71,6 +74,37 @@ namespace DradaDor.Core.Modules.MainPage
         public IAsyncCommand BottomSheetModalContinueAsyncCommand { get; }
         public IAsyncCommand NavigateBackAsyncCommand { get; }
 
+        public MainPageViewModel(ITaskManagerFactory taskManagerFactory,
+                                 ICacheUpdateService cacheUpdateService,
+                                 IScaManager scaManager,
+                                 IPaymentManager paymentManager,
+                                 ICardsAppServiceFactory cardsAppServiceFactory,
+                                 ICountryService countryService,
+                                 ICountryModuleActivator countryModuleActivator,
+                                 ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                 ITabsService tabsService,
+                                 INavigationService navigationService,
+                                 IPopinManager popinManager,
+                                 IEventTracker eventTracker,
+                                 IUpdateManager updateManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _paymentManager = paymentManager;
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _countryService = countryService;
+            _countryModuleActivator = countryModuleActivator;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _tabsService = tabsService;
+            _navigationService = navigationService;
+            _popinManager = popinManager;
+            _eventTracker = eventTracker;
+            _updateManager = updateManager;
+
+            TabSelectedAsyncCommand = Command<MainPageTab>.Async(ExecuteTabSelectedAsync);
+            BottomSheetModalContinueAsyncCommand = Command.Async(ExecuteBottomSheetModalContinueAsync);
+            NavigateBackAsyncCommand = Command.Async(ExecuteNavigateBackAsync);
+        }
+
         /// <summary>
         /// Every change is pushed to the tabs service, even when Set sees no difference, so the
         /// service always holds the last assigned tab.
@@ -98,7 +132,7 @@ namespace DradaDor.Core.Modules.MainPage
             {
                 if (_shouldDisplayPendingTransaction == value)
                 {
-                    RaisePropertyChanged();
+                    RaisePropertyChanged(nameof(ShouldDisplayPendingTransaction));
                 }
                 else
                 {
