@@ -15,7 +15,6 @@ using DradaDor.Core.Modules.CardSettings.ReplaceCard;
 using DradaDor.Core.Modules.CardSettings.CardUsageInformation;
 using DradaDor.Core.Modules.CardsList;
 using DradaDor.Core.Modules.CountrySelection;
-using DradaDor.Core.Modules.MainPage;
 using DradaDor.Core.Modules.CardSettings.RemoveCard;
 using DradaDor.Core.Modules.CardSettings.RevealCardInfo;
 using DradaDor.Core.Services.Payment;
