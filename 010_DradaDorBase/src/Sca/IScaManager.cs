@@ -49,6 +49,7 @@ namespace DradaDor.Base.Sca
         Success,
         Success_LowToken,
         Success_Authorized,
+        Success_LowTokenNotAvailableAuthorizationNeeded,
         Failed,
         ChallengeRequired,
         ChallengingSuccess,

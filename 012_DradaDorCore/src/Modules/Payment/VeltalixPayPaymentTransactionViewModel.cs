@@ -1,3 +1,5 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Commands;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Services.Currency;
@@ -63,6 +65,37 @@ namespace DradaDor.Core.Modules.Payment
         private string _timerValue;
 
         private string _cardReferenceTemp;
+
+        public VeltalixPayPaymentTransactionViewModel(ITaskManagerFactory taskManagerFactory,
+                                                      ICacheUpdateService cacheUpdateService,
+                                                      IScaManager scaManager,
+                                                      IPaymentManager paymentManager,
+                                                      IEPayController ePayController,
+                                                      IDeviceSettingService deviceSettingService,
+                                                      ICardsService cardsService,
+                                                      IAmountDisplayService amountDisplayService,
+                                                      IFeatureFlippingService featureFlippingService,
+                                                      IDialogService dialogService,
+                                                      IEventTracker eventTracker,
+                                                      ICardIdentifierService cardIdentifierService,
+                                                      IActivateCardFactory activateCardFactory,
+                                                      ITransactionsService transactionService,
+                                                      IBalanceDetailsService balanceDetailsService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _paymentManager = paymentManager;
+            _ePayController = ePayController;
+            _deviceSettingService = deviceSettingService;
+            _cardsService = cardsService;
+            _amountDisplayService = amountDisplayService;
+            _featureFlippingService = featureFlippingService;
+            _dialogService = dialogService;
+            _eventTracker = eventTracker;
+            _cardIdentifierService = cardIdentifierService;
+            _activateCardFactory = activateCardFactory;
+            _transactionService = transactionService;
+            _balanceDetailsService = balanceDetailsService;
+        }
 
         public string LastUpdateText
         {

@@ -130,10 +130,7 @@ namespace DradaDor.Core.Modules.SCA
             await TaskManager.ExecuteWithCancellationToken(_logoutService.LogoutAsync);
 
             await TaskManager.ExecuteWithCancellationToken(c =>
-                _navigationService.NavigateToMainViewAsync(c, new IntroductivePageParameter(
-                    isFromTutorial: false,
-                    isFromLogin: true,
-                    isSlowLogin: false)));
+                _navigationService.NavigateToMainViewAsync(c, new IntroductivePageParameter(expired: false, blockedBySca: true)));
         }
 
         /// <summary>
@@ -149,10 +146,7 @@ namespace DradaDor.Core.Modules.SCA
             await TaskManager.ExecuteWithCancellationToken(_logoutService.LogoutAsync);
 
             await TaskManager.ExecuteWithCancellationToken(c =>
-                _navigationService.NavigateToMainViewAsync(c, new IntroductivePageParameter(
-                    isFromTutorial: false,
-                    isFromLogin: true,
-                    isSlowLogin: false)));
+                _navigationService.NavigateToMainViewAsync(c, new IntroductivePageParameter(expired: false, blockedBySca: true)));
         }
 
         /// <summary>

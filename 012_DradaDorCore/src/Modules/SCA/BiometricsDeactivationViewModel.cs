@@ -51,10 +51,10 @@ namespace DradaDor.Core.Modules.SCA
 
         private Task ExecuteNavigateNextAsync()
         {
-            // isSuccessWithoutError is false on both paths, so the profile page gets the same
+            // isRegistration is false on both paths, so the profile page gets the same
             // result whether the user confirms or cancels.
             BiometricsParameter parameter = new BiometricsParameter(
-                isSuccessWithoutError: false,
+                isRegistration: false,
                 NavigationKey
                 );
 
@@ -71,7 +71,7 @@ namespace DradaDor.Core.Modules.SCA
         private Task ExecuteCancelAsync()
         {
             BiometricsParameter parameter = new BiometricsParameter(
-                isSuccessWithoutError: false,
+                isRegistration: false,
                 NavigationKey
                 );
 

@@ -1,3 +1,5 @@
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using CalmeZo;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Sca;
@@ -254,7 +256,9 @@ namespace DradaDor.Core.Modules.SCA
             SetToolbarAndTitle();
         }
 
-        public BiometricsFingerprintViewModel(IScaFacade strongCustomerAuthenticationFacade,
+        public BiometricsFingerprintViewModel(ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaFacade strongCustomerAuthenticationFacade,
             IScaTransactionService scaTransactionService,
             IEventTracker eventTracker,
             INavigationService navigationService,
@@ -263,6 +267,7 @@ namespace DradaDor.Core.Modules.SCA
             IDialogService dialogService,
             IScaManager scaManager,
             ILogoutService logoutService)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _strongCustomerAuthenticationFacade = strongCustomerAuthenticationFacade;
             _scaTransactionService = scaTransactionService;
@@ -315,7 +320,9 @@ namespace DradaDor.Core.Modules.SCA
                             Strings.Biometric_Authenticate_Fingerprint_Description,
                             null,
                             Strings.Common_Button_Cancel,
-                            allowBackupMethod: false,
+                            withCrypto: false,
+                            withFallback: false,
+                            biometricType: BiometricType.Fingerprint,
                             cancellationToken: cancellationToken);
                     }
                     else
@@ -335,6 +342,9 @@ namespace DradaDor.Core.Modules.SCA
                                 Strings.Biometrics_Login_Fingerprint_Prompt_Description,
                                 null,
                                 Strings.Common_Button_Cancel,
+                                withCrypto: false,
+                                withFallback: false,
+                                biometricType: BiometricType.Fingerprint,
                                 cancellationToken: cancellationToken);
                         }
                     }

@@ -147,7 +147,7 @@ namespace DradaDor.Core.Modules.SCA
 			// Only ScaException is caught here; other exceptions propagate to the caller.
 			try
 			{
-				BiometricsParameter navigationParameter = new BiometricsParameter(isFromMasterPage: true);
+				BiometricsParameter navigationParameter = new BiometricsParameter(isRegistration: true);
 				if (_navigationService != null)
 				{
 					await _navigationService.NavigateToAsync(NavigationKey, "PinSet", navigationParameter);
@@ -171,7 +171,7 @@ namespace DradaDor.Core.Modules.SCA
 							await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, cancellationToken);
 							await ExecuteErrorSecondaryButtonAsync();
 						}
-						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isOkDestructive:  false, cancellationToken))
+						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isDestructive: false, cancellationToken))
 						{
 							await ExecuteErrorPrimaryButtonAsync();
 						}

@@ -204,7 +204,7 @@ namespace DradaDor.Core.Modules.SCA
 							await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, cancellationToken);
 							await ExecuteErrorSecondaryButtonAsync();
 						}
-						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isOkDestructive:  false, cancellationToken))
+						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isDestructive: false, cancellationToken))
 						{
 							await ExecuteErrorPrimaryButtonAsync();
 						}
@@ -221,7 +221,7 @@ namespace DradaDor.Core.Modules.SCA
 		{
 			try
 			{
-				BiometricsParameter navigationParameter = new BiometricsParameter(isFromMasterPage: true)
+				BiometricsParameter navigationParameter = new BiometricsParameter(isRegistration: true)
 				{
 					Pin = _pin,
 					DescriptionForAllSet = _descriptionForAllSet
@@ -244,7 +244,7 @@ namespace DradaDor.Core.Modules.SCA
 						await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, cancellationToken);
 						await ExecuteErrorSecondaryButtonAsync();
 					}
-					else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isOkDestructive:  false, cancellationToken))
+					else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isDestructive: false, cancellationToken))
 					{
 						await ExecuteErrorPrimaryButtonAsync();
 					}

@@ -331,7 +331,7 @@ namespace DradaDor.Core.Modules.SCA
                     }
                     case PinSetCellType.Deletion:
                     {
-                        cellViewModels.Add(new DeletionCellViewModel(executeAsyncAction: ExecuteDeletionAsync));
+                        cellViewModels.Add(new DeletionCellViewModel(true, mainInteractionFunc: ExecuteDeletionAsync));
                         break;
                     }
                     default:
@@ -365,7 +365,7 @@ namespace DradaDor.Core.Modules.SCA
         private Task ShownBiometricsInvalidatedDialogAsync(CancellationToken cancellationToken)
         {
             _hasBiometricsInvalidatedDialogBeenShown = true;
-            return _dialogService.ShowAsync(Strings.Sca_Biometrics_Invalidated_Title, Strings.Sca_Biometrics_Invalidated_Description, string.Empty, Strings.Common_PopIn_Ok, cancellationToken: cancellationToken);
+            return _dialogService.ShowAsync(Strings.Sca_Biometrics_Invalidated_Title, Strings.Sca_Biometrics_Invalidated_Description, string.Empty, Strings.Common_PopIn_Ok, false, cancellationToken);
         }
 
         private Task ExecuteBackAsync()
@@ -1090,7 +1090,7 @@ namespace DradaDor.Core.Modules.SCA
 
             if (_cellViewModels != null)
             {
-                foreach (ViewModelBase cellViewModel in _cellViewModels)
+                foreach (CellViewModelBase cellViewModel in _cellViewModels)
                 {
                     cellViewModel.Cleanup();
                 }
@@ -1101,7 +1101,7 @@ namespace DradaDor.Core.Modules.SCA
 
             if (_bulletCellViewModels != null)
             {
-                foreach (ViewModelBase bulletCellViewModel in _bulletCellViewModels)
+                foreach (CellViewModelBase bulletCellViewModel in _bulletCellViewModels)
                 {
                     bulletCellViewModel.Cleanup();
                 }

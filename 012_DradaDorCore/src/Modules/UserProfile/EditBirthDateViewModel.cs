@@ -217,7 +217,7 @@ namespace DradaDor.Core.Modules.UserProfile
 
             // Entries that convert to null are dropped; an absent validator list gives an empty
             // list.
-            var validators = _birthDateConstraints.Validators?.Select(e => e.ToValidator()).Where(e => e != null).ToList() ?? new List<IValidator>();
+            var validators = _birthDateConstraints.Validators?.Select(e => e.ToValidator()).Where(e => e != null).ToArray() ?? new IValidator[0];
             _birthDateViewModel?.ExtractValidators(validators);
         }
 

@@ -225,16 +225,12 @@ namespace DradaDor.Core.Modules.UserProfile
                 IncrementBusyCounter();
                 try
                 {
-                    _eventTracker.Click(
-                        eventName: "EditLastNameSubmitClicked",
-                        sectionName: NavigationKey,
-                        translationSection: "UserProfile");
+                    _eventTracker.Click("EditLastNameSubmitClicked", NavigationKey, "UserProfile");
                     
                     // Only LastName is set on the profile sent, so the service receives a partial
                     // update.
                     await TaskManager.ExecuteWithCancellationToken(
-                        ct => _userProfileService.EditUserProfileAsync(new Models.UserProfile { LastName = LastName }, ct),
-                        withRunningStatus: false);
+                        ct => _userProfileService.EditUserProfileAsync(new Models.UserProfile { LastName = LastName }, ct));
 
                     // Runs only after the save returns; a thrown error keeps the screen open.
                     await _navigationService.DismissModalAsync(NavigationKey, "UserProfile");
@@ -248,10 +244,7 @@ namespace DradaDor.Core.Modules.UserProfile
 
         private Task ExecuteCancelAsync()
         {
-            _eventTracker.Click(
-                eventName: "EditLastNameCancelClicked",
-                sectionName: NavigationKey,
-                translationSection: "UserProfile");
+            _eventTracker.Click("EditLastNameCancelClicked", NavigationKey, "UserProfile");
         
             return _navigationService.DismissModalAsync(NavigationKey, "UserProfile");
         }
@@ -259,7 +252,7 @@ namespace DradaDor.Core.Modules.UserProfile
         private async Task ExecuteRetryAsync()
         {
             // Reruns the whole startup, reading parameters again and reapplying validators.
-            await TaskManager.ExecuteWithCancellationToken(StartAsync, withRunningStatus: false);
+            await TaskManager.ExecuteWithCancellationToken(StartAsync);
         }
         
 #endregion Commands

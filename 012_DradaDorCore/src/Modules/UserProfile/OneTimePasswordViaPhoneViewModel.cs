@@ -245,7 +245,6 @@ namespace DradaDor.Core.Modules.UserProfile
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {
-            await base.StartAsync(cancellationToken);
             await SetOtpViaPhoneFeaturesAsync(cancellationToken);
         }
 

@@ -1,3 +1,6 @@
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
+using DradaDor.Base.Utilities;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -32,17 +35,21 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
         private static string NavigationKey => "ApplePay";
 
         public ApplePayViewModel(
+            ITaskManagerFactory taskManagerFactory,
+            ICacheUpdateService cacheUpdateService,
+            IScaManager scaManager,
             IPaymentManager paymentManager,
             INavigationService navigationService,
             IEventTracker eventTracker,
             IScreenTracking screenTracking)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _paymentManager = paymentManager;
             _navigationService = navigationService;
             _eventTracker = eventTracker;
             _screenTracking = screenTracking;
-            _addToAppleWalletCommand = new AsyncCommand(OnAddToAppleWalletCommandExecutedAsync);
-            _cancelCommand = new AsyncCommand(ExecuteCancelAsync);
+            _addToAppleWalletCommand = Command.Async(OnAddToAppleWalletCommandExecutedAsync);
+            _cancelCommand = Command.Async(ExecuteCancelAsync);
         }
 
         /// <summary>
@@ -89,7 +96,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 
                 // Argument order is product, card class, card reference, unlike the CardParameter
                 // constructor, which takes card reference first.
-                await paymentFacade.NavigateToPaymentAsync("CardDetails", _parameter?.ProductRef, _parameter?.CardClass, _parameter?.CardRef);
+                await paymentFacade.NavigateToPaymentAsync("CardDetails", _parameter?.ProductRef, _parameter?.CardClass, _parameter?.CardRef, cancellationToken);
             }
             catch (GeneralPaymentException ex)
             {

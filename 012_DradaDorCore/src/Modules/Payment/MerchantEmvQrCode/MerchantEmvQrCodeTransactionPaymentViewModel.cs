@@ -268,7 +268,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
                 false,
                 UiColor.Black));
 
-            CellViewModels.Add(new MerchantEmvQrCodeSeparatorCellViewModel());
+            CellViewModels.Add(new MerchantEmvQrCodeSeparatorCellViewModel(UiColor.QrPaySeparator));
 
             // Fetched after the first cells are added. The validator and the terms link both
             // depend on it, so without a MerchantEmvQrCode provider entry the screen fails to
@@ -401,7 +401,9 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
                     Strings.Biometric_Emv_Qrcode_Description,
                     Strings.Biometric_Emv_Qrcode_Subtitle,
                     Strings.Common_Button_Cancel,
-                    cancellationToken: cancellationToken);
+                    false, true,
+                    BiometricType.Any,
+                    cancellationToken);
 
                 _eventTracker.Diagnostic(Tag, $"Device is secure, Authentication result: {biometricTry.IsSuccessful}");
 

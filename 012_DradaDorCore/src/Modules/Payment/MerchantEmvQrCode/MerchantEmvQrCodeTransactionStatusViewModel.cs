@@ -5,6 +5,7 @@ using DradaDor.Base.Commands;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Utilities;
+using DradaDor.Core.Utilities.Extensions;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Models.Enums.Payment;
