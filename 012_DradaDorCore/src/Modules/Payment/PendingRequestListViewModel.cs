@@ -3,6 +3,8 @@ using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Utilities;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using DradaDor.Localization;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -157,6 +159,42 @@ namespace DradaDor.Core.Modules.Payment
             // Raised once after all sections are added, so the view rebinds the whole list in one
             // pass.
             base.RaisePropertyChanged(nameof(CellViewModels));
+        }
+
+        private void AddOnlinePayments(List<AuthenticationTransactionBase> transactions) =>
+            AddSection(Strings.Pending_Request_Details_Online_Payment, transactions, true, ExecutePendingOnlinePaymentDetailsCellClickAsync);
+
+        private void AddAuthenticationRequests(List<AuthenticationTransactionBase> transactions) =>
+            AddSection(Strings.Pending_Request_Details_Authentication_Request, transactions, false, ExecutePendingAuthenticationDetailsCellClickAsync);
+
+        private void AddSensitiveOperations(List<AuthenticationTransactionBase> transactions) =>
+            AddSection(Strings.Pending_Request_Details_Sensitive_Operations, transactions, false, ExecutePendingSensitiveOperationsDetailsCellClickAsync);
+
+        /// <summary>
+        /// Adds a category header followed by one row per request; an empty category adds nothing.
+        /// </summary>
+        private void AddSection(string title, List<AuthenticationTransactionBase> transactions, bool isOnlinePayment, Func<AuthenticationTransactionBase, Task> onClick)
+        {
+            if (transactions.Count == 0)
+            {
+                return;
+            }
+
+            this._cellViewModels.Add(new PendingRequestListCategoryCellViewModel(title));
+            var clickCommand = Command<AuthenticationTransactionBase>.Async(onClick);
+            foreach (var transaction in transactions)
+            {
+                var info = transaction.TransactionInfo;
+                this._cellViewModels.Add(new PendingRequestListDetailsCellViewModel(transaction,
+                    info?.MerchantName ?? string.Empty,
+                    info?.RequestDate.ToString(DateFormat, CultureInfo.InvariantCulture),
+                    info?.RequestExpiryDate.ToString(DateFormat, CultureInfo.InvariantCulture),
+                    MinusSign,
+                    info?.Amount ?? string.Empty,
+                    info?.Currency ?? string.Empty,
+                    isOnlinePayment,
+                    clickCommand));
+            }
         }
 
         private Task ExecutePendingOnlinePaymentDetailsCellClickAsync(AuthenticationTransactionBase transaction)
