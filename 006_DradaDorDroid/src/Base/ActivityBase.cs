@@ -12,7 +12,6 @@ using BatchSDK.Android;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.ViewModels;
 using Plugin.CurrentActivity;
-using AndroidX.Lifecycle;
 using Xamarin.Essentials;
 using Android.Views;
 using Android.Widget;

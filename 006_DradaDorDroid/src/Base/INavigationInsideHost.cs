@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Android.OS;
-using AndroidX.Lifecycle;
 using Java.Security;
 
 namespace DradaDor.Droid.Base

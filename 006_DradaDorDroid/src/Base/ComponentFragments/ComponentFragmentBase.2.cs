@@ -9,7 +9,6 @@ using DradaDor.Base.ViewModels.ComponentViewModels;
 using DradaDor.Core.DependencyInjection;
 using DradaDor.Core.Modules.Base.ViewModelComponents;
 using DradaDor.Droid.Controls;
-using Unity;
 
 namespace DradaDor.Droid.Base.ComponentFragments
 {

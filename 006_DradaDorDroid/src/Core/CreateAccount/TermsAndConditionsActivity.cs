@@ -4,7 +4,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Webkit;
-using AndroidX.Lifecycle;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Google.Android.Gms.Maps;
-using Google.Android.Gms.Maps.Model;
 using DradaDor.Base.Extensions;
 using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.Discover.Slider;

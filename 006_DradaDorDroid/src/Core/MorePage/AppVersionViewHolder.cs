@@ -1,6 +1,5 @@
 using DradaDor.Core.Modules.MorePage;
 using DradaDor.Droid.Base;
-using AndroidX.CoordinatorLayout.Widget;
 using Android.Widget;
 using Android.Content;
 using Android.Util;

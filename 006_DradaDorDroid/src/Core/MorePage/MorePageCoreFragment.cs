@@ -2,7 +2,6 @@ using System;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using AndroidX.CoordinatorLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using DradaDor.Core.Modules.MorePage;
 using DradaDor.Droid.Base;

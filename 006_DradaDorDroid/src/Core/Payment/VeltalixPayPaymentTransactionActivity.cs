@@ -16,7 +16,6 @@ using DradaDor.Droid.Controls.MasterCard;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Droid.Helpers;
 using DradaDor.Models.Enums.Payment;
-using SmartSDKApplication.ViewModels;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Fragment.App;
-using AndroidX.Lifecycle;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;

@@ -23,8 +23,6 @@ using Task = System.Threading.Tasks.Task;
 using Android.Graphics.Drawables;
 using DradaDor.Droid.Core.Discover;
 using Android.Runtime;
-using AndroidX.Activity.Result;
-using AndroidX.Activity.Result.Contract;
 using AndroidX.AppCompat.App;
 
 namespace DradaDor.Droid.Core.UserData
