@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Core.Helpers;
-using DradaDor.Droid.Extensions;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models.Enums;
