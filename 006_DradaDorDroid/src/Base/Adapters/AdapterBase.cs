@@ -47,7 +47,7 @@ namespace DradaDor.Droid.Base.Adapters
             }
 
             var item = CellViewModels[position];
-            var myViewHolder = (ViewHolderBase)holder;
+            var myViewHolder = (ViewHolders.ViewHolderBase)holder;
             myViewHolder.SetData(item);
         }
 
