@@ -24,5 +24,14 @@ namespace AndroidX.SwipeRefreshLayout.Widget
         }
 
         public bool Refreshing { get; set; }
+
+        public event EventHandler Refresh;
+
+        // Host: the user's pull-to-refresh gesture.
+        public void PullToRefresh()
+        {
+            Refreshing = true;
+            Refresh?.Invoke(this, EventArgs.Empty);
+        }
     }
 }
