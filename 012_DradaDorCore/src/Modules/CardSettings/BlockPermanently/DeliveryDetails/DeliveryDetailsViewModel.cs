@@ -107,7 +107,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
         /// </summary>
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {
-            _ = _eventTracker.Display(_productReference, NavigationKey);
+            _eventTracker.Display(_productReference, NavigationKey);
 
             IncrementBusyCounter();
 
@@ -311,7 +311,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
 
         private async Task ExecuteConfirmDeliveryDetailsAsync()
         {
-            _ = _eventTracker.Click(_productReference, "DeliveryDetailsSubmitClicked", "DeliveryDetails", "CardSettings");
+            _eventTracker.Click(_productReference, "DeliveryDetailsSubmitClicked", "DeliveryDetails", "CardSettings");
 
             // hasInvalidData is true when something is invalid, which is what the condition below
             // checks.
@@ -495,7 +495,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
         {
             _blockAndReplaceService.Clear();
 
-            _ = _eventTracker?.Click(_productReference, "DeliveryDetailsCancelClicked", "DeliveryDetails", "CardSettings");
+            _eventTracker?.Click(_productReference, "DeliveryDetailsCancelClicked", "DeliveryDetails", "CardSettings");
 
             return _navigationService?.DismissTopAsync(NavigationKey, "CardSettings");
         }
@@ -507,7 +507,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
         protected override Task RetryAsync()
         {
             var retryClickEvent = ServiceErrorKind.ToEventName();
-            _ = _eventTracker?.Click(_productReference,
+            _eventTracker?.Click(_productReference,
                                                       retryClickEvent,
                                                       "DeliveryDetails",
                                                       "DeliveryDetails");
@@ -526,7 +526,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
 
         private Task NavigateToSearchAddressAutocompleteAsync()
         {
-            _ = _eventTracker?.Click(_productReference,
+            _eventTracker?.Click(_productReference,
                                      "SearchAddressAutocompleteClicked",
                                      "DeliveryDetails",
                                      "AddressAutocomplete");
