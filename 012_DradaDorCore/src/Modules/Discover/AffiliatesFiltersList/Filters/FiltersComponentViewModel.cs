@@ -113,7 +113,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
                 var affiliatesFilterCellViewModel = new AffiliatesFilterCellViewModel(eventTracker: _eventTracker,
                                                                                       errorHandler: _errorHandler);
                 affiliatesFilterCellViewModel.EnableMainInteraction(errorHandler: _errorHandler);
-                await affiliatesFilterCellViewModel.SetDataAsync(data: new AffiliateFilterCellData(affiliateFilter: affiliateFilter,
+                await affiliatesFilterCellViewModel.SetDataAsync(data: new AffiliateFilterCellData(filterItem: affiliateFilter,
                                                                                                    filterCellViewModelChildren: childViewModels),
                                                                  cancellationToken: cancellationToken);
 
@@ -149,7 +149,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
                                                                   errorHandler: _errorHandler);
             categoryCellViewModel.EnableMainInteraction(errorHandler: _errorHandler);
             await categoryCellViewModel.SetDataAsync(new CategoryCellData(filterName: filterName,
-                                                                          category: category,
+                                                                          filterItem: category,
                                                                           filterCellViewModelChildren: subCategoryViewModels,
                                                                           hierarchicalLevel: hierarchicalLevel),
                                                      cancellationToken: cancellationToken);

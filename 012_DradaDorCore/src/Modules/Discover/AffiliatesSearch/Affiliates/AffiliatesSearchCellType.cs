@@ -19,5 +19,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates
     {
         NoAffiliate,
         EmptySearchQuery,
+        AllByFilter = EmptySearchQuery,
+        AllBySearch = NoAffiliate,
     }
 }
