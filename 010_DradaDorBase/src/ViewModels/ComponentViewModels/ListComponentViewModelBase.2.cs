@@ -49,6 +49,19 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
 
         protected override IReadOnlyList<CellViewModels.CellViewModelBase> GetCellViewModels() => _cellViewModels;
 
+        /// <summary>
+        /// Listens to a cell's property changes through OnCellViewModelPropertyChanged.
+        /// </summary>
+        protected void SubscribeToCellViewModelEvents(CellViewModels.CellViewModelBase cellViewModel) =>
+            cellViewModel.PropertyChanged += OnCellViewModelPropertyChanged;
+
+        protected void UnsubscribeFromCellViewModelEvents(CellViewModels.CellViewModelBase cellViewModel) =>
+            cellViewModel.PropertyChanged -= OnCellViewModelPropertyChanged;
+
+        protected virtual void OnCellViewModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+        }
+
         protected void CleanupCellViewModels()
         {
             if (_cellViewModels is null)
