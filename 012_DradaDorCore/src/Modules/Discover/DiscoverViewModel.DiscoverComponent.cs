@@ -229,7 +229,7 @@ namespace DradaDor.Core.Modules.Discover
             try
             {
                 _serviceFilteringComponentViewModel?.SetServiceFilterBannerVisibility(false);
-                _affiliatesService.UpdateSelectedCategories(selectedCategories);
+                _affiliatesService.SetSelectedCategories(selectedCategories);
                 SearchQuery = _affiliatesService.GetCurrentSearchQuery();
                 if (_headerAndSearchComponentViewModel != null)
                 {
@@ -264,7 +264,7 @@ namespace DradaDor.Core.Modules.Discover
         {
             try
             {
-                _affiliatesService.UpdateSelectedServices(selectedServices);
+                _affiliatesService.SetSelectedServices(selectedServices);
 
                 if (_categoriesComponentViewModel != null)
                 {

@@ -291,6 +291,11 @@ namespace DradaDor.Core.Services.Affiliates
             return _affiliatesInMemoryRepository.SelectedCategories;
         }
 
+        public string GetSelectedAffiliateFilterName()
+        {
+            return _affiliatesInMemoryRepository.SelectedAffiliateFilter?.Name;
+        }
+
         /// <summary>
         /// Page index is zeroed before the repository resets its search state.
         /// </summary>

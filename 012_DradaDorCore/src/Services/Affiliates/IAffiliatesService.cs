@@ -48,6 +48,7 @@ namespace DradaDor.Core.Services.Affiliates
         void SetSelectedServices(IList<OutletServiceData> selectedServices);
         Task<AffiliateFilter> GetSelectedAffiliateFilterOrDefaultAsync(CancellationToken cancellationToken);
         IReadOnlyList<Category> GetSelectedCategories();
+        string GetSelectedAffiliateFilterName();
         Affiliate GetNearestAffiliate();
         Affiliate GetSearchedAffiliateByReference(string reference);
         /// <summary>
