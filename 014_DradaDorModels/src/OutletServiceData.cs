@@ -11,5 +11,7 @@ namespace DradaDor.Models
         public string Label { get; set; }
 
         public AffiliateServiceType ServiceType { get; set; }
+
+        public bool IsSelected { get; set; }
     }
 }

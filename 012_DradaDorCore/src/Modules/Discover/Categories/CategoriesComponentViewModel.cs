@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Base.Commands;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Services.Monitoring;
@@ -98,12 +99,17 @@ namespace DradaDor.Core.Modules.Discover.Categories
             {
                 // A copy of Categories is passed, so removals from Data.Categories later do not
                 // alter the list given to the base.
-                cellViewModels.AddRange(await base.CreateCellsFromDataAsync(new List<Category>(data.Categories), cancellationToken));
+                foreach (Category category in new List<Category>(data.Categories))
+                {
+                    CategoryCellViewModel categoryCellViewModel = await CreateCellViewModelAsync<CategoryCellViewModel, Category>(category, cancellationToken);
+                    categoryCellViewModel.EnableMainInteraction(Command<CellViewModelBase>.Async(ExecuteCategoryCellViewModelMainInteractionAsync, null, _errorHandler), _errorHandler);
+                    cellViewModels.Add(categoryCellViewModel);
+                }
             }
 
-            if (data.ServiceCategories != null)
+            if (data.ServiceFilterings != null)
             {
-                foreach (OutletServiceData outletServiceData in data.ServiceCategories)
+                foreach (OutletServiceData outletServiceData in data.ServiceFilterings)
                 {
                     ServiceFilteringCellViewModel cellViewModel = await CreateCellViewModelAsync<ServiceFilteringCellViewModel, OutletServiceData>(outletServiceData, cancellationToken);
 
