@@ -84,7 +84,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
                     _serviceErrorComponentViewModel = componentViewModel as IServiceErrorComponentViewModel;
                     _serviceErrorComponentViewModel?.InitializeComponent(NavigationKey);
                     break;
-                case AffiliatesSearchComponentType.AffiliateComponent:
+                case AffiliatesSearchComponentType.AffiliatesComponent:
                     _affiliatesComponentViewModel = componentViewModel as IAffiliatesComponentViewModel;
                     break;
             }
