@@ -16,9 +16,9 @@ namespace DradaDor.Droid.Base
     public abstract class ActivityBaseWithRetry<T> : ActivityBase<T>
     where T : class, IViewModelBase, IViewModelWithRetry
     {
-        protected const string ServiceErrorFragmentTag = "ServiceErrorFragmentTag";
+        protected const string ServiceErrorFragmentTag = ServiceErrorRetryPresenter.ServiceErrorFragmentTag;
 
-        private Controls.ServiceErrorFragment _serviceErrorFragment;
+        private readonly ServiceErrorRetryPresenter _serviceErrorRetry = new ServiceErrorRetryPresenter();
 
         private View _errorView;
 
@@ -69,42 +69,13 @@ namespace DradaDor.Droid.Base
             if (ViewModel == null)
                 return;
 
-            if (ViewModel.ServiceErrorKind == ServiceErrorKind.None)
+            if (!_serviceErrorRetry.ShowServiceError(this, SupportFragmentManager, ViewModel, Retry))
             {
                 HideErrorView();
                 return;
             }
 
-            KeyboardHelper.HideSoftKeyboard(this);
-
-            if (_serviceErrorFragment == null)
-            {
-                _serviceErrorFragment = SupportFragmentManager.FindFragmentByTag(ServiceErrorFragmentTag) as Controls.ServiceErrorFragment ?? new Controls.ServiceErrorFragment();
-
-                SupportFragmentManager.BeginTransaction()
-                          .Replace(Resource.Id.includeServiceErrorFragment, _serviceErrorFragment, ServiceErrorFragmentTag)
-                          .CommitAllowingStateLoss();
-            }
-
-            if (ViewModel.ServiceErrorKind != ServiceErrorKind.HighTokenExpired)
-            {
-                _serviceErrorFragment.Initialize(ErrorKind.Standard, (int)ViewModel.ServiceErrorKind, Retry);
-            }
-            else
-            {
-                _serviceErrorFragment.Initialize(ErrorKind.Standard, (int)ViewModel.ServiceErrorKind, RetryWithHighTokenExpired);
-            }
-
             ShowErrorView();
-        }
-
-        private void RetryWithHighTokenExpired()
-        {
-            if (ViewModel == null)
-                return;
-
-            ViewModel.RedirectToScaAuthenticationAsync()
-                         .FireAndForgetSafeAsync(ViewModel.ErrorHandler);
         }
 
         protected virtual void Retry()
@@ -118,8 +89,7 @@ namespace DradaDor.Droid.Base
         {
             base.Cleanup();
 
-            _serviceErrorFragment?.Dispose();
-            _serviceErrorFragment = null;
+            _serviceErrorRetry.Release();
             _errorView = null;
         }
     }

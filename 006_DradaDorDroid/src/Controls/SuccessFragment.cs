@@ -7,7 +7,6 @@ using AndroidX.AppCompat.Widget;
 using Java.Lang;
 using DradaDor.Core;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
 using View = Android.Views.View;
 
