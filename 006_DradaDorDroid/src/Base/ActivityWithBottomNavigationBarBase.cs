@@ -4,7 +4,6 @@ using Google.Android.Material.BottomNavigation;
 using Google.Android.Material.Navigation;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
-using DradaDor.Droid.Interfaces;
 using System;
 
 namespace DradaDor.Droid.Base

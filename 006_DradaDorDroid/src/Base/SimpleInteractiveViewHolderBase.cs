@@ -47,6 +47,16 @@ namespace DradaDor.Droid.Base
 			_nameTextView = view.FindViewById<TextView>(NameTextViewId);
 		}
 
+		/// <summary>
+		/// Shows the cell's title, and a tap on the row runs the cell's main interaction.
+		/// </summary>
+		protected override void SetupControls()
+		{
+			base.SetupControls();
+			_nameTextView?.Let(p => p.Text = CellViewModel?.Title ?? string.Empty);
+			_itemSelectedAsyncCommand = CellViewModel?.MainInteractionAsyncCommand;
+		}
+
 		protected override void ClearControls()
 		{
 			base.ClearControls();

@@ -34,6 +34,18 @@ namespace DradaDor.Droid.Base
 			UpdateSelection();
 		}
 
+		void UpdateSelection()
+		{
+			if (CellViewModel != null && CellViewModel.IsSelected)
+			{
+				SelectCell();
+			}
+			else
+			{
+				UnselectCell();
+			}
+		}
+
 		protected virtual void SelectCell()
 		{
 			_cellRelativeView?.SetBackgroundResource(Resource.Color.simple_selectable_cell_background);

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
-using DradaDor.Droid.Extensions;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using AndroidResources = Android.Resource;

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Views;
 using DradaDor.Droid.Base;
 using DradaDor.Core.Helpers;
+using DradaDor.Core.Helpers.Extensions;
 using Android.Widget;
 using DradaDor.Models.Enums;
 using DradaDor.Droid.Helpers;

@@ -31,9 +31,13 @@ namespace DradaDor.Droid.Controls
         {
             switch (errorKind)
             {
+                // The screens with retry pass their service error as Standard, the component
+                // fragments as Action: the code is a ServiceErrorKind in each.
                 case ErrorKind.Service:
+                case ErrorKind.Standard:
+                case ErrorKind.Action:
                     // The int error code is read as a ServiceErrorKind only in this branch, so
-                    // callers must pass a service code together with ErrorKind.Service.
+                    // callers must pass a service code together with one of these kinds.
                     var serviceError = (ServiceErrorKind) error;
 
                     var image = ImageHelper.GetServiceErrorKindResourceId(serviceError);

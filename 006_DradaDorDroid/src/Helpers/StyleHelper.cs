@@ -3,7 +3,6 @@ using Android.Text;
 using Android.Text.Style;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Core.Helpers;
-using DradaDor.Droid.Custom_Controls.CustomSpan;
 using DradaDor.Models.Enums;
 using Strings = DradaDor.Localization.Strings;
 

@@ -129,7 +129,7 @@ namespace DradaDor.Base.Services.Currency
             return StartsWithCurrencySymbol(culture);
         }
 
-        public static Int32 GetCurrencyLength(String currency)
+        public static Int32 GetCurrencyLength(this String currency)
         {
             var culture = currency.ParseInCurrencyIsoCode().GetCulture();
             var currencySymbol = culture.NumberFormat.CurrencySymbol;
@@ -141,7 +141,7 @@ namespace DradaDor.Base.Services.Currency
         /// <summary>
         /// Returns -1 when the symbol is not found in the text.
         /// </summary>
-        public static Int32 GetCurrencyStart(String formattedAmount, String currency)
+        public static Int32 GetCurrencyStart(this String formattedAmount, String currency)
         {
             var culture = currency.ParseInCurrencyIsoCode().GetCulture();
             var currencySymbol = culture.NumberFormat.CurrencySymbol;
@@ -154,7 +154,7 @@ namespace DradaDor.Base.Services.Currency
         /// Index where the integer digits begin, skipping the sign prefix and a leading symbol,
         /// e.g. "+ €12.50" gives 2 + 1 = 3.
         /// </summary>
-        public static Int32 GetIntAmountStart(String formattedAmount, String currency)
+        public static Int32 GetIntAmountStart(this String formattedAmount, String currency)
         {
             var sign = GetTransactionSignLength(formattedAmount);
             var culture = currency.ParseInCurrencyIsoCode().GetCulture();
@@ -167,7 +167,7 @@ namespace DradaDor.Base.Services.Currency
         /// With no decimal separator, the length is what remains after removing the symbol,
         /// trailing spaces and the sign prefix.
         /// </summary>
-        public static Int32 GetIntAmountLength(String formattedAmount, String currency)
+        public static Int32 GetIntAmountLength(this String formattedAmount, String currency)
         {
             var culture = currency.ParseInCurrencyIsoCode().GetCulture();
             var decimalSeparator = culture.NumberFormat.CurrencyDecimalSeparator;
@@ -201,7 +201,7 @@ namespace DradaDor.Base.Services.Currency
         /// <summary>
         /// Starts from GetIntAmountLength, so it depends on that length including the separator.
         /// </summary>
-        public static Int32 GetDecAmountStart(String formattedAmount, String currency)
+        public static Int32 GetDecAmountStart(this String formattedAmount, String currency)
         {
             var sign = GetTransactionSignLength(formattedAmount);
 
@@ -213,7 +213,7 @@ namespace DradaDor.Base.Services.Currency
         /// <summary>
         /// Only the first letter found in the order K, M, B is reported; -1 if none is present.
         /// </summary>
-        public static Int32 GetMbCharStart(String formattedAmount)
+        public static Int32 GetMbCharStart(this String formattedAmount)
         {
             var start = -1;
             Char[] mbChars = { 'K', 'M', 'B' };
@@ -244,10 +244,10 @@ namespace DradaDor.Base.Services.Currency
             return false;
         }
 
-        public static Int32 GetTransactionSignStart(String formattedAmount)
+        public static Int32 GetTransactionSignStart(this String formattedAmount)
             => StartsWithTransactionSign(formattedAmount) ? 0 : -1;
 
-        public static Int32 GetTransactionSignLength(String formattedAmount)
+        public static Int32 GetTransactionSignLength(this String formattedAmount)
             => StartsWithTransactionSign(formattedAmount) ? SignLength : 0;
     }
 }

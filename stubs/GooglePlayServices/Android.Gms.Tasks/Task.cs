@@ -14,5 +14,15 @@ namespace Android.Gms.Tasks
         protected Task(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
+
+        public abstract bool IsSuccessful { get; }
+
+        public abstract bool IsCanceled { get; }
+
+        public abstract Java.Lang.Object Result { get; }
+
+        public abstract Java.Lang.Exception Exception { get; }
+
+        public abstract Task AddOnCompleteListener(IOnCompleteListener listener);
     }
 }

@@ -39,6 +39,9 @@ namespace Android.Views
         {
         }
 
+        /// <summary>Inflates the layout into root (attached to it when root is given).</summary>
+        public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
+
         protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

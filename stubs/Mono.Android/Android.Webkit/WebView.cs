@@ -375,5 +375,13 @@ namespace Android.Webkit
         public void Flush()
         {
         }
+
+        public bool HasCookies
+        {
+            get {
+                lock (cookies)
+                    return cookies.Count > 0;
+            }
+        }
     }
 }

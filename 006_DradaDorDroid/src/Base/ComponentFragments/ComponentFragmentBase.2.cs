@@ -4,9 +4,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using DradaDor.Base.Bindings;
 using DradaDor.Base.ViewModels.ComponentViewModels;
-using DradaDor.Core.DependencyInjection;
 using DradaDor.Core.Modules.Base.ViewModelComponents;
 using DradaDor.Droid.Controls;
 

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;
-using DradaDor.Base.Bindings;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels.ComponentViewModels;

@@ -12,7 +12,7 @@ namespace DradaDor.Droid.Base.ListCells
     /// Link row bound through UpdateBindings, with the icon chosen by the view-model's
     /// MoreLinkType.
     /// </summary>
-    public class LinkViewHolderV2 : ViewHolderBase<LinkCellViewModelV2>
+    public class LinkViewHolderV2 : ViewHolders.ViewHolderBase<LinkCellViewModelV2>
     {
         private TextView? _titleTextView;
         private ImageView? _cellIcon;

@@ -12,7 +12,7 @@ namespace DradaDor.Droid.Base.ListCells
     /// Toggle row bound through UpdateBindings. The switch's Click event forwards the view-model
     /// itself to the toggle command.
     /// </summary>
-    public class SwitchViewHolderV2 : ViewHolderBase<SwitchCellViewModelV2>
+    public class SwitchViewHolderV2 : ViewHolders.ViewHolderBase<SwitchCellViewModelV2>
     {
         private TextView? _label;
         private Switch? _switch;

@@ -1,6 +1,8 @@
+using System;
 using System.ComponentModel;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels.CellViewModels;
 
 namespace DradaDor.Droid.Base.ViewHolders
@@ -8,7 +10,8 @@ namespace DradaDor.Droid.Base.ViewHolders
     /// <summary>
     /// List row bound to a cell view model: finds its controls once, then on each SetData shows
     /// the cell's values (UpdateBindings), follows the cell's property changes and subscribes the
-    /// row's events; the previous cell is let go first, so a recycled row keeps nothing of it.
+    /// row's events (a tap on the row runs the cell's main interaction); the previous cell is let
+    /// go first, so a recycled row keeps nothing of it.
     /// </summary>
     public abstract class ViewHolderBase : RecyclerView.ViewHolder
     {
@@ -94,10 +97,21 @@ namespace DradaDor.Droid.Base.ViewHolders
 
         protected virtual void SubscribeToEvents()
         {
+            ItemView.Click += OnItemViewClick;
         }
 
         protected virtual void UnsubscribeFromEvents()
         {
+            ItemView.Click -= OnItemViewClick;
+        }
+
+        /// <summary>
+        /// A tap on the row runs the cell's main interaction with the cell.
+        /// </summary>
+        protected void OnItemViewClick(object sender, EventArgs e)
+        {
+            var cellViewModel = CellViewModel;
+            cellViewModel?.MainInteractionAsyncCommand?.ExecuteAsync(cellViewModel).FireAndForgetSafeAsync(cellViewModel.ErrorHandler);
         }
 
         protected virtual void Cleanup()

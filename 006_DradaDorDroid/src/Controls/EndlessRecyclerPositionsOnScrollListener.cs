@@ -1,0 +1,72 @@
+using System;
+using Android.Runtime;
+using AndroidX.RecyclerView.Widget;
+
+namespace DradaDor.Droid.Controls
+{
+    /// <summary>
+    /// Asks for the next page of a list (LoadMoreEvent) when the last visible position comes within
+    /// VisibleThreshold items of the end. After asking, it waits until the list has grown before it
+    /// asks again, so a page that brings nothing new ends the paging.
+    /// </summary>
+    public class EndlessRecyclerPositionsOnScrollListener : RecyclerView.OnScrollListener
+    {
+        private const int VisibleThreshold = 5;
+
+        private LinearLayoutManager _layoutManager;
+        private int _previousTotalItemCount;
+        private bool _isLoading = true;
+
+        public event EventHandler LoadMoreEvent;
+
+        public EndlessRecyclerPositionsOnScrollListener(LinearLayoutManager layoutManager)
+        {
+            _layoutManager = layoutManager;
+        }
+
+        protected EndlessRecyclerPositionsOnScrollListener(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public override void OnScrolled(RecyclerView recyclerView, int dx, int dy)
+        {
+            base.OnScrolled(recyclerView, dx, dy);
+
+            if (_layoutManager == null)
+                return;
+
+            var totalItemCount = _layoutManager.ItemCount;
+            var lastVisibleItemPosition = _layoutManager.FindLastVisibleItemPosition();
+
+            // A shorter list (e.g. after a refresh) starts the paging over.
+            if (totalItemCount < _previousTotalItemCount)
+            {
+                _previousTotalItemCount = totalItemCount;
+                _isLoading = totalItemCount == 0;
+            }
+
+            if (_isLoading && totalItemCount > _previousTotalItemCount)
+            {
+                _isLoading = false;
+                _previousTotalItemCount = totalItemCount;
+            }
+
+            if (!_isLoading && lastVisibleItemPosition + VisibleThreshold >= totalItemCount)
+            {
+                _isLoading = true;
+                LoadMoreEvent?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                LoadMoreEvent = null;
+                _layoutManager = null;
+            }
+
+            base.Dispose(disposing);
+        }
+    }
+}
