@@ -1,6 +1,7 @@
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -51,6 +52,40 @@ namespace DradaDor.Base.Utilities
                 // Same as above: failures while reporting are dropped rather than rethrown.
                 handler?.HandleErrorAsync(ex, callerMemberName, ct).FireAndForgetSafeAsync(null, ct);
             }
+        }
+
+        /// <summary>
+        /// Awaits every task. A null sequence gives null; null tasks and null results are left
+        /// out. A failing task still fails the whole call.
+        /// </summary>
+        public static async Task<IList<T>> WhenAllSafeAsync<T>(this IEnumerable<Task<T>> tasks)
+        {
+            if (tasks == null)
+            {
+                return null;
+            }
+
+            var runningTasks = new List<Task<T>>();
+            foreach (var task in tasks)
+            {
+                if (task != null)
+                {
+                    runningTasks.Add(task);
+                }
+            }
+
+            var results = await Task.WhenAll(runningTasks).ConfigureAwait(true);
+
+            var nonNullResults = new List<T>(results.Length);
+            foreach (var result in results)
+            {
+                if (result != null)
+                {
+                    nonNullResults.Add(result);
+                }
+            }
+
+            return nonNullResults;
         }
     }
 }

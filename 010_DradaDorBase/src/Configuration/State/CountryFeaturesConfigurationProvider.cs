@@ -193,6 +193,26 @@ namespace DradaDor.Base.Configuration.State
         /// Invalidates the remote data first and then drops the held value, so the next read
         /// fetches again.
         /// </summary>
+        public async Task<PaymentConfiguration?> GetContactlessPaymentConfigurationAsync(CancellationToken cancellationToken)
+        {
+            var configuration = await GetFeaturesConfigurationAsync(cancellationToken).ConfigureAwait(false);
+
+            if (configuration?.Cards?.Payments == null)
+            {
+                return null;
+            }
+
+            foreach (var payment in configuration.Cards.Payments)
+            {
+                if (payment?.Provider is global::DradaDor.Models.Enums.ContactLessPayment.Epay or global::DradaDor.Models.Enums.ContactLessPayment.GooglePay)
+                {
+                    return payment;
+                }
+            }
+
+            return null;
+        }
+
         public async Task CleanupAsync(CancellationToken cancellationToken)
         {
             await _featuresConfigurationManager.InvalidateConfigurationAsync(cancellationToken).ConfigureAwait(false);

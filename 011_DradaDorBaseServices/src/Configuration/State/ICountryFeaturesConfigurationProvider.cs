@@ -38,6 +38,12 @@ namespace DradaDor.Base.Services.Configuration.State
         /// </summary>
         Task<CountryFeaturesConfiguration> GetFeaturesConfigurationAsync(ConfigurationSource source, CancellationToken cancellationToken, bool throwExceptionOnFail = true);
 
+        /// <summary>
+        /// The first configured payment whose provider is a contactless wallet (Epay or Google
+        /// Pay), or null when there is none.
+        /// </summary>
+        Task<PaymentConfiguration> GetContactlessPaymentConfigurationAsync(CancellationToken cancellationToken);
+
         Task CleanupAsync(CancellationToken cancellationToken);
     }
 }

@@ -28,6 +28,7 @@ using DradaDor.Models.Enums;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Modules.CardSettings.BlockPermanently;
 using DradaDor.Core.Modules.CardSettings.Materialization.Factory;
+using GalaSoft.MvvmLight.Messaging;
 
 namespace DradaDor.Core.Modules.CardSettings
 {
@@ -120,6 +121,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 return;
             }
 
+            _semaphoreSlim ??= new SemaphoreSlim(1, 1);
             _card = card;
             _cardClass = card.CardClass;
             _cardReference = card.CardReference;
@@ -211,15 +213,15 @@ namespace DradaDor.Core.Modules.CardSettings
                 return null;
             }
 
-            var cardVisual = await wallet.GetCardVisual(card.CardReference, isCardActive: true, cancellationToken);
+            var isDefaultCard = await wallet.IsDefaultCardAsync(card.CardReference, cancellationToken);
 
-            var isCardDigitized = await wallet.IsDigitallyActiveCardAsync(card.CardReference, cancellationToken);
+            var isCardDigitized = await wallet.GetDigitalCardStatusAsync(card, cancellationToken);
 
             var epayCells = new List<CellViewModelBase>();
 
-            if (EnumExtension.Contains(settings, Settings.EpayDetails))
+            if (EnumerableExtensions.Any(settings, setting => setting?.Type == CardSettingsType.SetDefaultPaymentCard))
             {
-                epayCells.Add(AddSetEPayDefaultPaymentCardCell(cardVisual?.IsDefaultCard ?? false, isCardDigitized == DigitalCardStatus.Available));
+                epayCells.Add(AddSetEPayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
             }
 
             return epayCells;
@@ -234,15 +236,15 @@ namespace DradaDor.Core.Modules.CardSettings
                 return null;
             }
 
-            var cardVisual = await wallet.GetCardVisual(card.CardReference, isCardActive: true, cancellationToken);
+            var isDefaultCard = await wallet.IsDefaultCardAsync(card.CardReference, cancellationToken);
 
-            var isCardDigitized = await wallet.IsDigitallyActiveCardAsync(card.CardReference, cancellationToken);
+            var isCardDigitized = await wallet.GetDigitalCardStatusAsync(card, cancellationToken);
 
             var googlePayCells = new List<CellViewModelBase>();
 
-            if (EnumExtension.Contains(settings, Settings.GooglePayDetails))
+            if (EnumerableExtensions.Any(settings, setting => setting?.Type == CardSettingsType.SetDefaultPaymentCard))
             {
-                googlePayCells.Add(AddSetGooglePayDefaultPaymentCardCell(cardVisual?.IsDefaultCard ?? false, isCardDigitized == DigitalCardStatus.Available));
+                googlePayCells.Add(AddSetGooglePayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
             }
 
             return googlePayCells;
@@ -281,7 +283,7 @@ namespace DradaDor.Core.Modules.CardSettings
             {
                 await walletService.SetAsDefaultCardAsync(_cardReference, setDefault, cancellationToken);
             }
-            catch (VeltalixPayWalletException exception) when (exception.ErrorKind.Equals(VeltalixPayWalletServiceErrorKind.RegistrationDataInvalid))
+            catch (VeltalixPayWalletException exception) when (exception.Reason.Equals(VeltalixPayWalletErrorReason.RegistrationDataInvalid))
             {
                 // Invalid registration data is handed to the password flow with this same method
                 // as callback, so the call is retried after the user re-authenticates. The busy
@@ -455,15 +457,11 @@ namespace DradaDor.Core.Modules.CardSettings
 
         private async Task<IList<CellViewModelBase>> InitializeCellViewModelsAsync(Card card, CancellationToken cancellationToken)
         {
-            // One task per feature section named as card settings; a card with no template or
-            // features yields null and falls through to an empty list.
-            var cellViewModelsTask = card?.Template?.Features
-                ?.Where(configCardFeatureSection =>
-            {
-                var sectionNameEqualCardSettings = configCardFeatureSection.SectionName.EqualsIgnoreCase(FeatureConstants.CardSettingsSectionName);
+            // One task per card settings section of the country configuration; no configuration
+            // or sections yields null and falls through to an empty list.
+            var featuresConfiguration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken);
 
-                return sectionNameEqualCardSettings;
-            })
+            var cellViewModelsTask = featuresConfiguration?.CardSettings?.Sections
                 ?.Select(settingsFeatureSection => TaskManager.ExecuteWithTimeout(async ct =>
                 {
                     var cellViewModels = new List<CellViewModelBase>();
@@ -473,7 +471,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
                     if (contactlessPaymentConfiguration != null)
                     {
-                        switch (contactlessPaymentConfiguration.PaymentType)
+                        switch (contactlessPaymentConfiguration.Provider)
                         {
                             case ContactLessPayment.Epay:
                                 var cellsEpay = await GetEpayCellsAsync(card, settingsFeatureSection.Settings, ct);
@@ -499,8 +497,14 @@ namespace DradaDor.Core.Modules.CardSettings
                     // section.
                     await ProcessSettingsItems(settingsFeatureSection?.Settings, card, cellViewModels, cancellationToken);
 
+                    // A section that shows any cell opens with its category header.
+                    if (cellViewModels.Count > 0)
+                    {
+                        cellViewModels.Insert(0, new SettingsCategoryCellViewModel(settingsFeatureSection.Category));
+                    }
+
                     return cellViewModels;
-                }, null, false, default));
+                }, false, null, default));
 
             if (cellViewModelsTask != null)
             {
@@ -508,7 +512,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 // WhenAllSafeAsync gives an empty list rather than an error.
                 var cellViewModelsTasks = await cellViewModelsTask.WhenAllSafeAsync();
 
-                var cellViewModels = cellViewModelsTasks != null ? cellViewModelsTasks.SelectMany(strings => strings).ToList() : new List<CellViewModelBase>();
+                var cellViewModels = cellViewModelsTasks != null ? EnumerableExtensions.ToList(cellViewModelsTasks.SelectMany(strings => strings)) : new List<CellViewModelBase>();
 
                 return cellViewModels;
             }
