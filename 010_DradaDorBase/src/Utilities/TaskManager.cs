@@ -173,13 +173,16 @@ namespace DradaDor.Base.Utilities
 
         public Task<T> ExecuteWithCancellationToken<T>(
             Func<CancellationToken, Task<T>> func,
-            bool withRetry = false)
+            bool withRetry = false,
+            bool showErrors = true)
         {
             return GenericExecuteWithCancellationTokenSourceFactory(
                 func,
                 () => new CancellationTokenSource(),
                 cts => cts.Token,
-                withRetry);
+                withRetry,
+                Guid.NewGuid(),
+                showErrors: showErrors);
         }
 
         // Timeout + Generic returning
@@ -322,7 +325,8 @@ namespace DradaDor.Base.Utilities
             Func<CancellationTokenSource, TToken> tokenExtractor,
             bool withRetry,
             Guid guid,
-            bool isSafe = false)
+            bool isSafe = false,
+            bool showErrors = true)
         {
 
 
@@ -339,7 +343,8 @@ namespace DradaDor.Base.Utilities
                 tokenExtractor,
                 withRetry,
                 guid,
-                isSafe);
+                isSafe,
+                showErrors);
 
             return result;
         }

@@ -127,5 +127,50 @@ namespace DradaDor.Base.ViewModels
 		}
 
 		protected abstract Task StartAsync(CancellationToken cancellationToken);
+
+		/// <summary>
+		/// A cell action that runs only for cells of type TCell, through the task manager, so its
+		/// errors reach this screen's error handler.
+		/// </summary>
+		protected Func<ICellViewModel, Task> DefaultExecuteCellCommandAsync<TCell>(Func<ICellViewModel, Task> execute)
+			where TCell : ICellViewModel
+		{
+			return cellViewModel => cellViewModel is TCell
+				? TaskManager.ExecuteWithCancellationToken(_ => execute(cellViewModel))
+				: Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// The same for a cell action with a parameter (a switch's requested state): it runs only
+		/// when the check, if any, allows it.
+		/// </summary>
+		protected Func<ICellViewModel, TParameter, Task> DefaultExecuteCellCommandAsync<TCell, TParameter>(
+			Func<ICellViewModel, TParameter, Task> execute,
+			Func<ICellViewModel, TParameter, Task<bool>> canExecute)
+			where TCell : ICellViewModel
+		{
+			return async (cellViewModel, parameter) =>
+			{
+				if (cellViewModel is TCell && (canExecute == null || await canExecute(cellViewModel, parameter)))
+				{
+					await TaskManager.ExecuteWithCancellationToken(_ => execute(cellViewModel, parameter));
+				}
+			};
+		}
+
+		/// <summary>
+		/// The getter's value, or null when it throws.
+		/// </summary>
+		protected static string TryGetStringWithoutException(Func<string> getString)
+		{
+			try
+			{
+				return getString();
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
 	}
 }

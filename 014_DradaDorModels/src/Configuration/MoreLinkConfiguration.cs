@@ -16,5 +16,10 @@ namespace DradaDor.Models.Configuration
         public string Content { get; set; }
 
         public string Title { get; set; }
+
+        /// <summary>
+        /// Gets or sets the key of the link's icon in the localized resources.
+        /// </summary>
+        public string Icon { get; set; }
     }
 }

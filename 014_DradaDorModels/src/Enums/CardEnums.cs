@@ -1523,7 +1523,9 @@ namespace DradaDor.Models.Enums
 
         EnhancedBenefits = 59,
 
-        IdemiaScaCompatibility = 60
+        IdemiaScaCompatibility = 60,
+
+        UpdateAuthenticatedUserSettings = 61
     }
 
     public enum GooglePlacesSearchType : int

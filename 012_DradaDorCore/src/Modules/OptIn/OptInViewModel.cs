@@ -68,6 +68,46 @@ namespace DradaDor.Core.Modules.OptIn
             return Task.CompletedTask;
         }
 
+        /// <summary>
+        /// Builds the list from the given consents: the title cell, then for each category its
+        /// name and one switch per channel (starting from the channel's subscription), then the
+        /// footer with its privacy policy link. Switches write back into AvailableOptIns.
+        /// </summary>
+        public Task SetAvailableOptInsAsync(List<Models.OptIn> optIns, CancellationToken cancellationToken)
+        {
+            AvailableOptIns = optIns ?? new List<Models.OptIn>();
+
+            var cellViewModels = new List<CellViewModelBase>
+            {
+                new OptInTextCellViewModel(OptInCellType.Title, TitleText, SubTitleText, SubTextAttributeStartIndex, SubTextAttributeLength)
+            };
+
+            foreach (var optIn in AvailableOptIns)
+            {
+                cellViewModels.Add(new OptInTextCellViewModel(OptInCellType.Category, SetCategoryName(optIn.CategoryReference)));
+
+                if (optIn.Channels == null)
+                {
+                    continue;
+                }
+
+                foreach (var channel in optIn.Channels)
+                {
+                    cellViewModels.Add(new OptInSwitchCellViewModel(channel.Type, optIn.CategoryReference,
+                        OnSubscriptionCellClickedAsync, DefaultCanExecuteAsync,
+                        OnSubscriptionCellSwitchToggledAsync, DefaultCanExecuteSecondaryInteractionAsync,
+                        channel.IsSubscribed));
+                }
+            }
+
+            cellViewModels.Add(new OptInLinkTextCellViewModel(OptInCellType.Footer, FooterText,
+                LinkTextAttributeStartIndex, LinkTextAttributeLength, NavigateToPrivacyPolicyAsync, CanExecuteUriAsync));
+
+            CellViewModels = cellViewModels;
+
+            return Task.CompletedTask;
+        }
+
         private string SetCategoryName(OptInCategoryReference optInCategoryReference) => optInCategoryReference switch
         {
             OptInCategoryReference.VeltalixPromotions => Strings.Create_Account_OptIn_Veltalix_Promotions_Message,

@@ -53,14 +53,19 @@ namespace DradaDor.Core.Modules.UserProfile
                                   IScaManager scaManager,
                                   IEventTracker eventTracker,
                                   INavigationService navigationService,
-                                  IOptInService optInService)
+                                  IOptInService optInService,
+                                  OptInViewModel optInViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _eventTracker = eventTracker;
             _navigationService = navigationService;
             _optInService = optInService;
+            _optInViewModel = optInViewModel;
+            _optInViewModel.SourceNavigationKey = NavigationKey;
+            _optInViewModel.SourceEventPage = NavigationKey;
             BackAsyncCommand = Command.Async(ExecuteBackAsyncCommand);
             ConfirmCommandAsync = Command.Async(ExecuteConfirmAsyncCommand);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
         }
 
 
@@ -78,7 +83,7 @@ namespace DradaDor.Core.Modules.UserProfile
                     return;
 
                 var optIns = await _optInService.GetOptInsAsync(cancellationToken);
-                await SetOptInCellViewModelAsync(optIns?.ToList(), cancellationToken);
+                await SetOptInCellViewModelAsync(optIns is null ? null : Enumerable.ToList(optIns), cancellationToken);
                 // A successful load clears any earlier error kind so the error view is hidden.
                 ServiceErrorKind = default;
             }

@@ -8,6 +8,8 @@ namespace DradaDor.Core.Services.Biometric
         Fingerprint,
         Face,
         Any,
-        DeviceCredentials
+        DeviceCredentials,
+        AnyForAndroid,
+        FaceAndFingerprint
     }
 }

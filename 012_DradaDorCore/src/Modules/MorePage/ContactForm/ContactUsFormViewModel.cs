@@ -4,11 +4,14 @@ using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.Essentials;
+using DradaDor.Base.Sca;
 using DradaDor.Base.Services;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Helpers;
@@ -147,6 +150,40 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
         public IAsyncCommand NavigateToMessageAsyncCommand { get; }
         public IAsyncCommand NavigateToCountryPrefixSelectionAsyncCommand { get; }
         public IAsyncCommand NavigateToFaqAsyncCommand { get; }
+
+        public ContactUsFormViewModel(ITaskManagerFactory taskManagerFactory,
+                                      ICacheUpdateService cacheUpdateService,
+                                      IEventTracker eventTracker,
+                                      INavigationService navigationService,
+                                      ICountryService countryService,
+                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                      IBrowserService browserService,
+                                      IEmailService emailService,
+                                      IPhoneDialer phoneDialer,
+                                      IUserActionsService userActionsService,
+                                      IPhoneNumberValidatorsService phoneNumberValidatorsService,
+                                      IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _eventTracker = eventTracker;
+            _navigationService = navigationService;
+            _countryService = countryService;
+            _countryConfigurationProvider = countryConfigurationProvider;
+            _browserService = browserService;
+            _emailService = emailService;
+            _phoneDialer = phoneDialer;
+            _userActionsService = userActionsService;
+            _phoneNumberValidatorsService = phoneNumberValidatorsService;
+
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            SendAsyncCommand = Command.Async(ExecuteSendAsync);
+            CallAsyncCommand = Command.Async(ExecuteCallAsync);
+            SendEmailAsyncCommand = Command.Async(ExecuteSendEmailAsync);
+            NavigateToSelectReasonAsyncCommand = Command.Async(ExecuteNavigateToSelectReasonAsync);
+            NavigateToMessageAsyncCommand = Command.Async(ExecuteNavigateToMessageAsync);
+            NavigateToCountryPrefixSelectionAsyncCommand = Command.Async(ExecuteNavigateToCountrySelectionAsync);
+            NavigateToFaqAsyncCommand = Command.Async(ExecuteNavigateToFaqAsync);
+        }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {
@@ -304,11 +341,11 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
                 var shouldRetry = await TaskManager.ExecuteWithCancellationToken(async ct =>
                     await
                         ErrorHandler.HandleErrorWithRetryAsync(
-                            new ServiceException(ServiceErrorKind.BusinessError, null), ct), shouldHandleErrors: false);
+                            new ServiceException(ServiceErrorKind.BusinessError, null), ct), showErrors: false);
 
                 if (shouldRetry)
                 {
-                    await TaskManager.ExecuteWithCancellationToken(StartAsync, shouldHandleErrors: false);
+                    await TaskManager.ExecuteWithCancellationToken(StartAsync, showErrors: false);
                 }
             }
         }
@@ -353,7 +390,7 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
             // while IsPhoneNumberValid is true or forced to true.
             if (IsPhoneNumberValid && string.IsNullOrEmpty(InvalidMessage))
             {
-                await TaskManager.ExecuteWithCancellationToken(SendContactUsInformationAsync, shouldHandleErrors: false);
+                await TaskManager.ExecuteWithCancellationToken(SendContactUsInformationAsync, showErrors: false);
             }
         }
 

@@ -74,7 +74,7 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
         {
             try
             {
-                var contactReasons = await _contactService.GetContactReasons(cancellationToken);
+                var contactReasons = await _contactService.GetContactReasonsAsync(cancellationToken);
 
                 var viewModels = contactReasons.ToViewModels(ExecuteItemMainInteractionAsync);
 
@@ -85,6 +85,21 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
             {
                 UpdateErrorView(ex);
             }
+        }
+
+        /// <summary>
+        /// Shows the cells, marking the one whose reason has the reference of the earlier choice
+        /// (the choice comes back through navigation as a new object, so references are compared).
+        /// </summary>
+        private void SetList(List<ContactUsReasonCellViewModel> viewModels, ContactReason selectedContactReason)
+        {
+            foreach (var viewModel in viewModels)
+            {
+                viewModel.IsSelected = selectedContactReason != null
+                    && viewModel.Data?.Reference == selectedContactReason.Reference;
+            }
+
+            Items = viewModels;
         }
 
         private void UpdateErrorView(ServiceException ex)

@@ -247,7 +247,7 @@ namespace DradaDor.Core.Modules.UserProfile.EditEmail
                     DoesNeedVerification = parameter.DoesNeedVerification;
                 }
             }
-            _emailViewModel?.ExtractValidators();
+            _emailViewModel?.ExtractValidators(null);
             // Clears any error state left from an earlier visit before the user starts typing.
             IsFirstEmailValid = true;
             IsSecondEmailValid = true;
