@@ -61,19 +61,14 @@ namespace DradaDor.Core.Modules.AddCard
             {
                 ServiceErrorKind = default;
 
-                var getCountOfProductsTask = WizardService.CountOfProductsToAddAsync(cancellationToken);
-                var searchProductsByLocationTask = ((IAddCardService)WizardService).SearchProductsByLocationAsync(cancellationToken);
+                // The same product list as the product step reads (the API caches it), so the
+                // returned index points at the same product there. A ServiceException lands in
+                // the catch below.
+                var productsList = await _productsApi.GetAllProductsAsync(cancellationToken);
 
-                // Both requests run concurrently; a ServiceException from either one lands in the
-                // catch below.
-                await Task.WhenAll(getCountOfProductsTask, searchProductsByLocationTask);
-
-                int? countOfProductsToAdd = getCountOfProductsTask.Result;
-                var productsList = searchProductsByLocationTask.Result;
-
-                // A zero count or an empty list is reported as a server error, so the retry view
-                // shows instead of an empty list. A null count does not trigger this branch.
-                if (countOfProductsToAdd == 0 || productsList.Count == 0)
+                // An empty list is reported as a server error, so the retry view shows instead of
+                // an empty list.
+                if (productsList.Count == 0)
                 {
                     ServiceErrorKind = ServiceErrorKind.ServerError;
                     UpdateErrorView(new ServiceException(ServiceErrorKind.ServerError));
@@ -81,13 +76,14 @@ namespace DradaDor.Core.Modules.AddCard
                 }
                 else
                 {
-                    // The list is cleared before refilling so that a retry does not duplicate
+                    // The list is replaced, not appended to, so that a retry does not duplicate
                     // entries.
-                    Items?.Clear();
+                    var items = new List<ProductCellViewModel>();
                     foreach (var product in productsList)
                     {
-                        Items.Add(new ProductCellViewModel(ExecuteItemMainInteractionAsync, null, null, product));
+                        items.Add(new ProductCellViewModel(product, null, ExecuteItemMainInteractionAsync));
                     }
+                    Items = items;
                     return;
                 }
 

@@ -97,6 +97,8 @@ namespace DradaDor.Core.Modules.CreateAccount
             _browserService = browserService;
             _configurationService = configurationService;
             RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            NavigateToTermsAndConditionsAsyncCommand = Command.Async(NavigateToTermsAndConditionsAsync);
+            NavigateToPrivacyPolicyAsyncCommand = Command.Async(NavigateToPrivacyPolicyAsync);
         }
 
         /// <summary>
@@ -109,15 +111,19 @@ namespace DradaDor.Core.Modules.CreateAccount
             await base.StartAsync(cancellationToken);
             try
             {
-                // Manual policy makes the service throw instead of showing its own error, so the
-                // failure lands in ServiceErrorKind below and the view can offer a retry.
-                var legals = await WizardService.GetLegalTextForStepAsync(Step, ServiceErrorPolicy.Manual, cancellationToken);
-                GdprTitle = legals.Title;
-                GdprText = legals.Content;
+                ServiceErrorKind = ServiceErrorKind.None;
+
+                // The legals service throws instead of showing its own error, so the failure
+                // lands in ServiceErrorKind below and the view can offer a retry. The same call
+                // gives the two links the agreement boxes open.
+                var legals = await _configurationService.GetLegalsAsync(cancellationToken);
+                GdprText = legals.DisplayText;
+                _privacyPolicyLink = legals.PrivacyPolicy?.Url;
+                _termsAndConditionsLink = legals.TermsAndConditions?.Url;
             }
             catch (ServiceException exception)
             {
-                // Title and text keep their previous values on failure.
+                // Text and links keep their previous values on failure.
                 ServiceErrorKind = exception.ErrorKind;
             }
         }

@@ -49,6 +49,16 @@ namespace DradaDor.Core.Modules.Discover
         #region Public Properties
 
         public List<Affiliate> Affiliates { get => _affiliates; }
+
+        /// <summary>
+        /// The current search query, as the affiliates service holds it.
+        /// </summary>
+        public string SearchQuery
+        {
+            get => _searchQuery;
+            private set => Set(ref _searchQuery, value);
+        }
+
         /// <summary>
         /// The current map action status
         /// </summary>

@@ -7,6 +7,8 @@ using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Base.Commands;
 using DradaDor.Base.ErrorManagement.Exceptions;
 using DradaDor.Base.FeatureFlipping;
+using DradaDor.Base.Sca;
+using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Services.Core.Affiliates;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
@@ -90,6 +92,56 @@ namespace DradaDor.Core.Modules.Discover
 
         private Guid _pendingSearchId;
         private bool _isServiceFilterBannerVisible;
+        private string _searchQuery;
+        #endregion
+
+        #region Constructor
+
+        public DiscoverViewModel(ITaskManagerFactory taskManagerFactory,
+                                 ICacheUpdateService cacheUpdateService,
+                                 IAffiliatesService affiliatesService,
+                                 ICardsService cardsService,
+                                 IFeatureFlippingService featureFlippingService,
+                                 IOutletsAppServiceFactory outletsAppServiceFactory,
+                                 IAffiliatesInMemoryRepository affiliatesInMemoryRepository,
+                                 ILocationService locationService,
+                                 IGeolocationService geolocationService,
+                                 IAffiliateProductFactory productFactory,
+                                 ITabsService tabsService,
+                                 IAffiliateDialogService affiliateDialogService,
+                                 IDialogService dialogService,
+                                 IEventTracker eventTracker,
+                                 IScaManager scaManager)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _affiliatesService = affiliatesService;
+            _cardsService = cardsService;
+            _featureFlippingService = featureFlippingService;
+            _outletsAppServiceFactory = outletsAppServiceFactory;
+            _affiliatesInMemoryRepository = affiliatesInMemoryRepository;
+            _locationService = locationService;
+            _geolocationService = geolocationService;
+            _productFactory = productFactory;
+            _tabsService = tabsService;
+            _affiliateDialogService = affiliateDialogService;
+            _dialogService = dialogService;
+            EventTracker = eventTracker;
+
+            _mapActionStatus = new MapActionStatus(eventTracker);
+            _affiliates = new List<Affiliate>();
+
+            _setMapsLocationAsyncCommand = Command<Models.Location>.Async(ExecuteSetMapsLocationCommandAsync);
+            _productFilterSelectedAsyncCommand = Command.Async(ExecuteProductFilterSelectedCommandAsync);
+            SetMapsLocationWithoutUpdateAsyncCommand = Command<Models.Location>.Async(ExecuteSetMapsLocationWithoutUpdateCommandAsync);
+            MapTouchAsyncCommand = Command.Async(ExecuteMapTouchCommandAsync);
+            TapStatusBannerAsyncCommand = Command.Async(ExecuteTapStatusBannerCommandAsync);
+            UpdateUserLocationAsyncCommand = Command.Async(OnUpdateUserLocationCommandExecutedAsync);
+            ShowLocationServiceNotEnabledMessageAsyncCommand = Command.Async(OnShowLocationServiceNotEnabledMessageCommandExecutedAsync);
+            RequestPermissionIfNeedAsyncCommand = Command.Async(RequestPermissionIfNeedAsync);
+            RequestServiceUpdateNeededAsyncCommand = Command<bool>.Async(RequestServiceUpdateNeededAsync);
+            SelectAffiliateAsyncCommand = Command<Affiliate>.Async(ExecuteSelectAffiliateAsyncCommandAsync);
+        }
+
         #endregion
 
         #region LifeCycle (Start/ ReStart / Stop / Resume / Start / Cleanup)

@@ -68,6 +68,35 @@ namespace DradaDor.Core.Modules.OptIn
             return Task.CompletedTask;
         }
 
+        /// <summary>
+        /// Builds the list from the given consents: the title cell with its subtitle, then for each
+        /// consent its category cell followed by one switch per channel, then the footer with the
+        /// privacy policy link. The texts must be set before this call.
+        /// </summary>
+        public Task SetAvailableOptInsAsync(List<Models.OptIn> optIns, CancellationToken cancellationToken)
+        {
+            AvailableOptIns = optIns;
+
+            var cellViewModels = new List<CellViewModelBase>
+            {
+                new OptInTextCellViewModel(OptInCellType.Title, TitleText, SubTitleText, SubTextAttributeStartIndex, SubTextAttributeLength)
+            };
+
+            foreach (var optIn in optIns ?? new List<Models.OptIn>())
+            {
+                cellViewModels.Add(new OptInTextCellViewModel(OptInCellType.Category, SetCategoryName(optIn.CategoryReference)));
+                foreach (var channel in optIn.Channels ?? new List<OptInChannel>())
+                {
+                    cellViewModels.Add(new OptInSwitchCellViewModel(channel.Type, optIn.CategoryReference, OnSubscriptionCellClickedAsync, DefaultCanExecuteAsync, OnSubscriptionCellSwitchToggledAsync, DefaultCanExecuteSecondaryInteractionAsync, channel.IsSubscribed));
+                }
+            }
+
+            cellViewModels.Add(new OptInLinkTextCellViewModel(OptInCellType.Footer, FooterText, LinkTextAttributeStartIndex, LinkTextAttributeLength, NavigateToPrivacyPolicyAsync, CanExecuteUriAsync));
+
+            CellViewModels = cellViewModels;
+            return Task.CompletedTask;
+        }
+
         private string SetCategoryName(OptInCategoryReference optInCategoryReference) => optInCategoryReference switch
         {
             OptInCategoryReference.VeltalixPromotions => Strings.Create_Account_OptIn_Veltalix_Promotions_Message,

@@ -45,7 +45,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
                 }
 
                 _affiliates = value;
-                RaisePropertyChanged();
+                RaisePropertyChanged(nameof(Affiliates));
                 RaisePropertyChanged(nameof(CanValidateSearchQuery));
             }
         }
@@ -80,7 +80,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
         {
             switch (componentViewModel?.ComponentType)
             {
-                case BaseComponentType.ServicesErrorComponent:
+                case BaseComponentType.ServiceErrorComponent:
                     _serviceErrorComponentViewModel = componentViewModel as IServiceErrorComponentViewModel;
                     _serviceErrorComponentViewModel?.InitializeComponent(NavigationKey);
                     break;
@@ -111,7 +111,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
         /// </summary>
         private void ServiceErrorComponentViewModelOnRetryClicked(object sender, EventArgs e)
         {
-            TaskUtilities.FireAndForgetSafeAsync(SearchAffiliateAsync(_searchQuery), ErrorHandler, methodName: nameof(ServiceErrorComponentViewModelOnRetryClicked));
+            TaskUtilities.FireAndForgetSafeAsync(SearchAffiliateAsync(_searchQuery), ErrorHandler, callerMemberName: nameof(ServiceErrorComponentViewModelOnRetryClicked));
         }
 
         private Task ExecuteClickOnSearchAsync()
@@ -130,13 +130,13 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
         {
             try
             {
-                await base.StartAsync(cancellationToken);
+                KeepMapSearch();
 
                 await SearchAffiliateAsync(_searchQuery);
             }
             catch (Exception ex)
             {
-                await ErrorHandler.HandleError(new ServiceException(ServiceKind.Api, ex));
+                await ErrorHandler.HandleErrorAsync(new ServiceException(ServiceErrorKind.NoService, ex), cancellationToken);
             }
         }
 
@@ -190,8 +190,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
 
         /// <summary>
         /// Skips a query equal to or contained in the last logged one, for example "piz" after
-        /// "pizza". Throws if _lastLoggedQuery is null, which holds until Cleanup first sets it to
-        /// empty.
+        /// "pizza". The constructor and Cleanup set _lastLoggedQuery to empty, never null.
         /// </summary>
         private bool ShouldLogQuery(string query) => _lastLoggedQuery != query && !_lastLoggedQuery.Contains(query);
 

@@ -131,6 +131,14 @@ namespace DradaDor.Core.Modules.Discover.HeaderAndSearch
             ShowFilterButton = data?.Count > 0 && await _featureFlippingService.IsActiveAsync(Feature.MapFilter, cancellationToken);
         }
 
+        public Task SetSearchQueryAsync(string searchQuery, CancellationToken cancellationToken)
+        {
+            SearchQuery = searchQuery;
+            ShouldDisplaySearchBar = !string.IsNullOrEmpty(searchQuery);
+
+            return Task.CompletedTask;
+        }
+
         /// <summary>
         /// Called with whether the map currently shows affiliates. The button is shown only when
         /// the affiliates service allows it and the SearchHere flag is on; both are always awaited.

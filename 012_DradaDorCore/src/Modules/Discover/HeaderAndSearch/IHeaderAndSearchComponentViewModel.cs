@@ -22,6 +22,11 @@ namespace DradaDor.Core.Modules.Discover.HeaderAndSearch
         Task SetDataAsync(List<AffiliateFilter> data, CancellationToken cancellationToken);
 
         /// <summary>
+        /// Shows the given query in the search bar; an empty query hides the bar.
+        /// </summary>
+        Task SetSearchQueryAsync(string searchQuery, CancellationToken cancellationToken);
+
+        /// <summary>
         /// Whether the search button is shown depends on whether affiliates were found.
         /// </summary>
         Task CheckIfShouldDisplaySearchButtonAsync(bool hasAffiliates, CancellationToken cancellationToken);
