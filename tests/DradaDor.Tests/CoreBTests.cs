@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Core.Helpers;
+using DradaDor.Core.Modules.AddCard;
 using DradaDor.Core.Modules.Base;
 using DradaDor.Core.Modules.Base.Validators;
 using DradaDor.Models;
@@ -94,28 +95,20 @@ namespace DradaDor.Tests
             public Task RunNodeAsync(object parameter = null) { _run(); return Task.CompletedTask; }
         }
 
-        /// <summary>
-        /// The add-card module's wizard wiring (AddCardModule: features configuration, "AddCard" key),
-        /// kept to the base it runs on until AddCardModule's view models compile.
-        /// </summary>
-        private sealed class AddCardWizard : FeaturesWizardModuleBase
-        {
-            protected override string OriginNavigationKey => "CardsList";
-
-            protected override string ToNavigationKey => "AddCard";
-
-            protected override WizardConfiguration GetWizardConfiguration(CountryFeaturesConfiguration countryFeaturesConfiguration) => countryFeaturesConfiguration?.AddCard;
-        }
-
-        [Fact]
-        public async Task AddCardWizardFollowsTheConfiguredSteps()
+        [Theory]
+        [InlineData(null, "CardsList", "tab:Cards")]
+        [InlineData(Feature.HomePage, "HomePage", "tab:Home")]
+        public async Task AddCardWizardFollowsTheConfiguredSteps(Feature? feature, string origin, string last)
         {
             var presenter = new RecordingPresenter();
             var navigation = new NavigationService(new NavigationGraph(), presenter, null);
-            navigation.CreateAndAddNavigationNode("Core", "CardsList");
+            navigation.CreateAndAddNavigationNode("Core", origin);
+            navigation.CreateAndAddNavigationNode("Core", "CardDetails");
+            navigation.CreateAndAddNavigationNode("Core", "Tutorial");
 
             var configuration = new CountryFeaturesConfiguration
             {
+                Features = feature == null ? null : new List<Feature> { feature.Value },
                 AddCard = new WizardConfiguration
                 {
                     Type = WizardType.Native,
@@ -130,11 +123,12 @@ namespace DradaDor.Tests
                     }
                 }
             };
-            new AddCardWizard().UpdateNavigationGraph(navigation, configuration);
+            new AddCardModule().UpdateNavigationGraph(navigation, configuration);
 
             // The first configured step opens under the module key; each next step follows the
-            // configuration's order, and the last one leaves for the origin.
-            Assert.True(await navigation.NavigateToAsync("CardsList", "AddCard"));
+            // configuration's order, and the last one goes back to the main page on the origin's
+            // tab: Home when the country has the home page, else Cards.
+            Assert.True(await navigation.NavigateToAsync(origin, "AddCard"));
             Assert.True(await navigation.NavigateToAsync("AddCard", "SelectProductModal"));
             Assert.True(await navigation.NavigateNextAsync("AddCard"));
             Assert.True(await navigation.NavigateNextAsync("VerificationNumber"));
@@ -142,7 +136,7 @@ namespace DradaDor.Tests
             Assert.Equal(new[]
             {
                 "push:Core.SelectProductType", "modal:Core.SelectProductModal", "push:Core.VerificationNumber",
-                "push:Core.CardNumber", "dismiss:Core.CardsList"
+                "push:Core.CardNumber", last
             }, presenter.Shown);
         }
     }

@@ -16,6 +16,7 @@ using DradaDor.Models.Payment.MerchantEmvQrCode;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Base;
+using DradaDor.Core.Modules.CreateAccount;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
 using Xunit;
@@ -133,18 +134,6 @@ namespace DradaDor.Tests
 
         // --- Create-account wizard: the configured steps give the navigation order ---
 
-        /// <summary>
-        /// Same wiring as CreateAccountModule (origin IntroductivePage, entry CreateAccount, steps
-        /// from the technical configuration's CreateAccount section).
-        /// </summary>
-        private class CreateAccountWizard : TechnicalWizardModuleBase
-        {
-            protected override string OriginNavigationKey => "IntroductivePage";
-            protected override string ToNavigationKey => "CreateAccount";
-            public override void RegisterViewModels(DradaDor.Base.Bootstrap.IContainer container) { }
-            protected override WizardConfiguration GetWizardConfiguration(CountryTechnicalConfiguration configuration) => configuration?.CreateAccount;
-        }
-
         private static (NavigationService Navigation, List<string> Shown, List<(string Name, object[] Args)> Calls) CreateWizardGraph(WizardConfiguration createAccount)
         {
             var shown = new List<string>();
@@ -162,7 +151,7 @@ namespace DradaDor.Tests
             });
             var navigation = new NavigationService(new NavigationGraph(), presenter, CoreDFake.Of<IBrowserService>(null, calls));
             navigation.CreateAndAddNavigationNode("Core", "IntroductivePage");
-            new CreateAccountWizard().UpdateNavigationGraph(navigation, new CountryTechnicalConfiguration { CreateAccount = createAccount });
+            new CreateAccountModule().UpdateNavigationGraph(navigation, new CountryTechnicalConfiguration { CreateAccount = createAccount });
             return (navigation, shown, calls);
         }
 
