@@ -69,31 +69,42 @@ namespace DradaDor.Core.Modules.OptIn
         }
 
         /// <summary>
-        /// Builds the list from the given consents: the title cell with its subtitle, then for each
-        /// consent its category cell followed by one switch per channel, then the footer with the
-        /// privacy policy link. The texts must be set before this call.
+        /// Builds the list from the given consents: the title cell, then for each category its
+        /// name and one switch per channel (starting from the channel's subscription), then the
+        /// footer with its privacy policy link. Switches write back into AvailableOptIns.
         /// </summary>
         public Task SetAvailableOptInsAsync(List<Models.OptIn> optIns, CancellationToken cancellationToken)
         {
-            AvailableOptIns = optIns;
+            AvailableOptIns = optIns ?? new List<Models.OptIn>();
 
             var cellViewModels = new List<CellViewModelBase>
             {
                 new OptInTextCellViewModel(OptInCellType.Title, TitleText, SubTitleText, SubTextAttributeStartIndex, SubTextAttributeLength)
             };
 
-            foreach (var optIn in optIns ?? new List<Models.OptIn>())
+            foreach (var optIn in AvailableOptIns)
             {
                 cellViewModels.Add(new OptInTextCellViewModel(OptInCellType.Category, SetCategoryName(optIn.CategoryReference)));
-                foreach (var channel in optIn.Channels ?? new List<OptInChannel>())
+
+                if (optIn.Channels == null)
                 {
-                    cellViewModels.Add(new OptInSwitchCellViewModel(channel.Type, optIn.CategoryReference, OnSubscriptionCellClickedAsync, DefaultCanExecuteAsync, OnSubscriptionCellSwitchToggledAsync, DefaultCanExecuteSecondaryInteractionAsync, channel.IsSubscribed));
+                    continue;
+                }
+
+                foreach (var channel in optIn.Channels)
+                {
+                    cellViewModels.Add(new OptInSwitchCellViewModel(channel.Type, optIn.CategoryReference,
+                        OnSubscriptionCellClickedAsync, DefaultCanExecuteAsync,
+                        OnSubscriptionCellSwitchToggledAsync, DefaultCanExecuteSecondaryInteractionAsync,
+                        channel.IsSubscribed));
                 }
             }
 
-            cellViewModels.Add(new OptInLinkTextCellViewModel(OptInCellType.Footer, FooterText, LinkTextAttributeStartIndex, LinkTextAttributeLength, NavigateToPrivacyPolicyAsync, CanExecuteUriAsync));
+            cellViewModels.Add(new OptInLinkTextCellViewModel(OptInCellType.Footer, FooterText,
+                LinkTextAttributeStartIndex, LinkTextAttributeLength, NavigateToPrivacyPolicyAsync, CanExecuteUriAsync));
 
             CellViewModels = cellViewModels;
+
             return Task.CompletedTask;
         }
 
