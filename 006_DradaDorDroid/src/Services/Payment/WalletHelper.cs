@@ -17,10 +17,10 @@ namespace DradaDor.Droid.Services.Payment
         /// </summary>
         public static bool IsPasswordConstraintMeet(ContactLessPayment walletType)
         {
-            // Only Google Wallet has a check; every other wallet type fails the constraint.
+            // Only the Veltalix wallet (EPay) has a check; every other wallet type fails the constraint.
             return walletType switch
             {
-                ContactLessPayment.GoogleWallet => CheckEpayPassConstraint(),
+                ContactLessPayment.Epay => CheckEpayPassConstraint(),
                 _ => false
             };
         }
