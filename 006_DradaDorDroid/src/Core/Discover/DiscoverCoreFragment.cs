@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.Discover.Slider;
 using DradaDor.Droid.Base;
@@ -16,8 +15,6 @@ using DradaDor.Droid.Core.Discover.Slider;
 using DradaDor.Droid.Core.MainPage;
 using DradaDor.Droid.Core.Discover.Categories;
 using DradaDor.Droid.Core.Discover.AffiliatesSearch;
-using DradaDor.Droid.Core.Helpers.Map;
-using DradaDor.Droid.Core.Helpers;
 using AndroidX.Core.Content;
 using Android.OS;
 using Android.Content.PM;
@@ -32,7 +29,6 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Discover.Categories;
 using Object = Java.Lang.Object;
 using DradaDor.Models;
-using DradaDor.Api.V1.Models.Affiliates;
 using DradaDor.Base.Commands;
 using DradaDor.Models.Enums.Affiliates;
 

@@ -3,14 +3,11 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.SwipeRefreshLayout.Widget;
-using DradaDor.Api.V1.Helpers;
-using DradaDor.Api.V1.Models;
 using DradaDor.Base.Commands;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
-using DradaDor.Models.Api.Domain;
 using AndroidX.RecyclerView.Widget;
 using DradaDor.Core.Modules.OptIn;
 

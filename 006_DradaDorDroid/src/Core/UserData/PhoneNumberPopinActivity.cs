@@ -20,7 +20,6 @@ using DradaDor.Droid.Core.Parameters;
 
 using DradaDor.Base;
 using DradaDor.Base.ViewModels;
-using DradaDor.Defines;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 

@@ -14,7 +14,6 @@ using DradaDor.Droid.Core.UserData;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models.Enums;
-using DradaDor.Models.Parameters;
 using DradaDor.Base.ViewModels;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

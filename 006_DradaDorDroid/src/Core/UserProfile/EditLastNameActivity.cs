@@ -11,7 +11,6 @@ using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.UserData;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
-using DradaDor.Models.Parameters;
 using DradaDor.Base.ViewModels;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

@@ -243,15 +243,15 @@ namespace DradaDor.Models.Enums.Affiliates
         SearchQueryValidated,
 
         // Names the callers use.
-        UserSearchedCity = 4,
+        UserSearchedCity = CitySuggestionSelected,
 
-        UserSearchedCitySuggestion = 5,
+        UserSearchedCitySuggestion = CitySuggestionWithSearchTermsSelected,
 
-        UserValidatedSearchQuery = 6,
+        UserValidatedSearchQuery = SearchQueryValidated,
 
-        AfflicateSelected = 7,
+        AfflicateSelected = AffiliateSelected,
 
-        QueryValidated = 8
+        QueryValidated = SearchQueryValidated
     }
 
     /// <summary>
@@ -267,10 +267,10 @@ namespace DradaDor.Models.Enums.Affiliates
         FilterParameter,
 
         // Names the callers use.
-        Search = 2,
+        Search = SearchParameter,
 
-        ProductFilter = 3,
+        ProductFilter = FilterParameter,
 
-        Filter = 4
+        Filter = FilterParameter
     }
 }

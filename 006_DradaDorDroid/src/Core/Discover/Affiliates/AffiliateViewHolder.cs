@@ -1,7 +1,6 @@
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using DradaDor.Core.Modules.Discover.Affiliates;
-using DradaDor.Droid.Base.Loaders;
 using DradaDor.Droid.Base.ViewHolders;
 using DradaDor.Droid.Controls;
 using DradaDor.Localization;

@@ -1,9 +1,6 @@
 using Android.Views;
 using Android.Widget;
-using DradaDor.Base.CustomEventArgs;
-using DradaDor.Core.Enums;
 using DradaDor.Core.Modules.Discover.Affiliates;
-using DradaDor.Droid.Base.Binding;
 using DradaDor.Droid.Base.ComponentFragments;
 using DradaDor.Droid.Controls;
 

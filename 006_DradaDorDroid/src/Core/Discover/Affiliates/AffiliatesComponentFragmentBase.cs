@@ -1,7 +1,5 @@
 using Android.Views;
-using DradaDor.Base.CustomEventArgs;
 using DradaDor.Base.ViewModels.ComponentViewModels;
-using DradaDor.Core.Enums;
 using DradaDor.Core.Modules.Discover.Affiliates;
 using DradaDor.Droid.Base.ComponentFragments;
 

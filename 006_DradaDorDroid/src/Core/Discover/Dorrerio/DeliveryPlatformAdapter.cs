@@ -1,6 +1,6 @@
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using DradaDor.Core.Modules.Discover.Dorrerio;
+using DradaDor.Core.Modules.Discover.Edps;
 using DradaDor.Droid.Base;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using DradaDor.Base.Bootstrap;
-using DradaDor.Core.Modules.Discover.Dorrerio;
+using DradaDor.Core.Modules.Discover.Edps;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Base.ViewBase;
 using DradaDor.Localization;

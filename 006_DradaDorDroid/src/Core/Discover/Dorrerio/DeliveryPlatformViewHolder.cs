@@ -2,7 +2,7 @@ using Android.Views;
 using Android.Widget;
 using Bumptech.Glide;
 using DradaDor.Base.ViewModels;
-using DradaDor.Core.Modules.Discover.Dorrerio;
+using DradaDor.Core.Modules.Discover.Edps;
 using DradaDor.Droid.Base;
 
 namespace DradaDor.Droid.Core.Discover.Dorrerio

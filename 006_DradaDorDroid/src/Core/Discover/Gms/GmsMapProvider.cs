@@ -7,7 +7,6 @@ using AndroidX.Fragment.App;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Java.Lang;
 using DradaDor.Models;
-using DradaDor.Models.Interfaces;
 using System;
 using Exception = System.Exception;
 using Math = System.Math;

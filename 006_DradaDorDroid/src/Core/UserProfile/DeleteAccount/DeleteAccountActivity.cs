@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using DradaDor.Base.Utilities;
-using DradaDor.Core.ConfirmPassword;
 using DradaDor.Core.Modules.UserProfile.DeleteAccount;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.ConfirmPassword;

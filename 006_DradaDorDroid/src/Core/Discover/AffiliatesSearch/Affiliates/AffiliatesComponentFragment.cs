@@ -1,9 +1,6 @@
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using DradaDor.Base.CustomEventArgs;
-using DradaDor.Core.Enums;
 using DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates;
-using DradaDor.Droid.Base.Binding;
 using DradaDor.Droid.Core.Discover.Affiliates;
 
 namespace DradaDor.Droid.Core.Discover.AffiliatesSearch.Affiliates;
