@@ -12,6 +12,11 @@ namespace DradaDor.Droid.Base
     {
         public T ViewModel { get; private set; }
 
+        /// <summary>
+        /// Raised with the view model's busy state each time it changes (IBusyFragment).
+        /// </summary>
+        public event EventHandler<bool> OnIsBusyChanged;
+
         protected FragmentBase()
         {
         }
@@ -92,6 +97,8 @@ namespace DradaDor.Droid.Base
                 EnableControls();
                 HideLoader();
             }
+
+            OnIsBusyChanged?.Invoke(this, busy);
         }
 
         public override void OnResume()

@@ -3,6 +3,8 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Runtime;
@@ -60,7 +62,21 @@ namespace Android.Content.Res
 
         public Color GetColor(int id) => GetColor(id, null);
 
-        public Color GetColor(int id, Theme theme) => Color.ParseColor(ValueOf(id, "color"));
+        public Color GetColor(int id, Theme theme)
+        {
+            var entry = ResourceTable.Find(id) ?? throw NotFound(id);
+            return Color.ParseColor(ResourceTable.Value("color", entry.name) ?? ColorOfStateList(id) ?? throw NotFound(id));
+        }
+
+        /// <summary>A color state list (res/color/NAME.xml): the color of its last, default item.</summary>
+        static string ColorOfStateList(int id)
+        {
+            var file = ResourceTable.File(id);
+            if (file == null)
+                return null;
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            return XDocument.Load(file).Root.Elements("item").LastOrDefault()?.Attribute(android + "color")?.Value;
+        }
 
         public ColorStateList GetColorStateList(int id) => GetColorStateList(id, null);
 
