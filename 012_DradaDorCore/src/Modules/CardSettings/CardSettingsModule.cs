@@ -312,6 +312,14 @@ namespace DradaDor.Core.Modules.CardSettings
             DeliveryMethod = deliveryMethod;
         }
 
+        /// <summary>
+        /// Takes the references and support number of the card, with no list position (-1).
+        /// </summary>
+        public CardSettingsParameter(DradaDor.Models.Card card)
+            : this(card?.ProductReference, card?.CardReference, card?.CardClass, -1, card?.Settings?.ProviderSupportNumber)
+        {
+        }
+
         public CardSettingsParameter(string productReference, string cardReference, string cardClass, string cardProviderSupportNumber)
         {
             CardRef = cardReference;

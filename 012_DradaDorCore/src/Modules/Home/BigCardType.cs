@@ -8,5 +8,18 @@ namespace DradaDor.Core.Modules.Home
         Full,
 
         Detail,
+
+        // Names the callers use.
+        NoCardCell,
+
+        /// <summary>
+        /// The card of the one-card home (tracked as HomeOneProduct), with its settings and
+        /// activation buttons.
+        /// </summary>
+        CardSelected,
+
+        SingleProductHome,
+
+        MultiProductHome = CardSelected,
     }
 }

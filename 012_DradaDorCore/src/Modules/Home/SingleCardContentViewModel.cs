@@ -150,6 +150,68 @@ namespace DradaDor.Core.Modules.Home
 
         public IAsyncCommand ReloadContentAsyncCommand { get; set; }
 
+        public SingleCardContentViewModel(ITaskManagerFactory taskManagerFactory,
+                                          DradaDor.Base.Services.Cache.ICacheUpdateService cacheUpdateService,
+                                          DradaDor.Base.Sca.IScaManager scaManager,
+                                          ICardsAppServiceFactory cardsAppServiceFactory,
+                                          ITransactionsAppServiceFactory transactionsAppServiceFactory,
+                                          ITransactionZeroFilteringService transactionZeroFilteringService,
+                                          ICardIdentifierService cardIdentifierService,
+                                          IAmountDisplayService amountDisplayService,
+                                          IFeatureFlippingService featureFlippingService,
+                                          IUserProfileAppServiceFactory userProfileAppServiceFactory,
+                                          INavigationService navigationService,
+                                          ITabsService tabsService,
+                                          IEventTracker eventTracker,
+                                          ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+                                          IBrowserService browserService,
+                                          DradaDor.Localization.ILocalize localize,
+                                          IActivateCardFactory activateCardFactory,
+                                          IPaymentManager paymentManager,
+                                          IPopinManager popinManager,
+                                          IEngagementLayoutAppServiceFactory engagementLayoutAppServiceFactory,
+                                          ILayoutService layoutService,
+                                          IBalanceDetailsAppServiceFactory balanceDetailsAppServiceFactory,
+                                          IBalanceDetailsService balanceDetailsService,
+                                          ICustomerEngagementService customerEngagementService,
+                                          IScaFacade scaFacade,
+                                          ISmsPaymentBrowserAuthenticationStrategyFactory authenticationStrategyFactory)
+            : base(taskManagerFactory, cacheUpdateService, scaManager)
+        {
+            _cardsAppServiceFactory = cardsAppServiceFactory;
+            _transactionsAppServiceFactory = transactionsAppServiceFactory;
+            _transactionZeroFilteringService = transactionZeroFilteringService;
+            _cardIdentifierService = cardIdentifierService;
+            _amountDisplayService = amountDisplayService;
+            _featureFlippingService = featureFlippingService;
+            _userProfileAppServiceFactory = userProfileAppServiceFactory;
+            _navigationService = navigationService;
+            _tabsService = tabsService;
+            _eventTracker = eventTracker;
+            _countryFeaturesConfigurationProvider = countryFeaturesConfigurationProvider;
+            _browserService = browserService;
+            _localize = localize;
+            _activateCardFactory = activateCardFactory;
+            _paymentManager = paymentManager;
+            _popinManager = popinManager;
+            _engagementLayoutAppServiceFactory = engagementLayoutAppServiceFactory;
+            _layoutService = layoutService;
+            _balanceDetailsAppServiceFactory = balanceDetailsAppServiceFactory;
+            _balanceDetailsService = balanceDetailsService;
+            _customerEngagementService = customerEngagementService;
+            _scaFacade = scaFacade;
+            _authenticationStrategyFactory = authenticationStrategyFactory;
+
+            AddCardNavBarAsyncCommand = Command.Async(ExecuteAddCardNavBarAsync);
+            OpenNotificationsNavBarAsyncCommand = Command.Async(OpenNotificationsNavBarCommandExecutedAsync);
+            NavToWalletAsyncCommand = Command<PaymentButtonType>.Async(NavigateToWalletAsync);
+            NavBackAsyncCommand = Command.Async(ExecuteNavBackAsync);
+            NavBackInsideAsyncCommand = Command.Async(ExecuteNavBackInsideAsync);
+            SelectPendingRequestsAsyncCommand = Command.Async(ExecuteSelectPendingRequestsAsync);
+            LoadContentAsyncCommand = Command.Async(ExecuteLoadContentAsync);
+            _navToMultiCardsAsyncCommand = Command.Async(ExecuteNavToMultiCardsAsync);
+        }
+
         private Task ExecuteSelectPendingRequestsAsync()
         {
             return _navigationService.NavigateToAsync("HomePage", "PendingRequestList");
@@ -224,7 +286,7 @@ namespace DradaDor.Core.Modules.Home
             if (batchNotification != null)
             {
                 _eventTracker.Click("NavigateToNotifications", "HomeOneProduct", "NotificationDetails");
-                await _navigationService.NavigateToAsync("HomePage", "NotificationDetails", new NotificationParameter(batchNotification, isInbox: true));
+                await _navigationService.NavigateToAsync("HomePage", "NotificationDetails", new NotificationParameter(batchNotification, true));
             }
         }
 
@@ -286,7 +348,7 @@ namespace DradaDor.Core.Modules.Home
             {
                 await GetContentAsync(cardReference, updateMode, cancellationToken);
             }
-            catch (Base.Services.ErrorManagement.Exceptions.ServiceException)
+            catch (DradaDor.Base.Services.ErrorManagement.Exceptions.ServiceException)
             {
                 errorCatched = true;
             }
@@ -612,7 +674,7 @@ namespace DradaDor.Core.Modules.Home
                     .GetAsync(cancellationToken);
                 userFirstName = userProfileServiceFactoryResult?.FirstName;
             }
-            catch (Base.Services.ErrorManagement.Exceptions.ServiceException)
+            catch (DradaDor.Base.Services.ErrorManagement.Exceptions.ServiceException)
             {
                 // A failed profile call does not block the big card. The name falls back to an
                 // empty string.
@@ -871,7 +933,7 @@ namespace DradaDor.Core.Modules.Home
 
                 return transactionCellViewModel;
             }
-            catch (Base.Services.ErrorManagement.Exceptions.ServiceException serviceException)
+            catch (DradaDor.Base.Services.ErrorManagement.Exceptions.ServiceException serviceException)
             {
                 var errorCell = new HomeTransactionErrorCellViewModel();
                 await errorCell.SetDataAsync(serviceException.ErrorKind, cancellationToken);
@@ -983,7 +1045,7 @@ namespace DradaDor.Core.Modules.Home
                 // above zero.
                 return new HomeTopUpCellViewModel(_productReference, _card?.CardReference, _navigationService, _eventTracker, balanceAmountValue, amountDisplayKind, firstExpiringDateValue, firstExpiringBalance.Currency, totalRemainingAmount > decimal.Zero);
             }
-            catch (Base.Services.ErrorManagement.Exceptions.ServiceException serviceException)
+            catch (DradaDor.Base.Services.ErrorManagement.Exceptions.ServiceException serviceException)
             {
                 var cell = new HomeTopUpErrorCellViewModel();
                 await cell.SetDataAsync(serviceException.ErrorKind, cancellationToken);

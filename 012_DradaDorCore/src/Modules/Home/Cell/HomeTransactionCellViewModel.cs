@@ -40,6 +40,19 @@ namespace DradaDor.Core.Modules.Home.Cell
         private readonly bool _isSeeAllEnabled;
         private readonly string _defaultCurrency;
 
+        /// <summary>
+        /// Only the last-transaction cell offers see-all. The status text is not shown by this
+        /// cell; the display kind carries the status.
+        /// </summary>
+        public HomeTransactionCellViewModel(HomeTransactionCellType cellType, AmountDisplayKind transactionAmountDisplayKind, TransactionDisplayKind transactionDisplayKind, string transactionStatusText, Func<Task> seeAllNavigationFunction)
+        {
+            TransactionAmountDisplayKind = transactionAmountDisplayKind;
+            TransactionDisplayKind = transactionDisplayKind;
+            _isSeeAllEnabled = cellType == HomeTransactionCellType.LastTransaction;
+            _seeAllNavigationFunction = seeAllNavigationFunction;
+            SellAllNavigationAsyncCommand = Command.Async(ExecuteSeeAllNavigationAsync, () => Task.FromResult(_isSeeAllEnabled));
+        }
+
         private Task ExecuteSeeAllNavigationAsync()
         {
             return _seeAllNavigationFunction?.Invoke() ?? Task.CompletedTask;
