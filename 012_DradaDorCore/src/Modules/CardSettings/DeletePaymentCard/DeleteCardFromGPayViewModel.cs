@@ -131,7 +131,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             _navigationService = navigationService;
             _eventTracker = eventTracker;
             CloseAsyncCommand = Command.Async(DismissModalAsync);
-            RetryAsyncCommand = Command.Async(RetryDeleteCardAsync);
+            RetryAsyncCommand = Command.Async(RetryDeleteCardAsync, CanExecuteDeleteAsync);
         }
 
         /// <inheritdoc />

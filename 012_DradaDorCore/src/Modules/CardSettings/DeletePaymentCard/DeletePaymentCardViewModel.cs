@@ -95,7 +95,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             _paymentFacade = paymentFacade;
             _navigationService = navigationService;
             _eventTracker = eventTracker;
-            DeleteAsyncCommand = Command.Async(ConfirmDeleteCardAsync);
+            DeleteAsyncCommand = Command.Async(ConfirmDeleteCardAsync, CanExecuteDeleteAsync);
             CloseAsyncCommand = Command.Async(DismissModalAsync);
         }
 
