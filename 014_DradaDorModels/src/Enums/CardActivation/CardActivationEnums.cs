@@ -30,9 +30,11 @@ namespace DradaDor.Models.Enums.CardActivation
 
         LocalWeb = 5,
 
-        InitialSettings = 6,
+        // The strategies read their configured flows under these names: the EComponent
+        // strategy's flow is the initial-settings one, the LocalWeb strategy's the autoconnect one.
+        InitialSettings = EComponent,
 
-        Autoconnect = 7,
+        Autoconnect = LocalWeb,
 
         InAppWeb = 8,
 
