@@ -128,7 +128,7 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
 
-        public async Task OnModalResultAsync(IParameterReader reader)
+        public async Task OnModalResultAsync(IParameterReader reader = null)
         {
             if (reader != null)
             {
