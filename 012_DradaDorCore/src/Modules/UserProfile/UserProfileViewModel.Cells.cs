@@ -22,23 +22,27 @@ namespace DradaDor.Core.Modules.UserProfile
         private const string MaskedPassword = "••••••••";
 
         /// <summary>
-        /// The first name heads the list; it can be tapped for editing only when the country allows
-        /// editing and the first name is editable.
+        /// The first name heads the list. As with the other items, the read-only layout uses the
+        /// editable cell (its editing stays off), and the edit layout grays it out when the first
+        /// name cannot be edited.
         /// </summary>
         private void AddFirstNameCellViewModel(UserProfile userProfile)
         {
             var firstName = userProfile?.FirstName ?? string.Empty;
             var firstNameField = _userProfileEditionConfiguration?.FirstName;
 
-            if (CanEdit && firstNameField != null && firstNameField.IsEditable)
+            if (_userProfileEditionConfiguration != null && CanEdit)
             {
+                if (firstNameField == null || !firstNameField.IsEditable)
+                {
+                    _cellViewModels?.Add(new GrayedOutFirstNameCellViewModel(firstName));
+                    return;
+                }
+
                 _firstNameParameter = new EditFirstNameParameter(firstName, firstNameField.IsMandatory, firstNameField.DoesNeedVerification);
-                _cellViewModels?.Add(new FirstNameCellViewModel(firstName, Command<bool>.Async(ExecuteFirstNameCellClickAsync)));
             }
-            else
-            {
-                _cellViewModels?.Add(new GrayedOutFirstNameCellViewModel(firstName));
-            }
+
+            _cellViewModels?.Add(new FirstNameCellViewModel(firstName, Command<bool>.Async(ExecuteFirstNameCellClickAsync)));
         }
 
         /// <summary>
