@@ -34,7 +34,8 @@ namespace CalmeZo
         // Names the callers use.
         Default = Normal,
         RemoteCaller = Normal,
-        TransactionRemoteCaller = Normal
+        TransactionRemoteCaller = Normal,
+        Undefined = Normal
     }
 
     public enum ErrorCode : long

@@ -59,7 +59,7 @@ namespace DradaDor.Localization
         /// Returns the last dash-separated part. "de-AT" gives "AT", "zh-Hant-TW" gives "TW". A
         /// bare "de", null or blank input gives an empty string.
         /// </summary>
-        public static string GetLocaleFromCulture(string culture)
+        public static string GetLocaleFromCulture(this string culture)
         {
             var locale = string.Empty;
             if (!string.IsNullOrEmpty(culture))

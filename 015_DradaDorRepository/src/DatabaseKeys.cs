@@ -22,7 +22,7 @@ namespace DradaDor.Repository
             return $"BalanceDetails_{abbreviateKey.ComputeSha256Hash()}";
         }
 
-        public static string BatchInboxNotifications(string batchUser, string pageIndex)
+        public static string BatchInboxNotifications(string batchUser, string pageIndex = null)
         {
             string abbreviateKey = $"{batchUser}::{pageIndex}";
             return $"InboxNotifications_{abbreviateKey.ComputeSha256Hash()}";

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials.DeviceInfo and DevicePlatform: the stand-in device is an Android one.
+// Stand-in for Xamarin.Essentials.DeviceInfo and DevicePlatform: the stand-in device is an Android
+// one, its maker and model those of the Mono.Android stand-in's Build.
 using System;
 
 namespace Xamarin.Essentials
@@ -6,6 +7,13 @@ namespace Xamarin.Essentials
     public static class DeviceInfo
     {
         public static DevicePlatform Platform => DevicePlatform.Android;
+
+        public static string Manufacturer => global::Android.OS.Build.Manufacturer;
+
+        public static string Model => global::Android.OS.Build.Model;
+
+        /// <summary>The name the user gave the device; this one keeps its model's name.</summary>
+        public static string Name => global::Android.OS.Build.Model;
     }
 
     public readonly struct DevicePlatform : IEquatable<DevicePlatform>

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.Essentials' FeatureNotSupportedException and FeatureNotEnabledException.
+// Stand-in for Xamarin.Essentials' FeatureNotSupportedException, FeatureNotEnabledException and
+// PermissionException.
 using System;
 
 namespace Xamarin.Essentials
@@ -13,6 +14,13 @@ namespace Xamarin.Essentials
     public class FeatureNotEnabledException : InvalidOperationException
     {
         public FeatureNotEnabledException(string message) : base(message)
+        {
+        }
+    }
+
+    public class PermissionException : UnauthorizedAccessException
+    {
+        public PermissionException(string message) : base(message)
         {
         }
     }

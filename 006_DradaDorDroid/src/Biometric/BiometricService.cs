@@ -89,14 +89,14 @@ namespace DradaDor.Droid.Biometric
                         withCrypto);
                 }
                 else if ((int)Build.VERSION.SdkInt > (int)BuildVersionCodes.Q &&
-                         (biometricType == BiometricType.Credentials || !deviceHasBiometric))
+                         (biometricType == BiometricType.DeviceCredentials || !deviceHasBiometric))
                 {
                     _withFallback = false;
                     await ShowBiometricPromptAsync(title, 
                         description,
                         subtitle,
                         buttonTitle,
-                        BiometricType.Credentials,
+                        BiometricType.DeviceCredentials,
                         withCrypto);
                 }
                 else
@@ -114,16 +114,16 @@ namespace DradaDor.Droid.Biometric
         public LocalAuthType GetLocalAuthTypeBiometrics()
         {
             bool isFingerprintPresent = BiometricAvailability(BiometricType.Fingerprint);
-            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.FaceId);
+            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.Face);
 
             if (isFaceUnlockPresent && isFingerprintPresent)
             {
-                return LocalAuthType.Multiple;
+                return LocalAuthType.AnyBiometrics;
             }
             
             if (isFingerprintPresent)
             {
-                return LocalAuthType.Fingerprint;
+                return LocalAuthType.TouchId;
             }
 
             if (isFaceUnlockPresent)
@@ -276,7 +276,7 @@ namespace DradaDor.Droid.Biometric
 
             // A negative button is not allowed when the device credential is an allowed
             // authenticator, so it is set only for biometric prompts.
-            if (biometricType != BiometricType.Credentials)
+            if (biometricType != BiometricType.DeviceCredentials)
             {
                 builder.SetNegativeButtonText(buttonTitle);
             }
@@ -285,7 +285,7 @@ namespace DradaDor.Droid.Biometric
             {
                 builder.SetAllowedAuthenticators(BiometricManager.Authenticators.BiometricStrong);
             }
-            else if (biometricType == BiometricType.Credentials)
+            else if (biometricType == BiometricType.DeviceCredentials)
             {
                 builder.SetAllowedAuthenticators(BiometricManager.Authenticators.DeviceCredential);
             }
@@ -353,9 +353,9 @@ namespace DradaDor.Droid.Biometric
             var reason = errorCode switch
             {
                 CancelButtonPressedErrorCode or ClickOutsideTheBiometricPrompt or NegativeButtonPressedErrorCode =>
-                    BiometricFailReasonType.UserCancelled,
-                LockoutErrorCode or LockoutPermanentlyErrorCode => BiometricFailReasonType.LockedOut,
-                _ => BiometricFailReasonType.Error
+                    BiometricFailReasonType.OperationCanceled,
+                LockoutErrorCode or LockoutPermanentlyErrorCode => BiometricFailReasonType.TooManyAttempts,
+                _ => BiometricFailReasonType.Other
             };
 
             // Except when the negative button is pressed, an error with fallback enabled opens the
@@ -372,7 +372,7 @@ namespace DradaDor.Droid.Biometric
                         _description,
                         _subtitle,
                         _buttonTitle, 
-                        BiometricType.Credentials,
+                        BiometricType.DeviceCredentials,
                         false));
                 }
                 else

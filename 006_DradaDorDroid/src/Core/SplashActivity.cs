@@ -104,7 +104,7 @@ namespace DradaDor.Droid.Core
             // Automatic handling is turned off and do-not-disturb on before the payload is stored,
             // so the engagement SDK does not act on it before the app is ready. Nothing happens if
             // the service is not registered.
-            var customerEngagementService = Container.Current.Resolve<ICustomerEngagementService>();
+            var customerEngagementService = DradaDor.Base.Bootstrap.Container.Current.Resolve<ICustomerEngagementService>();
             customerEngagementService?.SetAutomaticMode(false);
             customerEngagementService?.SetDoNotDisturb(true);
             customerEngagementService?.StoreNotificationPayload(extras);

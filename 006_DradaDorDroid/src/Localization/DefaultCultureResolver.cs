@@ -18,7 +18,7 @@ namespace DradaDor.Droid.Localization
     {
         private static Locale[] GetJavaLocales()
         {
-            Configuration configuration;
+            Android.Content.Res.Configuration configuration;
             try
             {
                 configuration = Android.App.Application.Context.Resources?.Configuration;

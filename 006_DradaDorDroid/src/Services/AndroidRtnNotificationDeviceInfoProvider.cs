@@ -3,6 +3,7 @@ using DradaDor.Base.Essentials;
 using DradaDor.Droid.Hardware;
 using Plugin.CurrentActivity;
 using Xamarin.Essentials;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 
 namespace DradaDor.Droid.Services
 {

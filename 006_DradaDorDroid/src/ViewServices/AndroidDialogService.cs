@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using DradaDor.Base.Enums;
 using DradaDor.Base.ViewServices;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Helpers;

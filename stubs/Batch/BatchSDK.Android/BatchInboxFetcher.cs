@@ -52,6 +52,23 @@ namespace BatchSDK.Android
             });
         }
 
+        public void MarkAsRead(BatchInboxNotificationContent notification)
+        {
+            if (notification != null)
+                notification.IsUnread = false;
+        }
+
+        /// <summary>The notification leaves the inbox and the fetched list.</summary>
+        public void MarkAsDeleted(BatchInboxNotificationContent notification)
+        {
+            if (notification == null)
+                return;
+            notification.IsDeleted = true;
+            fetched.Remove(notification);
+            lock (Batch.Received)
+                Batch.Received.Remove(notification);
+        }
+
         [Register("com/batch/android/BatchInboxFetcher$OnNewNotificationsFetchedListener", "", "BatchSDK.Android.BatchInboxFetcher/IOnNewNotificationsFetchedListenerInvoker")]
         public interface IOnNewNotificationsFetchedListener : IJavaObject
         {

@@ -13,6 +13,7 @@ namespace Android.App
         public string Title { get; internal set; }
         public string Text { get; internal set; }
         public string BigText { get; internal set; }
+        public string TickerText { get; internal set; }
         public int SmallIcon { get; internal set; }
         public bool AutoCancel { get; internal set; }
         public PendingIntent ContentIntent { get; internal set; }
@@ -37,6 +38,7 @@ namespace Android.App
             public Builder SetContentText(string text) { n.Text = text; return this; }
             public Builder SetContentText(Java.Lang.ICharSequence text) => SetContentText(text?.ToString());
             public Builder SetSmallIcon(int icon) { n.SmallIcon = icon; return this; }
+            public Builder SetTicker(string tickerText) { n.TickerText = tickerText; return this; }
             public Builder SetAutoCancel(bool autoCancel) { n.AutoCancel = autoCancel; return this; }
             public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
             public Builder SetChannelId(string channelId) { n.ChannelId = channelId; return this; }

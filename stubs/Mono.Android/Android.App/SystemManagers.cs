@@ -135,5 +135,13 @@ namespace Android.App
         public bool IsKeyguardLocked => false;
 
         public bool IsDeviceLocked => false;
+
+        /// <summary>The intent of the system's confirm-credential screen, with its texts.</summary>
+        public Android.Content.Intent CreateConfirmDeviceCredentialIntent(string title, string description)
+        {
+            return new Android.Content.Intent("android.app.action.CONFIRM_DEVICE_CREDENTIAL")
+                .PutExtra("android.app.extra.TITLE", title)
+                .PutExtra("android.app.extra.DESCRIPTION", description);
+        }
     }
 }

@@ -17,13 +17,14 @@ namespace Android.Content.PM
         public const string FeatureNfc = "android.hardware.nfc";
         public const string FeatureNfcHostCardEmulation = "android.hardware.nfc.hce";
         public const string FeatureCamera = "android.hardware.camera";
+        public const string FeatureCameraAny = "android.hardware.camera.any";
         public const string FeatureFingerprint = "android.hardware.fingerprint";
         public const string BrowserPackage = "com.android.browser";
 
         internal static readonly PackageManager Instance = new PackageManager();
 
         /// <summary>Features the device has (the host may change them).</summary>
-        public static readonly HashSet<string> SystemFeatures = new HashSet<string> { FeatureNfc, FeatureNfcHostCardEmulation, FeatureCamera, FeatureFingerprint };
+        public static readonly HashSet<string> SystemFeatures = new HashSet<string> { FeatureNfc, FeatureNfcHostCardEmulation, FeatureCamera, FeatureCameraAny, FeatureFingerprint };
 
         public virtual bool HasSystemFeature(string name) => SystemFeatures.Contains(name);
 
@@ -107,6 +108,9 @@ namespace Android.Content.PM
         internal Type Type { get; set; }
 
         internal ComponentName ComponentName => Type != null ? new ComponentName(Application.Context, Type) : new ComponentName(PackageName, Name);
+
+        /// <summary>The application the activity belongs to.</summary>
+        public ApplicationInfo ApplicationInfo => new ApplicationInfo { PackageName = PackageName };
     }
 
     [Register("android/content/pm/ServiceInfo", DoNotGenerateAcw = true)]

@@ -85,6 +85,8 @@ namespace Android.Views
 
         public void SetTitle(Java.Lang.ICharSequence title) => Title = title?.ToString();
 
+        public void SetTitle(string title) => Title = title;
+
         public void SetSoftInputMode([GeneratedEnum] SoftInput mode) => SoftInputMode = mode;
 
         public void AddFlags([GeneratedEnum] WindowManagerFlags flags) => Flags |= flags;

@@ -27,5 +27,15 @@ namespace Java.Lang
         public static Class FromType(Type type) => type == null ? null : new Class(type);
 
         public static Class ForName(string className) => null;
+
+        /// <summary>The public method of the type by name and Java parameter classes (managed types here).</summary>
+        public Reflect.Method GetMethod(string name, params Class[] parameterTypes)
+        {
+            var types = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(parameterTypes ?? new Class[0], c => c.Type == typeof(String) ? typeof(string) : c.Type));
+            var method = Type?.GetMethod(name, types);
+            if (method == null)
+                throw new Exception($"NoSuchMethodException: {Name}.{name}");
+            return new Reflect.Method(method);
+        }
     }
 }

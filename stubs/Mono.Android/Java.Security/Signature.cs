@@ -7,6 +7,10 @@ namespace Java.Security
     [Register("java/security/Signature", DoNotGenerateAcw = true)]
     public abstract class Signature : Java.Lang.Object
     {
+        protected Signature()
+        {
+        }
+
         protected Signature(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }

@@ -10,8 +10,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Core.Content;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Models.Parameters;
-using DradaDor.Base.Models.Strategies;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.ViewModels;
 using DradaDor.Droid.Base;
@@ -21,7 +19,6 @@ using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.CountrySelection;
-using DradaDor.Core.Modules.CountrySelection.Strategies.CountryProviderScopeStrategies;
 
 namespace DradaDor.Droid.Core.CountrySelection
 {

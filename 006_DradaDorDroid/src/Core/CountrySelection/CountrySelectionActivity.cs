@@ -9,8 +9,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.RecyclerView.Widget;
-using DradaDor.Base.Models.Parameters;
-using DradaDor.Base.Models.Strategies;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;

@@ -10,7 +10,6 @@ using Android.OS;
 using BatchSDK.Android;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Security;
-using DradaDor.Base.Services.Dependency;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.Monitoring;
@@ -28,6 +27,7 @@ using DradaDor.Repository.Core.InboxNotifications;
 using DradaDor.Repository.Entities;
 using Plugin.CurrentActivity;
 using UpdateMode = DradaDor.Models.Enums.UpdateMode;
+using BatchPushPayload = BatchSDK.Android.BatchPushPayload;
 
 namespace DradaDor.Droid.Services.CustomerEngagement
 {

@@ -72,7 +72,7 @@ namespace DradaDor.Droid.Services.ForegroundService
 
             var notificationService = Container.Current.Resolve<INativeNotificationService>();
             var appNotification = notificationService.ShowAndGetWalletNotification<Notification>(
-                Localization.Strings.VeltalixPay_Notification_Service_Permanent_Message);
+                DradaDor.Localization.Strings.VeltalixPay_Notification_Service_Permanent_Message);
             // Reusing the same notification id updates the one permanent notification rather than
             // adding another.
             StartForeground(10000, appNotification);

@@ -6,7 +6,6 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewServices;
 using DradaDor.Core.Helpers;
-using DradaDor.Core.Services.Permissions;
 using DradaDor.Core.ViewServices;
 using DradaDor.Droid.Core.Discover.Dorrerio;
 using DradaDor.Models;

@@ -64,7 +64,7 @@ namespace DradaDor.Droid.ViewServices.CustomsDialogService
 
             // The snackbar is anchored to the next focusable view found from the root view.
             Snackbar.Make(context.Window.DecorView.RootView.FocusSearch(FocusSearchDirection.Forward), message, Snackbar.LengthLong)
-                .SetAction(Localization.Strings.Affiliates_Permission_Settings_Button, new Action<View>(v =>
+                .SetAction(DradaDor.Localization.Strings.Affiliates_Permission_Settings_Button, new Action<View>(v =>
                 {
                     // The action button sends the user to this app's settings page, where location
                     // permission can be granted.

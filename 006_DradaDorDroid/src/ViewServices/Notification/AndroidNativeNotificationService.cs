@@ -6,13 +6,11 @@ using AndroidX.Core.App;
 using DradaDor.Core.Services.Notification;
 using DradaDor.Droid.Core.Notifications;
 using DradaDor.Droid.Core;
-using DradaDor.Droid.Core.Notifications.CustomerMessages;
 using DradaDor.Localization;
 using Plugin.CurrentActivity;
 using Java.Lang;
 using System.Threading.Tasks;
 using System.Threading;
-using DradaDor.Models.Notifications.Response;
 
 namespace DradaDor.Droid.ViewServices.Notification
 {
@@ -116,8 +114,8 @@ namespace DradaDor.Droid.ViewServices.Notification
             var tickerText = context.GetString(Resource.String.app_name);
             var notificationBuilder = new Intent(context, typeof(SplashActivity));
             notificationBuilder.SetAction(Intent.ActionMain);
-            notificationBuilder.SetPackage(Application.PackageName);
-            notificationBuilder.SetComponent(new ComponentName(Application.PackageName,
+            notificationBuilder.SetPackage(context.PackageName);
+            notificationBuilder.SetComponent(new ComponentName(context.PackageName,
                 Class.FromType(typeof(SplashActivity)).Name));
 
             // NoCreate returns null when no matching pending intent already exists, so the

@@ -5,6 +5,7 @@ namespace DradaDor.Core.Services.Biometric
     /// </summary>
     public enum BiometricType
     {
+        None,
         Fingerprint,
         Face,
         Any,

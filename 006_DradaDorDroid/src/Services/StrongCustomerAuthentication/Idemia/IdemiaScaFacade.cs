@@ -3,14 +3,12 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.OS;
 using CalmeZo;
-using CalmeZo.Android.Core.Api;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.FeatureFlipping;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Services.Serialization;
 using DradaDor.Core.AppServices.Sca;
-using DradaDor.Core.Services.Authentication;
 using DradaDor.Core.Services.Biometric;
 using DradaDor.Core.Services.Devices;
 using DradaDor.Core.Services.Hardware;
@@ -26,7 +24,7 @@ namespace DradaDor.Droid.Services.StrongCustomerAuthentication.Idemia
     /// Android side of the card security kit: terminal setup, push registration and biometric
     /// validation.
     /// </summary>
-    public class IdemiaScaFacade : Core.Services.StrongCustomerAuthentication.Idemia.IdemiaScaFacade
+    public class IdemiaScaFacade : DradaDor.Core.Services.StrongCustomerAuthentication.Idemia.IdemiaScaFacade
     {
         private bool _wasInitialized;
 
@@ -104,7 +102,7 @@ namespace DradaDor.Droid.Services.StrongCustomerAuthentication.Idemia
             // A result that is not the Android type, or that has no crypto object, passes a null
             // signature to the kit.
             var androidBiometricResult = data as AndroidBiometricResult;
-            return PrivomexTerminal.ValidateAuthenticationFactorAsync(transaction, challengeResponse: null, authenticationFactorType, AuthenticationMode.Undefined, androidBiometricResult?.AuthenticationResult?.CryptoObject?.Signature);
+            return PrivomexTerminal.ValidateAuthenticationFactorAsync(transaction, pin: null, authenticationFactorType, AuthenticationMode.Undefined, androidBiometricResult?.AuthenticationResult?.CryptoObject?.Signature);
         }
 
         /// <summary>

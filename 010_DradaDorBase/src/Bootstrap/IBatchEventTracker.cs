@@ -1,0 +1,11 @@
+using DradaDor.Base.Services.Monitoring;
+
+namespace DradaDor.Base.Bootstrap
+{
+    /// <summary>
+    /// The Batch tracker, registered on its own so the composite tracker can include it.
+    /// </summary>
+    public interface IBatchEventTracker : IEventTracker
+    {
+    }
+}
