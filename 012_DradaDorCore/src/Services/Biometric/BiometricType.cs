@@ -9,6 +9,8 @@ namespace DradaDor.Core.Services.Biometric
         Fingerprint,
         Face,
         Any,
-        DeviceCredentials
+        DeviceCredentials,
+        AnyForAndroid,
+        FaceAndFingerprint
     }
 }
