@@ -72,6 +72,9 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction Detach(Fragment fragment) => Op(Kind.Detach, fragment);
 
+        /// <summary>Animations of the fragments coming in and going out: nothing is animated here.</summary>
+        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
+
         public FragmentTransaction AddToBackStack(string name)
         {
             AddedToBackStack = true;
@@ -83,6 +86,8 @@ namespace AndroidX.Fragment.App
         public int CommitAllowingStateLoss() => CommitInternal(false);
 
         public void CommitNow() => CommitInternal(true);
+
+        public void CommitNowAllowingStateLoss() => CommitInternal(true);
 
         int CommitInternal(bool now)
         {

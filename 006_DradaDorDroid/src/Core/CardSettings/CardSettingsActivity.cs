@@ -17,7 +17,6 @@ using DradaDor.Core.Modules.CardSettings;
 using DradaDor.Core.Modules.CardSettings.Status;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Base.ListCells;
-using DradaDor.Droid.Base.Utils;
 using DradaDor.Droid.Core.CardSettings;
 using DradaDor.Droid.Core.CardSettings.DeletePaymentCard;
 using DradaDor.Droid.Core.CardSettings.RemoveCard;

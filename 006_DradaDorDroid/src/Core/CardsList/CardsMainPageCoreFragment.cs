@@ -9,7 +9,6 @@ using AndroidX.SwipeRefreshLayout.Widget;
 using DradaDor.Localization;
 using DradaDor.Droid.Controls;
 using System;
-using DradaDor.Base.Services.Device;
 using DradaDor.Core.Modules.CardsList;
 using DradaDor.Droid.Core.MainPage;
 using AndroidX.AppCompat.Widget;

@@ -61,22 +61,22 @@ namespace DradaDor.Droid.Core.CardsList
 
             if (_titleTextView != null)
             {
-                _titleTextView.Text = Localization.Strings.Pending_Activation_Title;
+                _titleTextView.Text = DradaDor.Localization.Strings.Pending_Activation_Title;
             }
 
             if (_mainInformationTextView != null)
             {
-                _mainInformationTextView.Text = Localization.Strings.Activation_In_Progress;
+                _mainInformationTextView.Text = DradaDor.Localization.Strings.Activation_In_Progress;
             }
 
             if (_descriptionTextView != null)
             {
-                _descriptionTextView.Text = Localization.Strings.Activation_In_Progress_Message;
+                _descriptionTextView.Text = DradaDor.Localization.Strings.Activation_In_Progress_Message;
             }
 
             if (_cardSettingsButton != null)
             {
-                _cardSettingsButton.Text = Localization.Strings.Card_Settings_Title;
+                _cardSettingsButton.Text = DradaDor.Localization.Strings.Card_Settings_Title;
             }
         }
 

@@ -32,6 +32,7 @@ namespace DradaDor.Droid.Core.HomePage
         private FrameLayout _frameLayout;
         private const string ErrorTag = "Error";
         private const string CurrentContentIdentifierKey = "CurrentContentIdentifier";
+        private const string IsRecoveringFromSavedState = "IsRecoveringFromSavedState";
 
         protected override int? LoaderAnimationId => Resource.Id.lav_generic_loader;
 
@@ -84,7 +85,7 @@ namespace DradaDor.Droid.Core.HomePage
         {
             // Retries only when in error and nothing is in the container; an error page or content
             // already shown blocks the retry.
-            if (ViewModel?.ViewModelStatus == LifeCycleViewStatusTypes.Error)
+            if (ViewModel?.ViewModelStatus == LifeCycleViewStatusTypes.Failed)
             {
                 if (_frameLayout?.ChildCount == 0)
                 {

@@ -1,7 +1,6 @@
 using AndroidX.RecyclerView.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Home;
@@ -26,6 +25,17 @@ namespace DradaDor.Droid.Core.HomePage
 
         protected override int LayoutId => Resource.Layout.fragment_home_no_card_content;
         #endregion
+
+        /// <summary>
+        /// Raised with the view model's busy state, so the hosting home fragment shows its loader.
+        /// </summary>
+        public event System.EventHandler<bool> OnIsBusyChanged;
+
+        protected override void OnViewModelIsBusyChanged(bool busy)
+        {
+            base.OnViewModelIsBusyChanged(busy);
+            OnIsBusyChanged?.Invoke(this, busy);
+        }
 
         #region Init
         protected override void FindControls (global::Android.Views.View view)

@@ -8,7 +8,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using Bumptech.Glide;
 using DradaDor.Base.Commands;
-using DradaDor.Base.ErrorHandling;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Home.Banners;
@@ -78,8 +77,8 @@ namespace DradaDor.Droid.Core.HomePage
             // The command runs without being awaited; failures go to the view model's error
             // handler, tagged with this method name. A null view model or command makes the whole
             // call a no-op.
-            _= ViewModel?.ActionAsyncCommand?.ExecuteAsync()
-                   .FireAndForgetSafeAsync(ViewModel.ErrorHandler, nameof(OnActionButtonClicked));
+            ViewModel?.ActionAsyncCommand?.ExecuteAsync()
+                   .FireAndForgetSafeAsync(ViewModel.ErrorHandler, default, nameof(OnActionButtonClicked));
         }
 
         private void OnBackButtonClicked(object sender, EventArgs e)
@@ -126,13 +125,13 @@ namespace DradaDor.Droid.Core.HomePage
         }
 
         /// <summary>
-        /// A data update from the view model refills all controls.
+        /// A data update from the view model (its private IsViewModelDataUpdated) refills all controls.
         /// </summary>
         protected override void OnViewModelPropertyChanged(string propertyName)
         {
             base.OnViewModelPropertyChanged(propertyName);
 
-            if (propertyName == nameof(ViewModelBase.IsViewModelDataUpdated))
+            if (propertyName == "IsViewModelDataUpdated")
             {
                 InitializeControls();
             }

@@ -7,7 +7,6 @@ using AndroidX.RecyclerView.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
 using DradaDor.Base;
 using DradaDor.Base.Commands;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Home;
@@ -44,6 +43,17 @@ namespace DradaDor.Droid.Core.HomePage
         #region Lifecycle
 
         protected override int LayoutId => Resource.Layout.fragment_home_single_card_content;
+
+        /// <summary>
+        /// Raised with the view model's busy state, so the hosting home fragment shows its loader.
+        /// </summary>
+        public event EventHandler<bool> OnIsBusyChanged;
+
+        protected override void OnViewModelIsBusyChanged(bool busy)
+        {
+            base.OnViewModelIsBusyChanged(busy);
+            OnIsBusyChanged?.Invoke(this, busy);
+        }
 
         public SingleCardContentFragment ()
         {

@@ -7,14 +7,10 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.Utilities;
-using DradaDor.Core.MorePage;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Localization;
-using DradaDor.Base.Activities.Parameters;
-using DradaDor.Models.MorePage;
 using DradaDor.Core.Modules.MorePage;
-using DradaDor.Core.MainPage;
 using DradaDor.Droid.Core.MainPage;
 
 namespace DradaDor.Droid.Core.MorePage

@@ -8,16 +8,13 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
-using DradaDor.Base.Activities.Parameters;
 using DradaDor.Core.Modules.MorePage;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.Utilities;
-using DradaDor.Core.MainPage;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.CardDetail;
 using DradaDor.Droid.Core.MainPage;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Core.RechargeOperationConfirmationPage;
 using DradaDor.Localization;
 using DradaDor.Models.Configuration;
 
@@ -274,8 +271,8 @@ namespace DradaDor.Droid.Core.MorePage
             // ArgumentOutOfRangeException.
             var startText = ViewModel?.TutorialType switch
             {
-                TutorialTypes.Onboarding => Strings.Tutorial_Button_LetsStart,
-                TutorialTypes.VirtualCardSetup => Strings.Tutorial_Button_VirtualCard_Setup_Contactless_Payment,
+                TutorialTypes.ApplicationOnBoarding => Strings.Tutorial_Button_LetsStart,
+                TutorialTypes.VirtualCardOnBoarding => Strings.Tutorial_Button_VirtualCard_Setup_Contactless_Payment,
                 _ => throw new ArgumentOutOfRangeException()
             };
 

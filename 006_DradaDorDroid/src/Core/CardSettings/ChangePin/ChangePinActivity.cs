@@ -445,13 +445,13 @@ namespace DradaDor.Droid.Core.CardSettings.ChangePin
             {
                 switch (ViewModel.NextPinFocus?.PinType)
                 {
-                    case PinType.Confirm:
+                    case PinType.ConfirmPin:
                         _confirmNewPinEditText.RequestFocus();
                         break;
-                    case PinType.Current:
+                    case PinType.CurrentPin:
                         _currentPinEditText.RequestFocus();
                         break;
-                    case PinType.New:
+                    case PinType.NewPin:
                         _newPinEditText.RequestFocus();
                         break;
                     default:

@@ -136,7 +136,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
         {
             if (ViewModel != null)
             {
-                if (ViewModel.ModalPage == RemoveCardPage.RemovalConfirmation)
+                if (ViewModel.ModalPage == RemoveCardPage.ConfirmationRequest)
                 {
                     SetupConfirmationRequestFragment();
                 }
@@ -159,7 +159,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
         {
             if (_confirmationRequestView != null)
             {
-                _confirmationRequestView.Visibility = activeStep == RemoveCardPage.RemovalConfirmation ? ViewStates.Visible : ViewStates.Gone;
+                _confirmationRequestView.Visibility = activeStep == RemoveCardPage.ConfirmationRequest ? ViewStates.Visible : ViewStates.Gone;
             }
 
             if (_oneTimePasswordView != null)
@@ -195,7 +195,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
         private void SetupOneTimePasswordFragment()
         {
             _oneTimePasswordFragment = (OneTimePasswordFragment)SupportFragmentManager.FindFragmentByTag(OneTimePasswordFragmentTag)
-                             ?? new OneTimePasswordFragment(Strings.ApplePay_One_Time_Password_Description, OTPPresentationScenario.RemoveCard);
+                             ?? new OneTimePasswordFragment(Strings.ApplePay_One_Time_Password_Description);
 
             // The same repeat-subscription rule applies here: each entry into the code step adds
             // all three handlers to a reused fragment again.

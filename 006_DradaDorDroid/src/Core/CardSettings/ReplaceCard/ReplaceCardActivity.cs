@@ -10,7 +10,6 @@ using DradaDor.Droid.Controls;
 using DradaDor.Localization;
 using AndroidX.AppCompat.Widget;
 using DradaDor.Droid.Helpers;
-using DradaDor.Droid.Utilities;
 using DradaDor.Droid.Core.Parameters;
 using AndroidX.Fragment.App;
 using DradaDor.Base.ViewModels;
@@ -140,7 +139,7 @@ namespace DradaDor.Droid.Core.CardSettings.ReplaceCard
             // Replaces whatever fragment is in the container, under one tag, so only one action
             // fragment is shown at a time. A null view model falls back to the confirmation
             // screen.
-            _actionFragment = GetFragmentForState(ViewModel?.PageState ?? ReplaceCardPageState.PreConfirmation);
+            _actionFragment = GetFragmentForState(ViewModel?.PageState ?? ReplaceCardPageState.ConfirmationRequest);
             SupportFragmentManager
                 ?.BeginTransaction()
                 .Replace(Resource.Id.card_replace_card_action_container, _actionFragment, ReplaceCardFragmentTag)
@@ -157,13 +156,13 @@ namespace DradaDor.Droid.Core.CardSettings.ReplaceCard
             // button.
             return pageState == ReplaceCardPageState.Success
                 ? _successActionFragment = new ActionFragment(
-                    imageResourceId: Resource.Drawable.success_icon,
+                    imageResource: Resource.Drawable.success_icon,
                     title: Strings.Request_Successfully_Registred,
-                    subtitle: Strings.Confirmation_Email_Sent)
+                    description: Strings.Confirmation_Email_Sent)
                 : _confirmationRequestFragment = new ActionFragment(
-                    imageResourceId: Resource.Drawable.card_replace_request_confirmation_image,
+                    imageResource: Resource.Drawable.card_replace_request_confirmation_image,
                     title: Strings.Replace_Card_Confirmation,
-                    subtitle: Strings.Replace_Card_Information,
+                    description: Strings.Replace_Card_Information,
                     mainButtonText: Strings.Confirm);
         }
 

@@ -12,7 +12,6 @@ using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.CardSettings.RevealPin;
-using DradaDor.Core.Modules.Main;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Controls.Events;

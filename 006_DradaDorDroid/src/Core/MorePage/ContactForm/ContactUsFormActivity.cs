@@ -227,7 +227,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
 
             // Set style on selected text (FAQ)
             spannableAll.SetSpan(
-                new CustomTypefaceSpan(_faqTextView!.Context!.UbuntuMedium()),
+                new CustomTypefaceSpan(FontHelper.UbuntuMedium(_faqTextView!.Context!)),
                 start,
                 end,
                 SpanTypes.ExclusiveExclusive);
@@ -544,7 +544,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
 
             // The keyboard is hidden before the e-mail step because the phone field may still have
             // it open.
-            this.HideSoftKeyboard();
+            KeyboardHelper.HideSoftKeyboard(this);
 
             ViewModel?.SendEmailAsyncCommand?.ExecuteAsync()
                 .FireAndForgetSafeAsync(ViewModel.ErrorHandler);
@@ -612,13 +612,13 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
             // stays null, and that null is still passed on.
             switch (ViewModel.NavigatingFromPage)
             {
-                case ContactUsModalPage.CountrySelection:
+                case ContactUsModalPage.Country:
                     parameterReader = GetParameterReaderForCountrySelection(data);
                     break;
                 case ContactUsModalPage.Message:
                     parameterReader = GetParameterReaderForMessage(data);
                     break;
-                case ContactUsModalPage.ContactReason:
+                case ContactUsModalPage.Reason:
                     parameterReader = GetParameterReaderForContactReason(data);
                     break;
             }
@@ -679,7 +679,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
         {
             // The keyboard is hidden before the confirmation panel is shown so it does not cover
             // the panel.
-            this.HideSoftKeyboard();
+            KeyboardHelper.HideSoftKeyboard(this);
 
             if (_contactUsSuccessView != null)
             {

@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using DradaDor.Base.ViewModels;
-using DradaDor.Core.Managers.ApplicationManager.Interface;
 using DradaDor.Core.Modules.MorePage.ContactForm;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.Parameters;

@@ -99,7 +99,7 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.DeliveryDetails
             base.SetupControls();
             if (_titleTextView is not null)
             {
-                _titleTextView.Text = Localization.Strings.Block_And_Replace;
+                _titleTextView.Text = DradaDor.Localization.Strings.Block_And_Replace;
             }
             // A fresh layout manager and adapter are created on each setup, which replaces any
             // data held by the previous adapter.

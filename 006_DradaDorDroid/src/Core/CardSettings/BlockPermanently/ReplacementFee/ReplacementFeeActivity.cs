@@ -84,7 +84,7 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
             base.SetupControls();
             if (_titleTextView != null)
             {
-                _titleTextView.Text = Localization.Strings.Block_And_Replace;
+                _titleTextView.Text = DradaDor.Localization.Strings.Block_And_Replace;
             }
             // Both fragments are created up front, so switching fee type only toggles visibility
             // and never runs a fragment transaction.
@@ -143,12 +143,12 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
 
             switch (ViewModel.ReplacementFeeType)
             {
-                case ReplacementFeeType.SufficientBalance:
+                case ReplacementFeeType.SufficientAmount:
                     // This assumes the fragment was created in SetupControls; the field is not
                     // null-checked here.
                     _sufficientBalanceFragment.SetFee(replacementFee);
                     break;
-                case ReplacementFeeType.InsufficientBalance:
+                case ReplacementFeeType.InsufficientAmount:
                     _insufficientBalanceFragment.SetFee(replacementFee);
                     break;
                 // For any other type value neither fragment is updated, but ShowFragment below
@@ -164,14 +164,14 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
             if (_sufficientBalanceView != null)
             {
                 // If ViewModel is null, the comparison is false and both containers are hidden.
-                _sufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.SufficientBalance
+                _sufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.SufficientAmount
                                                   ? ViewStates.Visible
                                                   : ViewStates.Gone;
             }
 
             if (_insufficientBalanceView != null)
             {
-                _insufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.InsufficientBalance
+                _insufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.InsufficientAmount
                                                     ? ViewStates.Visible
                                                     : ViewStates.Gone;
             }

@@ -98,15 +98,15 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
             // through view model property changes.
             if (_titleTextView is not null)
             {
-                _titleTextView.Text = Localization.Strings.Block_And_Replace;
+                _titleTextView.Text = DradaDor.Localization.Strings.Block_And_Replace;
             }
             if (_cardReplacementFeeTextView is not null)
             {
-                _cardReplacementFeeTextView.Text = Localization.Strings.Replacement_Fee_Title_Message;
+                _cardReplacementFeeTextView.Text = DradaDor.Localization.Strings.Replacement_Fee_Title_Message;
             }
             if (_confirmButton is not null)
             {
-                _confirmButton.Text = Localization.Strings.Confirm;
+                _confirmButton.Text = DradaDor.Localization.Strings.Confirm;
             }
         }
 
