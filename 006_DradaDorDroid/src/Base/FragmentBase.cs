@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using Android.Animation;
 using Android.OS;
 using Android.Views;
@@ -6,6 +7,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using Com.Airbnb.Lottie;
 using DradaDor.Base.Bootstrap;
+using DradaDor.Base.ViewModels;
 
 namespace DradaDor.Droid.Base
 {
@@ -60,6 +62,31 @@ namespace DradaDor.Droid.Base
             FindControls(view);
             SetupControls(view);
             return view;
+        }
+
+        /// <summary>
+        /// Hands the parameter of the page being opened to this fragment (into its Arguments)
+        /// through the fragment's writer, before it is added; a fragment without a writer takes
+        /// none.
+        /// </summary>
+        public Task WriteFragmentParameterAsync(object parameter)
+        {
+            var writer = GetParameterWriterFor(this);
+            return writer is null ? Task.CompletedTask : writer.WriteAsync(parameter);
+        }
+
+        protected virtual IParameterWriter GetParameterWriterFor(Fragment fragment)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Reader of the parameter written by WriteFragmentParameterAsync, handed to the view
+        /// model when it starts.
+        /// </summary>
+        protected virtual IParameterReader GetParameterReaderFor(Fragment fragment)
+        {
+            return null;
         }
 
         protected virtual void FindControls(View view)

@@ -28,7 +28,7 @@ namespace DradaDor.Droid.Base
 
             ViewModel.UnMuteAllExceptions();
             SubscribeToViewModelEvents();
-            ViewModel.Start();
+            ViewModel.Start(GetParameterReaderFor(this));
         }
 
         protected virtual void InitializeViewModel()

@@ -292,7 +292,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
                     SetPhoneNumberErrorTextView();
                     SetSendButtonEnabled(ViewModel!.IsDataValid);
                     break;
-                case nameof(ViewModel.ShouldDisplaySuccessPage):
+                case "ShouldDisplaySuccessPage": // the view model's private, set-only flag
                     ShowSuccessPage();
                     break;
             }
