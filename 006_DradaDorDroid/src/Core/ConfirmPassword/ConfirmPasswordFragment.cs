@@ -7,10 +7,7 @@ using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
-using DradaDor.Core.Extensions;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Constants;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
 
 namespace DradaDor.Droid.Core.ConfirmPassword

@@ -5,10 +5,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using DradaDor.Api.V1.Helpers;
-using DradaDor.Api.V1.Models;
 using DradaDor.Droid.Helpers;
-using DradaDor.Droid.Views;
 using DradaDor.Localization;
 using Color = Android.Graphics.Color;
 

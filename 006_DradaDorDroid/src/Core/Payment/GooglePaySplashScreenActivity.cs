@@ -5,6 +5,7 @@ using Android.Runtime;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Core.Modules.Payment.GooglePay;

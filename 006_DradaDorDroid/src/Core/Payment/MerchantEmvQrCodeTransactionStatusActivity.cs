@@ -6,7 +6,6 @@ using AndroidX.RecyclerView.Widget;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Payment.MerchantEmvQrCode;
-using DradaDor.Core.Parameters;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Localization;

@@ -10,7 +10,6 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Resources.Animation;
 using DradaDor.Localization;
 using System;
 

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Resources.Drawable;
 
 namespace DradaDor.Droid.Core.Payment
 {

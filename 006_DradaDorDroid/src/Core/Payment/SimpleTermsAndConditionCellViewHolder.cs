@@ -3,7 +3,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.Payment;
-using DradaDor.Core.Utils.Extensions;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Helpers;
 

@@ -26,25 +26,9 @@ using Android.Views;
 using Android.Widget;
 using DradaDor.Base;
 using DradaDor.Base.ErrorManagement;
-using DradaDor.Base.Notifications;
-using DradaDor.Core.Managers;
-using DradaDor.Core.Modules.Account;
-using DradaDor.Core.Modules.CardActions;
-using DradaDor.Core.Modules.CashIn.ManualCashIn;
-using DradaDor.Core.Modules.CashIn.QrCode;
-using DradaDor.Core.Modules.Customer;
-using DradaDor.Core.Modules.Menu;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Core.Adapters;
-using DradaDor.Droid.Helpers.Notifications;
-using DradaDor.Droid.Network;
-using DradaDor.Droid.Network.Websockets;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
-using DradaDor.Models.Services.Customer;
-using DradaDor.Models.Services.Notifications;
-using DradaDor.Models.Services.Wallet;
-using DradaDor.Models.ViewModels;
 using Newtonsoft.Json;
 
 namespace DradaDor.Droid.Core.Payment

@@ -13,7 +13,6 @@ using DradaDor.Core.Services.StrongCustomerAuthentication.Enums;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Resources.Drawable;
 using DradaDor.Localization;
 using System;
 

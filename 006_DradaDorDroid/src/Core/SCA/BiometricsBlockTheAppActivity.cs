@@ -12,12 +12,9 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.SCA;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
-using DradaDor.Utilities.UICommunication.Parameters.Implementation;
 using System;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

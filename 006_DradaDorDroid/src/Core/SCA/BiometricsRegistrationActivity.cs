@@ -8,18 +8,14 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Fragment.App;
-using DradaDor.Base.Contracts;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.SCA;
 using DradaDor.Core.Services.StrongCustomerAuthentication.Enums;
 using DradaDor.Droid.Base;
-using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
-using DradaDor.Utilities;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace DradaDor.Droid.Core.SCA

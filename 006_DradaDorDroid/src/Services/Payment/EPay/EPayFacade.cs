@@ -8,13 +8,11 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Java.Util;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.Cards;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Core.Services.Hardware;
@@ -28,7 +26,7 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Device;
 using DradaDor.Models.Enums.Payment;
 using Plugin.CurrentActivity;
-using WalletHelper = DradaDor.Droid.Modules.Payment.WalletHelper;
+using WalletHelper = DradaDor.Droid.Services.Payment.WalletHelper;
 
 namespace DradaDor.Droid.Services.Payment.EPay
 {

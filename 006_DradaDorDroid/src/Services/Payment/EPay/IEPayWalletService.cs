@@ -17,7 +17,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
         /// <summary>
         /// The tuple carries the error kind and a message text.
         /// </summary>
-        event EventHandler<(DigitalCardErrorKind, string)> OnCardDeleted;
+        event EventHandler<(DigitalCardErrorKind error, string cardReference)> OnCardDeleted;
         event EventHandler<PaymentDigitizationEventArgs> OnCardDigitizationStatusUpdated;
 
         /// <summary>

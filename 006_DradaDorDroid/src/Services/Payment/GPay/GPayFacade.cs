@@ -6,7 +6,6 @@ using Android.Content.PM;
 using Android.Gms.Common.Apis;
 using Android.OS;
 using Com.Google.Android.Gms.Tapandpay;
-using Com.Google.Android.Gms.Tapandpay.Model;
 using DradaDor.Base;
 using DradaDor.Base.AppService;
 using DradaDor.Base.Essentials;

@@ -7,8 +7,6 @@ using Com.Google.Android.Gms.Tapandpay;
 using Com.Google.Android.Gms.Tapandpay.Issuer;
 using JetBrains.Annotations;
 using DradaDor.Base.ErrorManagement;
-using DradaDor.Base.Extensions;
-using DradaDor.Base.Services.Http;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Droid.Base;
