@@ -75,5 +75,19 @@ namespace Java.Lang
         public static implicit operator Object(int value) => new Integer(value);
 
         public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+        // The explicit conversions of Xamarin.Android: a boxed Java value back to its .NET form.
+        public static explicit operator int(Object value)
+            => value == null ? throw new NullReferenceException() : JavaHost.Primitive<int>(JavaHost.Get(value.Handle));
+
+        public static explicit operator string(Object value)
+            => value == null ? null : JavaHost.Get(value.Handle) as string ?? value.ToString();
+
+        public static explicit operator string[](Object value)
+            => value == null ? null : JavaHost.Get(value.Handle) switch {
+                string[] strings => strings,
+                System.Collections.IEnumerable items => System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(items), item => item?.ToString())),
+                _ => null,
+            };
     }
 }

@@ -7,6 +7,7 @@ using AndroidX.AppCompat.Widget;
 using Com.Airbnb.Lottie;
 using DradaDor.Base.Utilities;
 using DradaDor.Droid.Base;
+using DradaDor.Droid.Helpers.Payment;
 using DradaDor.Core.Modules.Payment.GooglePay;
 using View = Android.Views.View;
 

@@ -188,11 +188,10 @@ namespace DradaDor.Droid.Core.Payment
                     _transactionTotalLinearLayout.Visibility = Android.Views.ViewStates.Visible;
                 }
 
-                // The total is shown only when there is a non-blank amount and the transaction
-                // category is exactly Unknown; a known category, or a missing transaction, hides
-                // it.
+                // The total is shown only when there is a non-blank amount and the transaction is
+                // a payment; any other category, or a missing transaction, hides it.
                 if (string.IsNullOrWhiteSpace(ViewModel?.Amount)
-                    || ViewModel?.Transaction?.TransactionInfo?.TransactionCategory != ScaTransactionCategory.Unknown)
+                    || ViewModel?.Transaction?.TransactionInfo?.TransactionCategory != ScaTransactionCategory.Payment)
                 {
                     _transactionTotalLinearLayout.Visibility = Android.Views.ViewStates.Gone;
                 }

@@ -122,9 +122,9 @@ namespace DradaDor.Droid.Core.SCA
 
         private void DisplayErrorMessage()
         {
-            // A dialog needs ErrorData for its texts; without it nothing is shown and the current
+            // A full-page error needs ErrorData for its texts; without it nothing is shown and the current
             // fragment stays.
-            if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Dialog
+            if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage
                 && ViewModel.ErrorData != null)
             {
                 // Stays null until SetAllSetFragment has run, so an error reported before the
@@ -142,9 +142,9 @@ namespace DradaDor.Droid.Core.SCA
 
                 SupportFragmentManager?.BeginTransaction()?.Replace(Resource.Id.Biometrics_AllSetFragment_FragmentContainer, _errorActionFragment, BiometricsSetupActionFragmentTag)?.CommitAllowingStateLoss();
             }
-            else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Toast)
+            else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
             {
-                // A toast-type error puts the all-set fragment back in the container, which clears
+                // NoError puts the all-set fragment back in the container, which clears
                 // an error fragment shown earlier.
                 SupportFragmentManager?.BeginTransaction()?.Replace(Resource.Id.Biometrics_AllSetFragment_FragmentContainer, _allSetFragment, BiometricsSetupActionFragmentTag)?.CommitAllowingStateLoss();
             }

@@ -12,6 +12,7 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.SCA;
 using DradaDor.Droid.Base;
+using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Localization;

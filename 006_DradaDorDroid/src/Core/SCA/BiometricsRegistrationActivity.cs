@@ -13,6 +13,7 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.SCA;
 using DradaDor.Core.Services.StrongCustomerAuthentication.Enums;
 using DradaDor.Droid.Base;
+using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
 using DradaDor.Localization;
@@ -157,9 +158,9 @@ namespace DradaDor.Droid.Core.SCA
 
         private void DisplayErrorMessage()
         {
-            // The error fragment is shown only if the view model asks for fragment display and
+            // The error fragment is shown only if the view model asks for a full-page error and
             // error data is present; otherwise nothing changes.
-            if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Fragment &&
+            if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage &&
                 ViewModel?.ErrorData != null)
             {
                 if (_errorActionFragment == null) return;
@@ -176,9 +177,9 @@ namespace DradaDor.Droid.Core.SCA
                     .Replace(Resource.Id.baseLayout_fragmentReplaceLayout, _errorActionFragment, BiometricsRegistrationActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
-            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.None)
+            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
             {
-                // Going back to None rebuilds the start fragment from scratch.
+                // Going back to NoError rebuilds the start fragment from scratch.
                 SetupFragment();
             }
         }

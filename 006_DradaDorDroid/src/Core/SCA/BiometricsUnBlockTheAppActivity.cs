@@ -190,19 +190,19 @@ namespace DradaDor.Droid.Core.SCA
         }
 
         /// <summary>
-        /// Dialog mode needs ErrorData; without it nothing is shown. Inline mode puts the code
+        /// A full-page error needs ErrorData; without it nothing is shown. NoError puts the code
         /// fragment back in the main container, which lets the fragment show the error itself.
         /// </summary>
         private void DisplayErrorMessage()
         {
-            if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Dialog && ViewModel?.ErrorData != null && _errorActionFragment != null)
+            if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage && ViewModel?.ErrorData != null && _errorActionFragment != null)
             {
                 _errorActionFragment.Init(Resource.Drawable.img_cvv_error, ViewModel.ErrorData.Title, ViewModel.ErrorData.Message, ViewModel.ErrorData.PrimaryButtonText, ViewModel.ErrorData.SecondaryButtonText);
                 SupportFragmentManager?.BeginTransaction()
                     .Replace(Resource.Id.actionFragmentContainerLayout, _errorActionFragment, BiometricsUnBlockTheAppActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
-            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Inline)
+            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
             {
                 SupportFragmentManager?.BeginTransaction()
                     .Replace(Resource.Id.containerLayout, _unblockAppFragment, BiometricsUnBlockTheAppActionFragmentTag)

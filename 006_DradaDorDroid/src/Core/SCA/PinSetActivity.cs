@@ -256,13 +256,13 @@ namespace DradaDor.Droid.Core.SCA
         }
 
         /// <summary>
-        /// Error mode swaps the keypad for the full-screen action panel, and Message mode swaps it
+        /// A full-page error swaps the keypad for the full-screen action panel, and NoError swaps it
         /// back and restarts the view model.
         /// </summary>
         private void DisplayErrorMessage()
         {
-            // An Error type with no error data changes nothing on screen.
-            if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Error &&
+            // A full-page error with no error data changes nothing on screen.
+            if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage &&
                 ViewModel?.ErrorData is not null)
             {
                 if (_actionFrameLayout is not null)
@@ -294,12 +294,12 @@ namespace DradaDor.Droid.Core.SCA
                 // changes after the activity has saved its state.
                 SupportFragmentManager?.BeginTransaction()
                     .Replace(
-                        viewId: Resource.Id.actionFrameLayout,
-                        fragment: _errorActionFragment,
-                        tag: BiometricsPinErrorActionFragmentTag)
+                        Resource.Id.actionFrameLayout,
+                        _errorActionFragment,
+                        BiometricsPinErrorActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
-            else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Message)
+            else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
             {
                 if (_mainLinearLayout is not null)
                 {

@@ -35,5 +35,15 @@ namespace DradaDor.Core.Services.Payment
         EnrollmentServiceUnavailable,
         TermsAndConditionsTimedOut,
         TermsAndConditionsNotLoaded,
+
+        // Names the wallet facades (006) use.
+        Unknown,
+        Generic,
+        GeneralErrorMessage,
+        NotEnrolled,
+        AuthenticationFailure,
+        UserInteractionRequired,
+        NotAvailableOnDevice,
+        CanNotBeWehRegisteredForPayments,
     }
 }

@@ -43,6 +43,7 @@ namespace DradaDor.Core.Services.Payment
         AskUserToNfcSettings,
         AskUserToNfcPaymentSettings,
         AskUserToAddLockingMethod,
-        AskUserForCameraPermission
+        AskUserForCameraPermission,
+        DownloadServices
     }
 }

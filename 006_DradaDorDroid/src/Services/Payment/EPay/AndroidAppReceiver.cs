@@ -37,7 +37,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
         private Task StartEPayServiceAsync(CancellationToken cancellationToken)
         {
             return BootstrapContainer.Current
-                .Resolve<Core.Services.Payment.IBootService>()
+                .Resolve<global::DradaDor.Core.Services.Payment.IBootService>()
                 .StartPaymentServicesAsync(cancellationToken);
         }
     }

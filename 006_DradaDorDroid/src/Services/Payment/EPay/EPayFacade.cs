@@ -8,6 +8,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Java.Util;
+using DradaDor.Base.Extensions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewServices;
@@ -357,7 +358,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                     navigationFrom, 
                     new GeneralPaymentException(ServiceType, message, false)
                     {
-                        ErrorMessage = GeneralPaymentErrorMessage.TokensLimitReached
+                        ErrorMessage = GeneralPaymentErrorMessage.MaxNumberOfDigitizations
                     });
 
                 await _dialogService.ShowAsync(

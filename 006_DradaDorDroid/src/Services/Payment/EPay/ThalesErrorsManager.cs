@@ -23,7 +23,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             EpayPaymentServiceErrorCode.PaymentNotAllowedUpgradeNeeded or
             EpayPaymentServiceErrorCode.PaymentWrongState => EPayPaymentTransactionErrorPriority.High,
 
-            EpayPaymentServiceErrorCode.PosCommDisconnected => EPayPaymentTransactionErrorPriority.Normal,
+            EpayPaymentServiceErrorCode.PosCommDisconnected => EPayPaymentTransactionErrorPriority.Minor,
 
             _ => (EPayPaymentTransactionErrorPriority)(-1)
         };

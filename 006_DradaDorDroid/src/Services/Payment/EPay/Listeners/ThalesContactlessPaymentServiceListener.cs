@@ -50,7 +50,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
             long cvmResetTimeout)
         {
             _eventTracker.Diagnostic(Tag, $"OnPaymentServiceActivated {cvm.Name()} / {cvmResetTimeout}", null);
-            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.AuthRequired);
+            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.AuthenticationNeeded);
             NavigateToAuthScreen(cvm);
         }
 
@@ -58,7 +58,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
         {
             _eventTracker.Information("EPay - Transaction started", null);
             _eventTracker.Diagnostic(Tag, "Transaction started", null);
-            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.Started);
+            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.InProgress);
             NavigateToPaymentScreen();
         }
 
@@ -229,22 +229,22 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
             {
                 case EpayPaymentServiceErrorCode.CardNotExisting:
                 case EpayPaymentServiceErrorCode.BiofpConditionNotSatisfied:
-                    // The wallet is wiped and restored before the state reports that a restart is
-                    // needed.
+                    // The wallet is wiped and restored before the state reports the card as no longer
+                    // existing (the user starts again).
                     await _epayWalletService.WipeAndRestoreWalletAsync(cancellationToken);
-                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.RestartRequired);
+                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.CardNotExisting);
                     break;
                 case EpayPaymentServiceErrorCode.PaymentWrongState:
-                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.WrongState);
+                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.Unknown);
                     break;
                 case EpayPaymentServiceErrorCode.PosCommDisconnected:
-                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.Disconnected);
+                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.PosConnectionLost);
                     break;
                 case EpayPaymentServiceErrorCode.NoDefaultCard:
                     _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.NoDefaultCard);
                     break;
                 default:
-                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.WrongState);
+                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.Unknown);
                     break;
             }
 

@@ -1,3 +1,4 @@
+using Android.Runtime;
 using System;
 using System.Threading.Tasks;
 using CalmeZo;
@@ -30,7 +31,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
             var errorCode = sdkError?.ErrorCode
                             ?? Com.Dalmevik.Mfs.Mwsdk.Sdkconfig.SDKInitializeErrorCode.SdkInitFailed;
             var message = sdkError?.ErrorMessage ?? string.Empty;
-            var epayError = errorCode.ToDotnetEnumeration();
+            var epayError = errorCode.JavaCast<Com.Dalmevik.Mfs.Mwsdk.Sdkconfig.SDKInitializeErrorCode>().ToDotnetEnumeration();
             var logMessage = sdkError == null
                 ? $"SDK initialization error : {errorCode} / {message}"
                 : sdkError.ToDiagnosticMessage();
