@@ -95,7 +95,7 @@ public class LastNameActivity : WizardStepActivityBase<CreateAccountLastNameView
         {
             // A FirstName change refreshes the last-name title, which may be built from the first
             // name.
-            case nameof(CreateAccountLastNameViewModel.FirstName):
+            case nameof(DradaDor.Core.Modules.UserData.LastNameViewModel.FirstName):
                 SetLastNameTextView();
                 break;
             case nameof(CreateAccountLastNameViewModel.LastName):

@@ -26,7 +26,7 @@ namespace DradaDor.Droid.Core.UserData
     /// One-time code screen: highlights the phone number, checks the code, shows errors and allows
     /// a resend after a countdown.
     /// </summary>
-    public class OneTimePasswordViaPhoneFragment : FragmentBase<OneTimePasswordViaPhoneViewModel>
+    public class OneTimePasswordViaPhoneFragment : FragmentBase<OneTimePasswordViaPhoneViewModel>, IBusyFragment
     {
         private TextView _descriptionTextView;
         private EditText _codeEditText;
@@ -44,6 +44,7 @@ namespace DradaDor.Droid.Core.UserData
         private TimeSpan _timeSpan;
         private DateTime _timerStartTime;
         public event EventHandler OnShowSuccessFragment;
+        public event EventHandler<bool> OnIsBusyChanged;
 
         protected override int LayoutId => Resource.Layout.One_Time_Password_Via_Phone_Layout;
         protected override int? LoaderAnimationId => Resource.Id.Otp_LottieAnimationView;
@@ -153,6 +154,15 @@ namespace DradaDor.Droid.Core.UserData
                 _descriptionTextView.Click -= DescriptionTextViewOnClick;
             }
         }
+        /// <summary>
+        /// The hosting activity shows its own loader from OnIsBusyChanged.
+        /// </summary>
+        protected override void OnViewModelIsBusyChanged(bool busy)
+        {
+            base.OnViewModelIsBusyChanged(busy);
+            OnIsBusyChanged?.Invoke(this, busy);
+        }
+
         protected override void OnViewModelPropertyChanged(string propertyName)
         {
             switch (propertyName)
@@ -373,7 +383,7 @@ namespace DradaDor.Droid.Core.UserData
             if (startIndex >= 0 && endIndex >= 0 && startIndex <= endIndex)
             {
                 SpannableString spanString = new SpannableString(formattedDescription);
-                spanString.SetSpan(new CustomTypefaceSpan(_descriptionTextView.Context.UbuntuMedium()), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
+                spanString.SetSpan(new CustomTypefaceSpan(FontHelper.UbuntuMedium(_descriptionTextView.Context)), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
                 spanString.SetSpan(new StyleSpan(TypefaceStyle.Bold), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
 
                 if (ViewModel?.IsLegalDisclaimerAvailable ?? false)

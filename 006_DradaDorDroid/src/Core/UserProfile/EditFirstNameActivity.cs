@@ -82,12 +82,12 @@ public class EditFirstNameActivity : ActivityBaseWithRetry<EditFirstNameViewMode
 
         if (_editFirstNameTitleTextView is not null)
         {
-            _editFirstNameTitleTextView.Text = Localization.Strings.Modify_First_Name;
+            _editFirstNameTitleTextView.Text = DradaDor.Localization.Strings.Modify_First_Name;
         }
 
         if (_confirmButton is not null)
         {
-            _confirmButton.Text = Localization.Strings.Confirm;
+            _confirmButton.Text = DradaDor.Localization.Strings.Confirm;
         }
     }
 

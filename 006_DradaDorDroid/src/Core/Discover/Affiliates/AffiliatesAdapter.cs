@@ -32,8 +32,8 @@ namespace DradaDor.Droid.Core.Discover.Affiliates
             // corresponds to one of the types handled in OnCreateViewHolder.
             viewType = CellViewModels[position].CellType is AffiliatesCellType cellType ? cellType switch
             {
-                AffiliatesCellType.Empty => (int)AffiliatesCellType.Empty,
-                AffiliatesCellType.Affiliate => (int)AffiliatesCellType.Affiliate,
+                AffiliatesCellType.EmptyCell => (int)AffiliatesCellType.EmptyCell,
+                AffiliatesCellType.AffiliateCell => (int)AffiliatesCellType.AffiliateCell,
                 _ => viewType,
             } : viewType;
 
@@ -48,10 +48,10 @@ namespace DradaDor.Droid.Core.Discover.Affiliates
             // Any other view type returns a null holder.
             switch ((AffiliatesCellType)viewType)
             {
-                case AffiliatesCellType.Empty:
+                case AffiliatesCellType.EmptyCell:
                     viewHolder = new EmptyViewHolder(InflateEmptyCell(parent));
                     break;
-                case AffiliatesCellType.Affiliate:
+                case AffiliatesCellType.AffiliateCell:
                     viewHolder = new AffiliateViewHolder(InflateAffiliateCell(parent));
                     break;
             }

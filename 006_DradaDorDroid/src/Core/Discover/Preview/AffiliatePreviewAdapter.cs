@@ -49,15 +49,15 @@ public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int
 RecyclerView.ViewHolder viewHolder = null;
 switch ((AffiliatePreviewCellType)viewType)
 {
-// Empty and Description rows share the single-text layout and holder.
-case AffiliatePreviewCellType.Empty:
-case AffiliatePreviewCellType.Description:
+// Address and phone number rows share the single-text layout and holder.
+case AffiliatePreviewCellType.AddressCell:
+case AffiliatePreviewCellType.PhoneNumberCell:
 {
 viewHolder = new AffiliatePreviewSingleCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_single_cell_layout, parent, false));
 }
 break;
-case AffiliatePreviewCellType.ActionButtons:
+case AffiliatePreviewCellType.ActionButtonsCell:
 {
 viewHolder = new AffiliatePreviewButtonCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_action_buttons_cell_layout,
@@ -66,7 +66,7 @@ parent, false));
 
 break;
 
-case AffiliatePreviewCellType.Gallery:
+case AffiliatePreviewCellType.GalleryCell:
 {
 viewHolder = new GalleryCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(
@@ -75,7 +75,7 @@ Resource.Layout.affiliate_preview_gallery_cell_layout, parent, false));
 
 break;
 
-case AffiliatePreviewCellType.AcceptedVeltalixCards:
+case AffiliatePreviewCellType.AcceptedVeltalixCardCell:
 {
 viewHolder = new AffiliatePreviewBlockCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_block_cell_layout, parent, false));
@@ -83,7 +83,7 @@ viewHolder = new AffiliatePreviewBlockCellViewHolder(LayoutInflater
 
 break;
 
-case AffiliatePreviewCellType.SocialLinks:
+case AffiliatePreviewCellType.SocialLinksCell:
 { viewHolder = new AffiliatePreviewSocialBlockCellViewHolder(LayoutInflater
 .From(parent.Context)
 ?.Inflate(Resource.Layout.affiliate_preview_social_block_cell_layout, parent, false));
@@ -91,7 +91,7 @@ case AffiliatePreviewCellType.SocialLinks:
 
 break;
 
-case AffiliatePreviewCellType.FoodProgram:
+case AffiliatePreviewCellType.FoodProgramCell:
 { viewHolder = new FoodProgramViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout
 .food_program_content_cell, parent, false));
@@ -99,7 +99,7 @@ case AffiliatePreviewCellType.FoodProgram:
 
 break;
 
-case AffiliatePreviewCellType.Title:
+case AffiliatePreviewCellType.TitleCell:
 { viewHolder = new TitleCell(LayoutInflater
 .From(parent.Context)?.Inflate(
 Resource.Layout
@@ -108,7 +108,7 @@ Resource.Layout
 
 break;
 
-case AffiliatePreviewCellType.ServiceRow:
+case AffiliatePreviewCellType.ServiceInformationCell:
 { viewHolder = new AffiliatePreviewServiceElementCell(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_service_information_element,
 parent, false));

@@ -36,19 +36,19 @@ namespace DradaDor.Droid.Core.Discover.Preview
 			{
 				// Gone rather than Invisible, so hidden buttons take up no room in the row.
 				_directionButton.Visibility = CellViewModel.HasDirection ? ViewStates.Visible : ViewStates.Gone;
-				_directionButton.Text = Localization.Strings.Affiliates_Detail_Direction_Button;
+				_directionButton.Text = DradaDor.Localization.Strings.Affiliates_Detail_Direction_Button;
 			}
 
 			if (_callButton != null)
 			{
 				_callButton.Visibility = CellViewModel.HasPhoneNumber ? ViewStates.Visible : ViewStates.Gone;
-				_callButton.Text = Localization.Strings.Call;
+				_callButton.Text = DradaDor.Localization.Strings.Call;
 			}
 
 			if (_placeAnOrderButton != null)
 			{
 				_placeAnOrderButton.Visibility = CellViewModel.HasDeliveryPlatforms ? ViewStates.Visible : ViewStates.Gone;
-				_placeAnOrderButton.Text = Localization.Strings.Affiliates_Detail_Place_Order_Button;
+				_placeAnOrderButton.Text = DradaDor.Localization.Strings.Affiliates_Detail_Place_Order_Button;
 			}
 		}
 

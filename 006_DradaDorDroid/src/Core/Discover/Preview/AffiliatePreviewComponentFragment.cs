@@ -60,16 +60,16 @@ public class AffiliatePreviewComponentFragment : ComponentFragmentBase<Affiliate
 
         switch (propertyName)
         {
-            case nameof(AffiliatePreviewComponentViewModelEvents.NameLabel):
+            case nameof(AffiliatePreviewComponentViewModel.NameLabel):
                 UpdateNameLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModelEvents.CategoryLabel):
+            case nameof(AffiliatePreviewComponentViewModel.CategoryLabel):
                 UpdateCategoryLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModelEvents.DistanceLabel):
+            case nameof(AffiliatePreviewComponentViewModel.DistanceLabel):
                 UpdateDistanceLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModelEvents.CellViewModels):
+            case nameof(AffiliatePreviewComponentViewModel.CellViewModels):
                 UpdateCells();
                 break;
         }
@@ -161,7 +161,7 @@ public class AffiliatePreviewComponentFragment : ComponentFragmentBase<Affiliate
             return;
             
         // Errors go to the view model's handler, when there is one.
-        task.FireAndForgetSafeAsync(errorHandler: ComponentViewModel?.ErrorHandler, methodName: nameof(OnCloseButtonClick));
+        task.FireAndForgetSafeAsync(handler: ComponentViewModel?.ErrorHandler, callerMemberName: nameof(OnCloseButtonClick));
     }
 
     public override void Cleanup()

@@ -75,7 +75,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
         
         // Runs without awaiting, so the click handler returns at once; failures go to the safe
         // fire-and-forget helper.
-        asyncCommand.ExecuteAsync().FireAndForgetSafeAsync(methodName: nameof(ScooterButtonOnClick));
+        asyncCommand.ExecuteAsync().FireAndForgetSafeAsync(callerMemberName: nameof(ScooterButtonOnClick));
     }
     
     protected override void OnComponentViewModelPropertyChanged(string propertyName)
@@ -87,7 +87,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
 
         switch (propertyName)
         {
-            case nameof(ServiceFilteringComponentViewModelEvents.ShouldDisplayScooterButton):
+            case nameof(ServiceFilteringComponentViewModel.ShouldDisplayScooterButton):
             {
                 if (_scooterButton is not null)
                     _scooterButton.Visibility = ComponentViewModel.ShouldDisplayScooterButton 
@@ -95,7 +95,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
                         : ViewStates.Gone;
                 break;
             }
-            case nameof(ServiceFilteringComponentViewModelEvents.ShowFilters):
+            case nameof(ServiceFilteringComponentViewModel.ShowFilters):
             {
                 // Visibility is set first, then the button look, so both follow the same
                 // ShowFilters value.
@@ -103,7 +103,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
                 UpdateShowFilters();
                 break;
             }
-            case nameof(ServiceFilteringComponentViewModelEvents.CellViewModels):
+            case nameof(ServiceFilteringComponentViewModel.CellViewModels):
             {
                 SetServiceFilteringCollectionViewContent();
                 // A new cell set can change ServiceSelected, so the button look is recomputed.

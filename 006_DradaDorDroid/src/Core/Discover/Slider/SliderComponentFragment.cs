@@ -39,9 +39,9 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
         
         // Any other slide type leaves _sliderView null, and every later step then quietly does
         // nothing.
-        if (_slideType == SlideType.SlideAffiliatePreview)
+        if (_slideType == SlideType.Affiliate)
             _sliderView = view.FindViewById<AffiliatePreviewSlider>(Resource.Id.affiliatePreviewsSlider);
-        else if (_slideType == SlideType.SlideAffiliatesList)
+        else if (_slideType == SlideType.List)
             _sliderView = view.FindViewById<AffiliatesListSlider>(Resource.Id.affiliatesListSlider);
     }
 
@@ -130,7 +130,7 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
         if (ComponentViewModel is null)
             return;
 
-        if (propertyName == nameof(SliderComponentViewModelEvents.SlidePosition))
+        if (propertyName == nameof(SliderComponentViewModel.SlidePosition))
             UpdateSlideView();
     }
 
@@ -145,7 +145,7 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
     /// </summary>
     public void SetViewRefreshing(bool isRefreshing)
     {
-        if (_slideType == SlideType.SlideAffiliatesList)
+        if (_slideType == SlideType.List)
             (_sliderView as AffiliatesListSlider)?.SetViewRefreshing(isRefreshing);
     }
     

@@ -40,8 +40,8 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
 
             viewType = filterItemCellType switch
             {
-                FilterItemCellType.AffiliatesFilter => affiliateFilterViewType,
-                FilterItemCellType.CategoryFilter => categoryFilterViewType,
+                FilterItemCellType.AffiliatesFilterCell => affiliateFilterViewType,
+                FilterItemCellType.CategoryCell => categoryFilterViewType,
                 _ => viewType
             };
 
@@ -54,13 +54,13 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
 
             switch (viewType)
             {
-                case (int)FilterItemCellType.AffiliatesFilter:
+                case (int)FilterItemCellType.AffiliatesFilterCell:
                     
                     viewHolder = new AffiliatesFilterViewHolder(LayoutInflater.From(parent.Context)
                         ?.Inflate(Resource.Layout.cell_affiliate_filter, parent, false));
                     break;
 
-                 case (int)FilterItemCellType.CategoryFilter:
+                 case (int)FilterItemCellType.CategoryCell:
                     
                     viewHolder = new CategoryViewHolder(LayoutInflater.From(parent.Context)
                         ?.Inflate(Resource.Layout.cell_affiliate_filter_category, parent, false));
