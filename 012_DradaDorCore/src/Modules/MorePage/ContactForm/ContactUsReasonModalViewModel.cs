@@ -89,7 +89,8 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
 
         /// <summary>
         /// Shows the cells, marking the one whose reason has the reference of the earlier choice
-        /// (the choice comes back through navigation as a new object, so references are compared).
+        /// (the choice comes back through navigation as a new object, so the Reference values are
+        /// compared).
         /// </summary>
         private void SetList(List<ContactUsReasonCellViewModel> viewModels, ContactReason selectedContactReason)
         {
