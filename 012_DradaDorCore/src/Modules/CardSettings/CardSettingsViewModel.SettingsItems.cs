@@ -202,8 +202,9 @@ namespace DradaDor.Core.Modules.CardSettings
 
         private static bool IsInWallet(DigitalCardStatus digitalCardStatus)
         {
-            return digitalCardStatus is DigitalCardStatus.Activated or DigitalCardStatus.Pending or DigitalCardStatus.Inactive
-                or DigitalCardStatus.Suspended or DigitalCardStatus.TemporarilySuspended;
+            return digitalCardStatus is not (DigitalCardStatus.NotDigitized or DigitalCardStatus.NotDigitised
+                or DigitalCardStatus.CardNotRecognized or DigitalCardStatus.DigitalCardRemoved or DigitalCardStatus.Deleted
+                or DigitalCardStatus.None or DigitalCardStatus.NotSet or DigitalCardStatus.Unknown);
         }
 
         /// <summary>
