@@ -1,11 +1,11 @@
-// Stand-in for Google Play services' com.google.android.gms.tasks.OnCompleteListener: called
-// once the task it was added to completes.
+// Stand-in for Google Play services' com.google.android.gms.tasks.OnCompleteListener.
 using Android.Runtime;
+using Java.Interop;
 
 namespace Android.Gms.Tasks
 {
-    [Register("com/google/android/gms/tasks/OnCompleteListener", DoNotGenerateAcw = true)]
-    public interface IOnCompleteListener : IJavaObject
+    [Register("com/google/android/gms/tasks/OnCompleteListener", "", "Android.Gms.Tasks.IOnCompleteListenerInvoker")]
+    public interface IOnCompleteListener : IJavaObject, IJavaPeerable
     {
         void OnComplete(Task task);
     }
