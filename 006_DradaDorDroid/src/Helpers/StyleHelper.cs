@@ -289,6 +289,11 @@ namespace DradaDor.Droid.Helpers
             return amountInf;
         }
 
+        /// <summary>
+        /// The application's logo, shown where a screen has nothing else to show.
+        /// </summary>
+        public static int GetApplicationLogoEDC() => Resource.Drawable.ic_logo;
+
         public static SpannableStringBuilder GetNoBalanceAmountStyle()
         {
             var remainingAmount = Strings.Cards_Balance_Unavailable;

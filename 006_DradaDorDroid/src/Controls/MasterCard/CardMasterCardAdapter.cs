@@ -182,7 +182,7 @@ public class CardMasterCardAdapter
 
         if (masterCard.VirtualCardTextView != null)
         {
-            masterCard.VirtualCardTextView.Text = Localization.Strings.Virtual;
+            masterCard.VirtualCardTextView.Text = global::DradaDor.Localization.Strings.Virtual;
             masterCard.VirtualCardTextView.Visibility = _cardCellViewModel!.IsVirtual ? ViewStates.Visible : ViewStates.Gone;
         }
     }
