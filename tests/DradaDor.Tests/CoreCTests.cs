@@ -1,7 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Base.Bootstrap;
+using DradaDor.Base.Modules;
 using DradaDor.Base.Services.Core.Affiliates;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Modules.Discover;
+using DradaDor.Core.Modules.Discover.AffiliatesSearch;
 using DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy;
 using DradaDor.Models;
 using Xunit;
@@ -27,6 +33,29 @@ namespace DradaDor.Tests
 
             var withMap = new WithOutletMapFilterStrategy(new AllOptionFilterStrategy(new CardFilters(Card, MapCard)));
             Assert.Equal(new[] { allOption.AllRef, "P2-C2" }, (await withMap.GetAffiliateFiltersAsync(CancellationToken.None)).ConvertAll(f => f.Ref));
+        }
+
+        private sealed class Bootstrapper : ModuleBootstrapperBase
+        {
+            private readonly IModule[] _modules;
+            public Bootstrapper(params IModule[] modules) { _modules = modules; }
+            public override IEnumerable<IModule> Modules => _modules;
+        }
+
+        // Modules that link from the features configuration without naming a source (ModuleBase's
+        // default) still get their graph from the bootstrapper: the search opens over Discover.
+        [Fact]
+        public async Task BootstrapperLinksTheAffiliatesSearchOverDiscover()
+        {
+            var presenter = CoreDFake.Of<IPresenter>(new Dictionary<string, object>
+            {
+                ["CreateModal"] = (Func<object[], object>)(_ => CoreDFake.Of<IPresenterNode>()),
+            });
+            var navigation = new NavigationService(new NavigationGraph(), presenter, null);
+
+            new Bootstrapper(new DiscoverModule(), new AffiliatesSearchModule()).UpdateNavigationGraph(navigation, null, null);
+
+            Assert.True(await navigation.NavigateToAsync("Affiliates", "AffiliatesSearch"));
         }
 
         [Fact]

@@ -965,17 +965,19 @@ namespace DradaDor.Models.Enums
         // Names the callers use.
         FeaturesConfiguration = 2,
 
-        PTR = 3,
+        // The sources the modules declare: each names the configuration whose
+        // UpdateNavigationGraph overload the module overrides (ModuleBase's default included).
+        PTR = Features,
 
-        Resources = 4,
+        Resources = Technical,
 
-        Carbon = 5,
+        Carbon = Features,
 
         Open = 6,
 
         None = 7,
 
-        ApplicationInformation = 8
+        ApplicationInformation = Technical
     }
 
     /// <summary>
@@ -1523,7 +1525,9 @@ namespace DradaDor.Models.Enums
 
         EnhancedBenefits = 59,
 
-        IdemiaScaCompatibility = 60
+        IdemiaScaCompatibility = 60,
+
+        UpdateAuthenticatedUserSettings = 61
     }
 
     public enum GooglePlacesSearchType : int
