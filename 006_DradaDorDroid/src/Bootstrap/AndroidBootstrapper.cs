@@ -78,7 +78,7 @@ public class AndroidBootstrapper : BootstrapperBase
         Container.RegisterSingleton<IConfigurationStreamProviderFactory, AndroidConfigurationStreamProviderFactory>();
         Container.RegisterSingleton<ILogoutService, LogoutService>();
         Container.RegisterSingleton<INativeNotificationService, AndroidNativeNotificationService>();
-        Container.RegisterSingleton<Base.Api.IHttpClientFactory, AndroidHttpClientFactory>();
+        Container.RegisterSingleton<DradaDor.Base.Api.IHttpClientFactory, AndroidHttpClientFactory>();
         Container.RegisterSingleton<IHttpMessageHandlerFactory, AndroidHttpMessageHandlerFactory>();
         Container.RegisterSingleton<IGeolocationService, GeolocationService>();
         Container.RegisterSingleton<IPermissionService, PermissionService>();
