@@ -63,7 +63,7 @@ namespace DradaDor.Droid.Core.BalanceDetails
 
             if (_noBalanceDetailsImageView != null)
             {
-                _noBalanceDetailsImageView.SetImageResource(StyleHelper.GetApplicationLogoEDC());
+                _noBalanceDetailsImageView.SetImageResource(ImageHelper.LogoResourceId);
             }
         }
 
