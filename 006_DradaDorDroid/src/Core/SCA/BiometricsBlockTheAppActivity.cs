@@ -15,9 +15,7 @@ using DradaDor.Droid.Base;
 using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
-using DradaDor.Utilities.UICommunication.Parameters.Implementation;
 using System;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 

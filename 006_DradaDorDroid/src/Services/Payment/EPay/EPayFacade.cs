@@ -14,7 +14,6 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewServices;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.AppServices.Cards;
-using DradaDor.Core.Extensions;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Core.Services.Hardware;
@@ -28,7 +27,7 @@ using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Device;
 using DradaDor.Models.Enums.Payment;
 using Plugin.CurrentActivity;
-using WalletHelper = DradaDor.Droid.Modules.Payment.WalletHelper;
+using WalletHelper = DradaDor.Droid.Services.Payment.WalletHelper;
 
 namespace DradaDor.Droid.Services.Payment.EPay
 {
@@ -359,7 +358,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                     navigationFrom, 
                     new GeneralPaymentException(ServiceType, message, false)
                     {
-                        ErrorMessage = GeneralPaymentErrorMessage.TokensLimitReached
+                        ErrorMessage = GeneralPaymentErrorMessage.MaxNumberOfDigitizations
                     });
 
                 await _dialogService.ShowAsync(
