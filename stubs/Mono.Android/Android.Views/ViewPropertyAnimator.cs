@@ -13,6 +13,7 @@ namespace Android.Views
     {
         readonly View view;
         readonly List<Action> steps = new List<Action>();
+        Action startAction;
         Action endAction;
         Animator.IAnimatorListener listener;
 
@@ -36,6 +37,7 @@ namespace Android.Views
         public ViewPropertyAnimator ScaleX(float value) => Step(() => view.ScaleX = value);
         public ViewPropertyAnimator ScaleY(float value) => Step(() => view.ScaleY = value);
         public ViewPropertyAnimator Rotation(float value) => Step(() => view.Rotation = value);
+        public ViewPropertyAnimator RotationBy(float value) => Step(() => view.Rotation += value);
         public ViewPropertyAnimator SetDuration(long duration) => this;
         public ViewPropertyAnimator SetStartDelay(long delay) => this;
         public ViewPropertyAnimator SetInterpolator(ITimeInterpolator interpolator) => this;
@@ -54,10 +56,17 @@ namespace Android.Views
 
         public ViewPropertyAnimator WithEndAction(Java.Lang.IRunnable runnable) => WithEndAction(runnable.Run);
 
+        public ViewPropertyAnimator WithStartAction(Java.Lang.IRunnable runnable)
+        {
+            startAction = runnable.Run;
+            return this;
+        }
+
         public void Start() => Looper.MainLooper.Post(Run, 0, view);
 
         void Run()
         {
+            startAction?.Invoke();
             listener?.OnAnimationStart(null);
             foreach (var s in steps)
                 s();

@@ -80,18 +80,11 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
         public async Task AcceptTermsAndConditionsAsync(EPayTermsAndConditionInformationBase ePayTermsAndConditionInformationBase, CancellationToken cancellationToken)
         {
-            if (_cardsService == null)
-            {
-                throw new EPaySdkException(nameof(_cardsService));
-            }
-
-            // The wallet card is created before the terms are accepted; if acceptance then fails
-            // or is cancelled, the created card remains and is not rolled back here.
-            var cardModel = await _cardsService.CreateWalletCardAsync(Card.GenericCard.ToCardName(), cancellationToken).ConfigureAwait(false);
+            // Accepting digitizes the card and records the wallet card locally (the wallet
+            // service does both); nothing is created on the backend for it.
             await _ePayWalletService.AcceptTermsAndConditionsAsync(ePayTermsAndConditionInformationBase, cancellationToken).ConfigureAwait(false);
-            // Logged only after both steps succeed, so an absent entry means one of the awaits
-            // threw.
-            _eventTracker.Diagnostic(Tag, $"{nameof(AcceptTermsAndConditionsAsync)} '{cardModel.CardType}' '{cardModel.CardType.ToCardRefLog()}'");
+            // Logged only after acceptance succeeds, so an absent entry means the await threw.
+            _eventTracker.Diagnostic(Tag, $"{nameof(AcceptTermsAndConditionsAsync)}");
         }
 
         public Task<PaymentTransactionControllerBase> BeginPaymentAsync(string cardRef, CancellationToken cancellationToken)
