@@ -2,6 +2,7 @@ using Android.App;
 using Android.Text.Method;
 using Android.Widget;
 using Java.Lang;
+using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.CreateAccount;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Controls;

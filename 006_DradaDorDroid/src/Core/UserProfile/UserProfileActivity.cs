@@ -127,8 +127,9 @@ namespace DradaDor.Droid.Core.UserProfile
             base.OnActivityResult(requestCode, resultCode, data);
 
             // Any modal result, including cancel, triggers the view model's handling; requestCode
-            // and resultCode are not examined here.
-            var task = ViewModel?.OnModalResultAsync();
+            // and resultCode are not examined here. The biometrics screens hand their parameter
+            // back in the result's extras.
+            var task = ViewModel?.OnModalResultAsync(data is null ? null : new BiometricsParameterReader(data));
 
             task?.FireAndForgetSafeAsync(ViewModel!.ErrorHandler);
         }

@@ -17,10 +17,10 @@ using DradaDor.Core.Modules.Parameters;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Base.ComponentFragments;
 using DradaDor.Droid.Core.Discover.AffiliatesSearch.Affiliates;
-using DradaDor.Droid.Extensions;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models;
+using Button = Android.Widget.Button;
 
 namespace DradaDor.Droid.Core.Discover.AffiliatesSearch;
 
