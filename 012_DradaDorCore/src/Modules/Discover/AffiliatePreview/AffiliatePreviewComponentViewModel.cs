@@ -7,8 +7,11 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels.CellViewModels;
 using DradaDor.Base.ViewModels.ComponentViewModels;
 using DradaDor.Core.Helpers;
+using DradaDor.Core.Modules.Discover.AffiliatePreview.Gallery;
 using DradaDor.Core.ViewServices;
+using DradaDor.Localization;
 using DradaDor.Models;
+using DradaDor.Models.Enums;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -18,7 +21,8 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
 {
     /// <summary>
     /// Preview of the selected affiliate: name, category and distance labels, and one cell per
-    /// detail block (action buttons, address, accepted cards). Closing raises Closed.
+    /// detail block (action buttons, address, food program, gallery, services, accepted cards,
+    /// website). Closing raises Closed.
     /// </summary>
     public class AffiliatePreviewComponentViewModel
         : ListComponentViewModelBase<Affiliate, CellViewModelBase>,
@@ -27,6 +31,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
         private readonly IEventTracker _eventTracker;
         private readonly IAffiliateDialogService _affiliateDialogService;
         private readonly IPhoneDialer _phoneDialer;
+        private readonly IBrowserService _browserService;
 
         public readonly IErrorHandler ErrorHandler;
 
@@ -69,6 +74,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
             IEventTracker eventTracker,
             IAffiliateDialogService affiliateDialogService,
             IPhoneDialer phoneDialer,
+            IBrowserService browserService,
             ITaskManagerFactory taskManagerFactory,
             IScaManager scaManager)
             : base(taskManagerFactory, scaManager)
@@ -77,6 +83,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
             _eventTracker = eventTracker;
             _affiliateDialogService = affiliateDialogService;
             _phoneDialer = phoneDialer;
+            _browserService = browserService;
 
             CloseAsyncCommand = Command.Async(ExecuteCloseAsync, errorHandler: errorHandler);
         }
@@ -110,6 +117,40 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
                 cellViewModels.Add(addressCellViewModel);
             }
 
+            // The food program has its own block, so it is not listed again among the services.
+            if (data.Services?.Contains(ServiceType.FoodProgram) == true)
+            {
+                cellViewModels.Add(new FoodProgramCellViewModel());
+            }
+
+            var galleryCellViewModel = await CreateCellViewModelAsync<GalleryCellViewModel, IReadOnlyList<GalleryItem>>(data.GalleryItems, cancellationToken);
+            if (galleryCellViewModel.CellViewModels.Count > 0)
+            {
+                cellViewModels.Add(galleryCellViewModel);
+            }
+            else
+            {
+                galleryCellViewModel.Cleanup();
+            }
+
+            var services = new List<ServiceType>();
+            foreach (var service in data.Services ?? Array.Empty<ServiceType>())
+            {
+                if (service != ServiceType.Unknown && service != ServiceType.FoodProgram && !services.Contains(service))
+                {
+                    services.Add(service);
+                }
+            }
+
+            if (services.Count > 0)
+            {
+                cellViewModels.Add(await CreateCellViewModelAsync<TitleCellViewModel, string>(Strings.Affiliates_Detail_Services_Block_Title, cancellationToken));
+                foreach (var service in services)
+                {
+                    cellViewModels.Add(await CreateCellViewModelAsync<ServiceInformationCellViewModel, ServiceType>(service, cancellationToken));
+                }
+            }
+
             var acceptedCards = new List<string>();
             foreach (var product in data.Products ?? Array.Empty<Product>())
             {
@@ -124,6 +165,13 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
                 var acceptedVeltalixCardCellViewModel = new AcceptedVeltalixCardCellViewModel();
                 await acceptedVeltalixCardCellViewModel.SetDataAsync(string.Join(", ", acceptedCards), cancellationToken);
                 cellViewModels.Add(acceptedVeltalixCardCellViewModel);
+            }
+
+            if (!string.IsNullOrWhiteSpace(data.Website))
+            {
+                var socialLinksCellViewModel = new SocialLinksCellViewModel(_browserService, ErrorHandler);
+                await socialLinksCellViewModel.SetDataAsync(data.Website, cancellationToken);
+                cellViewModels.Add(socialLinksCellViewModel);
             }
 
             return cellViewModels;
