@@ -3,11 +3,19 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Bootstrap;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels.ComponentViewModels;
 using DradaDor.Base.Modules;
 using DradaDor.Base.Services.Core.Affiliates;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Discover;
+using DradaDor.Core.Modules.Base.ComponentViewModels;
+using DradaDor.Core.Modules.Base.ViewModelComponents;
 using DradaDor.Core.Modules.Discover.AffiliatesSearch;
+using DradaDor.Core.Services.Affiliates;
 using DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy;
 using DradaDor.Models;
 using Xunit;
@@ -56,6 +64,45 @@ namespace DradaDor.Tests
             new Bootstrapper(new DiscoverModule(), new AffiliatesSearchModule()).UpdateNavigationGraph(navigation, null, null);
 
             Assert.True(await navigation.NavigateToAsync("Affiliates", "AffiliatesSearch"));
+        }
+
+        // The affiliate search (job 39) opens on the map's query and searches it with suggestions
+        // from the first page; a query under two characters clears the list with no error shown;
+        // Back puts the map's page and search back.
+        [Fact]
+        public async Task AffiliatesSearchKeepsTheMapSearchAndClearsShortQueries()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var errorCalls = new List<(string Name, object[] Args)>();
+            var answers = new Dictionary<string, object>
+            {
+                ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30),
+                ["GetResultPageIndex"] = 3,
+                ["GetCurrentSearchQuery"] = "pi",
+                ["SearchAffiliatesWithSuggestionsAsync"] = new AffiliatesGroup { Affiliates = new List<Affiliate> { new Affiliate() } },
+            };
+            T Fake<T>() => CoreDFake.Of<T>(answers, calls);
+            var viewModel = new AffiliatesSearchViewModel(new TaskManagerFactory(Fake<IErrorHandler>(), Fake<ITimeoutProvider>(), Fake<ILogoutService>()),
+                Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<INavigationService>(), Fake<IAffiliatesService>(),
+                Fake<DradaDor.Base.Services.Monitoring.IEventTracker>(), Fake<DradaDor.Base.FeatureFlipping.IFeatureFlippingService>(), Fake<DradaDor.Base.Sca.IScaManager>());
+            viewModel.RegisterComponent(CoreDFake.Of<IServiceErrorComponentViewModel>(new Dictionary<string, object> { ["get_ComponentType"] = BaseComponentType.ServiceErrorComponent }, errorCalls));
+            viewModel.RegisterComponent(CoreDFake.Of<DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates.IAffiliatesComponentViewModel>(new Dictionary<string, object> { ["get_ComponentType"] = AffiliatesSearchComponentType.AffiliatesComponent }));
+
+            await viewModel.StartAsync();
+
+            Assert.Equal("pi", viewModel.SearchQuery);
+            var search = calls.FindIndex(c => c.Name == "SearchAffiliatesWithSuggestionsAsync");
+            Assert.Equal("pi", calls[search].Args[2]);
+            Assert.Contains(calls.GetRange(0, search), c => c.Name == "PrepareToGetFirstResultPage");
+
+            await viewModel.SearchAffiliatesAsyncCommand.ExecuteAsync("p");
+            Assert.Equal(ServiceErrorKind.None, errorCalls.FindLast(c => c.Name == "SetDataAsync").Args[0]);
+
+            await viewModel.BackAsyncCommand.ExecuteAsync();
+            Assert.Equal(3, calls.Find(c => c.Name == "PrepareToGetResultPage").Args[0]);
+            Assert.Contains(calls, c => c.Name == "RestoreCopyOfCurrentSearch");
+            Assert.Contains(calls, c => c.Name == "DismissModalAsync" && (string)c.Args[1] == "Affiliates");
+            Assert.DoesNotContain(calls, c => c.Name.StartsWith("Handle"));
         }
 
         [Fact]

@@ -60,8 +60,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         InvalidPS,
 
-        KindNone,
-
         LocalData,
 
         Logout,
@@ -82,8 +80,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         NoConnectivity,
 
-        NoError,
-
         NoInternet,
 
         NoMapAvailable,
@@ -95,8 +91,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         NonTransient,
 
         NotConnected,
-
-        NotError,
 
         NotFound,
 
@@ -150,6 +144,13 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         Veltalix,
 
-        WifiOnlyNotSupported
+        WifiOnlyNotSupported,
+
+        // No failure: the names some callers give None, so the error views read them as None.
+        KindNone = None,
+
+        NoError = None,
+
+        NotError = None
     }
 }
