@@ -3,7 +3,6 @@ using Android.Text;
 using Android.Text.Style;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Core.Helpers;
-using DradaDor.Droid.Custom_Controls.CustomSpan;
 using DradaDor.Models.Enums;
 using Strings = DradaDor.Localization.Strings;
 
@@ -289,6 +288,11 @@ namespace DradaDor.Droid.Helpers
 
             return amountInf;
         }
+
+        /// <summary>
+        /// The application's logo, shown where a screen has nothing else to show.
+        /// </summary>
+        public static int GetApplicationLogoEDC() => Resource.Drawable.ic_logo;
 
         public static SpannableStringBuilder GetNoBalanceAmountStyle()
         {

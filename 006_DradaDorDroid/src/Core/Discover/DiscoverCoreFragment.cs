@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Utilities;
 using DradaDor.Core.Modules.Discover.Slider;
 using DradaDor.Droid.Base;
@@ -16,8 +15,6 @@ using DradaDor.Droid.Core.Discover.Slider;
 using DradaDor.Droid.Core.MainPage;
 using DradaDor.Droid.Core.Discover.Categories;
 using DradaDor.Droid.Core.Discover.AffiliatesSearch;
-using DradaDor.Droid.Core.Helpers.Map;
-using DradaDor.Droid.Core.Helpers;
 using AndroidX.Core.Content;
 using Android.OS;
 using Android.Content.PM;
@@ -32,7 +29,6 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Discover.Categories;
 using Object = Java.Lang.Object;
 using DradaDor.Models;
-using DradaDor.Api.V1.Models.Affiliates;
 using DradaDor.Base.Commands;
 using DradaDor.Models.Enums.Affiliates;
 
@@ -123,10 +119,10 @@ namespace DradaDor.Droid.Core.Discover
             var affiliatePreviewComponentFragment = new AffiliatePreviewComponentFragment();
             ComponentFragments.Add(affiliatePreviewComponentFragment);
 
-            _affiliatePreviewSliderComponentFragment = new SliderComponentFragment(SlideType.AffiliatePreview);
+            _affiliatePreviewSliderComponentFragment = new SliderComponentFragment(SlideType.Affiliate);
             ComponentFragments.Add(_affiliatePreviewSliderComponentFragment);
 
-            _affiliatesListSliderComponentFragment = new SliderComponentFragment(SlideType.AffiliatesList);
+            _affiliatesListSliderComponentFragment = new SliderComponentFragment(SlideType.List);
             ComponentFragments.Add(_affiliatesListSliderComponentFragment);
 
             _headerAndSearchComponentFragment = new HeaderAndSearchComponentFragment(Activity);
@@ -182,14 +178,14 @@ namespace DradaDor.Droid.Core.Discover
         }
 
         /// <summary>
-        /// Gives the height taken by the visible bottom panel. When the list slider is Short, this
+        /// Gives the height taken by the visible bottom panel. When the list slider is Hidden, this
         /// is the preview slider's height; otherwise it is the list slider's height plus the
         /// banner's height. Any null gives 0. For example, a list of 600 with a banner of 80 gives
         /// 680.
         /// </summary>
         int GetCurrentSlideHeight()
         {
-            var height = _affiliatesListSliderComponentFragment?.ComponentViewModel?.SlidePosition == SlidePosition.Short
+            var height = _affiliatesListSliderComponentFragment?.ComponentViewModel?.SlidePosition == SlidePosition.Hidden
                 ? _affiliatePreviewSliderComponentFragment?.MenuLayoutMeasuredHeight
                 : _affiliatesListSliderComponentFragment?.MenuLayoutMeasuredHeight + _messageBannerComponentFragment?.GetMessageBannerHeight();
             var safeHeight = height ?? 0;

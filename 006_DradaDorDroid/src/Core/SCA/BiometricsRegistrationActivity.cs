@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Fragment.App;
-using DradaDor.Base.Contracts;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.SCA;
@@ -17,9 +16,7 @@ using DradaDor.Droid.Base;
 using DradaDor.Droid.Constants;
 using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.Parameters;
-using DradaDor.Droid.Extensions;
 using DradaDor.Localization;
-using DradaDor.Utilities;
 using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace DradaDor.Droid.Core.SCA
@@ -161,9 +158,9 @@ namespace DradaDor.Droid.Core.SCA
 
         private void DisplayErrorMessage()
         {
-            // The error fragment is shown only if the view model asks for fragment display and
+            // The error fragment is shown only if the view model asks for a full-page error and
             // error data is present; otherwise nothing changes.
-            if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.Fragment &&
+            if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage &&
                 ViewModel?.ErrorData != null)
             {
                 if (_errorActionFragment == null) return;
@@ -180,9 +177,9 @@ namespace DradaDor.Droid.Core.SCA
                     .Replace(Resource.Id.baseLayout_fragmentReplaceLayout, _errorActionFragment, BiometricsRegistrationActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
-            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.None)
+            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
             {
-                // Going back to None rebuilds the start fragment from scratch.
+                // Going back to NoError rebuilds the start fragment from scratch.
                 SetupFragment();
             }
         }

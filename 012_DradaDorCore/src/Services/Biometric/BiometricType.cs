@@ -5,9 +5,12 @@ namespace DradaDor.Core.Services.Biometric
     /// </summary>
     public enum BiometricType
     {
+        None,
         Fingerprint,
         Face,
         Any,
-        DeviceCredentials
+        DeviceCredentials,
+        AnyForAndroid,
+        FaceAndFingerprint
     }
 }

@@ -8,22 +8,19 @@ using Android.Text;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
-using DradaDor.Base.Extensions;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.Modules.Discover.Affiliates;
 using DradaDor.Core.Modules.Discover.AffiliatesSearch;
 using DradaDor.Core.Modules.Parameters;
-using DradaDor.Core.ViewModels.Affiliates;
 using DradaDor.Droid.Base;
 using DradaDor.Droid.Base.ComponentFragments;
 using DradaDor.Droid.Core.Discover.AffiliatesSearch.Affiliates;
-using DradaDor.Droid.Core.Pos;
-using DradaDor.Droid.Extensions;
 using DradaDor.Droid.Helpers;
 using DradaDor.Localization;
 using DradaDor.Models;
+using Button = Android.Widget.Button;
 
 namespace DradaDor.Droid.Core.Discover.AffiliatesSearch;
 
