@@ -8,10 +8,9 @@ using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels.ComponentViewModels;
-using DradaDor.Base.Modules;
 using DradaDor.Base.Services.Core.Affiliates;
 using DradaDor.Base.ViewServices.Navigation;
-using DradaDor.Core.Modules.Discover;
+using DradaDor.Core.Bootstrap;
 using DradaDor.Core.Modules.Base.ComponentViewModels;
 using DradaDor.Core.Modules.Base.ViewModelComponents;
 using DradaDor.Core.Modules.Discover.AffiliatesSearch;
@@ -43,15 +42,8 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { allOption.AllRef, "P2-C2" }, (await withMap.GetAffiliateFiltersAsync(CancellationToken.None)).ConvertAll(f => f.Ref));
         }
 
-        private sealed class Bootstrapper : ModuleBootstrapperBase
-        {
-            private readonly IModule[] _modules;
-            public Bootstrapper(params IModule[] modules) { _modules = modules; }
-            public override IEnumerable<IModule> Modules => _modules;
-        }
-
         // Modules that link from the features configuration without naming a source (ModuleBase's
-        // default) still get their graph from the bootstrapper: the search opens over Discover.
+        // default) still get their graph from the app's bootstrapper: the search opens over Discover.
         [Fact]
         public async Task BootstrapperLinksTheAffiliatesSearchOverDiscover()
         {
@@ -61,7 +53,7 @@ namespace DradaDor.Tests
             });
             var navigation = new NavigationService(new NavigationGraph(), presenter, null);
 
-            new Bootstrapper(new DiscoverModule(), new AffiliatesSearchModule()).UpdateNavigationGraph(navigation, null, null);
+            new CoreModuleBootstrapper().UpdateNavigationGraph(navigation, null, null);
 
             Assert.True(await navigation.NavigateToAsync("Affiliates", "AffiliatesSearch"));
         }

@@ -382,13 +382,5 @@ namespace Android.Webkit
         public void Flush()
         {
         }
-
-        public bool HasCookies
-        {
-            get {
-                lock (cookies)
-                    return cookies.Count > 0;
-            }
-        }
     }
 }
