@@ -89,12 +89,12 @@ public class EditEmailActivity : ActivityBaseWithRetry<EditEmailViewModel>
         
         if (_editEmailTitleTextView is not null)
         {
-            _editEmailTitleTextView.Text = Localization.Strings.Modify_Email;
+            _editEmailTitleTextView.Text = DradaDor.Localization.Strings.Modify_Email;
         }
 
         if (_confirmButton is not null)
         {
-            _confirmButton.Text = Localization.Strings.Confirm;
+            _confirmButton.Text = DradaDor.Localization.Strings.Confirm;
         }
     }
 
