@@ -25,17 +25,6 @@ namespace DradaDor.Droid.Core.HomePage
 
         protected override int LayoutId => Resource.Layout.multiple_cards_content_page;
 
-        /// <summary>
-        /// Raised with the view model's busy state, so the hosting home fragment shows its loader.
-        /// </summary>
-        public event EventHandler<bool> OnIsBusyChanged;
-
-        protected override void OnViewModelIsBusyChanged(bool busy)
-        {
-            base.OnViewModelIsBusyChanged(busy);
-            OnIsBusyChanged?.Invoke(this, busy);
-        }
-
         public MultipleCardsContentFragment()
         {
         }

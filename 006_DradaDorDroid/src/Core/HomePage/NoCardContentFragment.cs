@@ -26,17 +26,6 @@ namespace DradaDor.Droid.Core.HomePage
         protected override int LayoutId => Resource.Layout.fragment_home_no_card_content;
         #endregion
 
-        /// <summary>
-        /// Raised with the view model's busy state, so the hosting home fragment shows its loader.
-        /// </summary>
-        public event System.EventHandler<bool> OnIsBusyChanged;
-
-        protected override void OnViewModelIsBusyChanged(bool busy)
-        {
-            base.OnViewModelIsBusyChanged(busy);
-            OnIsBusyChanged?.Invoke(this, busy);
-        }
-
         #region Init
         protected override void FindControls (global::Android.Views.View view)
         {
