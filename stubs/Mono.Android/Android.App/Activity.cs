@@ -160,6 +160,13 @@ namespace Android.App
             ActivityThread.Finish(this);
         }
 
+        /// <summary>Recreates the activity: a new instance with the same intent takes this one's place.</summary>
+        public virtual void Recreate()
+        {
+            ActivityThread.StartActivity(this, new Intent(Intent), -1, null);
+            Finish();
+        }
+
         public virtual void FinishAffinity()
         {
             foreach (var a in ActivityThread.Activities)

@@ -37,6 +37,17 @@ namespace Java.IO
 
         public bool IsFile => System.IO.File.Exists(Path);
 
+        /// <summary>Unallocated bytes on the partition that holds the file.</summary>
+        public long FreeSpace {
+            get {
+                try {
+                    return new DriveInfo(System.IO.Path.GetPathRoot(AbsolutePath) ?? "/").AvailableFreeSpace;
+                } catch (System.Exception) {
+                    return 0;
+                }
+            }
+        }
+
         public long Length() => System.IO.File.Exists(Path) ? new FileInfo(Path).Length : 0;
 
         public bool Mkdirs()

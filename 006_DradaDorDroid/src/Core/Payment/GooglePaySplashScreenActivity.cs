@@ -53,17 +53,17 @@ namespace DradaDor.Droid.Core.Payment
 
             if (_descriptionTextView is not null)
             {
-                _descriptionTextView.Text = Localization.Strings.Google_Pay_SplashScreen_Text;
+                _descriptionTextView.Text = global::DradaDor.Localization.Strings.Google_Pay_SplashScreen_Text;
             }
 
             if (_titleTextView is not null)
             {
-                _titleTextView.Text = Localization.Strings.Google_Pay_SplashScreen_Page_Title;
+                _titleTextView.Text = global::DradaDor.Localization.Strings.Google_Pay_SplashScreen_Page_Title;
             }
 
             if (_continueButton is not null)
             {
-                _continueButton.Text = Localization.Strings.Google_Pay_SplashScreen_Continue_Button;
+                _continueButton.Text = global::DradaDor.Localization.Strings.Google_Pay_SplashScreen_Continue_Button;
             }
         }
 

@@ -230,10 +230,10 @@ namespace DradaDor.Droid.Core.Payment
         {
             if (_flashlightButton == null || ViewModel == null) return;
 
-            _flashlightButton.Visibility = ViewModel.FlashlightState == FlashlightState.Unavailable
+            _flashlightButton.Visibility = ViewModel.FlashlightState == FlashlightState.NotSupported
                 ? ViewStates.Gone
                 : ViewStates.Visible;
-            _flashlightButton.Selected = ViewModel.FlashlightState == FlashlightState.On;
+            _flashlightButton.Selected = ViewModel.FlashlightState == FlashlightState.TurnedOn;
         }
 
         #endregion // Commands

@@ -98,14 +98,14 @@ namespace DradaDor.Droid.Core.Payment
             // Buttons
             if (_acceptButton is not null)
             {
-                _acceptButton.Text = Localization.Strings.Create_Account_Accept_Terms_And_Conditions_Button_Text;
+                _acceptButton.Text = global::DradaDor.Localization.Strings.Create_Account_Accept_Terms_And_Conditions_Button_Text;
                 // Starts disabled; only EnableAcceptButton turns it on, from CanConfirm.
                 _acceptButton.Enabled = false;
             }
 
             if (_termsAndConditionsTitle is not null)
             {
-                _termsAndConditionsTitle.Text = Localization.Strings.VeltalixPay_Terms_And_Conditions_Page_Title_Text;
+                _termsAndConditionsTitle.Text = global::DradaDor.Localization.Strings.VeltalixPay_Terms_And_Conditions_Page_Title_Text;
             }
 
             if (_scrollButton is not null)
