@@ -359,6 +359,13 @@ namespace Android.Webkit
                 cookies[url] = cookies.TryGetValue(url, out var old) && old.Length > 0 ? old + "; " + value : value;
         }
 
+        public bool HasCookies {
+            get {
+                lock (cookies)
+                    return cookies.Count > 0;
+            }
+        }
+
         public string GetCookie(string url)
         {
             lock (cookies)
