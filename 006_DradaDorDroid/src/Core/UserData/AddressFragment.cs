@@ -359,11 +359,12 @@ namespace DradaDor.Droid.Core.UserData
         }
 
         /// <summary>
-        /// isEditableCountry may be null; SetView decides how null is treated.
+        /// isEditableCountry is null when the screen has no view model; the country is then not
+        /// editable.
         /// </summary>
         public void SetCountrySelectionView(bool isCountryPickList, bool? isEditableCountry)
         {
-            _countrySelectionField?.SetView(isCountryPickList, isEditableCountry);
+            _countrySelectionField?.SetView(isCountryPickList, isEditableCountry ?? false);
         }
 
         public void SetStreetNameNonEditable()

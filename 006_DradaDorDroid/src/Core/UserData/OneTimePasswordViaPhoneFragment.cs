@@ -26,7 +26,7 @@ namespace DradaDor.Droid.Core.UserData
     /// One-time code screen: highlights the phone number, checks the code, shows errors and allows
     /// a resend after a countdown.
     /// </summary>
-    public class OneTimePasswordViaPhoneFragment : FragmentBase<OneTimePasswordViaPhoneViewModel>, IBusyFragment
+    public class OneTimePasswordViaPhoneFragment : FragmentBase<OneTimePasswordViaPhoneViewModel>
     {
         private TextView _descriptionTextView;
         private EditText _codeEditText;
@@ -44,7 +44,6 @@ namespace DradaDor.Droid.Core.UserData
         private TimeSpan _timeSpan;
         private DateTime _timerStartTime;
         public event EventHandler OnShowSuccessFragment;
-        public event EventHandler<bool> OnIsBusyChanged;
 
         protected override int LayoutId => Resource.Layout.One_Time_Password_Via_Phone_Layout;
         protected override int? LoaderAnimationId => Resource.Id.Otp_LottieAnimationView;
@@ -154,15 +153,6 @@ namespace DradaDor.Droid.Core.UserData
                 _descriptionTextView.Click -= DescriptionTextViewOnClick;
             }
         }
-        /// <summary>
-        /// The hosting activity shows its own loader from OnIsBusyChanged.
-        /// </summary>
-        protected override void OnViewModelIsBusyChanged(bool busy)
-        {
-            base.OnViewModelIsBusyChanged(busy);
-            OnIsBusyChanged?.Invoke(this, busy);
-        }
-
         protected override void OnViewModelPropertyChanged(string propertyName)
         {
             switch (propertyName)
