@@ -12,6 +12,7 @@ using DradaDor.Droid.Base;
 using DradaDor.Droid.Controls;
 using DradaDor.Models.Enums;
 using Xunit;
+using Application = Android.App.Application;
 
 namespace DradaDor.Tests
 {
