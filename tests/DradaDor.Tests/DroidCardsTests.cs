@@ -1,13 +1,17 @@
 using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Widget;
 using DradaDor.Base.ViewModels.CellViewModels;
 using DradaDor.Core.Modules.Home.Cell;
 using DradaDor.Core.Modules.Home.Cell.TopUp;
 using DradaDor.Core.Modules.Home.Sections;
+using DradaDor.Core.Modules.Parameters;
 using DradaDor.Droid.Core.HomePage;
 using DradaDor.Droid.Core.HomePage.TopUp;
 using DradaDor.Droid.Core.HomePage.Transactions;
+using DradaDor.Droid.Core.Parameters;
+using DradaDor.Models.Enums.Home;
 using Xunit;
 
 namespace DradaDor.Tests
@@ -49,6 +53,23 @@ namespace DradaDor.Tests
             Assert.IsType<HomeTransactionEmptyCellViewHolder>(holders[2]);
             Assert.IsType<HomeTopUpEmptyCellViewHolder>(holders[3]);
             Assert.IsType<HomeFooterCellViewHolder>(holders[4]);
+        }
+
+        [Fact]
+        public async Task HomeHandsTheOpenedCardToTheSingleCardPageOnce()
+        {
+            // As the home does before adding the page: the page's writer puts the card in its
+            // arguments, and the page's view model reads them when it starts.
+            var page = new SingleCardContentFragment();
+            await page.WriteFragmentParameterAsync(new SingleCardParameter(HomeContentType.CardDetail, "card-7", "product-1"));
+
+            var reader = new SingleCardParameterReader(page.Arguments);
+            var read = await reader.ReadObjectAsync<SingleCardParameter>();
+
+            Assert.Equal(HomeContentType.CardDetail, read.ContentType);
+            Assert.Equal("card-7", read.CardReference);
+            Assert.Equal("product-1", read.ProductReference);
+            Assert.Null(await reader.ReadObjectAsync<SingleCardParameter>());
         }
     }
 }
