@@ -901,7 +901,7 @@ namespace DradaDor.Models.Enums
         // Names the callers use.
         EPay = 7,
 
-        GPay = 8,
+        GPay = GooglePay,
 
         AndroidPay = 9,
 
@@ -935,15 +935,15 @@ namespace DradaDor.Models.Enums
 
         NotAvailableDueToPartner = 22,
 
-        GPayAndroid = 23,
+        GPayAndroid = GooglePay,
 
         AppleWallet = 24,
 
-        VeltalixPayAuth = 25,
+        VeltalixPayAuth = EPay,
 
         ApplePayAuth = 26,
 
-        GooglePayAuth = 27,
+        GooglePayAuth = GooglePay,
 
         Qrpay = 28,
 
