@@ -36,9 +36,9 @@ namespace DradaDor.Base.Utilities
         /// <returns>Le timeout par défaut.</returns>
         public async Task<TimeSpan> GetDefaultTimeoutAsync(CancellationToken cancellationToken)
         {
-            // Exceptions from reading the configuration are not caught here, so they reach the
-            // caller instead of falling back to the default.
-            var technicalConfiguration = await _countryConfigurationProvider.GetTechnicalConfigurationAsync(cancellationToken).ConfigureAwait(false);
+            // Before a country is chosen (a fresh install) there is no configuration yet, and the
+            // default timeout applies.
+            var technicalConfiguration = await _countryConfigurationProvider.GetTechnicalConfigurationAsync(cancellationToken, throwExceptionOnFail: false).ConfigureAwait(false);
 
             if (technicalConfiguration is not null && technicalConfiguration.TimeoutInSeconds > MinimumSecond)
             {

@@ -26,6 +26,7 @@ using DradaDor.Droid.Core.CreateAccount;
 using DradaDor.Droid.Core.DeepLinking;
 using DradaDor.Droid.Core.Discover.AffiliatesFiltersList;
 using DradaDor.Droid.Core.Discover.AffiliatesSearch;
+using DradaDor.Droid.Core.ForgotPassword;
 using DradaDor.Droid.Core.HomePage;
 using DradaDor.Droid.Core.IntroductivePage;
 using DradaDor.Droid.Core.MainPage;
