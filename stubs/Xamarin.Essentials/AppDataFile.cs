@@ -1,5 +1,5 @@
 // Stand-in for the app's private storage on an Android device: a key/value file in the app's data
-// folder (LocalApplicationData, the app's files directory on Android), written on every change so
+// folder (the app's files directory on the device), written on every change so
 // that values last between starts. Used by the Preferences and SecureStorage stand-ins.
 using System;
 using System.Collections.Generic;
@@ -17,11 +17,7 @@ namespace Xamarin.Essentials
 
         public AppDataFile(string fileName, bool isPrivate)
         {
-            var root = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create);
-            if (string.IsNullOrEmpty(root))
-                root = AppContext.BaseDirectory;
-
-            _path = Path.Combine(root, "DradaDor", fileName);
+            _path = Path.Combine(global::Android.App.ActivityThread.DataDirectory, "files", fileName);
             _private = isPrivate;
         }
 
