@@ -43,14 +43,17 @@ namespace Android.Content.PM
                     }
             var scheme = intent.Data?.Scheme;
             if (intent.Action == Intent.ActionView && (scheme == "http" || scheme == "https") && intent.Package == null)
-                list.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = BrowserPackage, Name = "com.android.browser.BrowserActivity" } });
+                list.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = BrowserPackage, Name = "com.android.browser.BrowserActivity" }, Filter = flags.HasFlag(PackageInfoFlags.ResolvedFilter) ? new IntentFilter(intent.Action) : null });
             return list;
         }
 
         public virtual ResolveInfo ResolveActivity(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => QueryIntentActivities(intent, flags).FirstOrDefault();
 
-        /// <summary>No service of another app is on the device.</summary>
-        public virtual ResolveInfo ResolveService(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => null;
+        /// <summary>The one service of another app on the device: the browser's Custom Tabs service.</summary>
+        public virtual ResolveInfo ResolveService(Intent intent, [GeneratedEnum] PackageInfoFlags flags)
+            => intent.Action == "android.support.customtabs.action.CustomTabsService" && (intent.Package == null || intent.Package == BrowserPackage)
+                ? new ResolveInfo { ServiceInfo = new ServiceInfo { PackageName = BrowserPackage } }
+                : null;
 
         public virtual IList<ResolveInfo> QueryIntentServices(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => new List<ResolveInfo>();
 
