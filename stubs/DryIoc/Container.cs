@@ -215,7 +215,14 @@ namespace DryIoc
             var keyed = TryGetParameterKey(parameter, made, out var key);
             return (!keyed && parameter.ParameterType == typeof(IResolverContext))
                 || _registrations.ContainsKey((parameter.ParameterType, key))
-                || parameter.HasDefaultValue;
+                || parameter.HasDefaultValue
+                || IsCollection(parameter.ParameterType, out _);
+        }
+
+        private static bool IsCollection(Type type, out Type itemType)
+        {
+            itemType = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>) ? type.GetGenericArguments()[0] : null;
+            return itemType != null;
         }
 
         private object ResolveParameter(ParameterInfo parameter, Made made, Scope scope, List<Registration> path, Type owner)
@@ -226,6 +233,15 @@ namespace DryIoc
 
             if (_registrations.TryGetValue((parameter.ParameterType, key), out var registration))
                 return GetOrCreate(registration, scope, path);
+
+            // A collection of a service is every registration of it, keyed or not.
+            if (IsCollection(parameter.ParameterType, out var itemType))
+            {
+                var items = _registrations.Where(r => r.Key.Item1 == itemType).Select(r => GetOrCreate(r.Value, scope, path)).ToArray();
+                var array = Array.CreateInstance(itemType, items.Length);
+                items.CopyTo(array, 0);
+                return array;
+            }
 
             if (parameter.HasDefaultValue)
                 return parameter.DefaultValue;

@@ -46,7 +46,7 @@ namespace DradaDor.Base.ViewServices.Navigation
         PushChildModal = Modal,
         ModalDefault = Modal,
         Push = Simple,
-        Forward = Simple,
+        Forward = Modal,
         MoveForward = Simple,
         NavigateTo = Simple,
         GoTo = Simple,
