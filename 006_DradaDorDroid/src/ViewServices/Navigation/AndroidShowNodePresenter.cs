@@ -36,7 +36,6 @@ using DradaDor.Droid.Core.Notifications.NotificationList;
 using DradaDor.Droid.Core.Payment;
 using DradaDor.Droid.Core.SCA;
 using DradaDor.Droid.Core.SetPassword;
-using DradaDor.Droid.Core.ForgotPassword;
 using DradaDor.Droid.Core.TransactionList;
 using DradaDor.Droid.Core.UpdateApplication;
 using DradaDor.Droid.Core.UserData;
