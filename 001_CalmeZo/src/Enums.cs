@@ -20,6 +20,7 @@ namespace CalmeZo
 
         // Names the callers use.
         Pin = PinSrp,
+        Face = FaceDevice,
         Puk = PukSrp,
         WatchProximity = Sensor
     }
