@@ -1,9 +1,10 @@
 // Stand-in for the Android device that runs the app (the host's part): it starts the app as Android
 // does (its [Application] class, then the MainLauncher activity with the launcher intent) through
 // the Mono.Android stand-in, drains the app's main-thread queue, and takes a user's actions on
-// standard input, printing the screen after each. Usage: Device [--data DIR] [--fresh]
+// standard input, printing the screen after each. Usage: Device [--data DIR] [--fresh] [--locale TAG]
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -21,7 +22,8 @@ namespace Device
 {
     public static class Program
     {
-        const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | back | open URI | push KEY=VALUE... | browse [submit FIELD=VALUE...] | quit";
+        const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
+            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE...] | quit";
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true, CookieContainer = new CookieContainer() });
         static string tab;
@@ -35,6 +37,12 @@ namespace Device
                 ActivityThread.DataDirectory = Path.GetFullPath(data);
             if (args.Contains("--fresh") && Directory.Exists(ActivityThread.DataDirectory))
                 Directory.Delete(ActivityThread.DataDirectory, true);
+            // As on Android, the app's home (LocalApplicationData...) is its own files folder.
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(ActivityThread.DataDirectory, "files"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            // The device's locale (the user's language and region), which the app's culture follows.
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture
+                = new CultureInfo(args.SkipWhile(a => a != "--locale").Skip(1).FirstOrDefault() ?? "en-US");
             Run(Console.In, Console.Out);
             return 0;
         }
@@ -81,11 +89,20 @@ namespace Device
                 Tap(arg, words.Length > 2 ? words[2] : null, output);
                 break;
             case "type" when words.Length > 2:
-                if (Screen.Find(arg) is TextView field) {
+                // The named field, or the first text field inside a composite one.
+                var named = Screen.Find(arg);
+                if ((named as TextView ?? Screen.Within(named).OfType<EditText>().FirstOrDefault()) is TextView field) {
                     field.RequestFocus();
                     field.Text = words[2];
                 } else
                     output.WriteLine($"no text field {arg} on screen");
+                break;
+            case "scroll" when arg != null:
+                // The user swipes the view one screen down.
+                if (Screen.Find(arg) is View scrolled)
+                    scrolled.ScrollBy(0, Math.Max(scrolled.Height, 1));
+                else
+                    output.WriteLine($"nothing named {arg} on screen");
                 break;
             case "back":
                 var dialog = Dialog.Showing.LastOrDefault();
@@ -98,7 +115,45 @@ namespace Device
                 Open(arg);
                 break;
             case "push":
-                Firebase.Messaging.FirebaseMessaging.DeliverMessage(Pairs(text.Split(' ').Skip(1)));
+                Firebase.Messaging.FirebaseMessaging.DeliverMessage(Pairs(text));
+                break;
+            case "batch":
+                var pairs = Pairs(text);
+                var bundle = new Bundle();
+                foreach (var pair in pairs)
+                    bundle.PutString(pair.Key, pair.Value);
+                BatchSDK.Android.Batch.ReceivePush(bundle, pairs.GetValueOrDefault("title"), pairs.GetValueOrDefault("body"));
+                break;
+            case "token":
+                Firebase.Messaging.FirebaseMessaging.DeliverToken(arg ?? Guid.NewGuid().ToString("N"));
+                break;
+            case "notification" when int.TryParse(arg, out var index):
+                TapNotification(index, output);
+                break;
+            case "camera" when arg != null:
+                if (Android.Gms.Vision.CameraSource.Running is { } camera)
+                    camera.Show((text.Substring(text.IndexOf(' ') + 1), Android.Gms.Vision.Barcodes.BarcodeFormat.QrCode));
+                else
+                    output.WriteLine("no camera running");
+                break;
+            case "biometric" when arg == "enrol":
+                AndroidX.Biometric.BiometricManager.EnrolledAuthenticators = AndroidX.Biometric.BiometricManager.Authenticators.BiometricStrong;
+                break;
+            case "biometric" when AndroidX.Biometric.BiometricPrompt.Showing is { } prompt:
+                if (arg == "succeed")
+                    prompt.Succeed();
+                else if (arg == "fail")
+                    prompt.Fail();
+                else if (arg == "cancel")
+                    prompt.Cancel();
+                else
+                    output.WriteLine(Help);
+                break;
+            case "biometric":
+                output.WriteLine("no biometric prompt");
+                break;
+            case "lock" when arg == "on" || arg == "off":
+                KeyguardManager.ScreenLock = arg == "on";
                 break;
             case "browse":
                 Browse(text.Split(' ').Skip(1).ToArray(), output);
@@ -146,10 +201,24 @@ namespace Device
             ActivityThread.DeliverIntent(intent);
         }
 
-        static Dictionary<string, string> Pairs(IEnumerable<string> words)
-            => words.Select(w => w.Split('=', 2)).Where(p => p.Length == 2).ToDictionary(p => p[0], p => p[1]);
+        /// <summary>The KEY=VALUE pairs after the action's name (a value with spaces in double quotes).</summary>
+        static Dictionary<string, string> Pairs(string text)
+            => Regex.Matches(text, "(\\S+?)=(?:\"([^\"]*)\"|(\\S*))").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value);
 
-        /// <summary>The browser: a web page the app sent out (Custom Tabs or a VIEW intent for http/https) becomes the tab.</summary>
+        /// <summary>The user taps notification N of the shade: its intent goes out, and an auto-cancel one leaves.</summary>
+        static void TapNotification(int index, TextWriter output)
+        {
+            var posted = NotificationManager.Posted.ElementAtOrDefault(index);
+            if (posted.Value == null) {
+                output.WriteLine($"no notification#{index}");
+                return;
+            }
+            if (posted.Value.AutoCancel)
+                ((NotificationManager) Application.Context.GetSystemService(Context.NotificationService)).Cancel(posted.Key.tag, posted.Key.id);
+            posted.Value.ContentIntent?.Send();
+        }
+
+        /// <summary>The browser: a web page the app sent out (Custom Tabs or a VIEW intent for http/https) becomes the tab; another app that takes an intent is named.</summary>
         static void TakeBrowserTab(TextWriter output)
         {
             var sent = ActivityThread.ExternalIntents;
@@ -160,7 +229,9 @@ namespace Device
                     tab = intent.Data.ToString();
                     page = null;
                     output.WriteLine($"browser tab opened: {tab}");
-                } else
+                } else if (Application.Context.PackageManager.ResolveActivity(intent, 0)?.ActivityInfo is { } other)
+                    output.WriteLine($"{other.PackageName}/{other.Name} opened: {intent.Data}");
+                else
                     output.WriteLine($"sent outside the app: {intent}");
             }
         }
@@ -180,7 +251,7 @@ namespace Device
                 var fields = Regex.Matches(form.Groups[1].Value, "<input[^>]*>").ToDictionary(
                     m => Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value,
                     m => WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value));
-                foreach (var pair in Pairs(words.Skip(1)))
+                foreach (var pair in Pairs(string.Join(" ", words.Skip(1))))
                     fields[pair.Key] = pair.Value;
                 response = http.PostAsync(new Uri(new Uri(tab), action), new FormUrlEncodedContent(fields)).Result;
             } else

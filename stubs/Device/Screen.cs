@@ -1,5 +1,5 @@
 // Part of the device stand-in: what the user sees. The top activity with its fragments, the dialogs
-// (and in-app message) and toasts over it, and each visible view by its resource id name (reverse lookup in the app's
+// (and in-app message), toasts and notifications over it, and each visible view by its resource id name (reverse lookup in the app's
 // Resource.Id) with its text or state; list items by their position (LIST#N).
 using System;
 using System.Collections.Generic;
@@ -59,6 +59,9 @@ namespace Device
             return id == View.NoId ? null : Windows().Select(w => Visible(w).FirstOrDefault(v => v.Id == id)).FirstOrDefault(v => v != null);
         }
 
+        /// <summary>The visible views inside <paramref name="view"/> (none if it is null).</summary>
+        public static IEnumerable<View> Within(View view) => view == null ? Enumerable.Empty<View>() : Visible(view).Skip(1);
+
         static IEnumerable<View> Visible(View view)
         {
             if (view.Visibility != ViewStates.Visible)
@@ -103,6 +106,9 @@ namespace Device
                 output.WriteLine("biometric prompt");
             foreach (var toast in Toast.TakeShown())
                 output.WriteLine($"toast: {toast.Text}");
+            var shade = NotificationManager.Posted.Values.ToList();
+            for (var i = 0; i < shade.Count; i++)
+                output.WriteLine($"notification#{i}: {shade[i]}");
         }
 
         static void PrintTree(TextWriter output, View view, string indent)
@@ -133,6 +139,8 @@ namespace Device
                 state += $" \"{text.Text.Replace("\n", "\\n")}\"";
             if (view is TextView hint && string.IsNullOrEmpty(hint.Text) && !string.IsNullOrEmpty(hint.Hint))
                 state += $" hint \"{hint.Hint}\"";
+            if (view is Android.Webkit.WebView web && web.Url != null)
+                state += $" page {web.Url}";
             if (!view.Enabled)
                 state += " disabled";
             return state;

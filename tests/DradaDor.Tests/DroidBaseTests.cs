@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
+using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
@@ -56,6 +57,8 @@ namespace DradaDor.Tests
             var adapter = new SingleSelectionListAdapter<BlockingReasonCellViewModel>();
             list.SetAdapter(adapter);
             adapter.SetData(cells);
+            // The list lays its items out on the next frame, as on Android.
+            Looper.MainLooper.RunPending();
 
             var row = list.GetChildAt(1);
             Assert.Equal(cells[1].Title, row.FindViewById<TextView>(Resource.Id.cellTextView).Text);
@@ -84,13 +87,16 @@ namespace DradaDor.Tests
             list.AddOnScrollListener(listener);
 
             adapter.SetData(Cells(10, new List<ICellViewModel>()));
+            Looper.MainLooper.RunPending();
             Assert.Equal(1, requests);
 
             // The page asked for brought nothing: no new request.
             adapter.SetData(Cells(10, new List<ICellViewModel>()));
+            Looper.MainLooper.RunPending();
             Assert.Equal(1, requests);
 
             adapter.SetData(Cells(20, new List<ICellViewModel>()));
+            Looper.MainLooper.RunPending();
             Assert.Equal(2, requests);
         }
     }

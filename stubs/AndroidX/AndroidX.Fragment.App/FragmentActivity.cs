@@ -46,6 +46,13 @@ namespace AndroidX.Fragment.App
             SupportFragmentManager.DispatchState(FState.Started);
         }
 
+        protected override void OnResume()
+        {
+            base.OnResume();
+            // As AndroidX does on resume: transactions committed up to now (e.g. in OnStart) run.
+            SupportFragmentManager.ExecutePendingTransactions();
+        }
+
         protected override void OnPostResume()
         {
             base.OnPostResume();

@@ -24,6 +24,7 @@ namespace AndroidX.Fragment.App
         readonly FragmentManager manager;
         readonly List<(Kind kind, Fragment fragment, int containerId, string tag)> ops = new List<(Kind, Fragment, int, string)>();
         readonly List<(int index, Fragment fragment)> replaced = new List<(int, Fragment)>();
+        readonly HashSet<int> kept = new HashSet<int>();
         bool committed;
 
         internal FragmentTransaction(FragmentManager manager)
@@ -81,20 +82,21 @@ namespace AndroidX.Fragment.App
             return this;
         }
 
-        public int Commit() => CommitInternal(false);
+        public int Commit() => CommitInternal();
 
-        public int CommitAllowingStateLoss() => CommitInternal(false);
+        public int CommitAllowingStateLoss() => CommitInternal();
 
-        public void CommitNow() => CommitInternal(true);
+        // As AndroidX: run now, the transaction not marked committed (no back stack).
+        public void CommitNow() => manager.Enqueue(this, true);
 
-        public void CommitNowAllowingStateLoss() => CommitInternal(true);
+        public void CommitNowAllowingStateLoss() => manager.Enqueue(this, true);
 
-        int CommitInternal(bool now)
+        int CommitInternal()
         {
             if (committed)
                 throw new Java.Lang.IllegalStateException("commit already called");
             committed = true;
-            return manager.Enqueue(this, now);
+            return manager.Enqueue(this, false);
         }
 
         internal void Run()
@@ -106,13 +108,19 @@ namespace AndroidX.Fragment.App
                     manager.AddFragment(fragment, containerId, tag);
                     break;
                 case Kind.Replace:
+                    var alreadyAdded = false;
                     foreach (var old in manager.InContainer(containerId)) {
+                        alreadyAdded |= old == fragment;
                         if (old == fragment)
                             continue;
                         replaced.Add((i, old));
                         manager.RemoveFragment(old);
                     }
-                    manager.AddFragment(fragment, containerId, tag);
+                    // A fragment already in its container stays there (AndroidX drops the add).
+                    if (!alreadyAdded)
+                        manager.AddFragment(fragment, containerId, tag);
+                    else
+                        kept.Add(i);
                     break;
                 case Kind.Remove:
                     manager.RemoveFragment(fragment);
@@ -143,7 +151,8 @@ namespace AndroidX.Fragment.App
                     manager.RemoveFragment(fragment);
                     break;
                 case Kind.Replace:
-                    manager.RemoveFragment(fragment);
+                    if (!kept.Contains(i))
+                        manager.RemoveFragment(fragment);
                     foreach (var r in replaced)
                         if (r.index == i)
                             manager.AddFragment(r.fragment, containerId, null);

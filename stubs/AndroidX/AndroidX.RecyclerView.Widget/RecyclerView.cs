@@ -1,12 +1,14 @@
 // Stand-in for AndroidX RecyclerView's androidx.recyclerview.widget.RecyclerView: a list view that
 // takes its items from the app's Adapter. Every item is created and bound through the adapter
 // (OnCreateViewHolder for its view type, OnBindViewHolder for its position) and shown as a child
-// view; a change the adapter notifies binds the items again, keeping the holders whose type stays.
+// view; a change (adapter, layout manager, decoration, or one the adapter notifies) binds the items
+// again on the next frame (a post to the main looper), keeping the holders whose type stays.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Android.Graphics;
+using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
@@ -23,6 +25,7 @@ namespace AndroidX.RecyclerView.Widget
         readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
         Adapter adapter;
         LayoutManager layout;
+        bool layoutRequested;
 
         public RecyclerView(Context context) : base(context)
         {
@@ -54,7 +57,7 @@ namespace AndroidX.RecyclerView.Widget
             if (adapter != null) {
                 adapter.Observers.Add(this);
             }
-            Bind();
+            RequestBind();
         }
 
         public virtual void SetLayoutManager(LayoutManager layoutManager)
@@ -64,13 +67,13 @@ namespace AndroidX.RecyclerView.Widget
             layout = layoutManager;
             if (layout != null)
                 layout.RecyclerView = this;
-            Bind();
+            RequestBind();
         }
 
         public void AddItemDecoration(ItemDecoration decor)
         {
             decorations.Add(decor);
-            Bind();
+            RequestBind();
         }
 
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
@@ -98,8 +101,20 @@ namespace AndroidX.RecyclerView.Widget
             holders.Clear();
         }
 
+        /// <summary>As Android's requestLayout: the layout pass runs once, on the next frame.</summary>
+        void RequestBind()
+        {
+            if (layoutRequested)
+                return;
+            layoutRequested = true;
+            new Handler(Looper.MainLooper).Post(() => {
+                layoutRequested = false;
+                Bind();
+            });
+        }
+
         /// <summary>Creates or rebinds the view of every item of the adapter (as a layout pass does).</summary>
-        internal void Bind()
+        void Bind()
         {
             if (adapter == null || layout == null)
                 return;
@@ -196,7 +211,7 @@ namespace AndroidX.RecyclerView.Widget
             void Changed()
             {
                 foreach (var r in Observers.ToArray())
-                    r.Bind();
+                    r.RequestBind();
             }
 
             public void NotifyDataSetChanged() => Changed();

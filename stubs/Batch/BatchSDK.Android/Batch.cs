@@ -1,5 +1,6 @@
 // Stand-in for Batch's com.batch.android.Batch (an engagement service: plain). User events and
-// data go to the trace log; a push that comes in (ReceivePush, from the host) lands in the inbox;
+// data go to the trace log; a push that comes in (ReceivePush, from the host) lands in the inbox
+// and shows a notification that opens the app;
 // an opened push's landing message becomes the pending in-app message.
 using System;
 using System.Collections.Generic;
@@ -21,12 +22,20 @@ namespace BatchSDK.Android
 
         public static void SetConfig(Config config) => ApiKey = config?.ApiKey;
 
-        /// <summary>Host: a push with this data (the keys of BatchPushPayload) reaches the device; it lands in the inbox.</summary>
+        /// <summary>
+        /// Host: a push with this data (the keys of BatchPushPayload) reaches the device; it lands in
+        /// the inbox and shows a notification whose tap opens the app with the push's data.
+        /// </summary>
         public static BatchInboxNotificationContent ReceivePush(Bundle data, string title, string body)
         {
             var content = new BatchInboxNotificationContent(Guid.NewGuid().ToString("N"), title, body, new Java.Util.Date(), new BatchPushPayload(data ?? new Bundle()));
             lock (Received)
                 Received.Add(content);
+            var context = Application.Context;
+            var open = context?.PackageManager.GetLaunchIntentForPackage(context.PackageName)?.PutExtra(BatchPushPayload.PayloadKey, content.PushPayload.PushBundle);
+            if (open != null && context.GetSystemService(Context.NotificationService) is NotificationManager notifications)
+                notifications.Notify(content.NotificationIdentifier, 0, new Notification.Builder(context).SetContentTitle(title).SetContentText(body)
+                    .SetAutoCancel(true).SetContentIntent(PendingIntent.GetActivity(context, 0, open, PendingIntentFlags.UpdateCurrent)).Build());
             return content;
         }
 

@@ -128,9 +128,12 @@ namespace Android.App
     [Register("android/app/KeyguardManager", DoNotGenerateAcw = true)]
     public class KeyguardManager : Java.Lang.Object
     {
-        public bool IsKeyguardSecure => true;
+        /// <summary>Host: the device has a screen lock (PIN, pattern or password); set by the device's owner.</summary>
+        public static bool ScreenLock { get; set; } = true;
 
-        public bool IsDeviceSecure => true;
+        public bool IsKeyguardSecure => ScreenLock;
+
+        public bool IsDeviceSecure => ScreenLock;
 
         public bool IsKeyguardLocked => false;
 

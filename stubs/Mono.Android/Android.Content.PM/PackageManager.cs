@@ -1,6 +1,7 @@
 // Stand-in for Android's android.content.pm.PackageManager and the package/activity info it hands
-// out (Mono.Android). The device holds the app and a web browser; the app's activities answer
-// the intents their [IntentFilter]s take, the browser every http(s) VIEW intent.
+// out (Mono.Android). The device holds the app, a web browser and the store app; the app's
+// activities answer the intents their [IntentFilter]s take, the browser every http(s) VIEW intent,
+// the store every market:// VIEW intent.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,6 +21,7 @@ namespace Android.Content.PM
         public const string FeatureCameraAny = "android.hardware.camera.any";
         public const string FeatureFingerprint = "android.hardware.fingerprint";
         public const string BrowserPackage = "com.android.browser";
+        public const string StorePackage = "com.android.vending";
 
         internal static readonly PackageManager Instance = new PackageManager();
 
@@ -44,6 +46,8 @@ namespace Android.Content.PM
             var scheme = intent.Data?.Scheme;
             if (intent.Action == Intent.ActionView && (scheme == "http" || scheme == "https") && intent.Package == null)
                 list.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = BrowserPackage, Name = "com.android.browser.BrowserActivity" }, Filter = flags.HasFlag(PackageInfoFlags.ResolvedFilter) ? new IntentFilter(intent.Action) : null });
+            if (intent.Action == Intent.ActionView && scheme == "market" && (intent.Package == null || intent.Package == StorePackage))
+                list.Add(new ResolveInfo { ActivityInfo = new ActivityInfo { PackageName = StorePackage, Name = "com.android.vending.AssetBrowserActivity" }, Filter = flags.HasFlag(PackageInfoFlags.ResolvedFilter) ? new IntentFilter(intent.Action) : null });
             return list;
         }
 
@@ -58,19 +62,21 @@ namespace Android.Content.PM
         public virtual IList<ResolveInfo> QueryIntentServices(Intent intent, [GeneratedEnum] PackageInfoFlags flags) => new List<ResolveInfo>();
 
         public virtual IList<PackageInfo> GetInstalledPackages([GeneratedEnum] PackageInfoFlags flags)
-            => new List<PackageInfo> { GetPackageInfo(ActivityThread.PackageName, 0), GetPackageInfo(BrowserPackage, 0) };
+            => new List<PackageInfo> { GetPackageInfo(ActivityThread.PackageName, 0), GetPackageInfo(BrowserPackage, 0), GetPackageInfo(StorePackage, 0) };
 
         public virtual PackageInfo GetPackageInfo(string packageName, [GeneratedEnum] PackageInfoFlags flags)
         {
-            if (packageName != ActivityThread.PackageName && packageName != BrowserPackage)
+            if (packageName != ActivityThread.PackageName && packageName != BrowserPackage && packageName != StorePackage)
                 throw new NameNotFoundException(packageName);
-            if (packageName == BrowserPackage)
+            if (packageName != ActivityThread.PackageName)
                 return new PackageInfo { PackageName = packageName, VersionName = "1.0", VersionCode = 1 };
             return new PackageInfo { PackageName = packageName, VersionName = ActivityThread.VersionName, VersionCode = ActivityThread.VersionCode };
         }
 
         public virtual Intent GetLaunchIntentForPackage(string packageName)
-            => packageName == ActivityThread.PackageName ? new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher) : null;
+            => packageName == ActivityThread.PackageName && ActivityThread.AppTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true) is Type launcher
+                ? new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher).SetComponent(new ComponentName(Application.Context, launcher))
+                : null;
 
         static ResolveInfo Info(Type t, IntentFilter filter)
             => new ResolveInfo { Filter = filter, ActivityInfo = new ActivityInfo { PackageName = ActivityThread.PackageName, Name = t.FullName, Type = t } };

@@ -1,6 +1,7 @@
 // Stand-in for Android's android.webkit WebView, WebViewClient, WebChromeClient, WebSettings and
 // the request/error types (Mono.Android): a web view that keeps the URL it shows, and tells its
-// client a page started and finished loading; nothing is fetched or rendered.
+// client, from the main looper after the load call, that a page started and finished loading;
+// nothing is fetched or rendered.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -74,10 +75,14 @@ namespace Android.Webkit
                 return;
             history.Add(url);
             Progress = 0;
-            client.OnPageStarted(this, url, null);
-            Progress = 100;
-            WebChromeClient?.OnProgressChanged(this, 100);
-            client.OnPageFinished(this, url);
+            // As Android: the page loads after the call returns; its client hears of it later.
+            var main = new Handler(Looper.MainLooper);
+            main.Post(() => client.OnPageStarted(this, url, null));
+            main.Post(() => {
+                Progress = 100;
+                WebChromeClient?.OnProgressChanged(this, 100);
+                client.OnPageFinished(this, url);
+            });
         }
 
         public bool CanGoBack() => history.Count > 1;
