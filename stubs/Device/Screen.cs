@@ -140,7 +140,7 @@ namespace Device
             if (view is TextView hint && string.IsNullOrEmpty(hint.Text) && !string.IsNullOrEmpty(hint.Hint))
                 state += $" hint \"{hint.Hint}\"";
             if (view is Android.Webkit.WebView web && web.Url != null)
-                state += $" page {web.Url}";
+                state += $" page {web.Url}" + (string.IsNullOrEmpty(web.Text) ? "" : $" \"{web.Text}\"");
             if (!view.Enabled)
                 state += " disabled";
             return state;

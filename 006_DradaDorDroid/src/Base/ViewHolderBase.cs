@@ -6,10 +6,13 @@ namespace DradaDor.Droid.Base
     /// <summary>
     /// List row that shows one item (Data): finds its controls once; on each BindData it lets the
     /// previous item go (events off, controls cleared), then shows the new one (SetupControls,
-    /// UpdateBindings) and subscribes the view model's and the row's events.
+    /// UpdateBindings) and subscribes the view model's and the row's events. A row with no item
+    /// (BindData()) shows and subscribes the same way.
     /// </summary>
     public abstract class ViewHolderBase : RecyclerView.ViewHolder
     {
+        bool _subscribed;
+
         protected object Data { get; private set; }
 
         protected ViewHolderBase(View itemView) : base(itemView)
@@ -26,16 +29,18 @@ namespace DradaDor.Droid.Base
             OnDataChanged(data);
 
             BindData();
-
-            SubscribeToViewModelEvents();
-            SubscribeToEvents();
-            SubscribeToViewEvents();
         }
 
         public virtual void BindData()
         {
+            UnsubscribeAll();
             SetupControls();
             UpdateBindings();
+
+            SubscribeToViewModelEvents();
+            SubscribeToEvents();
+            SubscribeToViewEvents();
+            _subscribed = true;
         }
 
         protected virtual void OnDataChanged(object data)
@@ -44,11 +49,12 @@ namespace DradaDor.Droid.Base
 
         void UnsubscribeAll()
         {
-            if (Data == null)
+            if (!_subscribed)
             {
                 return;
             }
 
+            _subscribed = false;
             UnsubscribeFromViewEvents();
             UnsubscribeFromEvents();
             UnsubscribeFromViewModelEvents();

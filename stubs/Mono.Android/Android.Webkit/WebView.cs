@@ -1,9 +1,12 @@
 // Stand-in for Android's android.webkit WebView, WebViewClient, WebChromeClient, WebSettings and
-// the request/error types (Mono.Android): a web view that keeps the URL it shows, and tells its
-// client, from the main looper after the load call, that a page started and finished loading;
-// nothing is fetched or rendered.
+// the request/error types (Mono.Android): a web view that keeps the URL it shows, fetches an http
+// page (its title and text kept, a redirect followed through ShouldOverrideUrlLoading), and tells its
+// client, from the main looper after the load call, that the page started, failed and finished
+// loading; nothing is rendered.
 using System;
 using System.Collections.Generic;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Android.Content;
 using Android.Graphics;
 using Android.OS;
@@ -56,7 +59,7 @@ namespace Android.Webkit
 
         public void LoadUrl(string url) => Navigate(url, false);
 
-        public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => LoadUrl(url);
+        public void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => Navigate(url, false, additionalHttpHeaders);
 
         public void PostUrl(string url, byte[] postData) => LoadUrl(url);
 
@@ -69,20 +72,60 @@ namespace Android.Webkit
         /// Host: the user follows a link (or the page redirects) to <paramref name="url"/>: the client
         /// may take it (ShouldOverrideUrlLoading), else the page loads.
         /// </summary>
-        public void Navigate(string url, bool fromPage)
+        public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null)
         {
             if (fromPage && client.ShouldOverrideUrlLoading(this, new WebResourceRequest(url)))
                 return;
             history.Add(url);
             Progress = 0;
-            // As Android: the page loads after the call returns; its client hears of it later.
+            Text = null;
+            // As Android: the page loads after the call returns (an http page is fetched); its
+            // client hears of it later, on the main thread.
             var main = new Handler(Looper.MainLooper);
-            main.Post(() => client.OnPageStarted(this, url, null));
-            main.Post(() => {
-                Progress = 100;
-                WebChromeClient?.OnProgressChanged(this, 100);
-                client.OnPageFinished(this, url);
-            });
+            if (!url.StartsWith("http:", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https:", StringComparison.OrdinalIgnoreCase)) {
+                main.Post(() => Loaded(url, null, null));
+                return;
+            }
+            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            foreach (var header in headers ?? new Dictionary<string, string>())
+                request.Headers.TryAddWithoutValidation(header.Key, header.Value);
+            http.SendAsync(request).ContinueWith(t => main.Post(() => {
+                if (Url != url)
+                    return;
+                if (t.Status != System.Threading.Tasks.TaskStatus.RanToCompletion) {
+                    Loaded(url, null, new WebResourceError(ClientError.Connect, t.Exception?.GetBaseException().Message ?? "canceled"));
+                    return;
+                }
+                var response = t.Result;
+                if (response.Headers.Location is System.Uri location) {
+                    history.RemoveAt(history.Count - 1);
+                    Navigate(new System.Uri(new System.Uri(url), location).OriginalString, true);
+                    return;
+                }
+                var page = response.Content.ReadAsStringAsync().Result;
+                Title = System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value);
+                Text = Regex.Replace(System.Net.WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(page, "<(script|style|title)[^>]*>.*?</\\1>", " ", RegexOptions.Singleline), "<[^>]+>", " ")), "\\s+", " ").Trim();
+                Loaded(url, response.IsSuccessStatusCode ? null : new WebResourceResponse("text/html", "utf-8", null) { StatusCode = (int) response.StatusCode, ReasonPhrase = response.ReasonPhrase }, null);
+            }));
+        }
+
+        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+
+        /// <summary>The page's text, once loaded (for the host).</summary>
+        public string Text { get; private set; }
+
+        void Loaded(string url, WebResourceResponse httpError, WebResourceError error)
+        {
+            client.OnPageStarted(this, url, null);
+            if (error != null)
+                client.OnReceivedError(this, new WebResourceRequest(url), error);
+            if (httpError != null)
+                client.OnReceivedHttpError(this, new WebResourceRequest(url), httpError);
+            if (!string.IsNullOrEmpty(Title))
+                WebChromeClient?.OnReceivedTitle(this, Title);
+            Progress = 100;
+            WebChromeClient?.OnProgressChanged(this, 100);
+            client.OnPageFinished(this, url);
         }
 
         public bool CanGoBack() => history.Count > 1;
