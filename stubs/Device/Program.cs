@@ -37,9 +37,10 @@ namespace Device
                 ActivityThread.DataDirectory = Path.GetFullPath(data);
             if (args.Contains("--fresh") && Directory.Exists(ActivityThread.DataDirectory))
                 Directory.Delete(ActivityThread.DataDirectory, true);
-            // As on Android, the app's home (LocalApplicationData...) is its own files folder.
+            // As on Android, the app's home (LocalApplicationData...) is its own files folder, which exists.
             Environment.SetEnvironmentVariable("HOME", Path.Combine(ActivityThread.DataDirectory, "files"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify));
             // The device's locale (the user's language and region), which the app's culture follows.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture
                 = new CultureInfo(args.SkipWhile(a => a != "--locale").Skip(1).FirstOrDefault() ?? "en-US");

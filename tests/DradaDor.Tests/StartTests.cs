@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DradaDor.Tests
@@ -22,7 +23,7 @@ namespace DradaDor.Tests
             Assert.Contains("SelectedItem_Title (TextView) \"Colombia\"", output.Substring(welcome));
         }
 
-        private static string RunDevice(string actions)
+        internal static string RunDevice(string actions, params string[] options)
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
@@ -30,7 +31,7 @@ namespace DradaDor.Tests
             var device = Path.Combine(root, "stubs", "Device", "bin", new DirectoryInfo(AppContext.BaseDirectory).Parent.Name, "net10.0", "Device.dll");
             var data = Path.Combine(Path.GetTempPath(), "dradador-start-" + Guid.NewGuid().ToString("N"));
             var start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false };
-            foreach (var argument in new[] { device, "--data", data, "--fresh" })
+            foreach (var argument in new[] { device, "--data", data, "--fresh" }.Concat(options))
                 start.ArgumentList.Add(argument);
             using var process = Process.Start(start);
             process.StandardInput.Write(actions);
