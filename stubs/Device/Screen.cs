@@ -135,8 +135,10 @@ namespace Device
             var state = "";
             if (view is CompoundButton check)
                 state += check.Checked ? " [x]" : " [ ]";
-            if (view is TextView text && !string.IsNullOrEmpty(text.Text))
-                state += $" \"{text.Text.Replace("\n", "\\n")}\"";
+            // A composite field shows the text of its unnamed inner field.
+            var shown = view as TextView ?? Within(view).OfType<EditText>().FirstOrDefault(e => NameOf(e) == null);
+            if (shown != null && !string.IsNullOrEmpty(shown.Text))
+                state += $" \"{shown.Text.Replace("\n", "\\n")}\"";
             if (view is TextView hint && string.IsNullOrEmpty(hint.Text) && !string.IsNullOrEmpty(hint.Hint))
                 state += $" hint \"{hint.Hint}\"";
             if (view is Android.Webkit.WebView web && web.Url != null)
