@@ -11,7 +11,7 @@ namespace Xamarin.Essentials
             if (string.IsNullOrWhiteSpace(number))
                 throw new ArgumentNullException(nameof(number));
 
-            var intent = new global::Android.Content.Intent(global::Android.Content.Intent.ActionDial, global::Android.Net.Uri.Parse("tel:" + Uri.EscapeDataString(number)));
+            var intent = new global::Android.Content.Intent(global::Android.Content.Intent.ActionDial, global::Android.Net.Uri.Parse("tel:" + number));
             intent.AddFlags(global::Android.Content.ActivityFlags.NewTask);
             global::Android.App.Application.Context?.StartActivity(intent);
         }

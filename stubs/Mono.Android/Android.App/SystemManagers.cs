@@ -1,6 +1,6 @@
 // Stand-in for Android's android.app.NotificationManager (with channels and groups) and KeyguardManager (Mono.Android): posted
-// notifications kept as state (NotificationManager.Posted, for the host); the device has a screen
-// lock and is unlocked.
+// notifications kept as state (NotificationManager.Posted, for the host); the device is unlocked,
+// and has a screen lock unless its owner removes it (KeyguardManager.ScreenLock).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
