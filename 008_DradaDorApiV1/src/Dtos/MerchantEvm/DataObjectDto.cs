@@ -2,15 +2,15 @@ using Newtonsoft.Json;
 
 namespace DradaDor.Api.V1.Dtos.MerchantEvm
 {
-	/// <summary>
-	/// One data object of an EMV QR code.
-	/// </summary>
-	public class DataObjectDto
-	{
-		[JsonProperty("operator_id")]
-		public int? OperatorId { get; set; }
+    /// <summary>
+    /// One data object of an EMV QR code.
+    /// </summary>
+    public class DataObjectDto
+    {
+        [JsonProperty("operator_id")]
+        public int? OperatorId { get; set; }
 
-		[JsonProperty("value")]
-		public string Value { get; set; }
-	}
+        [JsonProperty("value")]
+        public string Value { get; set; }
+    }
 }

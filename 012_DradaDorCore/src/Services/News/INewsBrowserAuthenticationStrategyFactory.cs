@@ -1,9 +1,9 @@
 namespace DradaDor.Core.Services.News
 {
-    /// <summary>
-    /// Gives the browser authentication strategy of the news page.
-    /// </summary>
-    public interface INewsBrowserAuthenticationStrategyFactory : IAuthenticationStrategyFactory
-    {
-    }
+	/// <summary>
+	/// Gives the browser authentication strategy of the news page.
+	/// </summary>
+	public interface INewsBrowserAuthenticationStrategyFactory : IAuthenticationStrategyFactory
+	{
+	}
 }
