@@ -62,6 +62,17 @@ namespace DradaDor.Models
         /// </summary>
         public string Csn { get; set; }
 
+        /// <summary>
+        /// The card's template as the server sends it: its feature sections, among them the card
+        /// settings section.
+        /// </summary>
+        public CardTemplate Template { get; set; }
+
+        /// <summary>
+        /// When the card was last read from the server.
+        /// </summary>
+        public DateTime? LastRefreshDate { get; set; }
+
         public Balance GetBalance(string productReference) => MultiWalletHelper.GetBalance(this, productReference);
 
         public Balance GetLastBalance() => Balances?.LastOrDefault();
@@ -71,6 +82,13 @@ namespace DradaDor.Models
         public string GetCardEmployerName() => Employer?.Name;
 
         public CardStatus GetCardStatus() => Status;
+
+        public DateTime? GetLastRefreshDate() => LastRefreshDate;
+
+        /// <summary>
+        /// Where a balance is expected, a card stands for its last balance.
+        /// </summary>
+        public static implicit operator Balance(Card card) => card?.GetLastBalance();
 
         /// <summary>
         /// Selects one product. Does nothing when Balances is null, when the reference is blank, or

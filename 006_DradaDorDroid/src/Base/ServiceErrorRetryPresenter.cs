@@ -11,9 +11,9 @@ using DradaDor.Models.Enums;
 namespace DradaDor.Droid.Base
 {
     /// <summary>
-    /// The retry code shared by the screens with retry (ActivityBaseWithRetry,
-    /// WizardStepActivityBaseWithRetry, ListActivityWithRetryBase, ListFragmentWithRetryBase):
-    /// while the view model reports a service error, the service error fragment is shown in the
+    /// The retry code of WizardStepActivityBaseWithRetry, for the other screens with retry
+    /// (ActivityBaseWithRetry, ListActivityWithRetryBase, ListFragmentWithRetryBase): while the
+    /// view model reports a service error, the service error fragment is shown in the
     /// includeServiceErrorFragment container and its button retries.
     /// </summary>
     public sealed class ServiceErrorRetryPresenter

@@ -18,9 +18,9 @@ namespace DradaDor.Droid.Base
     public abstract class WizardStepActivityBaseWithRetry<T> : WizardStepActivityBase<T>
     where T : WizardStepViewModelBase, IViewModelWithRetry
     {
-        protected const string ServiceErrorFragmentTag = ServiceErrorRetryPresenter.ServiceErrorFragmentTag;
+        protected const string ServiceErrorFragmentTag = "ServiceErrorFragmentTag";
 
-        private readonly ServiceErrorRetryPresenter _serviceErrorRetry = new ServiceErrorRetryPresenter();
+        private Controls.ServiceErrorFragment _serviceErrorFragment;
 
         private View _errorView;
 
@@ -55,7 +55,7 @@ namespace DradaDor.Droid.Base
         }
 
         /// <summary>
-        /// Only hides the host view; the fragment stays cached in _serviceErrorRetry and is
+        /// Only hides the host view; the fragment stays cached in _serviceErrorFragment and is
         /// reused the next time an error appears.
         /// </summary>
         protected virtual void HideErrorView()
@@ -75,13 +75,47 @@ namespace DradaDor.Droid.Base
             if (ViewModel == null)
                 return;
 
-            if (!_serviceErrorRetry.ShowServiceError(this, SupportFragmentManager, ViewModel, Retry))
+            if (ViewModel.ServiceErrorKind == ServiceErrorKind.None)
             {
                 HideErrorView();
                 return;
             }
 
+            // The keyboard is dismissed so it does not cover the error panel or its retry button.
+            KeyboardHelper.HideSoftKeyboard(this);
+
+            // The fragment is added once and cached. Later errors only re-initialise it, without
+            // another transaction.
+            if (_serviceErrorFragment == null)
+            {
+                _serviceErrorFragment = SupportFragmentManager.FindFragmentByTag(ServiceErrorFragmentTag) as Controls.ServiceErrorFragment ?? new Controls.ServiceErrorFragment();
+
+                SupportFragmentManager.BeginTransaction()
+                          .Replace(Resource.Id.includeServiceErrorFragment, _serviceErrorFragment, ServiceErrorFragmentTag)
+                          .CommitAllowingStateLoss();
+            }
+
+            // Same split as on the list screen: an expired high token goes to SCA authentication,
+            // every other kind retries.
+            if (ViewModel.ServiceErrorKind != ServiceErrorKind.HighTokenExpired)
+            {
+                _serviceErrorFragment.Initialize(ErrorKind.Standard, (int)ViewModel.ServiceErrorKind, Retry);
+            }
+            else
+            {
+                _serviceErrorFragment.Initialize(ErrorKind.Standard, (int)ViewModel.ServiceErrorKind, RetryWithHighTokenExpired);
+            }
+
             ShowErrorView();
+        }
+
+        private void RetryWithHighTokenExpired()
+        {
+            if (ViewModel == null)
+                return;
+
+            ViewModel.RedirectToScaAuthenticationAsync()
+                         .FireAndForgetSafeAsync(ViewModel.ErrorHandler);
         }
 
         protected virtual void Retry()
@@ -95,7 +129,10 @@ namespace DradaDor.Droid.Base
         {
             base.Cleanup();
 
-            _serviceErrorRetry.Release();
+            // The cached fragment is disposed and cleared so a later SetErrorView looks it up
+            // again instead of using a released object.
+            _serviceErrorFragment?.Dispose();
+            _serviceErrorFragment = null;
             _errorView = null;
         }
     }

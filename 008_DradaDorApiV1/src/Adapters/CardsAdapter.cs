@@ -58,7 +58,10 @@ namespace DradaDor.Api.V1.Adapters
                 Settings = ToCardSettings(dto.Settings),
                 DigitizationDetails = ToDigitizationList(dto.DigitizationDetails),
                 IsDisplayingPartners = firstProduct?.MerchantsRelationship == MerchantsRelationshipType.Partners,
-                IsVirtual = dto.IsVirtual
+                IsVirtual = dto.IsVirtual,
+                Template = ToCardTemplate(dto.Template),
+                // The card is adapted as it arrives from the server.
+                LastRefreshDate = DateTime.UtcNow
             };
 
             // With multi-wallet on, a card whose only balance is the placeholder added by
@@ -70,6 +73,31 @@ namespace DradaDor.Api.V1.Adapters
                 return null;
 
             return result;
+        }
+
+        /// <summary>
+        /// Null stays null; each feature keeps its section name and settings, read as the country
+        /// configuration reads its setting types.
+        /// </summary>
+        private static CardTemplate ToCardTemplate(CardTemplateDto dto)
+        {
+            if (dto == null)
+                return null;
+
+            var features = new List<CardTemplateFeature>();
+            foreach (var feature in dto.Features ?? new List<CardTemplateFeatureDto>())
+            {
+                if (feature == null)
+                    continue;
+
+                features.Add(new CardTemplateFeature
+                {
+                    SectionName = feature.SectionName,
+                    Settings = Configuration.CountryFeaturesConfigurationAdapter.ToSettings(feature.Settings)
+                });
+            }
+
+            return new CardTemplate { Features = features };
         }
 
         private static CardSettings ToCardSettings(CardSettingsDto dtoSettings)

@@ -55,5 +55,8 @@ namespace DradaDor.Api.V1.Dtos
 
 		[JsonProperty("is_virtual")]
 		public bool IsVirtual { get; set; }
+
+		[JsonProperty("template")]
+		public CardTemplateDto Template { get; set; }
 	}
 }

@@ -30,5 +30,10 @@ namespace DradaDor.Base.FeatureFlipping
 
             return featureIsActive;
         }
+
+        public bool IsActive(Feature feature)
+        {
+            return IsActiveAsync(feature, CancellationToken.None).GetAwaiter().GetResult();
+        }
     }
 }

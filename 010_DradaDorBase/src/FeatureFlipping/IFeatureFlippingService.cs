@@ -10,5 +10,10 @@ namespace DradaDor.Base.FeatureFlipping
     public interface IFeatureFlippingService
     {
         Task<bool> IsActiveAsync(Feature feature, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// The same answer, waited for.
+        /// </summary>
+        bool IsActive(Feature feature);
     }
 }

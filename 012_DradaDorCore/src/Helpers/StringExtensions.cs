@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.Text;
 
@@ -25,6 +26,11 @@ namespace DradaDor.Core.Helpers
             // Recomposing to FormC rejoins whatever combining sequences are left.
             return sb.ToString()
                       .Normalize(NormalizationForm.FormC);
+        }
+
+        public static bool EqualsIgnoreCase(this string text, string other)
+        {
+            return string.Equals(text, other, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

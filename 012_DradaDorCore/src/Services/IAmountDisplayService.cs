@@ -1,5 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Core.Services.Cards.CardsBalance;
+using DradaDor.Models;
 using DradaDor.Models.Enums;
 
 namespace DradaDor.Core.Services
@@ -19,5 +21,9 @@ namespace DradaDor.Core.Services
         Task<AmountDisplayKind> GetPaymentBalanceKindAsync(CancellationToken cancellationToken);
 
         Task<AmountDisplayKind> GetReplacementFeeAmountDisplayKindAsync(CancellationToken cancellationToken);
+
+        string GetCardProduct(Balance balance);
+
+        Task<CardBalance> GetCardBalanceAsync(Card card, bool useCacheIfFails, CancellationToken cancellationToken);
     }
 }

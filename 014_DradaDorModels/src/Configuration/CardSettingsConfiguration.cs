@@ -30,6 +30,14 @@ namespace DradaDor.Models.Configuration
     public class Settings
     {
         /// <summary>
+        /// The setting that shows a wallet's details in card settings: whether the card is its
+        /// default payment card. Each wallet reads it under its own name.
+        /// </summary>
+        public const CardSettingsType EpayDetails = CardSettingsType.SetDefaultPaymentCard;
+
+        public const CardSettingsType GooglePayDetails = CardSettingsType.SetDefaultPaymentCard;
+
+        /// <summary>
         /// Gets or sets type of the card setting
         /// </summary>
         public CardSettingsType Type { get; set; }

@@ -799,7 +799,7 @@ namespace DradaDor.Api.V1.Adapters.Configuration
             }
         }
 
-        private static IList<Settings> ToSettings(IList<SettingsDto>? dtos)
+        internal static IList<Settings> ToSettings(IList<SettingsDto>? dtos)
         {
             if (dtos == null || dtos.Count == 0)
                 return new List<Settings>(0);

@@ -110,12 +110,32 @@ namespace DradaDor.Base.Configuration.State
             return IsHomeTabAvailable(country);
         }
 
-        public Task<CountryFeaturesConfiguration?> GetFeaturesConfigurationAsync(CancellationToken cancellationToken, bool throwExceptionOnFail = true)
+        public Task<CountryFeaturesConfiguration?> GetFeaturesConfigurationAsync(CancellationToken cancellationToken, bool throwExceptionOnFail = true, bool useCacheIfFails = false)
         {
             var country = GetCountry(throwExceptionOnFail);
 
+            if (useCacheIfFails)
+            {
+                return GetWithCacheFallbackAsync(country, throwExceptionOnFail, cancellationToken);
+            }
+
             // The default source value is passed, not ConfigurationSource.Cache.
             return InternalGetCountryConfigurationAsync(country, default, throwExceptionOnFail, cancellationToken);
+        }
+
+        /// <summary>
+        /// A failed read is tried again from the cache; only that second failure counts.
+        /// </summary>
+        private async Task<CountryFeaturesConfiguration?> GetWithCacheFallbackAsync(Country country, bool throwExceptionOnFail, CancellationToken cancellationToken)
+        {
+            try
+            {
+                return await InternalGetCountryConfigurationAsync(country, default, true, cancellationToken).ConfigureAwait(false);
+            }
+            catch (ConfigurationException)
+            {
+                return await InternalGetCountryConfigurationAsync(country, ConfigurationSource.Cache, throwExceptionOnFail, cancellationToken).ConfigureAwait(false);
+            }
         }
 
         public Task<CountryFeaturesConfiguration?> GetFeaturesConfigurationAsync(Country country, CancellationToken cancellationToken, bool throwExceptionOnFail = true)

@@ -27,9 +27,10 @@ namespace DradaDor.Base.Services.Configuration.State
         Task<Boolean> IsHomePageAvailableAsync(CancellationToken cancellationToken);
 
         /// <summary>
-        /// When throwExceptionOnFail is false a failure does not raise an exception.
+        /// When throwExceptionOnFail is false a failure does not raise an exception. With
+        /// useCacheIfFails, a failed read is tried again from the cached configuration.
         /// </summary>
-        Task<CountryFeaturesConfiguration> GetFeaturesConfigurationAsync(CancellationToken cancellationToken, bool throwExceptionOnFail = true);
+        Task<CountryFeaturesConfiguration> GetFeaturesConfigurationAsync(CancellationToken cancellationToken, bool throwExceptionOnFail = true, bool useCacheIfFails = false);
 
         Task<CountryFeaturesConfiguration> GetFeaturesConfigurationAsync(Country country, CancellationToken cancellationToken, bool throwExceptionOnFail = true);
 

@@ -98,5 +98,13 @@ namespace DradaDor.Core.AppServices.Cards
         {
             return Task.FromResult<IAppServiceBase<bool>>(Get<GetCardsCacheValidAppService, bool>("CardsCacheValid"));
         }
+
+        /// <summary>
+        /// One service reads any card, so the card does not choose it.
+        /// </summary>
+        public ICardAppService Create(Card card)
+        {
+            return new CardAppService();
+        }
     }
 }

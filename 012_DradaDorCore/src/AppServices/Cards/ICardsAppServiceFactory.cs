@@ -23,5 +23,6 @@ namespace DradaDor.Core.AppServices.Cards
         Task<IAppServiceBase<DateTime?>> GetCardLastUpdateAsync(string cardRef, CancellationToken cancellationToken);
         Task<IAppServiceBase<DateTime?>> GetCardsLastUpdateAsync(CancellationToken cancellationToken);
         Task<IAppServiceBase<bool>> GetCardsCacheValidAsync(CancellationToken cancellationToken);
+        ICardAppService Create(Card card);
     }
 }

@@ -4,6 +4,8 @@ using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Services.Cards;
+using DradaDor.Core.Services.Payment;
+using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.CardActivation;
 using System.Threading;
 using System.Threading.Tasks;
@@ -18,13 +20,15 @@ namespace DradaDor.Core.Modules.ActivateCard
         private readonly ICardsService _cardService;
         private readonly ITokenManager _tokenManager;
         private readonly IBrowserService _browserService;
+        private readonly IPaymentManager _paymentManager;
 
         public ActivateCardFactory(ICountryFeaturesConfigurationProvider configurationProvider,
             INavigationService navigationService,
             IEventTracker eventTracker,
             ICardsService cardService,
             ITokenManager tokenManager,
-            IBrowserService browserService)
+            IBrowserService browserService,
+            IPaymentManager paymentManager)
         {
             _configurationProvider = configurationProvider;
             _navigationService = navigationService;
@@ -32,6 +36,22 @@ namespace DradaDor.Core.Modules.ActivateCard
             _cardService = cardService;
             _tokenManager = tokenManager;
             _browserService = browserService;
+            _paymentManager = paymentManager;
+        }
+
+        /// <summary>
+        /// Card payment activation goes through the payment provider named, which must be a
+        /// contactless payment the app knows; None is the only navigation kind, the provider's own
+        /// screens in this app.
+        /// </summary>
+        public IActivateCardStrategy GetActivateCardStrategy(ActivateCardProvider provider, string productReference, string paymentProviderName, PaymentAppNavigationType navigationType)
+        {
+            if (provider == ActivateCardProvider.CardPayment && System.Enum.TryParse(paymentProviderName, out ContactLessPayment paymentProvider))
+            {
+                return new CardPaymentActivationStrategy(_paymentManager, paymentProvider);
+            }
+
+            return null;
         }
 
         /// <summary>

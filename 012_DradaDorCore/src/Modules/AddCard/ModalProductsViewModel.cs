@@ -28,6 +28,11 @@ namespace DradaDor.Core.Modules.AddCard
         private readonly IEventTracker _eventTracker;
         private readonly IProductsApi _productsApi;
 
+        /// <summary>
+        /// The add-card wizard the products are chosen for.
+        /// </summary>
+        protected IAddCardService WizardService { get; }
+
 
 
         public override string Title => Strings.Add_A_Card_Select_Product_Type_Popin;
@@ -46,12 +51,14 @@ namespace DradaDor.Core.Modules.AddCard
             IScaManager scaManager,
             INavigationService navigationService,
             IEventTracker eventTracker,
-            IProductsApi productsApi)
+            IProductsApi productsApi,
+            IAddCardService addCardService)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
             _navigationService = navigationService;
             _eventTracker = eventTracker;
             _productsApi = productsApi;
+            WizardService = addCardService;
             CancelAsyncCommand = Command.Async(OnCancelProductSelectionCommandExecutedAsync);
         }
 
@@ -61,14 +68,19 @@ namespace DradaDor.Core.Modules.AddCard
             {
                 ServiceErrorKind = default;
 
-                // The same product list as the product step reads (the API caches it), so the
-                // returned index points at the same product there. A ServiceException lands in
-                // the catch below.
-                var productsList = await _productsApi.GetAllProductsAsync(cancellationToken);
+                var getCountOfProductsTask = WizardService.CountOfProductsToAddAsync(cancellationToken);
+                var searchProductsByLocationTask = ((IAddCardService)WizardService).SearchProductsByLocationAsync(cancellationToken);
 
-                // An empty list is reported as a server error, so the retry view shows instead of
-                // an empty list.
-                if (productsList.Count == 0)
+                // Both requests run concurrently; a ServiceException from either one lands in the
+                // catch below.
+                await Task.WhenAll(getCountOfProductsTask, searchProductsByLocationTask);
+
+                int? countOfProductsToAdd = getCountOfProductsTask.Result;
+                var productsList = searchProductsByLocationTask.Result;
+
+                // A zero count or an empty list is reported as a server error, so the retry view
+                // shows instead of an empty list. A null count does not trigger this branch.
+                if (countOfProductsToAdd == 0 || productsList.Count == 0)
                 {
                     ServiceErrorKind = ServiceErrorKind.ServerError;
                     UpdateErrorView(new ServiceException(ServiceErrorKind.ServerError));

@@ -19,6 +19,7 @@ using DradaDor.Core.Modules.ActivateCard;
 using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Core.Services.Payment;
+using DradaDor.Core.Utils.Enums;
 using DradaDor.Localization;
 using DradaDor.Models;
 using DradaDor.Models.Cache;
@@ -102,6 +103,8 @@ namespace DradaDor.Core.Modules.CardSettings
             _dialogService = dialogService;
             _activateCardFactory = activateCardFactory;
             _materializationFactory = materializationFactory;
+            // Wallet events can come before StartAsync has run.
+            _semaphoreSlim = new SemaphoreSlim(1, 1);
             NavigateBackAsyncCommand = Command.Async(NavigateBackAsync);
         }
 
@@ -219,7 +222,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             var epayCells = new List<CellViewModelBase>();
 
-            if (EnumerableExtensions.Any(settings, setting => setting?.Type == CardSettingsType.SetDefaultPaymentCard))
+            if (EnumExtension.Contains(settings, Settings.EpayDetails))
             {
                 epayCells.Add(AddSetEPayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
             }
@@ -242,7 +245,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             var googlePayCells = new List<CellViewModelBase>();
 
-            if (EnumerableExtensions.Any(settings, setting => setting?.Type == CardSettingsType.SetDefaultPaymentCard))
+            if (EnumExtension.Contains(settings, Settings.GooglePayDetails))
             {
                 googlePayCells.Add(AddSetGooglePayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
             }
@@ -457,11 +460,15 @@ namespace DradaDor.Core.Modules.CardSettings
 
         private async Task<IList<CellViewModelBase>> InitializeCellViewModelsAsync(Card card, CancellationToken cancellationToken)
         {
-            // One task per card settings section of the country configuration; no configuration
-            // or sections yields null and falls through to an empty list.
-            var featuresConfiguration = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken);
+            // One task per feature section named as card settings; a card with no template or
+            // features yields null and falls through to an empty list.
+            var cellViewModelsTask = card?.Template?.Features
+                ?.Where(configCardFeatureSection =>
+            {
+                var sectionNameEqualCardSettings = configCardFeatureSection.SectionName.EqualsIgnoreCase(FeatureConstants.CardSettingsSectionName);
 
-            var cellViewModelsTask = featuresConfiguration?.CardSettings?.Sections
+                return sectionNameEqualCardSettings;
+            })
                 ?.Select(settingsFeatureSection => TaskManager.ExecuteWithTimeout(async ct =>
                 {
                     var cellViewModels = new List<CellViewModelBase>();
@@ -496,12 +503,6 @@ namespace DradaDor.Core.Modules.CardSettings
                     // Wallet cells come first, then the regular settings cells, within each
                     // section.
                     await ProcessSettingsItems(settingsFeatureSection?.Settings, card, cellViewModels, cancellationToken);
-
-                    // A section that shows any cell opens with its category header.
-                    if (cellViewModels.Count > 0)
-                    {
-                        cellViewModels.Insert(0, new SettingsCategoryCellViewModel(settingsFeatureSection.Category));
-                    }
 
                     return cellViewModels;
                 }, false, null, default));

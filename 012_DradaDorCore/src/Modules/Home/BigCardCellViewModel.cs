@@ -18,6 +18,7 @@ using DradaDor.Core.Modules.CardSettings;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.Cards;
+using DradaDor.Core.Services.Cards.CardsBalance;
 using DradaDor.Core.Services.Payment;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
@@ -179,10 +180,15 @@ namespace DradaDor.Core.Modules.Home
             await base.SetDataAsync(data, cancellationToken);
 
             var balance = data.Card?.GetLastBalance();
+            var service = _cardsAppServiceFactory.Create(data.Card);
+            // Started here and awaited further down, so the card-type lookup runs alongside the
+            // balance, status and expiry calls.
+            var cardTypeValueTask = service.GetCardTypeAsync(data.Card, balance, cancellationToken);
             CardHolderName = data.Card?.GetCardHolderName();
             CardEmployerName = data.Card?.GetCardEmployerName();
-            // The product is the brand of the card's balance; with no card both are null.
-            CardProduct = balance?.Brand;
+            // Falls back to the balance when there is no card. Since balance is derived from the
+            // card, both are null in that case.
+            CardProduct = _amountDisplayService.GetCardProduct(data.Card ?? balance);
             CardRemainingAmount = string.Empty;
             CardCanBeActivated = data.Card?.GetCardStatus() == CardStatus.Ordered;
             DisplayActivateCardButton = false;
@@ -192,13 +198,14 @@ namespace DradaDor.Core.Modules.Home
 
             if (balance != null)
             {
-                CardBalanceAmountDisplayKind = await _amountDisplayService.GetBalanceAmountDisplayKindAsync(cancellationToken);
-                CardRemainingAmount = CardsHelper.GetCardRemainingAmount(balance, CardBalanceAmountDisplayKind);
-                CardCurrency = balance.Currency;
+                var cardBalance = await _amountDisplayService.GetCardBalanceAsync(data.Card, true, cancellationToken);
+                CardRemainingAmount = cardBalance.Amount;
+                CardCurrency = cardBalance.Currency;
+                CardBalanceAmountDisplayKind = cardBalance.AmountDisplayKind;
                 // Must run after CardCurrency and CardBalanceAmountDisplayKind are set, because
                 // the daily amounts are formatted with them.
                 AmountDetail = await GetAmountDetailAsync(data, balance, cancellationToken);
-                LastUpdate = CardBalanceUpdateHelper.GetTimeAgoDisplayText(await (await _cardsAppServiceFactory.GetCardLastUpdateAsync(data.Card?.CardReference, cancellationToken)).GetAsync(cancellationToken));
+                LastUpdate = CardBalanceUpdateHelper.GetTimeAgoDisplayText(data.Card?.GetLastRefreshDate());
             }
 
             var cardStatus = data.Card?.GetCardStatus();
@@ -209,10 +216,11 @@ namespace DradaDor.Core.Modules.Home
                 DisplayActivateCardButton = true;
             }
 
-            if (cardStatus != null)
+            var cardStatusInformation = await service.GetCardStatusInformationAsync(data.Card, cancellationToken);
+            if (cardStatusInformation != null)
             {
-                CardStatusText = CardsHelper.TranslateCardStatus(cardStatus.Value);
-                CardStatusColor = CardStatusColorHelper.GetCardStatusIndicatorColor(cardStatus.Value);
+                CardStatusText = cardStatusInformation.Text;
+                CardStatusColor = cardStatusInformation.Color;
             }
             else
             {
@@ -220,20 +228,22 @@ namespace DradaDor.Core.Modules.Home
                 CardStatusColor = Colors.Undefined;
             }
 
-            var expirationDate = data.Card?.ExpirationDate;
+            var expirationDateAppServiceResponse = await service.GetCardExpirationDateAsync(data.Card, cancellationToken);
 
-            if (!expirationDate.HasValue)
+            if (!expirationDateAppServiceResponse.Result.HasValue)
             {
                 CardExpirationDate = string.Empty;
             }
             else
             {
-                var expirationDateResult = expirationDate.Value;
+                var expirationDateResult = expirationDateAppServiceResponse.Result.Value;
                 // Formatted with the "d" short date pattern, which follows the current culture.
                 CardExpirationDate = string.Format(Strings.CardDetail_ExpirationDate_Label, expirationDateResult.ToString("d"));
             }
 
-            CardType = MultiWalletHelper.GetCardType(data.Card, balance);
+            // Awaited late on purpose, letting the other service calls overlap with it. An
+            // exception it throws only surfaces at this point.
+            CardType = await cardTypeValueTask;
 
             WelcomeMessage = data.WelcomeMessage;
             CardIdentifier = await GetCardIdentifierAsync(data.Card?.Csn, data.Card?.MaskedPan, cancellationToken);
@@ -245,25 +255,27 @@ namespace DradaDor.Core.Modules.Home
                 // Uses short-circuit evaluation, so the payment manager is only asked when the
                 // MultiWallet feature is active.
                 DisplayPaymentLogo = await _featureFlippingService.IsActiveAsync(Feature.MultiWallet, cancellationToken) &&
-                                     (await _paymentManager.GetMergedVisualsAsync(data.Card, cancellationToken))?.ProviderLogo == true;
+                                     await _paymentManager.IsCardPaymentVisibleAsync(data.Card, cancellationToken);
 
                 if (DisplayPaymentLogo)
                 {
+                    var visuel = await _paymentManager.GetCardVisualAsync(data.Card, cancellationToken);
                     ActivateText = Strings.Home_LetsConfigurePayment;
                     // The strategy is only set on this path, which makes activation available only
                     // for selected cards that can show the payment logo.
-                    _activateCardStrategy = await _activateCardFactory.GetAsync(data.Card?.Settings?.ActivationType ?? default, cancellationToken);
+                    _activateCardStrategy = _activateCardFactory.GetActivateCardStrategy(ActivateCardProvider.CardPayment, data.Card?.ProductReference, visuel.Name, PaymentAppNavigationType.None);
                 }
             }
             else
             {
                 var card = data.Card;
 
-                // Unlike the branch above, this ignores MultiWallet.
-                if (await _featureFlippingService.IsActiveAsync(Feature.OpenCardList, cancellationToken))
+                // Unlike the branch above, this uses the synchronous feature check and ignores
+                // MultiWallet.
+                if (_featureFlippingService.IsActive(Feature.OpenCardList))
                 {
-                    CardExtension = balance?.BrandExtension;
-                    DisplayPaymentLogo = (await _paymentManager.GetMergedVisualsAsync(card, cancellationToken))?.ProviderLogo == true;
+                    CardExtension = await service.GetCardExtensionAsync(card, cancellationToken);
+                    DisplayPaymentLogo = await _paymentManager.IsCardPaymentVisibleAsync(card, cancellationToken);
                 }
             }
         }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Api.V1.AddCard;
+using DradaDor.Api.V1.Products;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Core.Services.Layout;
@@ -22,6 +23,7 @@ namespace DradaDor.Core.Services.AddCard
 		readonly INotificationService _notificationService;
 		readonly ILayoutService _layoutService;
 		readonly IAddCardApi _addCardApi;
+		readonly IProductsApi _productsApi;
 
 		protected override string OriginNavigationKey => "CardsList";
 
@@ -32,14 +34,29 @@ namespace DradaDor.Core.Services.AddCard
 			ICardsService cardsService,
 			INotificationService notificationService,
 			ILayoutService layoutService,
-			IAddCardApi addCardApi)
+			IAddCardApi addCardApi,
+			IProductsApi productsApi)
 			: base(countryTechnicalConfigurationProvider, countryFeaturesConfigurationProvider, cardWizardInMemoryRepository)
 		{
 			_cardsService = cardsService;
 			_notificationService = notificationService;
 			_layoutService = layoutService;
 			_addCardApi = addCardApi;
+			_productsApi = productsApi;
 		}
+
+		/// <summary>
+		/// The products of the country the user is in, the same list the product step reads, so an
+		/// index into one points at the same product in the other.
+		/// </summary>
+		public Task<IReadOnlyList<Product>> SearchProductsByLocationAsync(CancellationToken cancellationToken)
+			=> _productsApi.GetAllProductsAsync(cancellationToken);
+
+		/// <summary>
+		/// How many products a card can be added for; null when no list came back.
+		/// </summary>
+		public async Task<int?> CountOfProductsToAddAsync(CancellationToken cancellationToken)
+			=> (await SearchProductsByLocationAsync(cancellationToken).ConfigureAwait(false))?.Count;
 
 		public async Task<AddCardData> CallAddCardApiAsync(CancellationToken cancellationToken)
 		{

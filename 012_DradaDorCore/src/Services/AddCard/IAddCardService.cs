@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Models;
@@ -25,5 +26,7 @@ namespace DradaDor.Core.Services.AddCard
         /// </summary>
         Task<Card> GetAddedCardAsync(CancellationToken cancellationToken);
         Task RegisterCardForNotification(Card addedCard, CancellationToken cancellationToken);
+        Task<IReadOnlyList<Product>> SearchProductsByLocationAsync(CancellationToken cancellationToken);
+        Task<int?> CountOfProductsToAddAsync(CancellationToken cancellationToken);
     }
 }

@@ -30,6 +30,16 @@ namespace DradaDor.Core.Services.Payment
         Task<bool> IsCardEligibleForDigitizationOnlyAsync(Card card, CancellationToken cancellationToken);
 
         /// <summary>
+        /// Whether a provider shows its logo on the card.
+        /// </summary>
+        Task<bool> IsCardPaymentVisibleAsync(Card card, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// The visual of the provider that shows its logo on the card, named after it.
+        /// </summary>
+        Task<PaymentCardVisual> GetCardVisualAsync(Card card, CancellationToken cancellationToken);
+
+        /// <summary>
         /// Central handler so every flow reacts the same way to a GeneralPaymentErrorMessage.
         /// </summary>
         Task HandleGeneralPaymentExceptionAsync(GeneralPaymentException exception, CancellationToken cancellationToken);

@@ -15,5 +15,10 @@ namespace DradaDor.Core.Services.Payment
         public bool ProviderLogo { get; set; }
 
         public bool Splashscreen { get; set; }
+
+        /// <summary>
+        /// The provider the visual comes from, where one provider's visual is asked for.
+        /// </summary>
+        public string Name { get; set; }
     }
 }

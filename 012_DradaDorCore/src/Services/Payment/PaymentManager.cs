@@ -159,6 +159,35 @@ namespace DradaDor.Core.Services.Payment
             return result;
         }
 
+        public async Task<bool> IsCardPaymentVisibleAsync(Card card, CancellationToken cancellationToken)
+        {
+            var visual = await GetMergedVisualsAsync(card, cancellationToken).ConfigureAwait(false);
+
+            return visual?.ProviderLogo ?? false;
+        }
+
+        /// <summary>
+        /// The first provider, in configuration order, whose visual shows its logo; null when none
+        /// does.
+        /// </summary>
+        public async Task<PaymentCardVisual> GetCardVisualAsync(Card card, CancellationToken cancellationToken)
+        {
+            var paymentProviders = await GetPaymentProvidersAsync(cancellationToken).ConfigureAwait(false);
+
+            foreach (var paymentProvider in paymentProviders ?? Array.Empty<IPaymentFacade>())
+            {
+                var visual = await paymentProvider.GetPaymentCardVisualAsync(card, cancellationToken).ConfigureAwait(false);
+
+                if (visual?.ProviderLogo == true)
+                {
+                    visual.Name = paymentProvider.ServiceType.ToString();
+                    return visual;
+                }
+            }
+
+            return null;
+        }
+
         /// <summary>
         /// True when any Apple Pay or Google Pay provider offers a payment button for the card;
         /// other providers are ignored.

@@ -40,7 +40,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
         private const int RoamingDelayTimeoutMs = 1000;
 
         private const int RemainingAttempts = 3;
-        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.FaceDevice;
+        private const AuthenticationFactorType IosFaceAuthenticationFactorType = AuthenticationFactorType.Face;
 
         private readonly IFeatureFlippingService _featureFlippingService;
         private readonly IScaTransactionService _scaTransactionService;
@@ -208,7 +208,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 try
                 {
-                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.FaceDevice, null, cancellationToken).ConfigureAwait(false);
+                    await ValidatePlatformBiometricsAuthenticationFactorAsync(transaction.Transaction, AuthenticationFactorType.Face, null, cancellationToken).ConfigureAwait(false);
                 }
                 catch (CalmeZoException) { }
             }
@@ -522,10 +522,11 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 return false;
             }
-            // Both face variants are looked up as the generic Face factor in the transaction.
+            // Both face variants are looked up as the Face factor in the transaction, which lists
+            // face as the device face factor.
             if (authenticationFactorType == ScaAuthenticationFactorType.FaceDevice || authenticationFactorType == ScaAuthenticationFactorType.FaceServer)
             {
-                idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
+                idemiaAuthenticationFactor = AuthenticationFactorType.Face;
             }
             var status = GetAuthenticationFactorStatus(idemiaTransaction.Transaction, idemiaAuthenticationFactor);
 
@@ -555,7 +556,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // instance.
             foreach (var af in idemiaTransaction.Transaction.AuthenticationFactors)
             {
-                if (af.AuthenticationFactorType == AuthenticationFactorType.FaceDevice)
+                if (af.AuthenticationFactorType == AuthenticationFactorType.Face)
                 {
                     afEnabled = af.StatusType == StatusType.Active;
                 }
@@ -614,7 +615,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
+                    authenticationFactorType = AuthenticationFactorType.Face;
                 }
             }
 
@@ -653,7 +654,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 return false;
             }
-            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
+            return authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.Face || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactor.AuthenticationFactorType == AuthenticationFactorType.FaceServer;
         }
 
         public async Task<bool> HasBiometricsRegisteredAndValidAsync(CancellationToken cancellationToken)
@@ -868,7 +869,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
+                    authenticationFactorType = AuthenticationFactorType.Face;
                 }
             }
             if (transaction == null)
@@ -994,7 +995,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (authenticationFactorType == AuthenticationFactorType.FaceDevice || authenticationFactorType == AuthenticationFactorType.FaceServer)
                 {
-                    authenticationFactorType = AuthenticationFactorType.FaceDevice;
+                    authenticationFactorType = AuthenticationFactorType.Face;
                 }
             }
 
@@ -1081,7 +1082,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 if (idemiaAuthenticationFactor == AuthenticationFactorType.FaceDevice || idemiaAuthenticationFactor == AuthenticationFactorType.FaceServer)
                 {
-                    idemiaAuthenticationFactor = AuthenticationFactorType.FaceDevice;
+                    idemiaAuthenticationFactor = AuthenticationFactorType.Face;
                 }
             }
             try
@@ -1513,7 +1514,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             }
             foreach (var authenticationFactor in transaction.AuthenticationFactors)
             {
-                if (authenticationFactor != null && AuthenticationFactorType.FaceDevice == authenticationFactor.AuthenticationFactorType)
+                if (authenticationFactor != null && AuthenticationFactorType.Face == authenticationFactor.AuthenticationFactorType)
                 {
                     remainingAuthenticationAttempts = authenticationFactor.RemainingAuthenticationAttempts;
                     break;
@@ -1581,7 +1582,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             // ArgumentOutOfRangeException.
             return authenticationFactorType switch
             {
-                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.FaceDevice,
+                ScaAuthenticationFactorType.Finger => AuthenticationFactorType.Face,
                 ScaAuthenticationFactorType.Unknown => AuthenticationFactorType.Unknown,
                 ScaAuthenticationFactorType.PinSrp => AuthenticationFactorType.Pin,
                 ScaAuthenticationFactorType.Otp => AuthenticationFactorType.Otp,
