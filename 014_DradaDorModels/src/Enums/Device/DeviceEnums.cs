@@ -9,10 +9,11 @@ namespace DradaDor.Models.Enums.Device
 
         Web,
 
-        // Names the callers use.
-        Settings = 2,
+        // Names the callers use: the device is added from the app on the phone, at the first log
+        // in or from the settings.
+        Settings = Mobile,
 
-        FirstLogin = 3
+        FirstLogin = Mobile
     }
 
     /// <summary>
