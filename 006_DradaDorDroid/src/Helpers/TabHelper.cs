@@ -76,23 +76,23 @@ namespace DradaDor.Droid.Helpers
 			switch (tab)
 			{
 				case MainPageTab.Home:
-					return Resource.Id.bottomMenu_Home;
+					return Resource.Id.navigation_item_home;
 				case MainPageTab.Cards:
-					return Resource.Id.bottomMenu_Cards;
+					return Resource.Id.navigation_item_card;
 				case MainPageTab.Discover:
-					return Resource.Id.bottomMenu_Discover;
+					return Resource.Id.navigation_item_discover;
 				case MainPageTab.More:
-					return Resource.Id.bottomMenu_More;
+					return Resource.Id.navigation_item_more;
 				case MainPageTab.Deals:
-					return Resource.Id.bottomMenu_Deals;
+					return Resource.Id.navigation_item_deals;
 				case MainPageTab.News:
-					return Resource.Id.bottomMenu_News;
+					return Resource.Id.navigation_item_news;
 				case MainPageTab.Outlets:
-					return Resource.Id.bottomMenu_Outlets;
+					return Resource.Id.navigation_item_outlets;
 				case MainPageTab.VeltalixBenefits:
-					return Resource.Id.bottomMenu_VeltalixBenefits;
+					return Resource.Id.navigation_item_veltalix_benefits;
 				case MainPageTab.Profile:
-					return Resource.Id.bottomMenu_Profile;
+					return Resource.Id.navigation_item_account;
 				default:
 					return 0;
 			}
