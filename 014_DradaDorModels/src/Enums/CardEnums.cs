@@ -142,12 +142,14 @@ namespace DradaDor.Models.Enums
         /// </summary>
         Hidden,
 
-        // Names the callers use.
-        DigitsGray = 4,
+        // Names the callers use. The styles read Digits and DigitsGray as the digit kinds (no
+        // magnitude letter; DigitsGray without decimals) and NoBalance as no amount shown; the
+        // configuration's Default is the default kind.
+        DigitsGray = AllDigitsWithoutDecimals,
 
-        Digits = 5,
+        Digits = AllDigits,
 
-        NoBalance = 6,
+        NoBalance = Hidden,
 
         SolidaireVR = 7,
 
@@ -155,7 +157,7 @@ namespace DradaDor.Models.Enums
 
         Unknown = 9,
 
-        Default = 10,
+        Default = Abbreviated,
 
         ThreeDecimal = 11
     }
@@ -298,14 +300,15 @@ namespace DradaDor.Models.Enums
         /// </summary>
         Unknown,
 
-        // Names the callers use.
-        CardReference = 4,
+        // Names the callers use: the masked PAN (card number) and the card reference shown as the
+        // serial number.
+        CardReference = Csn,
 
-        MaskedPan = 5,
+        MaskedPan = Pan,
 
-        Reference = 6,
+        Reference = Csn,
 
-        CardNumber = 7
+        CardNumber = Pan
     }
 
     /// <summary>
@@ -1611,39 +1614,39 @@ namespace DradaDor.Models.Enums
 
         AccountMenu,
 
-        // Names the callers use.
-        VeltalixBenefits = 9,
+        // Names the callers use, each for the tab above that it shows (TabsService, TabHelper,
+        // MainActivity and MainPageViewModel each name the tabs their own way).
+        HomePage = Home,
 
-        Account = 10,
+        Payment = Home,
 
-        Profile = 11,
+        Wallets = Home,
 
-        Wallets = 12,
+        MyWallet = Home,
 
-        Places = 13,
+        Card = Home,
 
-        HomePage = 14,
+        CardsList = Cards,
 
-        CardsList = 15,
+        CardList = Cards,
 
-        DiscoverExpanded = 16,
+        MyCards = Cards,
 
-        Card = 17,
+        MyMap = Discover,
 
-        CardList = 18,
+        Places = Discover,
 
-        Payment = 19,
+        DiscoverExpanded = Discover,
 
-        MyWallet = 20,
+        VeltalixBenefits = Benefits,
 
-        MyMap = 21,
+        Account = AccountMenu,
 
-        MyCards = 22,
+        Profile = AccountMenu,
 
-        // Names the callers use.
-        MerchantProfile = 23,
+        MerchantProfile = AccountMenu,
 
-        MoreTab = 24
+        MoreTab = More
     }
 
     /// <summary>
@@ -1809,13 +1812,13 @@ namespace DradaDor.Models.Enums
 
         Both = All,
 
-        Activation = 7,
+        Activation = Activate,
 
-        RevealPin = 8,
+        RevealPin = GetPin,
 
-        ActivateCard = 9,
+        ActivateCard = Activate,
 
-        ChangePin = 10
+        ChangePin = SetPin
     }
 
     /// <summary>
