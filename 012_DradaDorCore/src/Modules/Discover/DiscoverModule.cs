@@ -77,8 +77,8 @@ namespace DradaDor.Core.Modules.Discover
 
             // One-way push links from Affiliates back into the main page. The tab parameter
             // chooses which tab opens: CardsList or Discover.
-            navigationService.AddOneWayLink(affiliatesBackNavigationNode, cardsListNode, NavigationLink.Push, new TabPresenterNodeParameter(MainPageTab.CardsList));
-            navigationService.AddOneWayLink(affiliatesBackNavigationNode, homePageNode, NavigationLink.Push, new TabPresenterNodeParameter(MainPageTab.Discover));
+            navigationService.AddOneWayLink(affiliatesBackNavigationNode, cardsListNode, NavigationLink.Tab, new TabPresenterNodeParameter(MainPageTab.CardsList));
+            navigationService.AddOneWayLink(affiliatesBackNavigationNode, homePageNode, NavigationLink.Tab, new TabPresenterNodeParameter(MainPageTab.Discover));
         }
     }
 }
