@@ -18,6 +18,13 @@ namespace DradaDor.Core.Helpers
             // The four informational button kinds all collapse to ContactLessPayment.Information.
             switch (paymentButtonType)
             {
+                // The wallet buttons open their own provider.
+                case PaymentButtonType.Epay:
+                    return ContactLessPayment.Epay;
+                case PaymentButtonType.GPay:
+                    return ContactLessPayment.GooglePay;
+                case PaymentButtonType.MerchantEmvQrCode:
+                    return ContactLessPayment.MerchantEmvQrCode;
                 case PaymentButtonType.LockIsOpened:
                     return ContactLessPayment.Unlocked;
                 case PaymentButtonType.InfoEdebitHistory:

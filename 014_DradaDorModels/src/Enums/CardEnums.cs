@@ -901,32 +901,36 @@ namespace DradaDor.Models.Enums
 
         SmsPay,
 
-        // Names the callers use.
-        EPay = 7,
+        // Names the callers use. The card's wallets are parsed from its DTO ("veltalix_pay",
+        // "google_pay", "emv_qr_code"...), the payment configuration names its providers (Epay,
+        // GooglePay, QrCodePay), and the facades and wallet services carry their own names: each
+        // is the provider above it stands for, so a facade finds the cards and the configuration
+        // entry it serves.
+        EPay = VeltalixPay,
 
         GPay = GooglePay,
 
-        AndroidPay = 9,
+        AndroidPay = GooglePay,
 
         Epay = EPay,
 
-        EpayGooglePayContactless = 10,
+        EpayGooglePayContactless = VeltalixPay,
 
-        GoogleWallet = 11,
+        GoogleWallet = GooglePay,
 
         SlidePay = 12,
 
-        EmvQRCode = 13,
+        EmvQRCode = MerchantEmvQrCode,
 
         Emvqrcode = EmvQRCode,
 
-        VeltalixPayment = 14,
+        VeltalixPayment = VeltalixPay,
 
-        GooglePayment = 15,
+        GooglePayment = GooglePay,
 
-        SamsungPayment = 16,
+        SamsungPayment = SamsungPay,
 
-        ApplePayment = 17,
+        ApplePayment = ApplePay,
 
         Unknown = 18,
 
@@ -940,19 +944,19 @@ namespace DradaDor.Models.Enums
 
         GPayAndroid = GooglePay,
 
-        AppleWallet = 24,
+        AppleWallet = ApplePay,
 
         VeltalixPayAuth = EPay,
 
-        ApplePayAuth = 26,
+        ApplePayAuth = ApplePay,
 
         GooglePayAuth = GooglePay,
 
-        Qrpay = 28,
+        Qrpay = MerchantEmvQrCode,
 
         Any = 29,
 
-        QrCodePay = 30,
+        QrCodePay = MerchantEmvQrCode,
 
         Hce = 31,
 

@@ -411,24 +411,27 @@ namespace DradaDor.Models.Enums.Payment
         /// </summary>
         SmsPayAskForFunds,
 
-        // Names the callers use.
+        // Names the callers use. The facades hand out Enabled (ePay), AddToGoogleWallet (Google
+        // Pay) and CanPay (QR code) for the buttons the cells draw as ePay, GPay and QrCode, and
+        // Disabled, like None, for no button; the SMS payment cells, the home and the browser
+        // strategies name the three SMS payment buttons each their own way.
         ePay = Epay,
 
-        QrCode = 11,
+        QrCode = MerchantEmvQrCode,
 
-        SeeStatements = 12,
+        SeeStatements = SmsPayStatements,
 
-        AskForFunds = 13,
+        AskForFunds = SmsPayAskForFunds,
 
         QRCode = QrCode,
 
         EPay = Epay,
 
-        Disabled = 14,
+        Disabled = None,
 
-        Enabled = 15,
+        Enabled = Epay,
 
-        AddToGoogleWallet = 16,
+        AddToGoogleWallet = GPay,
 
         LockIsOpened = 17,
 
@@ -444,21 +447,21 @@ namespace DradaDor.Models.Enums.Payment
 
         MerchantQrCodeNotAvailable = 23,
 
-        RequestSmsPayment = 24,
+        RequestSmsPayment = SmsPay,
 
         ContactsSmsPayment = 25,
 
-        RequestForFunds = 26,
+        RequestForFunds = SmsPayAskForFunds,
 
-        RequestStatements = 27,
+        RequestStatements = SmsPayStatements,
 
-        CanPay = 28,
+        CanPay = MerchantEmvQrCode,
 
-        SmsPayment = 29,
+        SmsPayment = SmsPay,
 
-        SmsPaymentAskForFunds = 30,
+        SmsPaymentAskForFunds = SmsPayAskForFunds,
 
-        SmsPaymentStatements = 31
+        SmsPaymentStatements = SmsPayStatements
     }
 
     /// <summary>
