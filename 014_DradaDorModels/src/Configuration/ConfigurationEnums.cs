@@ -302,13 +302,15 @@ namespace DradaDor.Models.Configuration
 
         DisableWalletOfflinePaymentTransaction = 8,
 
-        RateApp = 9,
+        // The rate pop-in, the phone number (SMS verification) pop-in and the wallet splash
+        // screens, as the screens that record them and the pop-in manager name them.
+        RateApp = RateAndFeedback,
 
-        SmsVerification = 10,
+        SmsVerification = PhoneNumber,
 
-        ApplePayPopin = 11,
+        ApplePayPopin = PaymentSplashApplePay,
 
-        GooglePaySplashScreen = 12
+        GooglePaySplashScreen = PaymentSplashGPay
     }
 
     public enum SettingsLinkType : int
