@@ -1113,26 +1113,31 @@ namespace DradaDor.Models.Enums
 
         BatchNotification,
 
-        // Names the callers use.
-        VerifyEmailPage = 5,
+        // Names the callers use. The URL parser and the configuration name the links
+        // ActiveAccount, ChangeEmail, ResetPassword and BatchDeeplink; the strategy factory
+        // names the pages (VerifyEmailPage...); the start names the flows: the account
+        // activation signs up (SignUp), the password reset leads to the log in (Login), the
+        // e-mail change goes on in the open session (OngoingProcess), a Batch link opens the
+        // inbox (BatchInbox).
+        VerifyEmailPage = VerifyEmail,
 
-        ChangeEmailPage = 6,
+        ChangeEmailPage = ChangeEmail,
 
-        ResetPasswordPage = 7,
+        ResetPasswordPage = ResetPassword,
 
-        SignUp = 8,
+        SignUp = VerifyEmail,
 
-        Login = 9,
+        Login = ResetPassword,
 
-        OngoingProcess = 10,
+        OngoingProcess = ChangeEmail,
 
-        BatchInbox = 11,
+        BatchInbox = BatchNotification,
 
-        NotPage = 12,
+        NotPage = None,
 
-        ActiveAccount = 13,
+        ActiveAccount = VerifyEmail,
 
-        BatchDeeplink = 14
+        BatchDeeplink = BatchNotification
     }
 
     public enum DeepLinkingResponseMessageType : int
@@ -2153,34 +2158,37 @@ namespace DradaDor.Models.Enums
 
         CacheOnly,
 
-        // Names the callers use.
-        CacheFirstTimeSpanCheck = 3,
+        // Names the callers use. The services read the fresh-enough mode (data fetched only when
+        // the cached copy has expired) as Default, CacheFirstTimeSpanCheck or Api (balance
+        // details), the from-the-server mode as Synchronous, Fast or RemoteOnly, and the cached
+        // copy as Cache; the screens ask for them under their own names.
+        CacheFirstTimeSpanCheck = Default,
 
-        Synchronous = 4,
+        Synchronous = HttpOnly,
 
-        Cache = 5,
+        Cache = CacheOnly,
 
-        LoadFromCache = 6,
+        LoadFromCache = CacheOnly,
 
-        CheckForUpdates = 7,
+        CheckForUpdates = Default,
 
-        Network = 8,
+        Network = HttpOnly,
 
         None = 9,
 
-        ForceRefresh = 10,
+        ForceRefresh = HttpOnly,
 
         NO_KEEP = 11,
 
-        ForceUpdate = 12,
+        ForceUpdate = HttpOnly,
 
-        AlwaysRefresh = 13,
+        AlwaysRefresh = HttpOnly,
 
         Cached = 14,
 
         RestOnly = 15,
 
-        WhenExpired = 16,
+        WhenExpired = Default,
 
         ForceRemote = 17,
 
@@ -2196,13 +2204,13 @@ namespace DradaDor.Models.Enums
 
         Partial = 23,
 
-        UseCacheIfNotExpired = 24,
+        UseCacheIfNotExpired = Default,
 
-        RefreshFromWeb = 25,
+        RefreshFromWeb = HttpOnly,
 
         RefreshUserAndCountry = 26,
 
-        ForceServer = 27,
+        ForceServer = HttpOnly,
 
         Async = 28,
 
@@ -2212,13 +2220,13 @@ namespace DradaDor.Models.Enums
 
         WaitForUpdatedValues = 31,
 
-        Api = 32,
+        Api = Default,
 
-        Fast = 33,
+        Fast = HttpOnly,
 
-        Auto = 34,
+        Auto = Default,
 
-        RemoteOnly = 35,
+        RemoteOnly = HttpOnly,
 
         LocalOnly = 36,
 
