@@ -25,10 +25,12 @@ namespace DradaDor.Models.Enums.CardActivation
         /// </summary>
         NativeCompany,
 
-        // Names the callers use.
+        // Names the callers use. The configuration's flows and the strategies name the local web
+        // view flow LocalWeb, the activation web screen InAppWeb; the home reads Undefined as not
+        // set.
         Pin = 4,
 
-        LocalWeb = 5,
+        LocalWeb = LocalWebView,
 
         // The strategies read their configured flows under these names: the EComponent
         // strategy's flow is the initial-settings one, the LocalWeb strategy's the autoconnect one.
@@ -36,9 +38,9 @@ namespace DradaDor.Models.Enums.CardActivation
 
         Autoconnect = LocalWeb,
 
-        InAppWeb = 8,
+        InAppWeb = LocalWebView,
 
-        Undefined = 9
+        Undefined = None
     }
 
     /// <summary>
@@ -59,6 +61,6 @@ namespace DradaDor.Models.Enums.CardActivation
         // Names the callers use.
         OnAmountLoaded = 2,
 
-        ActivatesCard = 3
+        ActivatesCard = ActivateCard
     }
 }

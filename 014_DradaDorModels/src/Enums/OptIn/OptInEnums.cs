@@ -34,11 +34,12 @@ namespace DradaDor.Models.Enums.OptIn
 
         NoKnown = 4,
 
-        VeltalixPromotions = 5,
+        // The titles the opt-in screen gives the categories the adapters read.
+        VeltalixPromotions = CustomizedMarketing,
 
-        MarketingCommunication = 6,
+        MarketingCommunication = GeneralMarketing,
 
-        PartnerPromotions = 7
+        PartnerPromotions = CustomizedPartnersMarketing
     }
 
     /// <summary>
