@@ -16,13 +16,9 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         BusinessError,
 
-        Cancel,
-
         Canceled,
 
         CanceledForLongperform,
-
-        Cancelled,
 
         ChangePinApiError,
 
@@ -31,12 +27,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         ConflictFromOlaClaims,
 
         ConflictProcessingOperation,
-
-        Connection,
-
-        ConnectionError,
-
-        Connectivity,
 
         Default,
 
@@ -64,33 +54,11 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         Logout,
 
-        Maintenance,
-
-        NetworkError,
-
-        NetworkFailure,
-
-        NetworkIssues,
-
         NetworkNotAvailable,
-
-        NetworkUnavailable,
-
-        NoConnection,
-
-        NoConnectivity,
-
-        NoInternet,
 
         NoMapAvailable,
 
-        NoNetwork,
-
-        NoService,
-
         NonTransient,
-
-        NotConnected,
 
         NotFound,
 
@@ -102,13 +70,7 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         RemoteHostUnreachable,
 
-        RemoteServiceNotAvailable,
-
         RequestInvalid,
-
-        RequestTimeout,
-
-        RequestTimeoutError,
 
         RequestedAccountDenied,
 
@@ -120,21 +82,15 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         ServiceNotAvailable,
 
-        ServiceUnavailable,
-
         StrongAuthData,
 
         Technical,
-
-        TimeOut,
 
         Timeout,
 
         TokenExpired,
 
         Unauthorized,
-
-        Undefined,
 
         UnexpectedResult,
 
@@ -151,6 +107,54 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         NoError = None,
 
-        NotError = None
+        NotError = None,
+
+        Undefined = None,
+
+        // The same failure under the names its throwers and its readers give it: no network (the
+        // HTTP client, the web views and the no-internet picture), the service not reachable (the
+        // default of a failed call, shown with the maintenance picture), a timeout, a cancelled
+        // call.
+        NetworkUnavailable = NetworkNotAvailable,
+
+        NoNetwork = NetworkNotAvailable,
+
+        NotConnected = NetworkNotAvailable,
+
+        NoConnection = NetworkNotAvailable,
+
+        NoConnectivity = NetworkNotAvailable,
+
+        NetworkError = NetworkNotAvailable,
+
+        NetworkIssues = NetworkNotAvailable,
+
+        NetworkFailure = NetworkNotAvailable,
+
+        Connectivity = NetworkNotAvailable,
+
+        Connection = NetworkNotAvailable,
+
+        ConnectionError = NetworkNotAvailable,
+
+        NoService = ServiceNotAvailable,
+
+        ServiceUnavailable = ServiceNotAvailable,
+
+        RemoteServiceNotAvailable = ServiceNotAvailable,
+
+        NoInternet = ServiceNotAvailable,
+
+        Maintenance = ServiceNotAvailable,
+
+        TimeOut = Timeout,
+
+        RequestTimeout = Timeout,
+
+        RequestTimeoutError = Timeout,
+
+        Cancel = Canceled,
+
+        Cancelled = Canceled
     }
 }

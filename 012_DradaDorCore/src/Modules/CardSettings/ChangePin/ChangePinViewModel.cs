@@ -104,7 +104,7 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
         private Task ExecuteRetryAsync()
         {
             _eventTracker.Click(_productReference, "ChangePinRetryClicked", NavigationKey, NavigationKey);
-            ServiceErrorKind = ServiceErrorKind.Unknown;
+            ServiceErrorKind = ServiceErrorKind.None;
 
             return Task.CompletedTask;
         }
@@ -181,9 +181,9 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
                 DecrementBusyCounter();
             }
 
-            // Unknown means no error is set; success is shown only when the call did not throw a
+            // None means no error is set; success is shown only when the call did not throw a
             // ServiceException.
-            if (ServiceErrorKind == ServiceErrorKind.Unknown)
+            if (ServiceErrorKind == ServiceErrorKind.None)
             {
                 NewPinsState = PinStateEnum.Changed;
             }
@@ -248,7 +248,7 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
             CurrentPin = null;
             NewPin = null;
             ConfirmNewPin = null;
-            ServiceErrorKind = ServiceErrorKind.Unknown;
+            ServiceErrorKind = ServiceErrorKind.None;
             NewPinsState = PinStateEnum.Uninitialized;
             NextPinFocus = null;
             _nextPinFocus = null;
