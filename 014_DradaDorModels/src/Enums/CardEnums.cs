@@ -1474,10 +1474,11 @@ namespace DradaDor.Models.Enums
         SmsPayment,
         HasMultiwallet,
 
-        // Names the callers use.
+        // Names the callers use; where a caller names a feature of the list above in its own
+        // words (the add-card button, the delivery scooter, native biometrics...), it is that one.
         BatchNotifications = 30,
 
-        MultiWallet = 31,
+        MultiWallet = HasMultiwallet,
 
         HomePage = 32,
 
@@ -1489,17 +1490,17 @@ namespace DradaDor.Models.Enums
 
         NewNativeFormEmail = 36,
 
-        ActivateCardFeature = 37,
+        ActivateCardFeature = ActivateCard,
 
         BalanceExpirationDateDisplay = 38,
 
         BalanceActivationOrSecurityDetails = 39,
 
-        AddCard = 40,
+        AddCard = ButtonAddCard,
 
         AffiliatesFilteredByCategories = 41,
 
-        Scooter = 42,
+        Scooter = ButtonDeliveryScooter,
 
         SearchHere = 43,
 
@@ -1521,19 +1522,19 @@ namespace DradaDor.Models.Enums
 
         DisplayLayout = 51,
 
-        BalanceDetail = 52,
+        BalanceDetail = BalanceDetails,
 
         MultiCardsUpdate = 53,
 
-        SkipIntroductivePageButton = 54,
+        SkipIntroductivePageButton = ButtonSkipLogin,
 
         DisplayBalanceExpirationDate = 55,
 
-        BiometricNative = 56,
+        BiometricNative = BiometricsAuthentication,
 
-        ConfigurationDeleteAccountWarnings = 57,
+        ConfigurationDeleteAccountWarnings = DeleteAccountWithWarnings,
 
-        EnableNativeBiometrics = 58,
+        EnableNativeBiometrics = BiometricsAuthentication,
 
         EnhancedBenefits = 59,
 
@@ -1711,14 +1712,15 @@ namespace DradaDor.Models.Enums
 
         Yards,
 
-        // Names the callers use.
-        Meter = 5,
+        // Names the callers use: the location service gives a distance in the region's system,
+        // kilometres (Metric) or miles (Imperial), or under one of them in meters or yards.
+        Meter = Meters,
 
-        Metric = 6,
+        Metric = Kilometers,
 
-        Imperial = 7,
+        Imperial = Miles,
 
-        Yard = 8
+        Yard = Yards
     }
 
     /// <summary>
@@ -1732,14 +1734,15 @@ namespace DradaDor.Models.Enums
 
         Others,
 
-        // Names the callers use.
-        Negative = 3,
+        // Names the callers use: the colours read the debit, credit and other movements as
+        // Negative, Positive and Neutral; an unknown movement is one of the others.
+        Negative = Debit,
 
-        Positive = 4,
+        Positive = Credit,
 
-        Neutral = 5,
+        Neutral = Others,
 
-        Unknown = 6,
+        Unknown = Others,
 
         Charge = 7
     }
@@ -1922,24 +1925,26 @@ namespace DradaDor.Models.Enums
 
         AmountAndGreenStatus,
 
-        // Names the callers use.
-        Simple = 4,
+        // Names the callers use: a settled transaction shows its amount alone (Default, Simple,
+        // IsFine), a pending one its status, a declined one its status in red (Cancelled,
+        // Rejected).
+        Simple = Amount,
 
-        IsFine = 5,
+        IsFine = Amount,
 
-        Pending = 6,
+        Pending = AmountAndStatus,
 
-        Rejected = 7,
+        Rejected = AmountAndRedStatus,
 
         Completed = 8,
 
         Failed = 9,
 
-        Cancelled = 10,
+        Cancelled = AmountAndRedStatus,
 
         PendingCharge = 11,
 
-        Default = 12
+        Default = Amount
     }
 
     /// <summary>
@@ -1961,9 +1966,9 @@ namespace DradaDor.Models.Enums
         Unknown,
 
         // Names the callers use.
-        Error = 6,
+        Error = Exception,
 
-        Declined = 7,
+        Declined = Failed,
 
         ContactLessPaymentPending = 8,
 
@@ -2015,7 +2020,7 @@ namespace DradaDor.Models.Enums
         Unknown,
 
         // Names the callers use.
-        Declined = 4
+        Declined = Failed
     }
 
     /// <summary>
@@ -2254,11 +2259,11 @@ namespace DradaDor.Models.Enums
         InvalidWithHighlight,
 
         // Names the callers use.
-        RULE_VALID = 3,
+        RULE_VALID = Valid,
 
-        RULE_INVALID_HIGHLIGHT = 4,
+        RULE_INVALID_HIGHLIGHT = InvalidWithHighlight,
 
-        RULE_INVALID_NO_HIGHLIGHT = 5
+        RULE_INVALID_NO_HIGHLIGHT = Invalid
     }
 
     /// <summary>
@@ -2321,18 +2326,18 @@ namespace DradaDor.Models.Enums
         /// </summary>
         ApplicableToCountry,
 
-        // Names the callers use.
+        // Names the callers use: the validator factory names the configured keys its own way.
         None = 24,
 
         Max = 25,
 
-        StringMaxLength = 26,
+        StringMaxLength = StringLength,
 
-        MustNotContainFirstOrLastName = 27,
+        MustNotContainFirstOrLastName = MustNotContainFirstNameOrLastName,
 
-        Combined = 28,
+        Combined = CombinedValidator,
 
-        Unknown = 29
+        Unknown = UnknownValidator
     }
 
     /// <summary>
@@ -2345,7 +2350,7 @@ namespace DradaDor.Models.Enums
         Email,
 
         // Names the callers use.
-        Mail = 2
+        Mail = Email
     }
 
     /// <summary>
