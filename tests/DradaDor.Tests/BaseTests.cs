@@ -134,7 +134,7 @@ namespace DradaDor.Tests
             var detail = navigation.CreateAndAddNavigationNode("Core", "Detail");
             var filters = navigation.CreateAndAddNavigationNode("Core", "Filters");
             navigation.AddOneWayLink(home, filters, NavigationLink.PresentModal, priority: 9);
-            navigation.AddOneWayLink(home, detail, NavigationLink.Push);
+            navigation.AddOneWayLink(home, detail, NavigationLink.MoveForward);
             navigation.AddOneWayLink(detail, home, NavigationLink.GoToMainPageTab, new TabPresenterNodeParameter("Cards"));
 
             Assert.True(await navigation.NavigateToAsync("Home", "Filters"));
@@ -143,7 +143,7 @@ namespace DradaDor.Tests
             Assert.True(await navigation.NavigateToAsync("Detail", "Home"));
             Assert.False(await navigation.NavigateToAsync("Filters", "Home"));
 
-            Assert.Equal(new[] { "modal:" + filters.PresenterKey, "push:" + detail.PresenterKey, "tab:Cards" }, presenter.Shown);
+            Assert.Equal(new[] { "modal:" + filters.PresenterKey, "push:" + detail.PresenterKey, "roottab:" + home.PresenterKey }, presenter.Shown);
         }
 
         #endregion

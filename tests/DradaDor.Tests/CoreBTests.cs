@@ -78,7 +78,7 @@ namespace DradaDor.Tests
             public IPresenterNode CreateModal(string presenterKey) => Node("modal", presenterKey);
             public IPresenterNode CreateFullScreenModal(string presenterKey) => Node("fullscreen", presenterKey);
             public IPresenterNode CreateTab(IPresenterNodeParameter presenterNodeParameter) => Node("tab", ((TabPresenterNodeParameter)presenterNodeParameter).EnumValue.ToString());
-            public IPresenterNode CreateRootTab(string presenterKey, IPresenterNodeParameter presenterNodeParameter) => Node("roottab", presenterKey);
+            public IPresenterNode CreateRootTab(string presenterKey, IPresenterNodeParameter presenterNodeParameter) => Node("roottab", presenterKey + ":" + Convert.ToInt32(((TabPresenterNodeParameter)presenterNodeParameter).EnumValue));
             public IPresenterNode CreateReplace(string presenterKey) => Node("replace", presenterKey);
             public IPresenterNode CreateDismissTop(string presenterKey) => Node("dismisstop", presenterKey);
             public IPresenterNode CreateSimpleWithDismiss(string presenterKey, IPresenterNodeParameter presenterNodeParameter) => Node("pushdismiss", presenterKey);
@@ -96,8 +96,8 @@ namespace DradaDor.Tests
         }
 
         [Theory]
-        [InlineData(null, "CardsList", "tab:Cards")]
-        [InlineData(Feature.HomePage, "HomePage", "tab:Home")]
+        [InlineData(null, "CardsList", "roottab:Core.MainPage:0")]
+        [InlineData(Feature.HomePage, "HomePage", "roottab:Core.MainPage:7")]
         public async Task AddCardWizardFollowsTheConfiguredSteps(Feature? feature, string origin, string last)
         {
             var presenter = new RecordingPresenter();

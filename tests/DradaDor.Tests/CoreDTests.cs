@@ -147,6 +147,7 @@ namespace DradaDor.Tests
             {
                 ["Create"] = node(NavigationLink.Simple),
                 ["CreateDismiss"] = node(NavigationLink.Dismiss),
+                ["CreateRoot"] = node(NavigationLink.Root),
                 ["CreateModal"] = node(NavigationLink.Modal),
             });
             var navigation = new NavigationService(new NavigationGraph(), presenter, CoreDFake.Of<IBrowserService>(null, calls));
