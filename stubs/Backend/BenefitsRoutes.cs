@@ -565,12 +565,14 @@ public static class BenefitsRoutes
                     return Api.Error(400, "INVALID_CARD", "Only an active card can be added to a wallet.");
                 var wallet = (string)body["wallet"];
                 var details = (card["digitalization_details"] ??= new JsonArray()).AsArray();
+                var dpan = "DPAN-" + card["card_ref"] + "-" + details.Count;
                 details.Add(new JsonObject
                 {
                     ["device_name"] = "Phone", ["device_type"] = "phone", ["token_type"] = "device", ["token_status"] = "active",
-                    ["wallet_service_provider"] = wallet, ["dpan_id"] = "DPAN-" + card["card_ref"] + "-" + details.Count, ["fpan_id"] = "FPAN-" + card["card_ref"]
+                    ["wallet_service_provider"] = wallet, ["dpan_id"] = dpan, ["fpan_id"] = "FPAN-" + card["card_ref"]
                 });
-                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet }.ToJsonString());
+                // The token the wallet's token service makes for the card is known to the issuer by this DPAN id.
+                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet, ["dpan_id"] = dpan }.ToJsonString());
                 return Api.Ok(new JsonObject
                 {
                     ["authentication_data"] = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes($"{card["card_ref"]}|{body["nonce"]}"))),

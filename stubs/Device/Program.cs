@@ -23,7 +23,7 @@ namespace Device
     public static class Program
     {
         const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
-            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE...] | quit";
+            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | nfc AMOUNT [CURRENCY] | nfc default on|off | browse [submit FIELD=VALUE...] | quit";
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true, CookieContainer = new CookieContainer() });
         static string tab;
@@ -156,6 +156,13 @@ namespace Device
             case "lock" when arg == "on" || arg == "off":
                 KeyguardManager.ScreenLock = arg == "on";
                 break;
+            case "nfc" when arg == "default" && words.Length > 2 && (words[2] == "on" || words[2] == "off"):
+                // The user picks the default payment app in the NFC settings: the app's payment service, or none.
+                Android.Nfc.CardEmulators.CardEmulation.DefaultPaymentService = words[2] == "on" ? Android.Nfc.CardEmulators.CardEmulation.PaymentServices.FirstOrDefault() : null;
+                break;
+            case "nfc" when decimal.TryParse(arg, NumberStyles.Number, CultureInfo.InvariantCulture, out var amount):
+                Reader(amount, words.Length > 2 ? words[2].ToUpperInvariant() : "EUR", output);
+                break;
             case "browse":
                 Browse(text.Split(' ').Skip(1).ToArray(), output);
                 break;
@@ -200,6 +207,30 @@ namespace Device
             var intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uri));
             intent.AddCategory(Intent.CategoryBrowsable);
             ActivityThread.DeliverIntent(intent);
+        }
+
+        /// <summary>
+        /// A contactless payment terminal the phone is held to: it selects the payment application
+        /// (PPSE, then the AID it lists) and asks for the amount in the currency (EMV processing options).
+        /// </summary>
+        static void Reader(decimal amount, string currency, TextWriter output)
+        {
+            var numeric = Java.Util.Currency.AvailableCurrencies.FirstOrDefault(c => c.CurrencyCode == currency)?.NumericCode ?? 0;
+            string Send(string command) => Convert.ToHexString(Android.Nfc.CardEmulators.CardEmulation.Transceive(Convert.FromHexString(command)) ?? Array.Empty<byte>());
+            var answer = Send("00A404000E325041592E5359532E444446303100");
+            var listed = Regex.Match(answer, "4F([0-9A-F]{2})");
+            if (answer.EndsWith("9000") && listed.Success) {
+                var aid = answer.Substring(listed.Index + 4, Convert.ToInt32(listed.Groups[1].Value, 16) * 2);
+                answer = Send("00A40400" + (aid.Length / 2).ToString("X2") + aid + "00");
+            }
+            if (answer.EndsWith("9000"))
+                answer = Send("80A800000A8308" + ((long) (amount * 100)).ToString("D12") + numeric.ToString("D4") + "00");
+            Android.Nfc.CardEmulators.CardEmulation.Deactivate();
+            var shown = amount.ToString("F2", CultureInfo.InvariantCulture) + " " + currency;
+            output.WriteLine(answer.Length < 4 ? $"terminal: {shown}, no card answers"
+                : answer.EndsWith("9000") ? $"terminal: {shown} approved"
+                : answer.EndsWith("6986") ? $"terminal: {shown}, see phone"
+                : $"terminal: {shown} declined ({answer.Substring(answer.Length - 4)})");
         }
 
         /// <summary>The KEY=VALUE pairs after the action's name (a value with spaces in double quotes).</summary>

@@ -61,7 +61,15 @@ namespace Android.App
 
         public override Context ApplicationContext => Application.Context ?? this;
 
-        public virtual Window Window => window ?? (window = new Window(this));
+        public virtual Window Window {
+            get {
+                if (window == null) {
+                    window = new Window(this);
+                    window.DeferAttach();
+                }
+                return window;
+            }
+        }
 
         public virtual IWindowManager WindowManager => Android.Views.WindowManager.Instance;
 
@@ -323,6 +331,9 @@ namespace Android.App
             OnResume();
             OnPostResume();
             Application?.Dispatch(c => c.OnActivityResumed(this));
+            // The window's first traversal, on the next frame, attaches its views.
+            if (!Window.Attached)
+                new Handler(MainLooper).Post(() => Window.Attach());
         }
 
         internal void PerformPause()

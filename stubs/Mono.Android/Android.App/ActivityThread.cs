@@ -55,6 +55,16 @@ namespace Android.App
             return (string) manifest.Attribute(XName.Get(attribute));
         }
 
+        /// <summary>The components of a kind (service, receiver) that the manifest declares with an intent filter for the action, by name.</summary>
+        internal static IEnumerable<string> ManifestComponents(string kind, string action)
+        {
+            Manifest("package");
+            XNamespace android = "http://schemas.android.com/apk/res/android";
+            return manifest.Descendants(kind)
+                .Where(c => c.Elements("intent-filter").Elements("action").Any(a => (string) a.Attribute(android + "name") == action))
+                .Select(c => (string) c.Attribute(android + "name")).ToList();
+        }
+
         public static Application Application { get; private set; }
 
         /// <summary>The activity stack, bottom first.</summary>
@@ -275,6 +285,13 @@ namespace Android.App
             return new ComponentName(from, type);
         }
 
+        /// <summary>The service an intent names, created (OnCreate) if it is not running yet, as the system binds it.</summary>
+        internal static Service RunningService(Intent intent)
+        {
+            var type = Resolve(intent, typeof (Service), NoFilters);
+            return type == null ? null : Running(type);
+        }
+
         static Service Running(Type type)
         {
             if (!services.TryGetValue(type, out var service)) {
@@ -328,8 +345,9 @@ namespace Android.App
         public static void SendBroadcast(Context from, Intent intent)
         {
             var targets = receivers.Where(r => r.filter == null || r.filter.Matches(intent)).Select(r => (r.context, r.receiver)).ToList();
+            var inManifest = intent.Action == null ? new List<string>() : ManifestComponents("receiver", intent.Action);
             var declared = intent.Component?.Type != null ? new[] { intent.Component.Type }
-                : AppTypes().Where(t => typeof (BroadcastReceiver).IsAssignableFrom(t) && FiltersOf(t).Any(f => f.Matches(intent)));
+                : AppTypes().Where(t => typeof (BroadcastReceiver).IsAssignableFrom(t) && (FiltersOf(t).Any(f => f.Matches(intent)) || inManifest.Contains(RegisteredName(t))));
             foreach (var type in declared)
                 if (typeof (BroadcastReceiver).IsAssignableFrom(type))
                     targets.Add((Application.Context, (BroadcastReceiver) Create(type)));

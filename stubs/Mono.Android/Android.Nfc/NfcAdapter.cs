@@ -1,7 +1,11 @@
-// Stand-in for Android's android.nfc.NfcAdapter and cardemulation.CardEmulation (Mono.Android): the
-// device's NFC is on and host card emulation keeps the app's chosen payment service.
+// Stand-in for Android's android.nfc.NfcAdapter, cardemulation.CardEmulation and HostApduService
+// (Mono.Android): the device's NFC is on and host card emulation keeps the app's chosen payment
+// service; a contactless reader the host presents exchanges its command APDUs with that service.
+using System;
+using System.Collections.Generic;
 using Android.App;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 
 namespace Android.Nfc
@@ -35,6 +39,11 @@ namespace Android.Nfc.CardEmulators
 
         public static CardEmulation GetInstance(NfcAdapter adapter) => adapter == null ? null : instance;
 
+        public const string ActionHostApduService = "android.nfc.cardemulation.action.HOST_APDU_SERVICE";
+
+        /// <summary>Host: the payment services the installed app declares (in its manifest), by class name.</summary>
+        public static IEnumerable<string> PaymentServices => ActivityThread.ManifestComponents("service", ActionHostApduService);
+
         /// <summary>The default payment service (the user picks it in the NFC settings), by class name.</summary>
         public static string DefaultPaymentService {
             get => defaultPayment;
@@ -59,5 +68,49 @@ namespace Android.Nfc.CardEmulators
         }
 
         public int GetSelectionModeForCategory(string category) => 0;
+
+        /// <summary>
+        /// Host: a payment reader in the field sends one command APDU; the payment service (the one
+        /// preferred by the app in the foreground, else the default) answers it on the main thread.
+        /// Null when no service is chosen or the service gives no answer.
+        /// </summary>
+        public static byte[] Transceive(byte[] commandApdu)
+            => PaymentService() is HostApduService service ? service.ProcessCommandApdu(commandApdu, Bundle.Empty) : null;
+
+        /// <summary>Host: the reader leaves the field.</summary>
+        public static void Deactivate() => (PaymentService() as HostApduService)?.OnDeactivated(HostApduService.DeactivationLinkLoss);
+
+        static Service PaymentService()
+        {
+            var name = instance.preferred ?? defaultPayment;
+            return name == null ? null : ActivityThread.RunningService(new Intent().SetClassName(ActivityThread.PackageName, name));
+        }
+    }
+
+    /// <summary>A host card emulation service: the system binds it and hands it the reader's APDUs.</summary>
+    [Register("android/nfc/cardemulation/HostApduService", DoNotGenerateAcw = true)]
+    public abstract class HostApduService : Service
+    {
+        public const int DeactivationLinkLoss = 0;
+        public const int DeactivationDeselected = 1;
+
+        protected HostApduService()
+        {
+        }
+
+        protected HostApduService(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public abstract byte[] ProcessCommandApdu(byte[] commandApdu, Bundle extras);
+
+        public abstract void OnDeactivated(int reason);
+
+        /// <summary>A response sent later than processCommandApdu's return (the host keeps the last one).</summary>
+        public byte[] LastResponse { get; private set; }
+
+        public void SendResponseApdu(byte[] responseApdu) => LastResponse = responseApdu;
+
+        public override IBinder OnBind(Intent intent) => null;
     }
 }

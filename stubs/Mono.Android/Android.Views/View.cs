@@ -194,7 +194,7 @@ namespace Android.Views
 
         internal Window AttachedWindow { get; set; }
 
-        public bool IsAttachedToWindow => Window != null;
+        public bool IsAttachedToWindow => Window?.Attached == true;
 
         public IBinder WindowToken => Window?.Token;
 

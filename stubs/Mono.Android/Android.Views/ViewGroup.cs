@@ -74,11 +74,11 @@ namespace Android.Views
             child.Parent = this;
             OnViewAdded(child);
             ChildViewAdded?.Invoke(this, new ChildViewAddedEventArgs(this, child));
-            if (Window != null)
+            if (Window?.Attached == true)
                 AttachTree(child);
         }
 
-        static void AttachTree(View v)
+        internal static void AttachTree(View v)
         {
             v.DispatchAttached(null);
             if (v is ViewGroup g)
@@ -100,7 +100,7 @@ namespace Android.Views
         {
             if (view == null || !children.Remove(view))
                 return;
-            var attached = Window != null;
+            var attached = Window?.Attached == true;
             view.Parent = null;
             OnViewRemoved(view);
             ChildViewRemoved?.Invoke(this, new ChildViewRemovedEventArgs(this, view));

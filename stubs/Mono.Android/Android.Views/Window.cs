@@ -48,6 +48,23 @@ namespace Android.Views
             }
         }
 
+        /// <summary>
+        /// Whether the window's views are attached to it. An activity's window attaches them at its
+        /// first traversal, after the activity first resumes (views added before wait until then).
+        /// </summary>
+        internal bool Attached { get; private set; } = true;
+
+        internal void DeferAttach() => Attached = false;
+
+        internal void Attach()
+        {
+            if (Attached)
+                return;
+            Attached = true;
+            if (decor != null)
+                ViewGroup.AttachTree(decor);
+        }
+
         /// <summary>Whether the window is on screen (its activity started and not stopped).</summary>
         public bool IsVisible { get; internal set; }
 

@@ -95,6 +95,11 @@ namespace DradaDor.Core.Modules.Payment
             _activateCardFactory = activateCardFactory;
             _transactionService = transactionService;
             _balanceDetailsService = balanceDetailsService;
+
+            SetAsDefaultPaymentServiceIfNeededAsyncCommand = Command.Async(SetAsDefaultPaymentServiceAsync);
+            UnsetPaymentServiceIfNeededAsyncCommand = Command.Async(UnsetPaymentServiceAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            BackAsyncCommand = Command.Async(ExecuteBackAsync);
         }
 
         public string LastUpdateText
