@@ -44,20 +44,20 @@ namespace DradaDor.Core.Modules.CardSettings
             container.RegisterScope<ChangePinViewModel>();
             container.RegisterScope<ChangePinWebViewModel>();
             container.RegisterScope<ReplaceCardViewModel>();
-            // The override makes IPaymentFacade resolve against the GooglePay variant for this
-            // view model only.
+            // The override makes IPaymentFacade resolve against the Veltalix Pay variant for
+            // these view models only: they remove the card from that wallet.
             container.RegisterScope<DeletePaymentCardViewModel>(
-                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GooglePay) }
+                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.EPay) }
                 );
             container.RegisterScope<DeletePaymentCardProgressViewModel>(
-                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GooglePay) }
+                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.EPay) }
                 );
             container.RegisterScope<RemoveCardViewModel>();
             container.RegisterScope<ActivateCardWebViewModel>();
             container.RegisterScope<NoActivationCodeViewModel>();
             // This view model is scoped with GPayAndroid as its IPaymentFacade key, while the two
-            // DeletePaymentCard view models above use GooglePay, so each flow resolves its own
-            // payment facade.
+            // DeletePaymentCard view models above use EPay, so each flow resolves its own payment
+            // facade.
             container.RegisterScope<DeleteCardFromGPayViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GPayAndroid) });
             container.RegisterScope<ReplacementFeeViewModel>();
             container.RegisterScope<ReplacementFeeTermsAndConditionsViewModel>();

@@ -159,7 +159,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
 
                 await _navigationService.DismissModalAsync(
                     CurrentNavigationKey,
-                    "CardSettingsViewModel");
+                    "CardSettings");
             }
             catch (AuthenticationException ex)
             {
