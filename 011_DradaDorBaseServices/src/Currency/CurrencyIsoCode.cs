@@ -1,467 +1,468 @@
 namespace DradaDor.Base.Services.Currency
 {
     /// <summary>
-    /// ISO 4217 currency codes. Each carries the culture whose number format shows amounts in
-    /// it; Unknown = 0 stands for a code that could not be read.
+    /// ISO 4217 currency codes, each valued by its numeric code (as EMV QR codes give the
+    /// currency). Each carries the culture whose number format shows amounts in it; Unknown = 0
+    /// stands for a code that could not be read.
     /// </summary>
     public enum CurrencyIsoCode
     {
         Unknown = 0,
 
         [IsoCulture("en-AE")]
-        AED,
+        AED = 784,
 
         [IsoCulture("fa-AF")]
-        AFN,
+        AFN = 971,
 
         [IsoCulture("sq-AL")]
-        ALL,
+        ALL = 8,
 
         [IsoCulture("hy-AM")]
-        AMD,
+        AMD = 51,
 
         [IsoCulture("en-SX")]
-        ANG,
+        ANG = 532,
 
         [IsoCulture("ln-AO")]
-        AOA,
+        AOA = 973,
 
         [IsoCulture("es-AR")]
-        ARS,
+        ARS = 32,
 
         [IsoCulture("en-AU")]
-        AUD,
+        AUD = 36,
 
         [IsoCulture("nl-AW")]
-        AWG,
+        AWG = 533,
 
         [IsoCulture("az-Cyrl-AZ")]
-        AZN,
+        AZN = 944,
 
         [IsoCulture("hr-BA")]
-        BAM,
+        BAM = 977,
 
         [IsoCulture("en-BB")]
-        BBD,
+        BBD = 52,
 
         [IsoCulture("bn-BD")]
-        BDT,
+        BDT = 50,
 
         [IsoCulture("bg-BG")]
-        BGN,
+        BGN = 975,
 
         [IsoCulture("ar-BH")]
-        BHD,
+        BHD = 48,
 
         [IsoCulture("en-BI")]
-        BIF,
+        BIF = 108,
 
         [IsoCulture("en-BM")]
-        BMD,
+        BMD = 60,
 
         [IsoCulture("ms-BN")]
-        BND,
+        BND = 96,
 
         [IsoCulture("es-BO")]
-        BOB,
+        BOB = 68,
 
         [IsoCulture("es-BR")]
-        BRL,
+        BRL = 986,
 
         [IsoCulture("en-BS")]
-        BSD,
+        BSD = 44,
 
         [IsoCulture("dz-BT")]
-        BTN,
+        BTN = 64,
 
         [IsoCulture("en-BW")]
-        BWP,
+        BWP = 72,
 
         [IsoCulture("be-BY")]
-        BYN,
+        BYN = 933,
 
         [IsoCulture("en-BZ")]
-        BZD,
+        BZD = 84,
 
         [IsoCulture("en-CA")]
-        CAD,
+        CAD = 124,
 
         [IsoCulture("fr-CD")]
-        CDF,
+        CDF = 976,
 
         [IsoCulture("en-CH")]
-        CHF,
+        CHF = 756,
 
         [IsoCulture("es-CL")]
-        CLP,
+        CLP = 152,
 
         [IsoCulture("bo-CN")]
-        CNY,
+        CNY = 156,
 
         [IsoCulture("es-CO")]
-        COP,
+        COP = 170,
 
         [IsoCulture("es-CR")]
-        CRC,
+        CRC = 188,
 
         [IsoCulture("es-CU")]
-        CUP,
+        CUP = 192,
 
         [IsoCulture("pt-CV")]
-        CVE,
+        CVE = 132,
 
         [IsoCulture("cs-CZ")]
-        CZK,
+        CZK = 203,
 
         [IsoCulture("fr-DJ")]
-        DJF,
+        DJF = 262,
 
         [IsoCulture("en-DK")]
-        DKK,
+        DKK = 208,
 
         [IsoCulture("es-DO")]
-        DOP,
+        DOP = 214,
 
         [IsoCulture("fr-DZ")]
-        DZD,
+        DZD = 12,
 
         [IsoCulture("ar-EG")]
-        EGP,
+        EGP = 818,
 
         [IsoCulture("en-ER")]
-        ERN,
+        ERN = 232,
 
         [IsoCulture("am-ET")]
-        ETB,
+        ETB = 230,
 
         [IsoCulture("fr-FR")]
-        EUR,
+        EUR = 978,
 
         [IsoCulture("en-FJ")]
-        FJD,
+        FJD = 242,
 
         [IsoCulture("en-FK")]
-        FKP,
+        FKP = 238,
 
         [IsoCulture("en-GB")]
-        GBP,
+        GBP = 826,
 
         [IsoCulture("ka-GE")]
-        GEL,
+        GEL = 981,
 
         [IsoCulture("en-GH")]
-        GHS,
+        GHS = 936,
 
         [IsoCulture("en-GI")]
-        GIP,
+        GIP = 292,
 
         [IsoCulture("en-GM")]
-        GMD,
+        GMD = 270,
 
         [IsoCulture("fr-GN")]
-        GNF,
+        GNF = 324,
 
         [IsoCulture("es-GT")]
-        GTQ,
+        GTQ = 320,
 
         [IsoCulture("en-GY")]
-        GYD,
+        GYD = 328,
 
         [IsoCulture("en-HK")]
-        HKD,
+        HKD = 344,
 
         [IsoCulture("es-HN")]
-        HNL,
+        HNL = 340,
 
         [IsoCulture("fr-HT")]
-        HTG,
+        HTG = 332,
 
         [IsoCulture("hu-HU")]
-        HUF,
+        HUF = 348,
 
         [IsoCulture("id-ID")]
-        IDR,
+        IDR = 360,
 
         [IsoCulture("en-IL")]
-        ILS,
+        ILS = 376,
 
         [IsoCulture("en-IN")]
-        INR,
+        INR = 356,
 
         [IsoCulture("ar-IQ")]
-        IQD,
+        IQD = 368,
 
         [IsoCulture("fa-IR")]
-        IRR,
+        IRR = 364,
 
         [IsoCulture("is-IS")]
-        ISK,
+        ISK = 352,
 
         [IsoCulture("en-JM")]
-        JMD,
+        JMD = 388,
 
         [IsoCulture("ar-JO")]
-        JOD,
+        JOD = 400,
 
         [IsoCulture("ja-JP")]
-        JPY,
+        JPY = 392,
 
         [IsoCulture("en-KE")]
-        KES,
+        KES = 404,
 
         [IsoCulture("ky-KG")]
-        KGS,
+        KGS = 417,
 
         [IsoCulture("km-KH")]
-        KHR,
+        KHR = 116,
 
         [IsoCulture("fr-KM")]
-        KMF,
+        KMF = 174,
 
         [IsoCulture("ko-KP")]
-        KPW,
+        KPW = 408,
 
         [IsoCulture("ko-KR")]
-        KRW,
+        KRW = 410,
 
         [IsoCulture("ar-KW")]
-        KWD,
+        KWD = 414,
 
         [IsoCulture("en-KY")]
-        KYD,
+        KYD = 136,
 
         [IsoCulture("kk-KZ")]
-        KZT,
+        KZT = 398,
 
         [IsoCulture("lo-LA")]
-        LAK,
+        LAK = 418,
 
         [IsoCulture("ar-LB")]
-        LBP,
+        LBP = 422,
 
         [IsoCulture("si-LK")]
-        LKR,
+        LKR = 144,
 
         [IsoCulture("en-LR")]
-        LRD,
+        LRD = 430,
 
         [IsoCulture("ar-LY")]
-        LYD,
+        LYD = 434,
 
         [IsoCulture("fr-MA")]
-        MAD,
+        MAD = 504,
 
         [IsoCulture("ro-MD")]
-        MDL,
+        MDL = 498,
 
         [IsoCulture("mg-MG")]
-        MGA,
+        MGA = 969,
 
         [IsoCulture("mk-MK")]
-        MKD,
+        MKD = 807,
 
         [IsoCulture("my-MM")]
-        MMK,
+        MMK = 104,
 
         [IsoCulture("mn-MN")]
-        MNT,
+        MNT = 496,
 
         [IsoCulture("en-MO")]
-        MOP,
+        MOP = 446,
 
         [IsoCulture("fr-MR")]
-        MRU,
+        MRU = 929,
 
         [IsoCulture("en-MU")]
-        MUR,
+        MUR = 480,
 
         [IsoCulture("en-MV")]
-        MVR,
+        MVR = 462,
 
         [IsoCulture("en-MW")]
-        MWK,
+        MWK = 454,
 
         [IsoCulture("es-MX")]
-        MXN,
+        MXN = 484,
 
         [IsoCulture("en-MY")]
-        MYR,
+        MYR = 458,
 
         [IsoCulture("pt-MZ")]
-        MZN,
+        MZN = 943,
 
         [IsoCulture("en-NA")]
-        NAD,
+        NAD = 516,
 
         [IsoCulture("en-NG")]
-        NGN,
+        NGN = 566,
 
         [IsoCulture("es-NI")]
-        NIO,
+        NIO = 558,
 
         [IsoCulture("nb-NO")]
-        NOK,
+        NOK = 578,
 
         [IsoCulture("ne-NP")]
-        NPR,
+        NPR = 524,
 
         [IsoCulture("en-NZ")]
-        NZD,
+        NZD = 554,
 
         [IsoCulture("ar-OM")]
-        OMR,
+        OMR = 512,
 
         [IsoCulture("es-PA")]
-        PAB,
+        PAB = 590,
 
         [IsoCulture("es-PE")]
-        PEN,
+        PEN = 604,
 
         [IsoCulture("en-PG")]
-        PGK,
+        PGK = 598,
 
         [IsoCulture("en-PH")]
-        PHP,
+        PHP = 608,
 
         [IsoCulture("en-PK")]
-        PKR,
+        PKR = 586,
 
         [IsoCulture("pl-PL")]
-        PLN,
+        PLN = 985,
 
         [IsoCulture("es-PY")]
-        PYG,
+        PYG = 600,
 
         [IsoCulture("ar-QA")]
-        QAR,
+        QAR = 634,
 
         [IsoCulture("ro-RO")]
-        RON,
+        RON = 946,
 
         [IsoCulture("sr-Cyrl-RS")]
-        RSD,
+        RSD = 941,
 
         [IsoCulture("ru-RU")]
-        RUB,
+        RUB = 643,
 
         [IsoCulture("rw-RW")]
-        RWF,
+        RWF = 646,
 
         [IsoCulture("ar-SA")]
-        SAR,
+        SAR = 682,
 
         [IsoCulture("en-SB")]
-        SBD,
+        SBD = 90,
 
         [IsoCulture("en-SC")]
-        SCR,
+        SCR = 690,
 
         [IsoCulture("en-SD")]
-        SDG,
+        SDG = 938,
 
         [IsoCulture("se-SE")]
-        SEK,
+        SEK = 752,
 
         [IsoCulture("en-SG")]
-        SGD,
+        SGD = 702,
 
         [IsoCulture("en-SH")]
-        SHP,
+        SHP = 654,
 
         [IsoCulture("en-SL")]
-        SLE,
+        SLE = 925,
 
         [IsoCulture("so-SO")]
-        SOS,
+        SOS = 706,
 
         [IsoCulture("nl-SR")]
-        SRD,
+        SRD = 968,
 
         [IsoCulture("en-SS")]
-        SSP,
+        SSP = 728,
 
         [IsoCulture("pt-ST")]
-        STN,
+        STN = 930,
 
         [IsoCulture("fr-SY")]
-        SYP,
+        SYP = 760,
 
         [IsoCulture("en-SZ")]
-        SZL,
+        SZL = 748,
 
         [IsoCulture("th-TH")]
-        THB,
+        THB = 764,
 
         [IsoCulture("tg-TJ")]
-        TJS,
+        TJS = 972,
 
         [IsoCulture("tk-TM")]
-        TMT,
+        TMT = 934,
 
         [IsoCulture("fr-TN")]
-        TND,
+        TND = 788,
 
         [IsoCulture("to-TO")]
-        TOP,
+        TOP = 776,
 
         [IsoCulture("tr-TR")]
-        TRY,
+        TRY = 949,
 
         [IsoCulture("en-TT")]
-        TTD,
+        TTD = 780,
 
         [IsoCulture("zh-Hant-TW")]
-        TWD,
+        TWD = 901,
 
         [IsoCulture("en-TZ")]
-        TZS,
+        TZS = 834,
 
         [IsoCulture("ru-UA")]
-        UAH,
+        UAH = 980,
 
         [IsoCulture("en-UG")]
-        UGX,
+        UGX = 800,
 
         [IsoCulture("en-US")]
-        USD,
+        USD = 840,
 
         [IsoCulture("es-UY")]
-        UYU,
+        UYU = 858,
 
         [IsoCulture("uz-Cyrl-UZ")]
-        UZS,
+        UZS = 860,
 
         [IsoCulture("es-VE")]
-        VES,
+        VES = 928,
 
         [IsoCulture("vi-VN")]
-        VND,
+        VND = 704,
 
         [IsoCulture("en-VU")]
-        VUV,
+        VUV = 548,
 
         [IsoCulture("en-WS")]
-        WST,
+        WST = 882,
 
         [IsoCulture("en-CM")]
-        XAF,
+        XAF = 950,
 
         [IsoCulture("en-AG")]
-        XCD,
+        XCD = 951,
 
         [IsoCulture("fr-BF")]
-        XOF,
+        XOF = 952,
 
         [IsoCulture("fr-NC")]
-        XPF,
+        XPF = 953,
 
         [IsoCulture("ar-YE")]
-        YER,
+        YER = 886,
 
         [IsoCulture("en-ZA")]
-        ZAR,
+        ZAR = 710,
 
         [IsoCulture("en-ZM")]
-        ZMW
+        ZMW = 967
     }
 }

@@ -41,7 +41,6 @@ namespace Android.Gms.Tapandpay
         static readonly List<object> listeners = new List<object>();
         static readonly Dictionary<IntPtr, Token> statuses = new Dictionary<IntPtr, Token>();
         static readonly ConditionalWeakTable<object, JsonObject> builders = new ConditionalWeakTable<object, JsonObject>();
-        static readonly object client = NewObject(Package + "TapAndPayClient", "client");
 
         [ModuleInitializer]
         internal static void Load()
@@ -54,8 +53,9 @@ namespace Android.Gms.Tapandpay
         public override object Invoke(object self, string name, string signature, object[] args)
         {
             switch (name) {
+            // A client for the context (the app may dispose its own).
             case "getClient":
-                return client;
+                return NewObject(Package + "TapAndPayClient", "client");
             case "getActiveWalletId":
                 return WalletId != null ? PlayTask.Succeeded(new Java.Lang.String(WalletId)) : PlayTask.Failed(new ApiException(NoActiveWallet));
             case "getTokenStatus":

@@ -117,6 +117,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
             _tipsChangedAsyncCommand = Command.ReverseAsync(ExecuteAmountChangedAsync);
             _termsAncConditionsClickedAsyncCommand = Command.ReverseAsync(ExecuteTermsAndConditionsClickedAsync);
             CancelAsyncCommand = Command.Async(ExecuteCancelAsync);
+            NavigateAsyncCommand = Command.Async(ExecuteNavigateToMerchantEmvQrCodePaymentValidationAsync);
             KeyguardResponseReceivedAsyncCommand = Command<bool>.Async(ExecuteBiometricResponseReceivedAsync);
         }
 
