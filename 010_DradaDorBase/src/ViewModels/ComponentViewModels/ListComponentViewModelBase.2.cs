@@ -30,7 +30,9 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
 
             CleanupCellViewModels();
             var cellViewModels = await CreateCellsFromDataAsync(data, cancellationToken);
-            _cellViewModels = cellViewModels is null ? null : new List<TCell>(cellViewModels);
+            // The component's own list is kept, so the rows it inserts or removes later (expanded
+            // filters, removed categories) are the cells shown.
+            _cellViewModels = cellViewModels as List<TCell> ?? (cellViewModels is null ? null : new List<TCell>(cellViewModels));
             RaisePropertyChanged(nameof(CellViewModels));
         }
 
