@@ -115,6 +115,10 @@ namespace Android.Views
                     text.Text = Text(t);
                 if (attrs.GetAttributeValue(AndroidNs, "hint") is string h)
                     text.Hint = Text(h);
+                // The compound drawables, left (start), top, right (end), bottom.
+                int Drawable(string side, string relative) => ResourceTable.Reference(attrs.GetAttributeValue(AndroidNs, side) ?? attrs.GetAttributeValue(AndroidNs, relative ?? side));
+                if (new[] { Drawable("drawableLeft", "drawableStart"), Drawable("drawableTop", null), Drawable("drawableRight", "drawableEnd"), Drawable("drawableBottom", null) } is var sides && sides.Any(d => d != 0))
+                    text.SetCompoundDrawablesWithIntrinsicBounds(sides[0], sides[1], sides[2], sides[3]);
             }
             if (view is Android.Widget.CompoundButton compound && attrs.GetAttributeValue(AndroidNs, "checked") == "true")
                 compound.Checked = true;
