@@ -5,6 +5,7 @@ using Android.Gms.Maps.Model;
 using Android.Widget;
 using DradaDor.Droid.Helpers;
 using DradaDor.Models;
+using DradaDor.Models.Enums;
 
 namespace DradaDor.Droid.Core.Discover.Gms
 {
@@ -94,7 +95,8 @@ namespace DradaDor.Droid.Core.Discover.Gms
 
             double radius = MapHelper.ComputeDistanceBetween(northEast.Latitude, northEast.Longitude, center.Latitude, center.Longitude);
             
-            return new Location(pin.Latitude, pin.Longitude, new Distance(radius));
+            // The distance between the corner and the centre is in metres.
+            return new Location(pin.Latitude, pin.Longitude, new Distance(radius, Metric.Meters));
         }
 
         /// <summary>
