@@ -684,9 +684,10 @@ public static class BenefitsRoutes
 
     static IResult Outlets(Store store, IQueryCollection q, string productRef)
     {
-        var products = q["supported_products"].Where(p => !string.IsNullOrEmpty(p)).ToList();
+        // A card's filter names its product and the card: {product}-{card}; its product is matched.
+        var products = q["supported_products"].Where(p => !string.IsNullOrEmpty(p)).Select(p => p!.Split('-')[0]).ToList();
         if (productRef != null)
-            products.Add(productRef);
+            products.Add(productRef.Split('-')[0]);
         foreach (var loop in q["supported_loops"])
             products.AddRange(store.List("loops").Where(l => (string)l!["reference"] == loop).SelectMany(l => l!["products_references"]!.AsArray().Select(p => (string)p)));
         var categories = q["categories"].ToArray();
@@ -697,7 +698,8 @@ public static class BenefitsRoutes
 
         var outlets = store.List("outlets").Select(o => o!.AsObject())
             .Where(o => products.Count == 0 || o["products"]!.AsArray().Any(p => products.Contains((string)p!["product_ref"])))
-            .Where(o => categories.Length == 0 || o["products"]!.AsArray().Any(p => p!["categories"]!.AsArray().Any(c => categories.Contains((string)c))))
+            .Where(o => categories.Length == 0 || o["products"]!.AsArray().Any(p => (products.Count == 0 || products.Contains((string)p!["product_ref"]))
+                && p!["categories"]!.AsArray().Any(c => categories.Contains((string)c))))
             .Where(o => services.Length == 0 || services.All(s => o["services"]!.AsArray().Any(x => (string)x == s)))
             .Where(o => Matches((string)o["title"], q["merchant_name"]) && Matches(Text(o), q["address"]) && Matches(Text(o), q["search"]))
             .Select(o =>
