@@ -72,8 +72,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         RequestInvalid,
 
-        RequestedAccountDenied,
-
         Security,
 
         Server,
@@ -155,6 +153,10 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         Cancel = Canceled,
 
-        Cancelled = Canceled
+        Cancelled = Canceled,
+
+        // The error the error views start with until their screen's data has loaded: access to
+        // the requested account not (yet) granted, shown with the security picture.
+        RequestedAccountDenied = Security,
     }
 }
