@@ -139,8 +139,15 @@ namespace Device
             var shown = view as TextView ?? Within(view).OfType<EditText>().FirstOrDefault(e => NameOf(e) == null);
             if (shown != null && !string.IsNullOrEmpty(shown.Text))
                 state += $" \"{shown.Text.Replace("\n", "\\n")}\"";
+            // A composite control drawn in code (hint, chosen value) shows the texts of its unnamed labels.
+            else if (shown == null && view is ViewGroup composite && !(view is AndroidX.RecyclerView.Widget.RecyclerView))
+                for (var i = 0; i < composite.ChildCount; i++)
+                    if (composite.GetChildAt(i) is TextView label && label.Visibility == ViewStates.Visible && NameOf(label) == null && !string.IsNullOrEmpty(label.Text))
+                        state += $" \"{label.Text.Replace("\n", "\\n")}\"";
             if (view is TextView hint && string.IsNullOrEmpty(hint.Text) && !string.IsNullOrEmpty(hint.Hint))
                 state += $" hint \"{hint.Hint}\"";
+            if (view is ImageView image && image.Drawable?.Name is string picture)
+                state += $" image {picture}";
             if (view is Android.Webkit.WebView web && web.Url != null)
                 state += $" page {web.Url}" + (string.IsNullOrEmpty(web.Text) ? "" : $" \"{web.Text}\"");
             if (!view.Enabled)
