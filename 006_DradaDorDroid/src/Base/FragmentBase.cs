@@ -12,7 +12,7 @@ using DradaDor.Base.ViewModels;
 namespace DradaDor.Droid.Base
 {
     /// <summary>
-    /// Fragment counterpart of ActivityBase: its own container scope, the layout inflated from
+    /// Fragment counterpart of ActivityBase: its host activity's container scope, the layout inflated from
     /// LayoutId, controls found and set up once per view, view events subscribed while resumed, and
     /// the optional progress bar or loader animation shown while busy.
     /// </summary>
@@ -21,6 +21,7 @@ namespace DradaDor.Droid.Base
         private ProgressBar _progressBar;
         private LottieAnimationView _loaderAnimation;
         private LoaderAnimationListener _loaderListener;
+        private bool _ownsContainer;
 
         protected abstract int LayoutId { get; }
         protected virtual int? ProgressBarId => null;
@@ -40,7 +41,11 @@ namespace DradaDor.Droid.Base
         {
             if (Container is null)
             {
-                Container = DradaDor.Base.Bootstrap.Container.Current.BeginScope();
+                // The fragment resolves in its host activity's scope, so both share the view
+                // models the screen holds (the opt-in list of its step, the deletion it confirms).
+                Container = (Activity as ActivityBase)?.Container;
+                _ownsContainer = Container is null;
+                Container ??= DradaDor.Base.Bootstrap.Container.Current.BeginScope();
             }
         }
 
@@ -238,7 +243,10 @@ namespace DradaDor.Droid.Base
             _progressBar = null;
             _loaderAnimation = null;
 
-            Container?.Dispose();
+            if (_ownsContainer)
+            {
+                Container?.Dispose();
+            }
             Container = null;
         }
 
