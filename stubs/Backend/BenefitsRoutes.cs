@@ -14,6 +14,8 @@ public static class BenefitsRoutes
     static readonly Regex EmailFormat = new(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
     static readonly Regex PhoneFormat = new(@"^\+?[0-9]{8,15}$");
     static readonly string[] PermanentlyBlocked = { "lost", "stolen", "damaged", "blocked" };
+    // The mails' links open the app on one of its App Link hosts (https, /app/user/...); the app's own API calls still come here.
+    const string AppLinks = "https://dev-userportal.example";
     static readonly string[] ProfileFields = { "greetings", "first_name", "last_name", "birth_date", "phone_number", "identity_document", "home_address", "work_address" };
 
     public static void Map(RouteGroupBuilder g, Store store)
@@ -36,7 +38,7 @@ public static class BenefitsRoutes
             As(request, u, user => Store.FindCard(user, key) is { } card ? action(user, card) : Api.Error(404, "NOT_FOUND", $"No card {key}."));
 
         // ---- Account and user actions ----
-        g.MapPost("/users/", async (HttpRequest request) => CreateAccount(store, await Api.Body(request), Api.BaseUri(request)));
+        g.MapPost("/users/", async (HttpRequest request) => CreateAccount(store, await Api.Body(request)));
 
         g.MapDelete("/users/{u}", async (HttpRequest request, string u) =>
         {
@@ -54,7 +56,6 @@ public static class BenefitsRoutes
         g.MapPost("/users/{u}/actions/{action}", async (HttpRequest request, string u, string action) =>
         {
             var body = await Api.Body(request);
-            var baseUri = Api.BaseUri(request);
             switch (action)
             {
                 case "request-password-reset":
@@ -63,9 +64,9 @@ public static class BenefitsRoutes
                 case "reset-password":
                 case "change-email":
                     lock (store.Gate)
-                        return UserAction(store, action, u, body, baseUri);
+                        return UserAction(store, action, u, body);
                 default:
-                    return As(request, u, user => SignedInAction(store, action, user, body, baseUri));
+                    return As(request, u, user => SignedInAction(store, action, user, body));
             }
         });
 
@@ -309,7 +310,7 @@ public static class BenefitsRoutes
     static bool ForProducts(JsonNode item, string[] refs) =>
         refs.Length == 0 || item!["associated_product_refs"] is not JsonArray a || a.Count == 0 || a.Any(p => refs.Contains((string)p));
 
-    static IResult CreateAccount(Store store, JsonObject body, string baseUri)
+    static IResult CreateAccount(Store store, JsonObject body)
     {
         var username = ((string)body["username"] ?? "").Trim();
         var password = (string)body["password"];
@@ -323,11 +324,12 @@ public static class BenefitsRoutes
         {
             if (store.FindUser(username) != null)
                 return Api.Error(409, "INVALID_EMAIL", "An account already exists for this e-mail address.");
+            // A card given with the account is checked and added; the sign-up wizard sends none.
             var cardToAdd = body["card"];
             var issued = cardToAdd == null ? null : store.FindIssuerCard((string)cardToAdd["class"], (string)cardToAdd["ref"]);
-            if (issued == null || (string)issued["verification_code"] != (string)cardToAdd["verification_code"])
+            if (cardToAdd != null && (issued == null || (string)issued["verification_code"] != (string)cardToAdd["verification_code"]))
                 return Api.Error(400, "INVALID_CARD", "The card number or its verification code is wrong.");
-            if (store.IsCardOwned((string)cardToAdd["class"], (string)cardToAdd["ref"]))
+            if (cardToAdd != null && store.IsCardOwned((string)cardToAdd["class"], (string)cardToAdd["ref"]))
                 return Api.Error(409, "INVALID_CARD", "This card already belongs to an account.");
             var phone = (string)body["phone_number"];
             store.Users.Add(new JsonObject
@@ -349,16 +351,16 @@ public static class BenefitsRoutes
                 {
                     ["opt_in_reference"] = (string)(o!["opt_in_reference"] ?? o["opt_in_ref"]), ["subscriptions"] = o["subscriptions"]?.DeepClone() ?? new JsonArray()
                 }).ToArray()),
-                ["cards"] = new JsonArray(issued["card"]!.DeepClone())
+                ["cards"] = issued == null ? new JsonArray() : new JsonArray(issued["card"]!.DeepClone())
             });
             store.SendCode(username, "verify-email", username, "email",
-                $"Activate your account: {baseUri}/app/user/activate-account?username={WebUtility.UrlEncode(username)}&verification_code={{code}}");
+                $"Activate your account: {AppLinks}/app/user/activate-account?username={WebUtility.UrlEncode(username)}&activation_code={{code}}");
             return Api.Ok();
         }
     }
 
     /// <summary>Actions reached without a session: password reset, e-mail verification (account activation), e-mail change link.</summary>
-    static IResult UserAction(Store store, string action, string u, JsonObject body, string baseUri)
+    static IResult UserAction(Store store, string action, string u, JsonObject body)
     {
         var user = store.FindUser(u);
         var name = (string)user?["username"];
@@ -376,11 +378,11 @@ public static class BenefitsRoutes
                 return Api.Ok();
             case "request-password-reset" when user != null:
                 store.SendCode(name, "reset-password", name, "email",
-                    $"Reset your password: {baseUri}/app/user/reset-password?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
+                    $"Reset your password: {AppLinks}/app/user/reset-password?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
                 return Api.Ok();
             case "request-email-verification" when user != null:
                 store.SendCode(name, "verify-email", name, "email",
-                    $"Activate your account: {baseUri}/app/user/activate-account?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
+                    $"Activate your account: {AppLinks}/app/user/activate-account?username={WebUtility.UrlEncode(name)}&activation_code={{code}}");
                 return Api.Ok();
             case "verify-email" when user != null:
                 if (!store.CheckCode(name, "verify-email", (string)body["verification_code"]))
@@ -404,7 +406,7 @@ public static class BenefitsRoutes
         }
     }
 
-    static IResult SignedInAction(Store store, string action, JsonObject user, JsonObject body, string baseUri)
+    static IResult SignedInAction(Store store, string action, JsonObject user, JsonObject body)
     {
         var name = (string)user["username"];
         var phone = (string)user["profile"]!["phone_number"];
@@ -439,7 +441,7 @@ public static class BenefitsRoutes
                     return Api.Error(409, "INVALID_EMAIL", "An account already exists for this e-mail address.");
                 user["pending_email"] = newEmail;
                 store.SendCode(name, "change-email", newEmail, "email",
-                    $"Confirm your new e-mail address: {baseUri}/app/user/change-email?username={WebUtility.UrlEncode(name)}&validation_code={{code}}");
+                    $"Confirm your new e-mail address: {AppLinks}/app/user/change-email?username={WebUtility.UrlEncode(name)}&validation_code={{code}}");
                 return Api.Ok();
             case "request-change-phone-number":
                 var newPhone = ((string)body["new_phone_number"] ?? "").Replace(" ", "");
