@@ -4,6 +4,7 @@ using System;
 namespace DradaDor.Core.Modules.Discover
 {
     using DradaDor.Base.Bootstrap;
+    using DradaDor.Base.Helpers;
     using DradaDor.Base.Modules;
     using DradaDor.Base.Services.Configuration.State;
     using DradaDor.Base.Services.Core.Affiliates;
@@ -79,6 +80,11 @@ namespace DradaDor.Core.Modules.Discover
             // chooses which tab opens: CardsList or Discover.
             navigationService.AddOneWayLink(affiliatesBackNavigationNode, cardsListNode, NavigationLink.Tab, new TabPresenterNodeParameter(MainPageTab.CardsList));
             navigationService.AddOneWayLink(affiliatesBackNavigationNode, homePageNode, NavigationLink.Tab, new TabPresenterNodeParameter(MainPageTab.Discover));
+
+            // The welcome page's "Where to use my card" brings the main page up on Discover (linked
+            // here, as recreating the Affiliates node drops the links made to it before).
+            NavigationNode introductivePageNode = navigationService.CreateOrGetNavigationNode("Core", "IntroductivePage");
+            navigationService.AddOneWayLink(introductivePageNode, affiliatesBackNavigationNode, NavigationLink.RootTab, new TabPresenterNodeParameter(MainPageTab.Discover), "MainPage".ToPresenterKey("Core"));
         }
     }
 }
