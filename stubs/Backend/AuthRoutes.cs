@@ -162,7 +162,9 @@ public static class AuthRoutes
             html.Append($"<input type=\"hidden\" name=\"{key}\" value=\"{WebUtility.HtmlEncode(value)}\">");
         html.Append($"<label>E-mail <input type=\"email\" name=\"email\" value=\"{WebUtility.HtmlEncode(email ?? "")}\"></label>");
         html.Append("<label>Password <input type=\"password\" name=\"password\"></label>");
-        html.Append("<button type=\"submit\">Log in</button></form></body></html>");
+        html.Append("<button type=\"submit\">Log in</button></form>");
+        // The app asks for the reset link itself: the page hands the user back to it.
+        html.Append("<p><a href=\"myveltalixglobal://forgot-password\">Forgot password?</a></p></body></html>");
         return html.ToString();
     }
 }

@@ -23,7 +23,7 @@ namespace Device
     public static class Program
     {
         const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
-            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE...] | quit";
+            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE... | link TEXT] | quit";
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true, CookieContainer = new CookieContainer() });
         static string tab;
@@ -255,6 +255,26 @@ namespace Device
                 foreach (var pair in Pairs(string.Join(" ", words.Skip(1))))
                     fields[pair.Key] = pair.Value;
                 response = http.PostAsync(new Uri(new Uri(tab), action), new FormUrlEncodedContent(fields)).Result;
+            } else if (words.FirstOrDefault() == "link") {
+                // The user taps the page's link that shows TEXT; an app scheme goes to the app that filters it.
+                page ??= http.GetStringAsync(tab).Result;
+                var text = string.Join(" ", words.Skip(1));
+                var href = Regex.Matches(page, "<a[^>]*href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.Singleline)
+                    .FirstOrDefault(m => WebUtility.HtmlDecode(m.Groups[2].Value).Contains(text))?.Groups[1].Value;
+                if (href == null) {
+                    output.WriteLine($"no link {text} on the page");
+                    return;
+                }
+                var target = new Uri(new Uri(tab), WebUtility.HtmlDecode(href));
+                if (target.Scheme != "http" && target.Scheme != "https") {
+                    output.WriteLine($"browser: {target} goes back to the app");
+                    tab = null;
+                    page = null;
+                    Open(target.OriginalString);
+                    return;
+                }
+                tab = target.ToString();
+                response = http.GetAsync(tab).Result;
             } else
                 response = http.GetAsync(tab).Result;
             // Redirects as the browser follows them; an app scheme goes to the app that filters it.

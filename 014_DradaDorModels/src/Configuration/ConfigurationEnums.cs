@@ -175,10 +175,11 @@ namespace DradaDor.Models.Configuration
 
         Days,
 
-        // Names the callers use.
+        // Names the callers use. The reset-password texts name the period counted in hours
+        // MonthlyPeriod.
         Miliseconds = 2,
 
-        MonthlyPeriod = 3
+        MonthlyPeriod = Hours
     }
 
     /// <summary>

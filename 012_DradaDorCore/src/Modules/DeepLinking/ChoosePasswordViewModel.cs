@@ -293,11 +293,16 @@ public partial class ChoosePasswordViewModel : ViewModelBase, IViewModelWithRetr
 	}
 
 	/// <summary>
-	/// Sends the new password with the user name and code of the link; the strategy then shows the
-	/// result page. A refused link is shown as invalid, other service failures offer a retry.
+	/// Sends the new password with the user name and code of the link once the password view model
+	/// accepts both entries (format and confirmation); the strategy then shows the result page. A
+	/// refused link is shown as invalid, other service failures offer a retry.
 	/// </summary>
 	private async Task ExecuteApiCallAsync(CancellationToken cancellationToken)
 	{
+		if (_passwordViewModel != null && !await _passwordViewModel.ShouldPerformNavigationAsync())
+		{
+			return;
+		}
 		var url = _deepLinkingParameter?.Url;
 		IncrementBusyCounter();
 		try
