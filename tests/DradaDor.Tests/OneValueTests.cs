@@ -53,7 +53,7 @@ namespace DradaDor.Tests
         private static CountryFeaturesConfiguration Features(string country) => new CountryFeaturesConfigurationAdapter()
             .Adapt(new JsonSerializer().Deserialize<CountryFeaturesConfigurationDto>(Asset(country + "_features.json")));
 
-        private static CountryTechnicalConfiguration Technical(string country) => new CountryTechnicalConfigurationAdapter()
+        internal static CountryTechnicalConfiguration Technical(string country) => new CountryTechnicalConfigurationAdapter()
             .Adapt(new JsonSerializer().Deserialize<CountryTechnicalConfigurationDto>(Asset(country + "_technical.json")));
 
         // Builds an object whose interface dependencies are doubles answering from the table; the
