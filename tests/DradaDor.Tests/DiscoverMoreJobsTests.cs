@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using DradaDor.Base.Bootstrap;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.Essentials;
+using DradaDor.Base.FeatureFlipping;
+using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels;
+using DradaDor.Base.ViewModels.CellViewModels;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Modules.AccountPage;
+using DradaDor.Core.Modules.Base.CellViewModels;
+using DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters;
+using DradaDor.Core.Modules.MorePage;
+using DradaDor.Core.Modules.MorePage.ContactForm;
+using DradaDor.Core.Modules.NotificationList;
+using DradaDor.Core.Modules.Parameters;
+using DradaDor.Core.Services;
+using DradaDor.Core.Services.Compatibility;
+using DradaDor.Core.Services.CustomerEngagement;
+using DradaDor.Core.Services.PopinManager;
+using DradaDor.Core.ViewServices;
+using DradaDor.Localization;
+using DradaDor.Models;
+using DradaDor.Models.BatchInboxNotifications;
+using DradaDor.Models.Configuration;
+using DradaDor.Models.Enums;
+using Xunit;
+
+namespace DradaDor.Tests
+{
+    // Discover's filters, the account menu, contact, rate, tutorial and the notifications inbox (jobs 38, 48-52),
+    // each through its view model as the screens drive it.
+    public class DiscoverMoreJobsTests
+    {
+        private static List<(string Name, object[] Args)> _calls;
+
+        private static T Fake<T>(Dictionary<string, object> answers = null) => CoreDFake.Of<T>(answers, _calls);
+
+        private static TaskManagerFactory Tasks() => new TaskManagerFactory(Fake<IErrorHandler>(), Fake<ITimeoutProvider>(), Fake<ILogoutService>());
+
+        private static ICountryFeaturesConfigurationProvider Features(CountryFeaturesConfiguration configuration)
+            => Fake<ICountryFeaturesConfigurationProvider>(new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = configuration });
+
+        // Preferences kept in memory, as the app's store keeps them.
+        private static IPreferences Preferences()
+        {
+            var store = new Dictionary<string, object>();
+            return Fake<IPreferences>(new Dictionary<string, object>
+            {
+                ["Get"] = (Func<object[], object>)(args => store.TryGetValue((string)args[0], out var value) ? value : args[1]),
+                ["Set"] = (Func<object[], object>)(args => store[(string)args[0]] = args[1]),
+            });
+        }
+
+        public DiscoverMoreJobsTests() => _calls = new List<(string Name, object[] Args)>();
+
+        // Job 38: the selected card's filter opens expanded on its categories, a category opens on its
+        // sub-categories, and the sub-category picked is what the filter applies.
+        [Fact]
+        public async Task Filters_expand_a_card_on_its_categories_and_apply_the_one_picked()
+        {
+            var restaurants = new Category { Reference = "restaurant", Title = "Restaurants" };
+            var food = new Category { Reference = "food", Title = "Food", SubCategories = new[] { restaurants, new Category { Reference = "grocery", Title = "Groceries" } } };
+            var meal = new AffiliateFilter { Name = "mastercard 1001", Ref = "meal_voucher-40001001", HasOutletMap = true };
+            var gift = new AffiliateFilter { Name = "visa 2002", Ref = "gift_pass-40002002", HasOutletMap = true };
+            var filters = new FiltersComponentViewModel(Fake<IErrorHandler>(), Fake<IEventTracker>(), Tasks(), Fake<DradaDor.Base.Sca.IScaManager>());
+
+            await filters.SetDataAsync(new FiltersComponentData(new[] { meal, gift },
+                new Dictionary<AffiliateFilter, IReadOnlyCollection<Category>> { [meal] = new[] { food }, [gift] = new Category[0] },
+                new SelectionData(meal, null)), CancellationToken.None);
+            Assert.Equal(new[] { "mastercard 1001", "Food", "visa 2002" }, filters.CellViewModels.Select(c => c.Text));
+
+            await filters.CellViewModels[1].ExpandOrCollapseAsyncCommand.ExecuteAsync();
+            Assert.Equal(new[] { "mastercard 1001", "Food", "Restaurants", "Groceries", "visa 2002" }, filters.CellViewModels.Select(c => c.Text));
+
+            await ((CategoryCellViewModel)filters.CellViewModels[2]).SelectOrUnselectCommand.ExecuteAsync();
+            var selection = filters.GetSelectionData();
+            Assert.Equal(meal, selection.AffiliateFilter);
+            Assert.Equal(new[] { restaurants }, selection.Categories);
+        }
+
+        // Job 48: the account menu offers the profile, the contact form, the configured links and the
+        // tutorial; the notifications switch turned off unsubscribes the cards, and log out leads to
+        // the welcome screen.
+        [Fact]
+        public async Task Account_menu_lists_its_entries_switches_notifications_and_logs_out()
+        {
+            var features = new[] { Feature.Information, Feature.NewNativeFormEmail, Feature.Tutorial };
+            var menu = new AccountMenuViewModel(Fake<IBrowserService>(), Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<IConfigurationService>(),
+                Features(new CountryFeaturesConfiguration { MoreLinks = new List<MoreLinkConfiguration> { new MoreLinkConfiguration { Type = MoreLinkType.Faq, Content = "https://help.example/faq" } } }),
+                Fake<ICountryTechnicalConfigurationProvider>(), Fake<IEmailService>(), Fake<IEventTracker>(),
+                Fake<IFeatureFlippingService>(new Dictionary<string, object> { ["IsActiveAsync"] = (Func<object[], object>)(args => features.Contains((Feature)args[0])) }),
+                Fake<DradaDor.Core.Services.FormattedVersion.IFormattedVersionService>(), Fake<ILogoutService>(), Fake<INavigationService>(),
+                Fake<INotificationAuthorization>(new Dictionary<string, object> { ["GetAuthorizationAsync"] = true }),
+                Fake<INotificationService>(new Dictionary<string, object> { ["GetStatus"] = true }), Preferences(), Fake<DradaDor.Core.ViewServices.ISettingsDialogService>(), Tasks(), Fake<DradaDor.Base.Sca.IScaManager>());
+
+            await menu.StartAsync();
+
+            var texts = menu.CellViewModels.Select(c => c.Text).ToList();
+            Assert.Equal(new[] { Strings.AccountMenu_Profile, Strings.AccountMenu_ContactGroup, Strings.More_Text_ContactUs, DradaDor.Core.Helpers.StringsHelper.GetMoreLinkTitle(MoreLinkType.Faq), Strings.More_Text_Tutorial }, texts.Take(5));
+            var notifications = menu.CellViewModels.OfType<SwitchCellViewModelV2>().Single();
+            Assert.True(notifications.IsSelected);
+
+            await notifications.TogglesAsyncCommand.ExecuteAsync(notifications);
+            Assert.Contains(_calls, c => c.Name == nameof(INotificationService.UnregisterAllCardsAsync) && (NotificationMode)c.Args[0] == NotificationMode.StayConnectedToCards);
+
+            await menu.CellViewModels.OfType<ButtonCellViewModelV2>().Single().MainInteractionAsyncCommand.ExecuteAsync(null);
+            var logout = _calls.FindIndex(c => c.Name == nameof(ILogoutService.LogoutAsync));
+            Assert.True(logout >= 0);
+            Assert.Contains(_calls.Skip(logout), c => c.Name == nameof(INavigationService.NavigateToAsync) && (string)c.Args[1] == "IntroductivePage");
+        }
+
+        // Job 49: the message is sent only once a reason, a message and a phone number are given,
+        // with the reason the reason screen returned.
+        [Fact]
+        public async Task Contact_form_sends_the_reason_and_message_once_all_are_given()
+        {
+            var form = new ContactUsFormViewModel(Tasks(), Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<IEventTracker>(), Fake<INavigationService>(),
+                Fake<DradaDor.Base.Services.Countries.ICountryService>(new Dictionary<string, object> { ["GetCountryFromPreferences"] = DradaDor.Base.Services.Countries.Country.Colombia }),
+                Features(new CountryFeaturesConfiguration()), Fake<IBrowserService>(), Fake<IEmailService>(), Fake<IPhoneDialer>(),
+                Fake<DradaDor.Core.Services.UserActions.IUserActionsService>(), Fake<DradaDor.Core.Services.Contact.IPhoneNumberValidatorsService>(new Dictionary<string, object> { ["IsPhoneNumberValid"] = true }),
+                Fake<DradaDor.Base.Sca.IScaManager>());
+            await form.StartAsync();
+            form.PhoneNumber = "3001234567";
+
+            async Task Return(ContactUsModalPage page, object result)
+            {
+                form.NavigatingFromPage = page;
+                await form.OnModalResultAsync(Fake<IParameterReader>(new Dictionary<string, object> { ["ReadAsync"] = result }));
+            }
+            await Return(ContactUsModalPage.Reason, new ContactReasonParameter(new ContactReason { Label = "My balance", Reference = "balance" }));
+            await Return(ContactUsModalPage.Message, new ContactUsMessageParameter("  ", null));
+            Assert.False(form.IsDataValid);
+
+            await Return(ContactUsModalPage.Message, new ContactUsMessageParameter("My top-up is missing", null));
+            Assert.True(form.IsDataValid);
+            await form.SendAsyncCommand.ExecuteAsync();
+
+            var sent = _calls.Single(c => c.Name == "ContactUsAsync").Args;
+            Assert.Equal(new object[] { "My balance", "My top-up is missing", "balance" }, sent.Take(3));
+        }
+
+        // Job 50: the rate pop-in comes on the configured opening; "Not now" on it snoozes it.
+        [Fact]
+        public async Task Rate_popin_comes_on_the_configured_opening_and_not_now_snoozes_it()
+        {
+            var popins = new PopinManager(new PopinCounter(Preferences()),
+                Features(new CountryFeaturesConfiguration { Popins = new List<PopinConfiguration> { new PopinConfiguration { Type = PopinType.RateAndFeedback, Group = PopinGroup.Default, MaximumOpenings = 3, MinimumOpenings = 5, MinimumDays = 7, SnoozePeriod = 30 } } }),
+                Fake<ICrashReport>(), Fake<IEventTracker>(), Fake<INavigationService>(), Fake<ICustomerEngagementService>());
+            var due = new List<PopinType?>();
+            for (var opening = 0; opening < 3; opening++)
+            {
+                await popins.IncrementOpenedAppCountersAsync();
+                due.Add(await popins.WhatShouldTriggerNowAsync(CancellationToken.None));
+            }
+            Assert.Equal(new PopinType?[] { null, null, PopinType.RateAndFeedback }, due);
+
+            var rate = new RateAndFeedbackViewModel(Tasks(), Features(new CountryFeaturesConfiguration()), Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<INavigationService>(), Fake<IEventTracker>(),
+                Fake<DradaDor.Core.ViewServices.IRateAppViewService>(), Fake<IBrowserService>(), Fake<IEmailService>(), Fake<IDeviceInfo>(), popins, Fake<IPhoneDialer>(), Fake<DradaDor.Base.Sca.IScaManager>());
+            await rate.StartAsync(Fake<IParameterReader>(new Dictionary<string, object> { ["ReadAsync"] = new PopinBehaviorParameter { Behavior = CloseBehavior.Dismiss, FromPopin = true } }));
+            await rate.NoAsyncCommand.ExecuteAsync();
+
+            Assert.Equal(RateAndFeedbackMode.Feedback, rate.Mode);
+            await popins.IncrementOpenedAppCountersAsync();
+            Assert.Null(await popins.WhatShouldTriggerNowAsync(CancellationToken.None));
+        }
+
+        // Job 52: the inbox lists what the engagement service fetched, in a mode that service serves,
+        // and a notification opens its details.
+        [Fact]
+        public async Task Inbox_lists_the_notifications_and_opens_one()
+        {
+            var served = new[] { UpdateMode.CacheFirstTimeSpanCheck, UpdateMode.Synchronous, UpdateMode.Cache };
+            var notifications = new List<BatchNotificationContent>
+            {
+                new BatchNotificationContent { NotificationIdentifier = "n2", Title = "New partner near you", Body = "El Llanero takes your card.", Date = DateTime.Today },
+                new BatchNotificationContent { NotificationIdentifier = "n1", Title = "Your top-up arrived", Body = "100 EUR.", Date = DateTime.Today },
+            };
+            var inbox = new NotificationListViewModel(Tasks(), Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<INavigationService>(), Fake<IEventTracker>(),
+                Fake<ICustomerEngagementService>(new Dictionary<string, object>
+                {
+                    ["GetNotificationsAsync"] = (Func<object[], object>)(args => served.Contains((UpdateMode)args[0]) ? notifications : throw new ArgumentException("UpdateMode not recognized")),
+                }), Fake<DradaDor.Base.Sca.IScaManager>());
+
+            await inbox.StartAsync();
+
+            Assert.Equal(new[] { "n2", "n1" }, inbox.CellViewModels.OfType<NotificationCellViewModel>().Select(c => c.Notification.NotificationIdentifier));
+            await inbox.SelectNotificationAsyncCommand.ExecuteAsync(notifications[1]);
+            var details = _calls.Single(c => c.Name == nameof(INavigationService.NavigateToAsync));
+            Assert.Equal("NotificationDetails", details.Args[1]);
+            Assert.Equal("Your top-up arrived", ((NotificationParameter)details.Args[2]).Title);
+        }
+    }
+}
