@@ -13,7 +13,7 @@ public static class BenefitsRoutes
 {
     static readonly Regex EmailFormat = new(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
     static readonly Regex PhoneFormat = new(@"^\+?[0-9]{8,15}$");
-    static readonly string[] PermanentlyBlocked = { "lost", "stolen", "damaged", "blocked" };
+    static readonly string[] PermanentlyBlocked = { "lost", "stolen", "damaged", "blacklisted" };
     // The mails' links open the app on one of its App Link hosts (https, /app/user/...); the app's own API calls still come here.
     const string AppLinks = "https://dev-userportal.example";
     static readonly string[] ProfileFields = { "greetings", "first_name", "last_name", "birth_date", "phone_number", "identity_document", "home_address", "work_address" };
@@ -174,7 +174,7 @@ public static class BenefitsRoutes
             {
                 ["loaded_amount"] = card["operations"]!.AsArray()
                     .Where(o => (string)o!["product_ref"] == (string)b!["product_ref"] && (string)o["movement"] == "credit" && (string)o["status"] == "success")
-                    .Sum(o => (double)o!["amount"]!) / 100d,
+                    .Sum(o => (double)o!["amount"]!),
                 ["remaining_amount"] = b!["remaining_amount"]?.DeepClone(),
                 ["currency"] = b["currency"]?.DeepClone(),
                 ["creation_date"] = card["issue_date"]?.DeepClone(),
@@ -304,6 +304,28 @@ public static class BenefitsRoutes
 
         // ---- The web pages behind the URIs handed out for activation, reveal, replacement, materialization, PIN ----
         g.MapGet("/web/{ticket}", (string ticket) => WebPage(store, ticket, null));
+
+        // ---- The partner tabs' pages: deals (the banners' offers), news (the communications), outlets, benefits (the products) ----
+        g.MapGet("/partners/{tab}", (string tab) =>
+        {
+            string Item(JsonNode title, JsonNode text, JsonNode link) =>
+                $"<li><b>{WebUtility.HtmlEncode((string)title)}</b> {WebUtility.HtmlEncode((string)text)}"
+                + (link == null ? "" : $" <a href=\"{WebUtility.HtmlEncode((string)link)}\">{WebUtility.HtmlEncode((string)link)}</a>") + "</li>";
+            IEnumerable<string> items;
+            lock (store.Gate)
+                items = tab switch
+                {
+                    "deals" => store.List("banners").SelectMany(s => s!["items"]!.AsArray()).Select(i => Item(i!["title"], i["body"], i["action_url"])).ToList(),
+                    "news" => store.List("communications").Select(c => Item(c!["title"], c["body"], c["action_url"])).ToList(),
+                    "outlets" => store.List("outlets").Select(o => Item(o!["title"], $"{o["address"]?["street_number"]} {o["address"]?["street_name"]}, {o["address"]?["city_name"]}", o["website"])).ToList(),
+                    "benefits" => store.List("products").Select(p => Item(p!["description"], $"({p["brand"]})", null)).ToList(),
+                    _ => null
+                };
+            if (items == null)
+                return Results.Text("<html><body><p>No such page.</p></body></html>", "text/html", statusCode: 404);
+            var title = char.ToUpperInvariant(tab[0]) + tab[1..];
+            return Results.Text($"<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>{title}</title></head><body><h1>{title}</h1><ul>{string.Concat(items)}</ul></body></html>", "text/html");
+        });
         g.MapPost("/web/{ticket}", async (HttpRequest request, string ticket) => WebPage(store, ticket, await Api.Form(request)));
     }
 
@@ -489,6 +511,8 @@ public static class BenefitsRoutes
             if (!pending.Any(p => (string)p!["class"] == cardClass && (string)p["card_ref"] == cardRef))
                 pending.Add(issued["card"]!.DeepClone());
             result["association"] = new JsonObject { ["status"] = "pending", ["hint"] = Hint(user, channel), ["channel"] = channel };
+            var to = channel == "email" ? (string)user["username"] : (string)user["profile"]!["phone_number"];
+            store.SendCode((string)user["username"], $"associate:{cardClass}-{cardRef}", to, channel == "email" ? "email" : "sms", "Your code to add the card: {code}");
         }
         return Api.Ok(result);
     }
@@ -544,16 +568,18 @@ public static class BenefitsRoutes
                     if ((bool?)settings["is_blocked_temporarily"] == true)
                         return Api.Error(400, "INVALID_CARD", "This card is already blocked.");
                     settings["is_blocked_temporarily"] = true;
+                    card["status"] = "blocked";
                     return Api.Ok();
                 }
                 if (reason is not ("lost" or "stolen" or "damaged" or "replace"))
                     return Api.Error(400, "BAD_REQUEST", $"Unknown block reason '{reason}'.");
-                Replace(store, user, card, reason == "replace" ? "blocked" : reason, (string)body["replacement_form_factor"]);
+                Replace(store, user, card, reason == "replace" ? "blacklisted" : reason, (string)body["replacement_form_factor"]);
                 return Api.Ok();
             case "unblock":
                 if (permanentlyBlocked || (bool?)settings["is_blocked_temporarily"] != true)
                     return Api.Error(400, "INVALID_CARD", "This card is not temporarily blocked.");
                 settings["is_blocked_temporarily"] = false;
+                card["status"] = "active";
                 return Api.Ok();
             case "renew":
                 if ((bool?)settings["is_renew_card_field_enabled"] != true || permanentlyBlocked)
@@ -609,6 +635,8 @@ public static class BenefitsRoutes
         var pan = (string)card["masked_pan"];
         replacement["card_ref"] = newRef;
         replacement["masked_pan"] = pan[..^4] + newRef[^4..];
+        if (card["pan"] != null)
+            replacement["pan"] = ((string)card["pan"])[..^4] + newRef[^4..];
         replacement["is_virtual"] = isVirtual;
         replacement["status"] = isVirtual ? "active" : "ordered";
         replacement["issue_date"] = DateTime.UtcNow.Date;
@@ -647,7 +675,8 @@ public static class BenefitsRoutes
     static IResult MerchantAuthorize(JsonObject card, JsonObject body)
     {
         var qr = body["value"];
-        var amount = (double?)qr?["transaction_amount"] ?? 0;
+        // The QR code gives the amount in the currency's units; balances and operations are kept in minor units.
+        var amount = Math.Round(((double?)qr?["transaction_amount"] ?? 0) * 100);
         var balance = card["balances"]!.AsArray().FirstOrDefault();
         var id = "TX-" + Store.NewId()[..10];
         var now = DateTime.UtcNow;
@@ -656,7 +685,7 @@ public static class BenefitsRoutes
             card["operations"]!.AsArray().Add(new JsonObject
             {
                 ["operation_ref"] = id, ["product_ref"] = (string)balance?["product_ref"], ["type"] = "Redemption", ["movement"] = "debit",
-                ["amount"] = Math.Round(amount * 100), ["date"] = now, ["currency"] = (string)balance?["currency"], ["status"] = "failed",
+                ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance?["currency"], ["status"] = "failed",
                 ["finalized_status"] = "failed", ["declined_reason"] = why, ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
             });
             return "declined";
@@ -670,13 +699,13 @@ public static class BenefitsRoutes
             result = Declined("insufficient_funds");
         else
         {
-            balance["remaining_amount"] = Math.Round((double)balance["remaining_amount"]! - amount, 2);
+            balance["remaining_amount"] = (double)balance["remaining_amount"]! - amount;
             if (balance["daily_remaining_amount"] != null)
-                balance["daily_remaining_amount"] = Math.Round((double)balance["daily_remaining_amount"]! - amount, 2);
+                balance["daily_remaining_amount"] = (double)balance["daily_remaining_amount"]! - amount;
             card["operations"]!.AsArray().Add(new JsonObject
             {
                 ["operation_ref"] = id, ["product_ref"] = (string)balance["product_ref"], ["solution_code"] = (string)balance["solution_code"],
-                ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = Math.Round(amount * 100), ["date"] = now, ["currency"] = (string)balance["currency"],
+                ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance["currency"],
                 ["status"] = "success", ["finalized_status"] = "success", ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
             });
             result = "accepted";
@@ -780,7 +809,7 @@ public static class BenefitsRoutes
                         done = "A plastic card is ordered.";
                         break;
                     case "replacement":
-                        Replace(store, user, card, "blocked", (string)form["form_factor"]);
+                        Replace(store, user, card, "blacklisted", (string)form["form_factor"]);
                         done = "The card is blocked and a new card is ordered.";
                         break;
                     case "SET_PIN" or "ALL":
@@ -792,7 +821,7 @@ public static class BenefitsRoutes
             var body = t.Action switch
             {
                 _ when done != null => $"<p>{done}</p>",
-                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)card["masked_pan"])}</p><p>Expires: {card["expiration_date"]}</p>",
+                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)(card["pan"] ?? card["masked_pan"]))}</p><p>Expires: {card["expiration_date"]}</p>",
                 "GET_PIN" => card["pin"] == null ? "<p>No PIN is set for this card.</p>" : $"<p>PIN: {WebUtility.HtmlEncode((string)card["pin"])}</p>",
                 "SET_PIN" or "ALL" => "<form method=\"post\"><label>New PIN <input name=\"pin\" type=\"password\"></label><button type=\"submit\">Set PIN</button></form>",
                 "replacement" => "<form method=\"post\"><select name=\"form_factor\"><option value=\"plastic\">Plastic</option><option value=\"virtual\">Virtual</option></select><button type=\"submit\">Replace card</button></form>",

@@ -50,6 +50,7 @@ public sealed class Store
     {
         var copy = card.DeepClone().AsObject();
         copy.Remove("operations");
+        copy.Remove("pan");
         if (!withDigitalization)
             copy.Remove("digitalization_details");
         return copy;
