@@ -40,16 +40,19 @@ namespace DradaDor.Models.Enums
         /// </summary>
         PersonalIdentificationNumber = 5,
 
-        // Names the callers use.
+        // Names the callers use. The one-time password page names the channels by what the user
+        // types: the code e-mailed to the hint (VirtualCard), the card's PIN (ChangePin), the
+        // personal numeric code (CardReferenceAndControlKey) or the code texted with no phrase
+        // (WithNoSecurityPhrase).
         Unknown = 6,
 
-        ChangePin = 7,
+        ChangePin = EncryptedPin,
 
-        VirtualCard = 8,
+        VirtualCard = Email,
 
-        CardReferenceAndControlKey = 9,
+        CardReferenceAndControlKey = PersonalIdentificationNumber,
 
-        WithNoSecurityPhrase = 10
+        WithNoSecurityPhrase = Phone
     }
 
     /// <summary>
@@ -234,7 +237,9 @@ namespace DradaDor.Models.Enums
 
         StolenCard = Stolen,
 
-        FraudSuspect = 7,
+        // The reason modal's third row (after lost and stolen) is the damaged card that the
+        // labels and the API's reasons know.
+        FraudSuspect = Damaged,
 
         Unkwon = 8,
 
@@ -577,7 +582,8 @@ namespace DradaDor.Models.Enums
 
         ThirdPartyReload = 20,
 
-        BindAndActivateCard = 21,
+        // The activation entry; the configuration names it ActivateCard.
+        BindAndActivateCard = ActivateCard,
 
         BindAndActivateWithoutCardReader = 22,
 
@@ -635,7 +641,8 @@ namespace DradaDor.Models.Enums
 
         Unknown = 19,
 
-        Ordered = 20
+        // A replacement card the issuer has ordered is in production until it is activated.
+        Ordered = InProduction
     }
 
     /// <summary>
@@ -2179,7 +2186,7 @@ namespace DradaDor.Models.Enums
 
         Network = HttpOnly,
 
-        None = 9,
+        None = Default,
 
         ForceRefresh = HttpOnly,
 
@@ -2203,9 +2210,9 @@ namespace DradaDor.Models.Enums
 
         FavorCache = 20,
 
-        Clean = 21,
+        Clean = HttpOnly,
 
-        OfflineByDefault = 22,
+        OfflineByDefault = CacheOnly,
 
         Partial = 23,
 

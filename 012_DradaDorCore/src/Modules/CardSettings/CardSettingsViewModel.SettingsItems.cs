@@ -86,7 +86,6 @@ namespace DradaDor.Core.Modules.CardSettings
                         }
                         break;
                     case CardSettingsType.ActivateCard:
-                    case CardSettingsType.BindAndActivateCard:
                     case CardSettingsType.BindAndActivateWithoutCardReader:
                         if (cardSettings.CanBeActivated)
                         {
@@ -208,12 +207,12 @@ namespace DradaDor.Core.Modules.CardSettings
         }
 
         /// <summary>
-        /// Lost, stolen, damaged, blocked and blacklisted cards are blocked for good; a temporary
-        /// block is the BlockedTemporarily flag of the card settings.
+        /// Lost, stolen, damaged and blacklisted cards are blocked for good; a Blocked card is
+        /// blocked temporarily (the BlockedTemporarily flag of the card settings) and can be unblocked.
         /// </summary>
         private static bool IsBlockedPermanently(CardStatus status)
         {
-            return status is CardStatus.Lost or CardStatus.Stolen or CardStatus.Damaged or CardStatus.Blocked or CardStatus.Blacklisted;
+            return status is CardStatus.Lost or CardStatus.Stolen or CardStatus.Damaged or CardStatus.Blacklisted;
         }
     }
 }
