@@ -5,9 +5,10 @@ using AndroidX.RecyclerView.Widget;
 namespace DradaDor.Droid.Controls
 {
     /// <summary>
-    /// Asks for the next page of a list (LoadMoreEvent) when the last visible position comes within
-    /// VisibleThreshold items of the end. After asking, it waits until the list has grown before it
-    /// asks again, so a page that brings nothing new ends the paging.
+    /// Asks for the next page of a list (LoadMoreEvent) when the user scrolls the last visible
+    /// position within VisibleThreshold items of the end (a layout pass, which reports no scroll,
+    /// asks for nothing). After asking, it waits until the list has grown past the loading row the
+    /// list shows meanwhile before it asks again, so a page that brings nothing new ends the paging.
     /// </summary>
     public class EndlessRecyclerPositionsOnScrollListener : RecyclerView.OnScrollListener
     {
@@ -51,9 +52,10 @@ namespace DradaDor.Droid.Controls
                 _previousTotalItemCount = totalItemCount;
             }
 
-            if (!_isLoading && lastVisibleItemPosition + VisibleThreshold >= totalItemCount)
+            if (!_isLoading && dy > 0 && lastVisibleItemPosition + VisibleThreshold >= totalItemCount)
             {
                 _isLoading = true;
+                _previousTotalItemCount = totalItemCount + 1;
                 LoadMoreEvent?.Invoke(this, EventArgs.Empty);
             }
         }

@@ -855,7 +855,10 @@ namespace DradaDor.Core.Modules.CardSettings
 
             var strategy = await _materializationFactory.GetAsync(materializationStrategy, cancellationToken);
 
-            await strategy?.NavigateToMaterializationPageAsync(NavigationKey, _card);
+            if (strategy != null)
+            {
+                await strategy.NavigateToMaterializationPageAsync(NavigationKey, _card);
+            }
         }
 
         private Task NavigateToCardUsageInformationAsync(ICellViewModel arg)

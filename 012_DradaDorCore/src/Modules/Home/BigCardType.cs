@@ -18,7 +18,9 @@ namespace DradaDor.Core.Modules.Home
         /// </summary>
         CardSelected,
 
-        SingleProductHome,
+        // Both homes that show a card (a card opened from the cards of the home, and the home of
+        // one card) show it with its settings and activation buttons.
+        SingleProductHome = CardSelected,
 
         MultiProductHome = CardSelected,
     }

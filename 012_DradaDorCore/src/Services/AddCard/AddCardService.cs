@@ -88,6 +88,15 @@ namespace DradaDor.Core.Services.AddCard
 			return addCardData;
 		}
 
+		/// <summary>
+		/// The wizard's API step sends the card; the answer is kept for the steps after it (one-time
+		/// password, virtual card on the way).
+		/// </summary>
+		public override async Task CallWizardApiAsync(CancellationToken cancellationToken)
+		{
+			AddParameter("AddCardData", await CallAddCardApiAsync(cancellationToken).ConfigureAwait(false));
+		}
+
 		public async Task<WizardStepParametersConfiguration> GetStepParametersAsync(string navigationKey, CancellationToken cancellationToken)
 		{
 			// Returns null if the configuration, the add-card section or a step with that key is

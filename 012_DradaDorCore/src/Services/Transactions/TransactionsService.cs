@@ -170,8 +170,9 @@ namespace DradaDor.Core.Services.Transactions
 
                     var isCacheValid = await IsCacheValidAsync(cardProductReference, cardCardReference, cancellationToken).ConfigureAwait(false);
                     // The SQLite cache is read only when memory has nothing and the stored data is
-                    // younger than five minutes.
-                    if (!areInMemoryCached && isCacheValid)
+                    // younger than five minutes; only page 0 is ever stored there, so a later page
+                    // comes from the server.
+                    if (!areInMemoryCached && isCacheValid && pageIndex == 0)
                     {
                         transactions = await _transactionRepository.GetAllForCardAsync(productClassRef, cancellationToken).ConfigureAwait(false);
                     }
