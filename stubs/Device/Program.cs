@@ -23,7 +23,7 @@ namespace Device
     public static class Program
     {
         const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
-            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE... | link TEXT] | quit";
+            + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE... | link TEXT] | web ID submit [FIELD=VALUE...] | quit";
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true, CookieContainer = new CookieContainer() });
         static string tab;
@@ -158,6 +158,13 @@ namespace Device
                 break;
             case "browse":
                 Browse(text.Split(' ').Skip(1).ToArray(), output);
+                break;
+            case "web" when words.Length > 2 && words[2].StartsWith("submit"):
+                // The user fills the form of the page a web view shows and sends it.
+                if (Screen.Find(arg) is Android.Webkit.WebView web)
+                    web.Submit(Pairs(words[2]));
+                else
+                    output.WriteLine($"no web view {arg} on screen");
                 break;
             default:
                 output.WriteLine(Help);

@@ -80,6 +80,14 @@ namespace AndroidX.RecyclerView.Widget
 
         public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
 
+        /// <summary>The user scrolled the list (the host's swipe): its scroll listeners hear by how much.</summary>
+        protected override void OnScrollChanged(int l, int t, int oldl, int oldt)
+        {
+            base.OnScrollChanged(l, t, oldl, oldt);
+            foreach (var listener in scrollListeners.ToArray())
+                listener.OnScrolled(this, l - oldl, t - oldt);
+        }
+
         public virtual void ScrollToPosition(int position)
         {
         }

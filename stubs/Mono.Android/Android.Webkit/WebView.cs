@@ -72,7 +72,7 @@ namespace Android.Webkit
         /// Host: the user follows a link (or the page redirects) to <paramref name="url"/>: the client
         /// may take it (ShouldOverrideUrlLoading), else the page loads.
         /// </summary>
-        public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null)
+        public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null, HttpContent form = null)
         {
             if (fromPage && client.ShouldOverrideUrlLoading(this, new WebResourceRequest(url)))
                 return;
@@ -86,7 +86,7 @@ namespace Android.Webkit
                 main.Post(() => Loaded(url, null, null));
                 return;
             }
-            var request = new HttpRequestMessage(HttpMethod.Get, url);
+            var request = new HttpRequestMessage(form == null ? HttpMethod.Get : HttpMethod.Post, url) { Content = form };
             foreach (var header in headers ?? new Dictionary<string, string>())
                 request.Headers.TryAddWithoutValidation(header.Key, header.Value);
             http.SendAsync(request).ContinueWith(t => main.Post(() => {
@@ -102,7 +102,7 @@ namespace Android.Webkit
                     Navigate(new System.Uri(new System.Uri(url), location).OriginalString, true);
                     return;
                 }
-                var page = response.Content.ReadAsStringAsync().Result;
+                var page = html = response.Content.ReadAsStringAsync().Result;
                 Title = System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value);
                 Text = Regex.Replace(System.Net.WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(page, "<(script|style|title)[^>]*>.*?</\\1>", " ", RegexOptions.Singleline), "<[^>]+>", " ")), "\\s+", " ").Trim();
                 Loaded(url, response.IsSuccessStatusCode ? null : new WebResourceResponse("text/html", "utf-8", null) { StatusCode = (int) response.StatusCode, ReasonPhrase = response.ReasonPhrase }, null);
@@ -110,6 +110,17 @@ namespace Android.Webkit
         }
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        string html;
+
+        /// <summary>
+        /// Host: the user fills the page's form with these fields and sends it (posted to the form's
+        /// action, else to the page's URL); the answer loads as the next page.
+        /// </summary>
+        public void Submit(IDictionary<string, string> fields)
+        {
+            var action = Regex.Match(html ?? "", "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value;
+            Navigate(action.Length == 0 ? Url : new System.Uri(new System.Uri(Url), System.Net.WebUtility.HtmlDecode(action)).ToString(), false, null, new FormUrlEncodedContent(fields));
+        }
 
         /// <summary>The page's text, once loaded (for the host).</summary>
         public string Text { get; private set; }
