@@ -86,17 +86,25 @@ namespace DradaDor.Tests
             listener.LoadMoreEvent += (sender, e) => requests++;
             list.AddOnScrollListener(listener);
 
+            // A layout pass asks for nothing; the user's scroll to the end does.
             adapter.SetData(Cells(10, new List<ICellViewModel>()));
             Looper.MainLooper.RunPending();
+            Assert.Equal(0, requests);
+            list.ScrollBy(0, 1);
             Assert.Equal(1, requests);
 
-            // The page asked for brought nothing: no new request.
+            // The loading row shows, then the page asked for brought nothing: no new request.
+            adapter.SetData(Cells(11, new List<ICellViewModel>()));
+            Looper.MainLooper.RunPending();
+            list.ScrollBy(0, 1);
             adapter.SetData(Cells(10, new List<ICellViewModel>()));
             Looper.MainLooper.RunPending();
+            list.ScrollBy(0, 1);
             Assert.Equal(1, requests);
 
             adapter.SetData(Cells(20, new List<ICellViewModel>()));
             Looper.MainLooper.RunPending();
+            list.ScrollBy(0, 1);
             Assert.Equal(2, requests);
         }
     }

@@ -46,7 +46,8 @@ namespace DradaDor.Droid.Controls
                 _isLoading = totalItemCount == 0;
             }
 
-            if (_isLoading && totalItemCount > _previousTotalItemCount)
+            // The list grew past the loading row it shows while a page loads.
+            if (_isLoading && totalItemCount > _previousTotalItemCount + 1)
             {
                 _isLoading = false;
                 _previousTotalItemCount = totalItemCount;
@@ -55,7 +56,7 @@ namespace DradaDor.Droid.Controls
             if (!_isLoading && dy > 0 && lastVisibleItemPosition + VisibleThreshold >= totalItemCount)
             {
                 _isLoading = true;
-                _previousTotalItemCount = totalItemCount + 1;
+                _previousTotalItemCount = totalItemCount;
                 LoadMoreEvent?.Invoke(this, EventArgs.Empty);
             }
         }
