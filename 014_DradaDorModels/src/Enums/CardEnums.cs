@@ -179,22 +179,25 @@ namespace DradaDor.Models.Enums
         WaitingActivation = 2,
         Completed = 4,
 
-        // The states below are the ones the wallet services and the digitization screen name.
+        // The states below are the ones the wallet services and the digitization screen name. A
+        // card digitization starts waiting for the card's installation (stored as 1), the
+        // provisioned token then waits for its activation (its payment keys), and the resumed
+        // token is completed; the errors are the three above.
         None = 5,
         NotPresent = 6,
-        Pending = 7,
-        Waiting = 8,
-        Digitized = 9,
-        Retry = 10,
-        DeleteAndRetry = 11,
-        Ineligible = 12,
-        BeingSetup = 13,
+        Pending = WaitingInstallation,
+        Waiting = WaitingActivation,
+        Digitized = Completed,
+        Retry = OnErrorWithRetry,
+        DeleteAndRetry = OnErrorWithDeleteAndRetry,
+        Ineligible = OnError,
+        BeingSetup = WaitingActivation,
         ProcessingValidation = 14,
-        WaitingValidation = 15,
-        Processing = 16,
-        Active = 17,
+        WaitingValidation = WaitingInstallation,
+        Processing = WaitingActivation,
+        Active = Completed,
         Suspended = 18,
-        Failed = 19,
+        Failed = OnError,
         Deleted = 20,
         DeletionFailed = 21,
         FatalError = 22,
@@ -941,9 +944,11 @@ namespace DradaDor.Models.Enums
 
         Unknown = 18,
 
-        NotAvailable = 19,
+        // The lock screen's texts name the wallet it was opened for: NotAvailable the QR code
+        // payment's texts, Unlocked Veltalix Pay's.
+        NotAvailable = MerchantEmvQrCode,
 
-        Unlocked = 20,
+        Unlocked = VeltalixPay,
 
         Information = 21,
 
@@ -1173,7 +1178,8 @@ namespace DradaDor.Models.Enums
 
         Unknown = 5,
 
-        Available = 6,
+        // The wallet's usable card: the wallets report it Active, the screens test Available.
+        Available = Activated,
 
         CHForceDebit = 7,
 
@@ -1185,7 +1191,7 @@ namespace DradaDor.Models.Enums
 
         TemporarilySuspended = 11,
 
-        Active = 12,
+        Active = Activated,
 
         Locked = 13,
 
@@ -1216,16 +1222,18 @@ namespace DradaDor.Models.Enums
 
         Failed,
 
-        // Names the callers use.
-        Deleted = 4,
+        // Names the callers use: the wallets report a deletion done as Deleted (Veltalix Pay) or
+        // Successful (Google Pay), which the Google Pay facade tests as DeleteCardSuccess, and one
+        // that failed as Error or Exception.
+        Deleted = Completed,
 
-        DeleteCardSuccess = 5,
+        DeleteCardSuccess = Completed,
 
-        Successful = 6,
+        Successful = Completed,
 
-        Error = 7,
+        Error = Failed,
 
-        Exception = 8
+        Exception = Failed
     }
 
     /// <summary>
@@ -1787,16 +1795,18 @@ namespace DradaDor.Models.Enums
         /// </summary>
         LockingSystemAvailable,
 
-        // Names the callers use.
+        // Names the callers use. The lock screen's button and texts name the missing lock
+        // EmvQcCodePayment (go to settings) and the available one EdebitPayment (continue), and
+        // its picture Settings and Transactions.
         None = 2,
 
-        Transactions = 3,
+        Transactions = LockingSystemAvailable,
 
-        Settings = 4,
+        Settings = LockingSystemMissing,
 
-        EmvQcCodePayment = 5,
+        EmvQcCodePayment = LockingSystemMissing,
 
-        EdebitPayment = 6
+        EdebitPayment = LockingSystemAvailable
     }
 
     /// <summary>

@@ -28,7 +28,9 @@ namespace DradaDor.Base.ViewServices.Navigation
         // callers need: a screen whose result is read opens as a Modal; a tab reached from
         // another screen brings the main page up on it (RootAndTab); the home contents stay
         // inside their host (InsideContent*); a step that may not be gone back from clears the
-        // stack (Root); PopTo returns to the screen if it is open, else opens it (DismissTop).
+        // stack (Root); PopTo returns to the screen if it is open, else opens it (DismissTop); the
+        // QR code payment's steps take each other's place (PushCustom), so its screens dismiss
+        // back to the card.
         NewScope = Root,
         RootSwitcher = Root,
         RootReplace = Root,
@@ -57,7 +59,7 @@ namespace DradaDor.Base.ViewServices.Navigation
         UserAction = Simple,
         Child = Simple,
         Present = Simple,
-        PushCustom = Simple,
+        PushCustom = ReplaceCurrentInModal,
         PushAsRootCustom = Simple,
         PushContent = Simple,
         InsertAfterRoot = Simple,

@@ -102,10 +102,11 @@ namespace DradaDor.Models.Enums.Payment
         InternalError = 11,
         Other = 12,
 
-        // Names the callers use.
+        // Names the callers use. A payment the server approved is Success to the status screen
+        // and OK to the card cache, which refreshes then.
         Declined = 13,
 
-        Success = 14,
+        Success = Approved,
 
         RefusedUnknownReason = 15,
 
@@ -113,7 +114,7 @@ namespace DradaDor.Models.Enums.Payment
 
         Aborted = 17,
 
-        OK = 18,
+        OK = Approved,
 
         ShowCardInsufficientBalance = 19,
 
@@ -176,21 +177,21 @@ namespace DradaDor.Models.Enums.Payment
 
         Success,
 
-        // Names the callers use.
-        Waiting = 5,
+        // Names the callers use: the authentication screen sets None, FingerPrintOn, Error and
+        // Succeed, and its activity plays Waiting, Fingerprint, Fail and Success.
+        Waiting = DetectionInProgress,
 
-        Fingerprint = 6,
+        Fingerprint = FingerPrintInProgress,
 
         FingerprintError = FingerPrintError,
 
-        Fail = 7,
+        Fail = Error,
 
-        // Names the callers use.
-        None = 8,
+        None = DetectionInProgress,
 
-        FingerPrintOn = 9,
+        FingerPrintOn = FingerPrintInProgress,
 
-        Succeed = 10
+        Succeed = Success
     }
 
     /// <summary>
@@ -326,11 +327,13 @@ namespace DradaDor.Models.Enums.Payment
 
         BiometricTimeout = 5,
 
-        DeviceKeyguard = 6,
+        // The payment listener asks for Pin (the device's screen lock) or SecuredBiometry, which
+        // the authentication controller verifies as DeviceKeyguard or Biometric.
+        DeviceKeyguard = KeyGuard,
 
-        Pin = 7,
+        Pin = KeyGuard,
 
-        SecuredBiometry = 8,
+        SecuredBiometry = Biometric,
 
         Fingerprint = FingerPrint,
 
@@ -359,11 +362,11 @@ namespace DradaDor.Models.Enums.Payment
         Success,
 
         // Names the callers use.
-        Succeed = 5,
+        Succeed = Success,
 
-        Ongoing = 6,
+        Ongoing = DetectionInProgress,
 
-        FingerPrintOngoing = 7
+        FingerPrintOngoing = FingerPrintInProgress
     }
 
     /// <summary>
