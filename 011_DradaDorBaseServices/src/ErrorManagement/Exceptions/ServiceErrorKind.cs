@@ -62,8 +62,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         NotFound,
 
-        NotReachable,
-
         OperationFailed,
 
         Other,
@@ -136,6 +134,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         ConnectionError = NetworkNotAvailable,
 
         NoService = ServiceNotAvailable,
+
+        NotReachable = ServiceNotAvailable,
 
         ServiceUnavailable = ServiceNotAvailable,
 
