@@ -494,6 +494,7 @@ public static class BenefitsRoutes
         var issued = store.FindIssuerCard(cardClass, cardRef);
         if (issued == null || (string)issued["verification_code"] != (string)body["verification_code"])
             return Api.Error(400, "INVALID_CARD", "The card number or its verification code is wrong.");
+        cardClass = (string)issued["card"]!["class"];
         if (store.IsCardOwned(cardClass, cardRef))
             return Api.Error(409, "INVALID_CARD", "This card already belongs to an account.");
         var channel = (string)issued["channel"];

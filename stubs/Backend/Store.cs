@@ -60,9 +60,11 @@ public sealed class Store
     public bool IsCardOwned(string cardClass, string cardRef) =>
         Users.Any(u => Cards(u!.AsObject()).Any(c => (string)c!["class"] == cardClass && (string)c["card_ref"] == cardRef));
 
+    /// <summary>The issued card of that reference, named by its class or by the product it holds (the add-card wizard sends the product).</summary>
     public JsonObject FindIssuerCard(string cardClass, string cardRef) =>
         List("issuer_cards").Select(i => i!.AsObject())
-            .FirstOrDefault(i => (string)i["card"]!["class"] == cardClass && (string)i["card"]!["card_ref"] == cardRef);
+            .FirstOrDefault(i => (string)i["card"]!["card_ref"] == cardRef && ((string)i["card"]!["class"] == cardClass
+                || i["card"]!["balances"]!.AsArray().Any(b => (string)b!["product_ref"] == cardClass)));
 
     /// <summary>Sends a one-time code (kept for the purpose) to the user's mailbox or phone; the outbox stands in for both.</summary>
     public string SendCode(string user, string purpose, string to, string channel, string text)
