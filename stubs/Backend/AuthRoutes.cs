@@ -25,7 +25,7 @@ public static class AuthRoutes
             if (dvi == null)
                 return Results.Text(Page(null, query, null), "text/html");
 
-            // High token: the login token and a challenge issued to its user stand for the signed-in user.
+            // High token: the login token and a challenge that the user's enrolled device answered (its key signed it) stand for the signed-in user.
             lock (store.Gate)
             {
                 var session = store.ValidSession(Api.Bearer(request));
@@ -33,6 +33,8 @@ public static class AuthRoutes
                     return Api.OAuthError(401, "invalid_token", "The login token is missing, expired or revoked.");
                 if (!store.Challenges.Remove(dvi, out var challengedUser) || !string.Equals(challengedUser, session.User, StringComparison.OrdinalIgnoreCase))
                     return Api.OAuthError(400, "invalid_request", "Unknown device verification id.");
+                if (!ScaRoutes.ChallengeAnswered(store, session.User, dvi))
+                    return Api.OAuthError(400, "invalid_grant", "The user's enrolled device has not answered this challenge.");
                 return Redirect(store, query, session.User, true);
             }
         });
@@ -123,7 +125,9 @@ public static class AuthRoutes
                     return Api.OAuthError(400, "invalid_token", "The login token is missing, expired or revoked.");
                 var id = Store.NewId();
                 store.Challenges[id] = session.User;
-                request.HttpContext.Response.Headers["link"] = $"<{Api.BaseUri(request)}/auth/connect/authorize>; rel=authorize interactive=true";
+                // The challenge goes to the user's enrolled device; the app then gets the high token with no further step.
+                ScaRoutes.NewChallenge(store, session.User, request.Headers["X-Device-Id"].ToString(), id);
+                request.HttpContext.Response.Headers["link"] = $"<{Api.BaseUri(request)}/auth/connect/authorize>; rel=authorize interactive=false";
                 return Results.Json(new JsonObject { ["device_verification_id"] = id });
             }
         });

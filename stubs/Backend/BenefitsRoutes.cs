@@ -266,9 +266,11 @@ public static class BenefitsRoutes
             var body = await Api.Body(request);
             return As(request, u, user =>
             {
-                var bindingCode = Store.NewId()[..12];
+                // The device's binding code is the activation code of its SCA keyring, for the SDK to present to the SCA server.
+                var keyring = ScaRoutes.NewKeyring(store, (string)user["username"], (string)body["name"], request.Headers["X-Device-Id"].ToString());
+                var bindingCode = $"PVX1:{keyring["activation_code"]}@{Api.BaseUri(request)}/sca/";
                 user["devices"] ??= new JsonArray();
-                user["devices"]!.AsArray().Add(new JsonObject { ["type"] = (string)body["type"], ["name"] = (string)body["name"], ["binding_code"] = bindingCode });
+                user["devices"]!.AsArray().Add(new JsonObject { ["type"] = (string)body["type"], ["name"] = (string)body["name"], ["keyring"] = (string)keyring["id"] });
                 return Api.Ok(new JsonObject { ["binding_code"] = bindingCode });
             });
         });

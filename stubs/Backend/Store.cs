@@ -29,6 +29,8 @@ public sealed class Store
     public readonly List<JsonObject> Outbox = new();
     public readonly Dictionary<string, (string User, string Card, string Action)> Tickets = new();
     public readonly Dictionary<string, JsonObject> PushSubscriptions = new();
+    public readonly Dictionary<string, JsonObject> Keyrings = new();
+    public readonly Dictionary<string, JsonObject> ScaTransactions = new();
     readonly byte[] _key = RandomNumberGenerator.GetBytes(32);
 
     public Store(string seedPath) => Seed = JsonNode.Parse(File.ReadAllText(seedPath))!.AsObject();

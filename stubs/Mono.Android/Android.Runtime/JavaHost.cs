@@ -234,14 +234,23 @@ namespace Android.Runtime
             var bound = TypesOf(jniName).FirstOrDefault(t => !t.IsAbstract && !t.IsInterface && !t.Name.EndsWith("Invoker", StringComparison.Ordinal) && wanted.IsAssignableFrom(t));
             if (bound != null)
                 return bound;
+            // An object a library knows only by a bound interface it implements: that interface's invoker.
+            var known = TypesOf(jniName).Where(t => t.IsInterface).Select(InvokerOf).FirstOrDefault(t => t != null && wanted.IsAssignableFrom(t));
+            if (known != null)
+                return known;
             if (!wanted.IsAbstract && !wanted.IsInterface)
                 return wanted;
-            var register = wanted.GetCustomAttribute<RegisterAttribute>(false);
-            var invoker = (register?.Connector is string connector && connector.Length > 0 ? wanted.Assembly.GetType(connector) : null)
-                ?? wanted.Assembly.GetType(wanted.FullName + "Invoker");
+            var invoker = InvokerOf(wanted);
             if (invoker == null && wanted.IsInterface && wanted.IsAssignableFrom(typeof (Java.Lang.Object)))
                 return typeof (Java.Lang.Object);
             return invoker ?? throw new InvalidCastException($"No managed peer for Java class '{jniName}' as {wanted}.");
+        }
+
+        static Type InvokerOf(Type type)
+        {
+            var register = type.GetCustomAttribute<RegisterAttribute>(false);
+            return (register?.Connector is string connector && connector.Length > 0 ? type.Assembly.GetType(connector) : null)
+                ?? type.Assembly.GetType(type.FullName + "Invoker");
         }
 
         public static bool IsInstanceOf(IntPtr handle, IntPtr classHandle)
