@@ -45,23 +45,24 @@ namespace DradaDor.Base.Sca
         SuccessfulWithApiCall,
         Unsuccessful,
 
-        // Names the callers use.
-        Success,
-        Success_LowToken,
-        Success_Authorized,
-        Success_LowTokenNotAvailableAuthorizationNeeded,
-        Failed,
-        ChallengeRequired,
-        ChallengingSuccess,
-        AuthenticationSuccess,
-        AuthenticationSuccessHighTokenNeeded,
-        AuthenticationBlocked,
-        InvalidFactor,
-        InvalidResult,
-        InteractiveStepNeeded,
-        InteractiveStepNotRequired,
-        InteractiveStepNotPossible,
-        PinProvidedButAnotherFactorRequired,
-        PinProvidedButWaitingForRetryFactor
+        // Names the callers use: the facade reports the high-token step the challenge asked for
+        // (none, a redirect to the interactive authorize page, or the API call), the screens read it.
+        Success = Successful,
+        Success_LowToken = Successful,
+        Success_Authorized = SuccessfulWithRedirectInteractive,
+        Success_LowTokenNotAvailableAuthorizationNeeded = SuccessfulWithApiCall,
+        Failed = Unsuccessful,
+        ChallengeRequired = SuccessfulWithRedirectInteractive,
+        ChallengingSuccess = Successful,
+        AuthenticationSuccess = Successful,
+        AuthenticationSuccessHighTokenNeeded = SuccessfulWithApiCall,
+        AuthenticationBlocked = UserBlocked,
+        InvalidFactor = Unsuccessful,
+        InvalidResult = Unsuccessful,
+        InteractiveStepNeeded = SuccessfulWithRedirectInteractive,
+        InteractiveStepNotRequired = Successful,
+        InteractiveStepNotPossible = SuccessfulWithApiCall,
+        PinProvidedButAnotherFactorRequired = SuccessfulWithApiCall,
+        PinProvidedButWaitingForRetryFactor = SuccessfulWithRedirectInteractive
     }
 }

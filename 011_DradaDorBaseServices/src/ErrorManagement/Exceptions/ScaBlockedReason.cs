@@ -9,10 +9,11 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         MaxAttemptsReached,
 
-        PinBlocked,
-
         SecurityCompromised,
 
-        VerificationFailed
+        VerificationFailed,
+
+        // The PIN screen names the PIN running out of attempts so.
+        PinBlocked = MaxAttemptsReached
     }
 }

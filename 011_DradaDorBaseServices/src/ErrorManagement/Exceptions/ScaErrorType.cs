@@ -23,8 +23,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         AuthenticationKoException,
 
-        AuthenticationRequestIncorrect,
-
         AuthenticationRequestTimeOut,
 
         BackendErrorSessionExpired,
@@ -44,8 +42,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         BiometricsErrorLockPermanent,
 
         BiometricsInvalidated,
-
-        BiometricsNeedRestart,
 
         BiometricsNotEnrolled,
 
@@ -203,14 +199,20 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         UpdateTransactionUnavailable,
 
-        UserPinBlocked,
-
         WrongAuthenticationCodeEntered,
 
         WrongFingerprint,
 
         WrongPukUsedDialogBox,
 
-        EndTokenNotValid
+        EndTokenNotValid,
+
+        // Names the screens read for what the SCA facade reports.
+        // A wrong PIN with attempts left.
+        UserPinBlocked = WrongAuthenticationCodeEntered,
+        // The PIN ran out of attempts: the PIN screen blocks the app.
+        AuthenticationRequestIncorrect = DeviceBlocked,
+        // The challenge found the PIN blocked: the SCA manager opens the unblock screen.
+        BiometricsNeedRestart = DeviceBlocked
     }
 }
