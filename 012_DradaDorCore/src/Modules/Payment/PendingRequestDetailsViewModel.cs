@@ -30,7 +30,7 @@ namespace DradaDor.Core.Modules.Payment
         /// Used by the reject, validate and close handlers without a null check, so those commands
         /// rely on it being set before they run and fail after Cleanup sets it to null.
         /// </summary>
-        private DetailViewTrackingInfo TrackingInfo { get; set; }
+        private DetailViewTrackingInfo TrackingInfo { get; set; } = new DetailViewTrackingInfo();
         private static string NavigationKey => "PendingRequestDetails";
         /// <summary>
         /// Transaction: contains the data of the pending online payment.
