@@ -142,12 +142,14 @@ namespace DradaDor.Models.Enums
         /// </summary>
         Hidden,
 
-        // Names the callers use.
-        DigitsGray = 4,
+        // Names the callers use. The styles read Digits and DigitsGray as the digit kinds (no
+        // magnitude letter; DigitsGray without decimals) and NoBalance as no amount shown; the
+        // configuration's Default is the default kind.
+        DigitsGray = AllDigitsWithoutDecimals,
 
-        Digits = 5,
+        Digits = AllDigits,
 
-        NoBalance = 6,
+        NoBalance = Hidden,
 
         SolidaireVR = 7,
 
@@ -155,7 +157,7 @@ namespace DradaDor.Models.Enums
 
         Unknown = 9,
 
-        Default = 10,
+        Default = Abbreviated,
 
         ThreeDecimal = 11
     }
@@ -298,14 +300,15 @@ namespace DradaDor.Models.Enums
         /// </summary>
         Unknown,
 
-        // Names the callers use.
-        CardReference = 4,
+        // Names the callers use: the masked PAN (card number) and the card reference shown as the
+        // serial number.
+        CardReference = Csn,
 
-        MaskedPan = 5,
+        MaskedPan = Pan,
 
-        Reference = 6,
+        Reference = Csn,
 
-        CardNumber = 7
+        CardNumber = Pan
     }
 
     /// <summary>
@@ -898,32 +901,36 @@ namespace DradaDor.Models.Enums
 
         SmsPay,
 
-        // Names the callers use.
-        EPay = 7,
+        // Names the callers use. The card's wallets are parsed from its DTO ("veltalix_pay",
+        // "google_pay", "emv_qr_code"...), the payment configuration names its providers (Epay,
+        // GooglePay, QrCodePay), and the facades and wallet services carry their own names: each
+        // is the provider above it stands for, so a facade finds the cards and the configuration
+        // entry it serves.
+        EPay = VeltalixPay,
 
         GPay = GooglePay,
 
-        AndroidPay = 9,
+        AndroidPay = GooglePay,
 
         Epay = EPay,
 
-        EpayGooglePayContactless = 10,
+        EpayGooglePayContactless = VeltalixPay,
 
-        GoogleWallet = 11,
+        GoogleWallet = GooglePay,
 
         SlidePay = 12,
 
-        EmvQRCode = 13,
+        EmvQRCode = MerchantEmvQrCode,
 
         Emvqrcode = EmvQRCode,
 
-        VeltalixPayment = 14,
+        VeltalixPayment = VeltalixPay,
 
-        GooglePayment = 15,
+        GooglePayment = GooglePay,
 
-        SamsungPayment = 16,
+        SamsungPayment = SamsungPay,
 
-        ApplePayment = 17,
+        ApplePayment = ApplePay,
 
         Unknown = 18,
 
@@ -937,19 +944,19 @@ namespace DradaDor.Models.Enums
 
         GPayAndroid = GooglePay,
 
-        AppleWallet = 24,
+        AppleWallet = ApplePay,
 
         VeltalixPayAuth = EPay,
 
-        ApplePayAuth = 26,
+        ApplePayAuth = ApplePay,
 
         GooglePayAuth = GooglePay,
 
-        Qrpay = 28,
+        Qrpay = MerchantEmvQrCode,
 
         Any = 29,
 
-        QrCodePay = 30,
+        QrCodePay = MerchantEmvQrCode,
 
         Hce = 31,
 
@@ -1106,26 +1113,31 @@ namespace DradaDor.Models.Enums
 
         BatchNotification,
 
-        // Names the callers use.
-        VerifyEmailPage = 5,
+        // Names the callers use. The URL parser and the configuration name the links
+        // ActiveAccount, ChangeEmail, ResetPassword and BatchDeeplink; the strategy factory
+        // names the pages (VerifyEmailPage...); the start names the flows: the account
+        // activation signs up (SignUp), the password reset leads to the log in (Login), the
+        // e-mail change goes on in the open session (OngoingProcess), a Batch link opens the
+        // inbox (BatchInbox).
+        VerifyEmailPage = VerifyEmail,
 
-        ChangeEmailPage = 6,
+        ChangeEmailPage = ChangeEmail,
 
-        ResetPasswordPage = 7,
+        ResetPasswordPage = ResetPassword,
 
-        SignUp = 8,
+        SignUp = VerifyEmail,
 
-        Login = 9,
+        Login = ResetPassword,
 
-        OngoingProcess = 10,
+        OngoingProcess = ChangeEmail,
 
-        BatchInbox = 11,
+        BatchInbox = BatchNotification,
 
-        NotPage = 12,
+        NotPage = None,
 
-        ActiveAccount = 13,
+        ActiveAccount = VerifyEmail,
 
-        BatchDeeplink = 14
+        BatchDeeplink = BatchNotification
     }
 
     public enum DeepLinkingResponseMessageType : int
@@ -1462,10 +1474,11 @@ namespace DradaDor.Models.Enums
         SmsPayment,
         HasMultiwallet,
 
-        // Names the callers use.
+        // Names the callers use; where a caller names a feature of the list above in its own
+        // words (the add-card button, the delivery scooter, native biometrics...), it is that one.
         BatchNotifications = 30,
 
-        MultiWallet = 31,
+        MultiWallet = HasMultiwallet,
 
         HomePage = 32,
 
@@ -1477,17 +1490,17 @@ namespace DradaDor.Models.Enums
 
         NewNativeFormEmail = 36,
 
-        ActivateCardFeature = 37,
+        ActivateCardFeature = ActivateCard,
 
         BalanceExpirationDateDisplay = 38,
 
         BalanceActivationOrSecurityDetails = 39,
 
-        AddCard = 40,
+        AddCard = ButtonAddCard,
 
         AffiliatesFilteredByCategories = 41,
 
-        Scooter = 42,
+        Scooter = ButtonDeliveryScooter,
 
         SearchHere = 43,
 
@@ -1509,19 +1522,19 @@ namespace DradaDor.Models.Enums
 
         DisplayLayout = 51,
 
-        BalanceDetail = 52,
+        BalanceDetail = BalanceDetails,
 
         MultiCardsUpdate = 53,
 
-        SkipIntroductivePageButton = 54,
+        SkipIntroductivePageButton = ButtonSkipLogin,
 
         DisplayBalanceExpirationDate = 55,
 
-        BiometricNative = 56,
+        BiometricNative = BiometricsAuthentication,
 
-        ConfigurationDeleteAccountWarnings = 57,
+        ConfigurationDeleteAccountWarnings = DeleteAccountWithWarnings,
 
-        EnableNativeBiometrics = 58,
+        EnableNativeBiometrics = BiometricsAuthentication,
 
         EnhancedBenefits = 59,
 
@@ -1611,39 +1624,39 @@ namespace DradaDor.Models.Enums
 
         AccountMenu,
 
-        // Names the callers use.
-        VeltalixBenefits = 9,
+        // Names the callers use, each for the tab above that it shows (TabsService, TabHelper,
+        // MainActivity and MainPageViewModel each name the tabs their own way).
+        HomePage = Home,
 
-        Account = 10,
+        Payment = Home,
 
-        Profile = 11,
+        Wallets = Home,
 
-        Wallets = 12,
+        MyWallet = Home,
 
-        Places = 13,
+        Card = Home,
 
-        HomePage = 14,
+        CardsList = Cards,
 
-        CardsList = 15,
+        CardList = Cards,
 
-        DiscoverExpanded = 16,
+        MyCards = Cards,
 
-        Card = 17,
+        MyMap = Discover,
 
-        CardList = 18,
+        Places = Discover,
 
-        Payment = 19,
+        DiscoverExpanded = Discover,
 
-        MyWallet = 20,
+        VeltalixBenefits = Benefits,
 
-        MyMap = 21,
+        Account = AccountMenu,
 
-        MyCards = 22,
+        Profile = AccountMenu,
 
-        // Names the callers use.
-        MerchantProfile = 23,
+        MerchantProfile = AccountMenu,
 
-        MoreTab = 24
+        MoreTab = More
     }
 
     /// <summary>
@@ -1699,14 +1712,15 @@ namespace DradaDor.Models.Enums
 
         Yards,
 
-        // Names the callers use.
-        Meter = 5,
+        // Names the callers use: the location service gives a distance in the region's system,
+        // kilometres (Metric) or miles (Imperial), or under one of them in meters or yards.
+        Meter = Meters,
 
-        Metric = 6,
+        Metric = Kilometers,
 
-        Imperial = 7,
+        Imperial = Miles,
 
-        Yard = 8
+        Yard = Yards
     }
 
     /// <summary>
@@ -1720,14 +1734,15 @@ namespace DradaDor.Models.Enums
 
         Others,
 
-        // Names the callers use.
-        Negative = 3,
+        // Names the callers use: the colours read the debit, credit and other movements as
+        // Negative, Positive and Neutral; an unknown movement is one of the others.
+        Negative = Debit,
 
-        Positive = 4,
+        Positive = Credit,
 
-        Neutral = 5,
+        Neutral = Others,
 
-        Unknown = 6,
+        Unknown = Others,
 
         Charge = 7
     }
@@ -1809,13 +1824,13 @@ namespace DradaDor.Models.Enums
 
         Both = All,
 
-        Activation = 7,
+        Activation = Activate,
 
-        RevealPin = 8,
+        RevealPin = GetPin,
 
-        ActivateCard = 9,
+        ActivateCard = Activate,
 
-        ChangePin = 10
+        ChangePin = SetPin
     }
 
     /// <summary>
@@ -1910,24 +1925,26 @@ namespace DradaDor.Models.Enums
 
         AmountAndGreenStatus,
 
-        // Names the callers use.
-        Simple = 4,
+        // Names the callers use: a settled transaction shows its amount alone (Default, Simple,
+        // IsFine), a pending one its status, a declined one its status in red (Cancelled,
+        // Rejected).
+        Simple = Amount,
 
-        IsFine = 5,
+        IsFine = Amount,
 
-        Pending = 6,
+        Pending = AmountAndStatus,
 
-        Rejected = 7,
+        Rejected = AmountAndRedStatus,
 
         Completed = 8,
 
         Failed = 9,
 
-        Cancelled = 10,
+        Cancelled = AmountAndRedStatus,
 
         PendingCharge = 11,
 
-        Default = 12
+        Default = Amount
     }
 
     /// <summary>
@@ -1949,9 +1966,9 @@ namespace DradaDor.Models.Enums
         Unknown,
 
         // Names the callers use.
-        Error = 6,
+        Error = Exception,
 
-        Declined = 7,
+        Declined = Failed,
 
         ContactLessPaymentPending = 8,
 
@@ -2003,7 +2020,7 @@ namespace DradaDor.Models.Enums
         Unknown,
 
         // Names the callers use.
-        Declined = 4
+        Declined = Failed
     }
 
     /// <summary>
@@ -2146,34 +2163,37 @@ namespace DradaDor.Models.Enums
 
         CacheOnly,
 
-        // Names the callers use.
-        CacheFirstTimeSpanCheck = 3,
+        // Names the callers use. The services read the fresh-enough mode (data fetched only when
+        // the cached copy has expired) as Default, CacheFirstTimeSpanCheck or Api (balance
+        // details), the from-the-server mode as Synchronous, Fast or RemoteOnly, and the cached
+        // copy as Cache; the screens ask for them under their own names.
+        CacheFirstTimeSpanCheck = Default,
 
-        Synchronous = 4,
+        Synchronous = HttpOnly,
 
-        Cache = 5,
+        Cache = CacheOnly,
 
-        LoadFromCache = 6,
+        LoadFromCache = CacheOnly,
 
-        CheckForUpdates = 7,
+        CheckForUpdates = Default,
 
-        Network = 8,
+        Network = HttpOnly,
 
         None = 9,
 
-        ForceRefresh = 10,
+        ForceRefresh = HttpOnly,
 
         NO_KEEP = 11,
 
-        ForceUpdate = 12,
+        ForceUpdate = HttpOnly,
 
-        AlwaysRefresh = 13,
+        AlwaysRefresh = HttpOnly,
 
         Cached = 14,
 
         RestOnly = 15,
 
-        WhenExpired = 16,
+        WhenExpired = Default,
 
         ForceRemote = 17,
 
@@ -2189,13 +2209,13 @@ namespace DradaDor.Models.Enums
 
         Partial = 23,
 
-        UseCacheIfNotExpired = 24,
+        UseCacheIfNotExpired = Default,
 
-        RefreshFromWeb = 25,
+        RefreshFromWeb = HttpOnly,
 
         RefreshUserAndCountry = 26,
 
-        ForceServer = 27,
+        ForceServer = HttpOnly,
 
         Async = 28,
 
@@ -2205,13 +2225,13 @@ namespace DradaDor.Models.Enums
 
         WaitForUpdatedValues = 31,
 
-        Api = 32,
+        Api = Default,
 
-        Fast = 33,
+        Fast = HttpOnly,
 
-        Auto = 34,
+        Auto = Default,
 
-        RemoteOnly = 35,
+        RemoteOnly = HttpOnly,
 
         LocalOnly = 36,
 
@@ -2239,11 +2259,11 @@ namespace DradaDor.Models.Enums
         InvalidWithHighlight,
 
         // Names the callers use.
-        RULE_VALID = 3,
+        RULE_VALID = Valid,
 
-        RULE_INVALID_HIGHLIGHT = 4,
+        RULE_INVALID_HIGHLIGHT = InvalidWithHighlight,
 
-        RULE_INVALID_NO_HIGHLIGHT = 5
+        RULE_INVALID_NO_HIGHLIGHT = Invalid
     }
 
     /// <summary>
@@ -2306,18 +2326,18 @@ namespace DradaDor.Models.Enums
         /// </summary>
         ApplicableToCountry,
 
-        // Names the callers use.
+        // Names the callers use: the validator factory names the configured keys its own way.
         None = 24,
 
         Max = 25,
 
-        StringMaxLength = 26,
+        StringMaxLength = StringLength,
 
-        MustNotContainFirstOrLastName = 27,
+        MustNotContainFirstOrLastName = MustNotContainFirstNameOrLastName,
 
-        Combined = 28,
+        Combined = CombinedValidator,
 
-        Unknown = 29
+        Unknown = UnknownValidator
     }
 
     /// <summary>
@@ -2330,7 +2350,7 @@ namespace DradaDor.Models.Enums
         Email,
 
         // Names the callers use.
-        Mail = 2
+        Mail = Email
     }
 
     /// <summary>
