@@ -1,6 +1,6 @@
 // Stand-in for Android's android.app.NotificationManager (with channels and groups) and KeyguardManager (Mono.Android): posted
-// notifications kept as state (NotificationManager.Posted, for the host); the device has a screen
-// lock and is unlocked.
+// notifications kept as state (NotificationManager.Posted, for the host); the device is unlocked,
+// and has a screen lock unless its owner removes it (KeyguardManager.ScreenLock).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -128,9 +128,12 @@ namespace Android.App
     [Register("android/app/KeyguardManager", DoNotGenerateAcw = true)]
     public class KeyguardManager : Java.Lang.Object
     {
-        public bool IsKeyguardSecure => true;
+        /// <summary>Host: the device has a screen lock (PIN, pattern or password); set by the device's owner.</summary>
+        public static bool ScreenLock { get; set; } = true;
 
-        public bool IsDeviceSecure => true;
+        public bool IsKeyguardSecure => ScreenLock;
+
+        public bool IsDeviceSecure => ScreenLock;
 
         public bool IsKeyguardLocked => false;
 
