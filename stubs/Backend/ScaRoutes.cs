@@ -42,10 +42,15 @@ public static class ScaRoutes
                 if (!Policy.Contains(type))
                     return Fail(400, "request_validation", $"The factor {type} is not offered.");
                 var factor = Factors(keyring)[type]!.AsObject();
-                var registering = (string)tx["type"] == "REGISTRATION";
-                // Once enrolled, factors change only on an update transaction the PIN (or the unlock code) proved.
-                if (!registering && (!Proven(tx, "PIN_SRP") && !Proven(tx, "PUK_SRP") || (string)tx["type"] != "UPDATE_AF"))
-                    return Fail(403, "unauthorized_operation", "Prove the PIN on this transaction first.");
+                // Once enrolled, factors change only on an update transaction the device key signed;
+                // a blocked PIN is set again only after the unlock code (PUK) was proved on it.
+                if ((string)tx["type"] != "REGISTRATION")
+                {
+                    if ((string)tx["type"] != "UPDATE_AF" || !Signed(keyring, tx, (string)body["signature"]))
+                        return Fail(403, "unauthorized_operation", "Only the enrolled device changes its factors, on an update transaction.");
+                    if (type == "PIN_SRP" && (string)factor["status"] == "BLOCKED" && !Proven(tx, "PUK_SRP"))
+                        return Fail(423, "credentials_blocked", "The PIN is blocked: prove the unlock code first.");
+                }
                 switch (type)
                 {
                     case "PIN_SRP":
@@ -56,10 +61,6 @@ public static class ScaRoutes
                         break;
                     case "DEVICE_ONLY":
                         factor["public_key"] = (string)body["public_key"];
-                        break;
-                    default:
-                        if (!Signed(keyring, tx, (string)body["signature"]))
-                            return Fail(401, "device_authentication", "The device key did not sign this registration.");
                         break;
                 }
                 factor["status"] = "VALID";

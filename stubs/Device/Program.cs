@@ -44,6 +44,9 @@ namespace Device
             // The device's locale (the user's language and region), which the app's culture follows.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture
                 = new CultureInfo(args.SkipWhile(a => a != "--locale").Skip(1).FirstOrDefault() ?? "en-US");
+            // A device whose fingerprint was enrolled before the app starts (enrolment outlives the app).
+            if (args.Contains("--biometric"))
+                AndroidX.Biometric.BiometricManager.EnrolledAuthenticators = AndroidX.Biometric.BiometricManager.Authenticators.BiometricStrong;
             Run(Console.In, Console.Out);
             return 0;
         }

@@ -72,7 +72,7 @@ namespace Privomex.Sdk
         static object Register(JsonObject transaction, byte[] pin, string type)
         {
             var keyring = (string) transaction ["keyring"];
-            var body = new JsonObject();
+            var body = new JsonObject { ["signature"] = Device.Sign(keyring, Challenge(transaction)) };
             switch (type) {
             case "PIN_SRP":
                 body ["verifier"] = Device.PinVerifier(keyring, pin);
@@ -84,7 +84,6 @@ namespace Privomex.Sdk
                 // A biometric factor stands for the biometric enrolled on this device.
                 if (!Device.HasBiometric())
                     throw new SdkException("device_authentication", "No biometric is enrolled on this device.");
-                body ["signature"] = Device.Sign(keyring, Challenge(transaction));
                 break;
             }
             Refresh(transaction, Server.Post(Url(transaction), $"transactions/{transaction ["id"]}/factors/{type}", body));

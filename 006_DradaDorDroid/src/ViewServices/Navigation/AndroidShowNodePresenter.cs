@@ -371,6 +371,9 @@ namespace DradaDor.Droid.ViewServices.Navigation
                     startActivityType = typeof(BiometricsWarningActivity);
                     break;
                 case "Core.BiometricsFingerprint":
+                // Android's biometric prompt also stands for the face: the SCA manager opens this
+                // key when the device offers any biometric.
+                case "Core.BiometricsRegisterFaceId":
                     startActivityType = typeof(BiometricsRegistrationFingerprintActivity);
                     break;
                 case "Core.BiometricsDeactivation":

@@ -278,6 +278,13 @@ namespace DradaDor.Core.Modules.SCA
             _dialogService = dialogService;
             _scaManager = scaManager;
             _logoutService = logoutService;
+            AuthenticateFingerprintAsyncCommand = Command.Async(ExecuteAuthenticateFingerprintAsync);
+            NavigateToUseSecurityCodeAsyncCommand = Command.Async(ExecuteNavigateToUseSecurityCodeAsync);
+            _continueAsyncCommand = Command.Async(ExecuteContinueAsync);
+            RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
+            CloseAsyncCommand = Command.Async(ExecuteCloseAsync);
+            ErrorPrimaryButtonAsyncCommand = Command.Async(ExecuteErrorPrimaryButtonAsync);
+            ErrorSecondaryButtonAsyncCommand = Command.Async(ExecuteErrorSecondaryButtonAsync);
         }
 
         private async Task<string> GetHomePageDestinationKeyAsync(CancellationToken cancellationToken)

@@ -505,17 +505,19 @@ namespace DradaDor.Core.Modules.UserProfile
             }
         }
 
-        private Task ExecuteChangeAppSecurityCodeItemClickAsync(bool isEditingActive)
+        private async Task ExecuteChangeAppSecurityCodeItemClickAsync(bool isEditingActive)
         {
             if (!isEditingActive)
             {
-                return Task.CompletedTask;
+                return;
             }
 
             // Passing true as the first argument with no transaction type makes this PinSet call a
-            // security-code change, unlike the biometrics calls that pass false.
+            // security-code change, unlike the biometrics calls that pass false. The new PIN is
+            // registered on the keyring's update transaction, fetched first as for biometrics.
             var changeAppSecurityCodeParameter = new BiometricsParameter(true, NavigationKey);
-            return _navigationService.NavigateToAsync(NavigationKey, "PinSet", changeAppSecurityCodeParameter);
+            await _scaFacade.RetrieveUpdateTransactionAsync(AuthenticationTransactionType.Update, (await TaskManager.GetDefaultCancellationTokenSource()).Token);
+            await _navigationService.NavigateToAsync(NavigationKey, "PinSet", changeAppSecurityCodeParameter);
         }
 
         private Task ExecuteDeleteAccountAsync(ICellViewModel cellViewModel)

@@ -299,7 +299,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 await HandleAuthenticationErrorAsync(ex, cancellationToken).ConfigureAwait(false);
             }
-            catch (Exception exception)
+            catch (Exception exception) when (!(exception is ScaException))
             {
                 throw new ScaException(ScaErrorType.Unknown, exception);
             }
@@ -394,7 +394,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 await HandleAuthenticationErrorAsync(ex, cancellationToken).ConfigureAwait(false);
             }
-            catch (Exception exception)
+            catch (Exception exception) when (!(exception is ScaException))
             {
                 throw new ScaException(ScaErrorType.Unknown, exception);
             }
@@ -697,7 +697,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
                 await HandleAuthenticationErrorAsync(ex, cancellationToken).ConfigureAwait(true);
                 throw;
             }
-            catch (Exception exception)
+            catch (Exception exception) when (!(exception is ScaException))
             {
                 throw new ScaException(ScaErrorType.Unknown, exception);
             }
@@ -964,7 +964,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
                 await HandleAuthenticationErrorAsync(ex, idemiaTransaction.Transaction, idemiaAuthenticationFactor, cancellationToken).ConfigureAwait(false);
                 throw;
             }
-            catch (Exception exception)
+            catch (Exception exception) when (!(exception is ScaException))
             {
                 throw new ScaException(ScaErrorType.Unknown, exception);
             }
@@ -1157,7 +1157,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
                 await HandleAuthenticationErrorAsync(ex, cancellationToken).ConfigureAwait(false);
                 throw;
             }
-            catch (Exception exception)
+            catch (Exception exception) when (!(exception is ScaException))
             {
                 throw new ScaException(ScaErrorType.Unknown, exception);
             }
