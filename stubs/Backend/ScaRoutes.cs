@@ -202,7 +202,9 @@ public static class ScaRoutes
                     ["Title"] = "Payment to approve", ["Text"] = $"{merchant}: {amount.ToString(CultureInfo.InvariantCulture)} {currency}"
                 };
                 Console.WriteLine($"[push to {keyring["push_token"] ?? "(no push token)"}] {push.ToJsonString()}");
-                return Results.Json(new JsonObject { ["request_id"] = (string)tx["id"], ["status"] = "pending", ["device"] = (string)keyring["device_name"], ["push"] = push });
+                // The same push as the Device's action, for the user playing the device.
+                var action = "push " + string.Join(" ", push.Select(p => $"{p.Key}=\"{p.Value}\""));
+                return Results.Json(new JsonObject { ["request_id"] = (string)tx["id"], ["status"] = "pending", ["device"] = (string)keyring["device_name"], ["push"] = push, ["device_action"] = action });
             }
         });
 
