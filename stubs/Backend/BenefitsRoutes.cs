@@ -13,7 +13,9 @@ public static class BenefitsRoutes
 {
     static readonly Regex EmailFormat = new(@"^[^@\s]+@[^@\s]+\.[^@\s]+$");
     static readonly Regex PhoneFormat = new(@"^\+?[0-9]{8,15}$");
-    static readonly string[] PermanentlyBlocked = { "lost", "stolen", "damaged", "blocked" };
+    static readonly string[] PermanentlyBlocked = { "lost", "stolen", "damaged", "blacklisted" };
+    // The mails' links open the app on one of its App Link hosts (https, /app/user/...); the app's own API calls still come here.
+    const string AppLinks = "https://dev-userportal.example";
     static readonly string[] ProfileFields = { "greetings", "first_name", "last_name", "birth_date", "phone_number", "identity_document", "home_address", "work_address" };
 
     public static void Map(RouteGroupBuilder g, Store store)
@@ -36,7 +38,7 @@ public static class BenefitsRoutes
             As(request, u, user => Store.FindCard(user, key) is { } card ? action(user, card) : Api.Error(404, "NOT_FOUND", $"No card {key}."));
 
         // ---- Account and user actions ----
-        g.MapPost("/users/", async (HttpRequest request) => CreateAccount(store, await Api.Body(request), Api.BaseUri(request)));
+        g.MapPost("/users/", async (HttpRequest request) => CreateAccount(store, await Api.Body(request)));
 
         g.MapDelete("/users/{u}", async (HttpRequest request, string u) =>
         {
@@ -54,7 +56,6 @@ public static class BenefitsRoutes
         g.MapPost("/users/{u}/actions/{action}", async (HttpRequest request, string u, string action) =>
         {
             var body = await Api.Body(request);
-            var baseUri = Api.BaseUri(request);
             switch (action)
             {
                 case "request-password-reset":
@@ -63,9 +64,9 @@ public static class BenefitsRoutes
                 case "reset-password":
                 case "change-email":
                     lock (store.Gate)
-                        return UserAction(store, action, u, body, baseUri);
+                        return UserAction(store, action, u, body);
                 default:
-                    return As(request, u, user => SignedInAction(store, action, user, body, baseUri));
+                    return As(request, u, user => SignedInAction(store, action, user, body));
             }
         });
 
@@ -173,7 +174,7 @@ public static class BenefitsRoutes
             {
                 ["loaded_amount"] = card["operations"]!.AsArray()
                     .Where(o => (string)o!["product_ref"] == (string)b!["product_ref"] && (string)o["movement"] == "credit" && (string)o["status"] == "success")
-                    .Sum(o => (double)o!["amount"]!) / 100d,
+                    .Sum(o => (double)o!["amount"]!),
                 ["remaining_amount"] = b!["remaining_amount"]?.DeepClone(),
                 ["currency"] = b["currency"]?.DeepClone(),
                 ["creation_date"] = card["issue_date"]?.DeepClone(),
@@ -305,13 +306,35 @@ public static class BenefitsRoutes
 
         // ---- The web pages behind the URIs handed out for activation, reveal, replacement, materialization, PIN ----
         g.MapGet("/web/{ticket}", (string ticket) => WebPage(store, ticket, null));
+
+        // ---- The partner tabs' pages: deals (the banners' offers), news (the communications), outlets, benefits (the products) ----
+        g.MapGet("/partners/{tab}", (string tab) =>
+        {
+            string Item(JsonNode title, JsonNode text, JsonNode link) =>
+                $"<li><b>{WebUtility.HtmlEncode((string)title)}</b> {WebUtility.HtmlEncode((string)text)}"
+                + (link == null ? "" : $" <a href=\"{WebUtility.HtmlEncode((string)link)}\">{WebUtility.HtmlEncode((string)link)}</a>") + "</li>";
+            IEnumerable<string> items;
+            lock (store.Gate)
+                items = tab switch
+                {
+                    "deals" => store.List("banners").SelectMany(s => s!["items"]!.AsArray()).Select(i => Item(i!["title"], i["body"], i["action_url"])).ToList(),
+                    "news" => store.List("communications").Select(c => Item(c!["title"], c["body"], c["action_url"])).ToList(),
+                    "outlets" => store.List("outlets").Select(o => Item(o!["title"], $"{o["address"]?["street_number"]} {o["address"]?["street_name"]}, {o["address"]?["city_name"]}", o["website"])).ToList(),
+                    "benefits" => store.List("products").Select(p => Item(p!["description"], $"({p["brand"]})", null)).ToList(),
+                    _ => null
+                };
+            if (items == null)
+                return Results.Text("<html><body><p>No such page.</p></body></html>", "text/html", statusCode: 404);
+            var title = char.ToUpperInvariant(tab[0]) + tab[1..];
+            return Results.Text($"<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>{title}</title></head><body><h1>{title}</h1><ul>{string.Concat(items)}</ul></body></html>", "text/html");
+        });
         g.MapPost("/web/{ticket}", async (HttpRequest request, string ticket) => WebPage(store, ticket, await Api.Form(request)));
     }
 
     static bool ForProducts(JsonNode item, string[] refs) =>
         refs.Length == 0 || item!["associated_product_refs"] is not JsonArray a || a.Count == 0 || a.Any(p => refs.Contains((string)p));
 
-    static IResult CreateAccount(Store store, JsonObject body, string baseUri)
+    static IResult CreateAccount(Store store, JsonObject body)
     {
         var username = ((string)body["username"] ?? "").Trim();
         var password = (string)body["password"];
@@ -325,11 +348,12 @@ public static class BenefitsRoutes
         {
             if (store.FindUser(username) != null)
                 return Api.Error(409, "INVALID_EMAIL", "An account already exists for this e-mail address.");
+            // A card given with the account is checked and added; the sign-up wizard sends none.
             var cardToAdd = body["card"];
             var issued = cardToAdd == null ? null : store.FindIssuerCard((string)cardToAdd["class"], (string)cardToAdd["ref"]);
-            if (issued == null || (string)issued["verification_code"] != (string)cardToAdd["verification_code"])
+            if (cardToAdd != null && (issued == null || (string)issued["verification_code"] != (string)cardToAdd["verification_code"]))
                 return Api.Error(400, "INVALID_CARD", "The card number or its verification code is wrong.");
-            if (store.IsCardOwned((string)cardToAdd["class"], (string)cardToAdd["ref"]))
+            if (cardToAdd != null && store.IsCardOwned((string)cardToAdd["class"], (string)cardToAdd["ref"]))
                 return Api.Error(409, "INVALID_CARD", "This card already belongs to an account.");
             var phone = (string)body["phone_number"];
             store.Users.Add(new JsonObject
@@ -351,16 +375,16 @@ public static class BenefitsRoutes
                 {
                     ["opt_in_reference"] = (string)(o!["opt_in_reference"] ?? o["opt_in_ref"]), ["subscriptions"] = o["subscriptions"]?.DeepClone() ?? new JsonArray()
                 }).ToArray()),
-                ["cards"] = new JsonArray(issued["card"]!.DeepClone())
+                ["cards"] = issued == null ? new JsonArray() : new JsonArray(issued["card"]!.DeepClone())
             });
             store.SendCode(username, "verify-email", username, "email",
-                $"Activate your account: {baseUri}/app/user/activate-account?username={WebUtility.UrlEncode(username)}&verification_code={{code}}");
+                $"Activate your account: {AppLinks}/app/user/activate-account?username={WebUtility.UrlEncode(username)}&activation_code={{code}}");
             return Api.Ok();
         }
     }
 
     /// <summary>Actions reached without a session: password reset, e-mail verification (account activation), e-mail change link.</summary>
-    static IResult UserAction(Store store, string action, string u, JsonObject body, string baseUri)
+    static IResult UserAction(Store store, string action, string u, JsonObject body)
     {
         var user = store.FindUser(u);
         var name = (string)user?["username"];
@@ -378,11 +402,11 @@ public static class BenefitsRoutes
                 return Api.Ok();
             case "request-password-reset" when user != null:
                 store.SendCode(name, "reset-password", name, "email",
-                    $"Reset your password: {baseUri}/app/user/reset-password?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
+                    $"Reset your password: {AppLinks}/app/user/reset-password?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
                 return Api.Ok();
             case "request-email-verification" when user != null:
                 store.SendCode(name, "verify-email", name, "email",
-                    $"Activate your account: {baseUri}/app/user/activate-account?username={WebUtility.UrlEncode(name)}&verification_code={{code}}");
+                    $"Activate your account: {AppLinks}/app/user/activate-account?username={WebUtility.UrlEncode(name)}&activation_code={{code}}");
                 return Api.Ok();
             case "verify-email" when user != null:
                 if (!store.CheckCode(name, "verify-email", (string)body["verification_code"]))
@@ -406,7 +430,7 @@ public static class BenefitsRoutes
         }
     }
 
-    static IResult SignedInAction(Store store, string action, JsonObject user, JsonObject body, string baseUri)
+    static IResult SignedInAction(Store store, string action, JsonObject user, JsonObject body)
     {
         var name = (string)user["username"];
         var phone = (string)user["profile"]!["phone_number"];
@@ -441,7 +465,7 @@ public static class BenefitsRoutes
                     return Api.Error(409, "INVALID_EMAIL", "An account already exists for this e-mail address.");
                 user["pending_email"] = newEmail;
                 store.SendCode(name, "change-email", newEmail, "email",
-                    $"Confirm your new e-mail address: {baseUri}/app/user/change-email?username={WebUtility.UrlEncode(name)}&validation_code={{code}}");
+                    $"Confirm your new e-mail address: {AppLinks}/app/user/change-email?username={WebUtility.UrlEncode(name)}&validation_code={{code}}");
                 return Api.Ok();
             case "request-change-phone-number":
                 var newPhone = ((string)body["new_phone_number"] ?? "").Replace(" ", "");
@@ -489,6 +513,8 @@ public static class BenefitsRoutes
             if (!pending.Any(p => (string)p!["class"] == cardClass && (string)p["card_ref"] == cardRef))
                 pending.Add(issued["card"]!.DeepClone());
             result["association"] = new JsonObject { ["status"] = "pending", ["hint"] = Hint(user, channel), ["channel"] = channel };
+            var to = channel == "email" ? (string)user["username"] : (string)user["profile"]!["phone_number"];
+            store.SendCode((string)user["username"], $"associate:{cardClass}-{cardRef}", to, channel == "email" ? "email" : "sms", "Your code to add the card: {code}");
         }
         return Api.Ok(result);
     }
@@ -544,16 +570,18 @@ public static class BenefitsRoutes
                     if ((bool?)settings["is_blocked_temporarily"] == true)
                         return Api.Error(400, "INVALID_CARD", "This card is already blocked.");
                     settings["is_blocked_temporarily"] = true;
+                    card["status"] = "blocked";
                     return Api.Ok();
                 }
                 if (reason is not ("lost" or "stolen" or "damaged" or "replace"))
                     return Api.Error(400, "BAD_REQUEST", $"Unknown block reason '{reason}'.");
-                Replace(store, user, card, reason == "replace" ? "blocked" : reason, (string)body["replacement_form_factor"]);
+                Replace(store, user, card, reason == "replace" ? "blacklisted" : reason, (string)body["replacement_form_factor"]);
                 return Api.Ok();
             case "unblock":
                 if (permanentlyBlocked || (bool?)settings["is_blocked_temporarily"] != true)
                     return Api.Error(400, "INVALID_CARD", "This card is not temporarily blocked.");
                 settings["is_blocked_temporarily"] = false;
+                card["status"] = "active";
                 return Api.Ok();
             case "renew":
                 if ((bool?)settings["is_renew_card_field_enabled"] != true || permanentlyBlocked)
@@ -567,12 +595,14 @@ public static class BenefitsRoutes
                     return Api.Error(400, "INVALID_CARD", "Only an active card can be added to a wallet.");
                 var wallet = (string)body["wallet"];
                 var details = (card["digitalization_details"] ??= new JsonArray()).AsArray();
+                var dpan = "DPAN-" + card["card_ref"] + "-" + details.Count;
                 details.Add(new JsonObject
                 {
                     ["device_name"] = "Phone", ["device_type"] = "phone", ["token_type"] = "device", ["token_status"] = "active",
-                    ["wallet_service_provider"] = wallet, ["dpan_id"] = "DPAN-" + card["card_ref"] + "-" + details.Count, ["fpan_id"] = "FPAN-" + card["card_ref"]
+                    ["wallet_service_provider"] = wallet, ["dpan_id"] = dpan, ["fpan_id"] = "FPAN-" + card["card_ref"]
                 });
-                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet }.ToJsonString());
+                // The token the wallet's token service makes for the card is known to the issuer by this DPAN id.
+                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet, ["dpan_id"] = dpan }.ToJsonString());
                 return Api.Ok(new JsonObject
                 {
                     ["authentication_data"] = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes($"{card["card_ref"]}|{body["nonce"]}"))),
@@ -609,6 +639,8 @@ public static class BenefitsRoutes
         var pan = (string)card["masked_pan"];
         replacement["card_ref"] = newRef;
         replacement["masked_pan"] = pan[..^4] + newRef[^4..];
+        if (card["pan"] != null)
+            replacement["pan"] = ((string)card["pan"])[..^4] + newRef[^4..];
         replacement["is_virtual"] = isVirtual;
         replacement["status"] = isVirtual ? "active" : "ordered";
         replacement["issue_date"] = DateTime.UtcNow.Date;
@@ -647,7 +679,8 @@ public static class BenefitsRoutes
     static IResult MerchantAuthorize(JsonObject card, JsonObject body)
     {
         var qr = body["value"];
-        var amount = (double?)qr?["transaction_amount"] ?? 0;
+        // The QR code gives the amount in the currency's units; balances and operations are kept in minor units.
+        var amount = Math.Round(((double?)qr?["transaction_amount"] ?? 0) * 100);
         var balance = card["balances"]!.AsArray().FirstOrDefault();
         var id = "TX-" + Store.NewId()[..10];
         var now = DateTime.UtcNow;
@@ -656,7 +689,7 @@ public static class BenefitsRoutes
             card["operations"]!.AsArray().Add(new JsonObject
             {
                 ["operation_ref"] = id, ["product_ref"] = (string)balance?["product_ref"], ["type"] = "Redemption", ["movement"] = "debit",
-                ["amount"] = Math.Round(amount * 100), ["date"] = now, ["currency"] = (string)balance?["currency"], ["status"] = "failed",
+                ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance?["currency"], ["status"] = "failed",
                 ["finalized_status"] = "failed", ["declined_reason"] = why, ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
             });
             return "declined";
@@ -670,13 +703,13 @@ public static class BenefitsRoutes
             result = Declined("insufficient_funds");
         else
         {
-            balance["remaining_amount"] = Math.Round((double)balance["remaining_amount"]! - amount, 2);
+            balance["remaining_amount"] = (double)balance["remaining_amount"]! - amount;
             if (balance["daily_remaining_amount"] != null)
-                balance["daily_remaining_amount"] = Math.Round((double)balance["daily_remaining_amount"]! - amount, 2);
+                balance["daily_remaining_amount"] = (double)balance["daily_remaining_amount"]! - amount;
             card["operations"]!.AsArray().Add(new JsonObject
             {
                 ["operation_ref"] = id, ["product_ref"] = (string)balance["product_ref"], ["solution_code"] = (string)balance["solution_code"],
-                ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = Math.Round(amount * 100), ["date"] = now, ["currency"] = (string)balance["currency"],
+                ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance["currency"],
                 ["status"] = "success", ["finalized_status"] = "success", ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
             });
             result = "accepted";
@@ -686,9 +719,10 @@ public static class BenefitsRoutes
 
     static IResult Outlets(Store store, IQueryCollection q, string productRef)
     {
-        var products = q["supported_products"].Where(p => !string.IsNullOrEmpty(p)).ToList();
+        // A card's filter names its product and the card: {product}-{card}; its product is matched.
+        var products = q["supported_products"].Where(p => !string.IsNullOrEmpty(p)).Select(p => p!.Split('-')[0]).ToList();
         if (productRef != null)
-            products.Add(productRef);
+            products.Add(productRef.Split('-')[0]);
         foreach (var loop in q["supported_loops"])
             products.AddRange(store.List("loops").Where(l => (string)l!["reference"] == loop).SelectMany(l => l!["products_references"]!.AsArray().Select(p => (string)p)));
         var categories = q["categories"].ToArray();
@@ -699,7 +733,8 @@ public static class BenefitsRoutes
 
         var outlets = store.List("outlets").Select(o => o!.AsObject())
             .Where(o => products.Count == 0 || o["products"]!.AsArray().Any(p => products.Contains((string)p!["product_ref"])))
-            .Where(o => categories.Length == 0 || o["products"]!.AsArray().Any(p => p!["categories"]!.AsArray().Any(c => categories.Contains((string)c))))
+            .Where(o => categories.Length == 0 || o["products"]!.AsArray().Any(p => (products.Count == 0 || products.Contains((string)p!["product_ref"]))
+                && p!["categories"]!.AsArray().Any(c => categories.Contains((string)c))))
             .Where(o => services.Length == 0 || services.All(s => o["services"]!.AsArray().Any(x => (string)x == s)))
             .Where(o => Matches((string)o["title"], q["merchant_name"]) && Matches(Text(o), q["address"]) && Matches(Text(o), q["search"]))
             .Select(o =>
@@ -780,7 +815,7 @@ public static class BenefitsRoutes
                         done = "A plastic card is ordered.";
                         break;
                     case "replacement":
-                        Replace(store, user, card, "blocked", (string)form["form_factor"]);
+                        Replace(store, user, card, "blacklisted", (string)form["form_factor"]);
                         done = "The card is blocked and a new card is ordered.";
                         break;
                     case "SET_PIN" or "ALL":
@@ -792,7 +827,7 @@ public static class BenefitsRoutes
             var body = t.Action switch
             {
                 _ when done != null => $"<p>{done}</p>",
-                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)card["masked_pan"])}</p><p>Expires: {card["expiration_date"]}</p>",
+                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)(card["pan"] ?? card["masked_pan"]))}</p><p>Expires: {card["expiration_date"]}</p>",
                 "GET_PIN" => card["pin"] == null ? "<p>No PIN is set for this card.</p>" : $"<p>PIN: {WebUtility.HtmlEncode((string)card["pin"])}</p>",
                 "SET_PIN" or "ALL" => "<form method=\"post\"><label>New PIN <input name=\"pin\" type=\"password\"></label><button type=\"submit\">Set PIN</button></form>",
                 "replacement" => "<form method=\"post\"><select name=\"form_factor\"><option value=\"plastic\">Plastic</option><option value=\"virtual\">Virtual</option></select><button type=\"submit\">Replace card</button></form>",

@@ -170,6 +170,11 @@ namespace Android.Runtime
                 if (typeof (T).IsAssignableFrom(typeof (Java.Lang.Integer)))
                     return (T) (object) new Java.Lang.Integer(handle, JniHandleOwnership.DoNotTransfer);
                 break;
+            case Array _:
+                // A Java array seen as an Object (read back with the explicit array conversions).
+                if (typeof (T) == typeof (Java.Lang.Object))
+                    return (T) (object) new Java.Lang.Object(handle, JniHandleOwnership.DoNotTransfer);
+                break;
             }
             if (value is T same)
                 return same;
