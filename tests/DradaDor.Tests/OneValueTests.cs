@@ -50,7 +50,7 @@ namespace DradaDor.Tests
             return File.ReadAllText(Path.Combine(root, "006_DradaDorDroid", "Assets", name));
         }
 
-        private static CountryFeaturesConfiguration Features(string country) => new CountryFeaturesConfigurationAdapter()
+        internal static CountryFeaturesConfiguration Features(string country) => new CountryFeaturesConfigurationAdapter()
             .Adapt(new JsonSerializer().Deserialize<CountryFeaturesConfigurationDto>(Asset(country + "_features.json")));
 
         internal static CountryTechnicalConfiguration Technical(string country) => new CountryTechnicalConfigurationAdapter()

@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using DradaDor.Api.V1.Adapters;
+using DradaDor.Api.V1.Dtos;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Base.Services.Currency;
+using DradaDor.Core.Modules.ActivateCard;
+using DradaDor.Core.Modules.Base.CellViewModels;
+using DradaDor.Core.Modules.CardSettings;
+using DradaDor.Core.Modules.CardSettings.BlockPermanently;
+using DradaDor.Core.Modules.CardSettings.ChangePin;
+using DradaDor.Core.Modules.CardSettings.Materialization.Factory;
+using DradaDor.Core.Modules.CardSettings.ReplaceCard;
+using DradaDor.Core.Modules.CardSettings.RevealCardInfo;
+using DradaDor.Core.Modules.CardsList;
+using DradaDor.Core.Services.AddCard;
+using DradaDor.Core.Services.BalanceDetails;
+using DradaDor.Core.Services.Cards;
+using DradaDor.Core.Services.Layout;
+using DradaDor.Core.Services.Transactions;
+using DradaDor.Models;
+using DradaDor.Models.Banners;
+using DradaDor.Models.Configuration;
+using DradaDor.Models.Engagement;
+using DradaDor.Models.Enums;
+using DradaDor.Models.Enums.Banners;
+using DradaDor.Models.Layout;
+using DradaDor.Repository.Core.AddCard;
+using DradaDor.Repository.Entities;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DradaDor.Tests
+{
+    // Home, cards and card management (jobs 12-27), through the first commit's classes as the screens
+    // drive them, over the shipped country configurations and the Backend's seed as the API gives it.
+    public class CardsJobsTests
+    {
+        private readonly List<(string Name, object[] Args)> _calls = new List<(string Name, object[] Args)>();
+
+        // Builds T with the given objects and, for every other interface, a double answering from the table.
+        private T Build<T>(Dictionary<string, object> answers, params object[] real)
+        {
+            answers["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30);
+            var tasks = new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(answers, _calls), CoreDFake.Of<ITimeoutProvider>(answers, _calls), CoreDFake.Of<ILogoutService>(answers, _calls));
+            var constructor = typeof(T).GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
+            return (T)constructor.Invoke(constructor.GetParameters().Select(p => p.ParameterType == typeof(ITaskManagerFactory) ? tasks
+                : real.FirstOrDefault(p.ParameterType.IsInstanceOfType) ?? CoreDFake.Of(p.ParameterType, answers, _calls)).ToArray());
+        }
+
+        private static JObject Seed()
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
+                root = Path.GetDirectoryName(root);
+            return JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "Backend", "seed.json")));
+        }
+
+        // A seed card as the cards API hands it to the app.
+        private static Card SeedCard(string cardRef)
+        {
+            var seed = Seed();
+            var card = seed["users"][0]["cards"].Concat(seed["issuer_cards"].Select(i => i["card"])).First(c => (string)c["card_ref"] == cardRef);
+            var products = seed["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList();
+            return new CardsAdapter(CoreDFake.Of<IEventTracker>(), products, false).Adapt(card.ToObject<CardDto>());
+        }
+
+        private static CardSettingsParameter Parameter(Card card) => new CardSettingsParameter(card.ProductReference, card.CardReference, card.CardClass);
+
+        // Job 12: the home's layout names the seed's banner section and communications, so they show.
+        [Fact]
+        public async Task HomeLayoutShowsTheSeedsBannersAndCommunications()
+        {
+            var seed = Seed();
+            var layout = seed["layout"].Select(s => new LayoutSectionAdapter(null).Adapt(s.ToObject<LayoutSectionDto>())).ToList();
+            var banners = seed["banners"].ToDictionary(b => (string)b["ref"], b => new BannerSection { Reference = (string)b["ref"], Items = b["items"].Select(i => new BannerItem()).ToList() });
+            var communications = seed["communications"].ToDictionary(c => (string)c["ref"], c => new CommunicationItem { Reference = (string)c["ref"], Title = (string)c["title"] });
+            var service = Build<LayoutService>(new Dictionary<string, object>
+            {
+                ["GetEngagementLayoutAsync"] = layout,
+                ["GetBannersAsync"] = (IReadOnlyDictionary<string, BannerSection>)banners,
+                ["GetCommunicationsAsync"] = communications,
+            });
+
+            var parts = await service.GetEngagementLayoutCompositionAsync(new List<string> { "meal-voucher", "gift-pass" }, null, CancellationToken.None);
+
+            Assert.Contains(parts, p => p.Type == LayoutSectionType.Banner);
+            Assert.Equal(communications.Count, parts.Count(p => p.Type == LayoutSectionType.Communication));
+        }
+
+        // Job 13: the cards list shows a seed card's balance in the unit the API gives (minor units),
+        // its status and its masked PAN.
+        [Fact]
+        public void CardsListShowsTheBalanceStatusAndMaskedPan()
+        {
+            var cell = new CardListCellViewModel(SeedCard("40001001"), false, AmountDisplayKind.Default, null,
+                new List<CardIdentifiers> { CardIdentifiers.MaskedPan }, null, null, false);
+
+            Assert.Equal(84.50m.ToFormattedAmount("EUR", AmountDisplayKind.Default), cell.CardRemainingAmount);
+            Assert.Equal(CardStatus.Active, cell.CardStatus);
+            Assert.Contains("1001", cell.CardReferenceDisplayed);
+        }
+
+        // Job 15: the card detail's transactions show the seed's operations in the currency's units.
+        [Fact]
+        public void CardDetailShowsTheOperationsAmounts()
+        {
+            var operation = Seed()["users"][0]["cards"][0]["operations"].First(o => (string)o["operation_ref"] == "OP-2");
+            var transaction = new TransactionsAdapter(CoreDFake.Of<IEventTracker>()).Adapt(operation.ToObject<TransactionDto>());
+
+            Assert.Equal(12.50m, transaction.Amount);
+            Assert.Equal(12.50m.ToFormattedTransactionAmount("EUR", MovementType.Debit, AmountDisplayKind.Default),
+                transaction.Amount.ToFormattedTransactionAmount(transaction.Currency, transaction.Movement, AmountDisplayKind.Default));
+        }
+
+        // Job 16: "View all" pages: a later page comes from the server even while page 0 is cached.
+        [Fact]
+        public async Task ALaterPageOfTransactionsComesFromTheServer()
+        {
+            var page = new List<Transaction> { new Transaction { OperationRef = "OP-150" } };
+            var service = Build<TransactionsService>(new Dictionary<string, object>
+            {
+                ["GetLastUpdateTimeAsync"] = (DateTime?)DateTime.UtcNow,
+                ["GetAllForCardAsync"] = new List<TransactionEntity>(),
+                ["GetAsync"] = CoreDFake.Of<ITransactionFormattingStrategy>(),
+                ["GetTransactionsAsync"] = (IReadOnlyList<Transaction>)page,
+            });
+
+            var transactions = await service.GetTransactionsAsync("40001001", "meal-voucher", "meal", "A-1001", UpdateMode.Cache, 1, 50, CancellationToken.None);
+
+            Assert.Equal(page, transactions);
+            Assert.Equal(1, (int)_calls.Single(c => c.Name == "GetTransactionsAsync").Args[4]);
+        }
+
+        // Job 17: the balance details of a card opened on the home load in the mode the home asks.
+        [Fact]
+        public async Task BalanceDetailsLoadInTheHomesMode()
+        {
+            var details = new List<BalanceDetail> { new BalanceDetail { RemainingAmount = 8450 } };
+            var service = Build<BalanceDetailsService>(new Dictionary<string, object>
+            {
+                ["TryGetAsync"] = (true, (IReadOnlyCollection<BalanceDetail>)details),
+            });
+
+            Assert.Equal(details, await service.GetBalanceDetailsAsync("meal-voucher", "40001001", UpdateMode.None, CancellationToken.None));
+        }
+
+        // Job 21: a mismatched new PIN is refused, a matching one is sent and the success shows.
+        [Fact]
+        public async Task ChangePinRefusesAMismatchThenSucceeds()
+        {
+            var viewModel = Build<ChangePinViewModel>(new Dictionary<string, object>());
+            viewModel.CurrentPin = "1234";
+            viewModel.NewPin = "4321";
+            viewModel.ConfirmNewPin = "4322";
+            Assert.Equal(PinStateEnum.Mismatch, viewModel.NewPinsState);
+
+            viewModel.ConfirmNewPin = "4321";
+            await viewModel.SubmitCommand.ExecuteAsync();
+
+            Assert.Equal(PinStateEnum.Success, viewModel.NewPinsState);
+            Assert.Contains(_calls, c => c.Name == nameof(ICardsService.ChangePinAsync) && (string)c.Args[3] == "4321");
+        }
+
+        // Job 22: the card details page is the one the API hands out for the card.
+        [Fact]
+        public async Task RevealCardInfoShowsTheCardsPage()
+        {
+            var card = SeedCard("40001001");
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetRevealCardInfoUriAsync"] = new AutoconnectUriData { Uri = "http://127.0.0.1:5080/benefits/v1/web/t1" },
+            };
+            var viewModel = Build<RevealCardInfoViewModel>(answers);
+
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+
+            Assert.Equal("http://127.0.0.1:5080/benefits/v1/web/t1", viewModel.RevealCardInfoUri);
+        }
+
+        // Job 23: every reason the blocking list offers has its label and the API's reason.
+        [Fact]
+        public async Task EveryBlockingReasonHasItsLabelAndApiReason()
+        {
+            var viewModel = Build<BlockingReasonModalViewModel>(new Dictionary<string, object>());
+            await viewModel.StartAsync();
+
+            Assert.Equal(3, viewModel.Items.Count);
+            Assert.All(viewModel.Items, reason =>
+            {
+                Assert.False(string.IsNullOrEmpty(reason.Title));
+                Assert.NotNull(Core.Helpers.BlockingReasonTypeExtensions.ToApiBlockCardPermanentlyReason(reason.Data));
+            });
+        }
+
+        // Job 24: the replacement request reaches the API for the card and the success shows.
+        [Fact]
+        public async Task ReplacementIsRequestedForTheCard()
+        {
+            var card = SeedCard("40001001");
+            var answers = new Dictionary<string, object> { ["ReadAsync"] = Parameter(card) };
+            var viewModel = Build<ReplaceCardViewModel>(answers);
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+
+            await viewModel.SubmitCommand.ExecuteAsync();
+
+            Assert.Contains(_calls, c => c.Name == nameof(ICardsService.RequestReplacementAsync) && (string)c.Args[1] == "40001001");
+            Assert.Equal(ReplaceCardPageState.Success, viewModel.PageState);
+        }
+
+        // Job 25: the seed's virtual card has a materialization flow the country configures.
+        [Fact]
+        public async Task VirtualCardHasAConfiguredMaterialization()
+        {
+            var card = SeedCard("40002002");
+            var factory = Build<MaterializationFactory>(new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia") });
+
+            Assert.True(card.Settings.CanBeMaterialized);
+            Assert.NotNull(await factory.GetAsync(card.Settings.MaterializationStrategy, CancellationToken.None));
+        }
+
+        // Job 27: the wizard's API step sends the card the steps collected, and a card the issuer
+        // checks by text message opens the code page.
+        [Fact]
+        public async Task AddCardSendsTheCollectedCardAndATextedCodeIsAccepted()
+        {
+            var answer = new AddCardAdapter(CoreDFake.Of<IEventTracker>()).Adapt(JObject.Parse(
+                @"{ ""ref"": ""40005005"", ""class"": ""meal"", ""association"": { ""status"": ""pending"", ""hint"": ""*** 5678"", ""channel"": ""phone"" } }").ToObject<AddCardDto>());
+            var service = Build<AddCardService>(new Dictionary<string, object> { ["SendRequestAsync"] = answer }, new AddCardInMemoryRepository());
+            service.AddParameter("SelectProductType", "meal-voucher");
+            service.AddParameter("CardNumber", "40005005");
+            service.AddParameter("VerificationNumber", "7315");
+
+            await service.CallWizardApiAsync(CancellationToken.None);
+
+            var sent = (CardToAdd)_calls.Single(c => c.Name == "SendRequestAsync").Args[0];
+            Assert.Equal(("meal-voucher", "40005005", "7315"), (sent.Class, sent.Reference, sent.VerificationCode));
+            Assert.Same(answer, service.GetParameterObject("AddCardData"));
+            Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
+        }
+    }
+}
