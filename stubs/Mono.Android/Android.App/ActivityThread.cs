@@ -187,6 +187,9 @@ namespace Android.App
             var type = Resolve(intent, typeof (Activity), FiltersOf);
             if (type == null) {
                 external.Add(intent);
+                // As Android does: an activity asked for a result in a new task answers at once, cancelled.
+                if (requestCode >= 0 && from is Activity asker && intent.Flags.HasFlag(ActivityFlags.NewTask))
+                    Looper.MainLooper.Post(() => asker.PerformActivityResult(requestCode, Result.Canceled, null), 0, null);
                 return;
             }
             var caller = from as Activity;

@@ -78,9 +78,11 @@ namespace DradaDor.Core.Modules.Payment
             }
 
             WalletProvider = _cardDigitizeParameter?.ContactLessPayment ?? ContactLessPayment.None;
-            OneButtonToGoType = WalletProvider == ContactLessPayment.MerchantEmvQrCode
-                ? OneButtonToGoType.EmvQcCodePayment
-                : OneButtonToGoType.EdebitPayment;
+            // The button and texts follow the phone's lock: missing (go to settings) or set
+            // (continue).
+            OneButtonToGoType = _biometricService.IsPhoneSecure()
+                ? OneButtonToGoType.LockingSystemAvailable
+                : OneButtonToGoType.LockingSystemMissing;
 
             _eventTracker.Display(_cardDigitizeParameter?.ProductRef, "PaymentMandatoryLockingSecurity");
         }
