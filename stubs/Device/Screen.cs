@@ -150,6 +150,8 @@ namespace Device
                 state += $" image {picture}";
             if (view is Android.Webkit.WebView web && web.Url != null)
                 state += $" page {web.Url}" + (string.IsNullOrEmpty(web.Text) ? "" : $" \"{web.Text}\"");
+            if (view.Activated)
+                state += " activated";
             if (!view.Enabled)
                 state += " disabled";
             return state;
