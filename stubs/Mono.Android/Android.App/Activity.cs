@@ -50,6 +50,8 @@ namespace Android.App
             intent = launchIntent;
             ResultTo = caller;
             RequestCode = requestCode;
+            // As Android gives each activity its base context before onCreate (here the app's).
+            AttachBaseContext(Android.App.Application.Context);
         }
 
         public virtual Intent Intent {

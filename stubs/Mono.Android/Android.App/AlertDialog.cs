@@ -36,6 +36,25 @@ namespace Android.App
 
         public void SetView(View view) => View = view;
 
+        /// <summary>A shown dialog's own view is attached to the dialog's window, as Android does.</summary>
+        public override void Show()
+        {
+            base.Show();
+            if (View != null && View.AttachedWindow == null && View.Parent == null) {
+                View.AttachedWindow = Window;
+                ViewGroup.AttachTree(View);
+            }
+        }
+
+        public override void Dismiss()
+        {
+            base.Dismiss();
+            if (View != null && View.AttachedWindow == Window) {
+                ViewGroup.DetachTree(View);
+                View.AttachedWindow = null;
+            }
+        }
+
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
         {
             var which = (DialogButtonType) whichButton;

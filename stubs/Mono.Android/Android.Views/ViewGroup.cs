@@ -78,15 +78,16 @@ namespace Android.Views
                 AttachTree(child);
         }
 
-        static void AttachTree(View v)
+        internal static void AttachTree(View v)
         {
+            // Children the view adds while it is being attached are attached as they are added.
+            var children = (v as ViewGroup)?.children.ToArray();
             v.DispatchAttached(null);
-            if (v is ViewGroup g)
-                foreach (var c in g.children.ToArray())
-                    AttachTree(c);
+            foreach (var c in children ?? new View[0])
+                AttachTree(c);
         }
 
-        static void DetachTree(View v)
+        internal static void DetachTree(View v)
         {
             if (v is ViewGroup g)
                 foreach (var c in g.children.ToArray())

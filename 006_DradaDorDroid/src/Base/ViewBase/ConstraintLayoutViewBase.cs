@@ -7,7 +7,8 @@ namespace DradaDor.Droid.Base.ViewBase
 {
     /// <summary>
     /// A view built in code from its layout (LayoutId) inflated into itself: controls are found
-    /// and set up once, and its view events are subscribed while it is attached to a window.
+    /// and set up once, when it is first attached to a window, and its view events are subscribed
+    /// while it is attached.
     /// </summary>
     public abstract class ConstraintLayoutViewBase : ConstraintLayout
     {
@@ -15,15 +16,23 @@ namespace DradaDor.Droid.Base.ViewBase
 
         protected ConstraintLayoutViewBase(Context context) : base(context)
         {
-            Initialize();
         }
 
         protected ConstraintLayoutViewBase(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 
+        private bool _isInitialized;
+
+        /// <summary>
+        /// Runs once the view is attached, after its creator has handed it what it shows (the
+        /// delivery platforms of the dialog, the add-card action).
+        /// </summary>
         private void Initialize()
         {
+            if (_isInitialized)
+                return;
+            _isInitialized = true;
             var view = LayoutInflater.From(Context).Inflate(LayoutId, this, true);
             FindControls(view);
             SetupControls(view);
@@ -49,6 +58,7 @@ namespace DradaDor.Droid.Base.ViewBase
         protected override void OnAttachedToWindow()
         {
             base.OnAttachedToWindow();
+            Initialize();
             SubscribeToViewEvents();
         }
 
