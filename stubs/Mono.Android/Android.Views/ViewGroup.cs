@@ -74,7 +74,7 @@ namespace Android.Views
             child.Parent = this;
             OnViewAdded(child);
             ChildViewAdded?.Invoke(this, new ChildViewAddedEventArgs(this, child));
-            if (Window != null)
+            if (Window?.Attached == true)
                 AttachTree(child);
         }
 
@@ -101,7 +101,7 @@ namespace Android.Views
         {
             if (view == null || !children.Remove(view))
                 return;
-            var attached = Window != null;
+            var attached = Window?.Attached == true;
             view.Parent = null;
             OnViewRemoved(view);
             ChildViewRemoved?.Invoke(this, new ChildViewRemovedEventArgs(this, view));
