@@ -173,6 +173,25 @@ namespace DradaDor.Tests
             Assert.Null(await popins.WhatShouldTriggerNowAsync(CancellationToken.None));
         }
 
+        // Job 51: every page of the configured tutorial has its text and a picture on the tutorial screen.
+        [Fact]
+        public async Task Tutorial_pages_of_the_configuration_each_have_a_picture()
+        {
+            var compatible = Fake<ICompatibilityCheck>(new Dictionary<string, object> { ["IsCompatibleAsync"] = true });
+            var tutorial = new TutorialViewModel(Tasks(), Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<IEventTracker>(), Fake<INavigationService>(),
+                Features(new CountryFeaturesConfiguration { Tutorials = new[] { "Welcome", "TheApp", "VeltalixWorld" }.Select(page => new TutorialConfiguration { Page = Enum.Parse<TutorialPageTypes>(page) }).ToList() }),
+                Fake<IFactory<ICompatibilityCheck>>(new Dictionary<string, object> { ["GetAsync"] = compatible }),
+                Fake<DradaDor.Core.Services.Cards.ICardSettingsFeatureService>(), Fake<DradaDor.Core.Services.Cards.ICardsService>(), Fake<DradaDor.Base.Sca.IScaManager>());
+
+            await tutorial.StartAsync();
+
+            var pictures = (Dictionary<string, int>)typeof(DradaDor.Droid.Core.MorePage.TutorialActivity).GetField("_images", BindingFlags.Instance | BindingFlags.NonPublic)!
+                .GetValue(new DradaDor.Droid.Core.MorePage.TutorialActivity());
+            Assert.Equal(3, tutorial.NumberOfSteps);
+            Assert.All(tutorial.Pages, page => Assert.False(string.IsNullOrEmpty(page.Title)));
+            Assert.All(tutorial.Pages, page => Assert.True(pictures.ContainsKey($"{page.Type}_{page.PageNumber}"), $"{page.Type}_{page.PageNumber}"));
+        }
+
         // Job 52: the inbox lists what the engagement service fetched, in a mode that service serves,
         // and a notification opens its details.
         [Fact]

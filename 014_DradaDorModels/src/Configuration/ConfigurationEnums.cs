@@ -32,10 +32,10 @@ namespace DradaDor.Models.Configuration
 
         Email,
 
-        // Names the callers use.
-        SendEmail = 3,
+        // The contact form's and the rate screen's names of the same two ways: e-mail and a call.
+        SendEmail = Email,
 
-        Phone = 4
+        Phone = Call
     }
 
     /// <summary>
@@ -337,30 +337,31 @@ namespace DradaDor.Models.Configuration
 
         VirtualCardEnvironmentResponsibility,
 
-        // Names the callers use.
-        BasicAdvertising = 7,
+        // The same pages under the names the tutorial screen's pictures and the view model's
+        // pages give them, in the order above (the Epay page has three pictures).
+        BasicAdvertising = Welcome,
 
-        ContactlessPayment = 8,
+        ContactlessPayment = Manage,
 
-        CardActivation = 9,
+        CardActivation = Discover,
 
-        VirtualCardSetup = 10,
+        VirtualCardSetup = Epay,
 
-        BalanceCheck = 11,
+        BalanceCheck = VirtualCardFullMobile,
 
-        LostOrStolenOrExpiredCard = 12,
+        LostOrStolenOrExpiredCard = VirtualCardSecurity,
 
-        CountersSideCardAreIncomplete = 13,
+        CountersSideCardAreIncomplete = VirtualCardEnvironmentResponsibility,
 
-        MobileOnlyInfo = 14,
+        MobileOnlyInfo = VirtualCardFullMobile,
 
-        SecurityInfo = 15,
+        SecurityInfo = VirtualCardSecurity,
 
-        EnvironmentResponsibility = 16,
+        EnvironmentResponsibility = VirtualCardEnvironmentResponsibility,
 
-        TheApp = 17,
+        TheApp = Manage,
 
-        VeltalixWorld = 18
+        VeltalixWorld = Discover
     }
 
     /// <summary>

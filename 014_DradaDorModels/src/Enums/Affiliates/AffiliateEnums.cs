@@ -49,24 +49,27 @@ namespace DradaDor.Models.Enums.Affiliates
 
         NoCard,
 
-        // Names the callers use.
-        None = 3,
+        // The same three states under the names the screen (None, MapNotNeeded, MissingCards), its
+        // view model (Initialized, ListMode, WithoutData) and its state component (Viewing,
+        // NoMapEdp, NoCardInWalletForJourney) give them: the map shown, the list alone for a
+        // filter without a map, no card to show places for.
+        None = Normal,
 
-        MapNotNeeded = 4,
+        Initialized = Normal,
 
-        MissingCards = 5,
+        Viewing = Normal,
 
-        Initialized = 6,
+        MapNotNeeded = NoMapNeeded,
 
-        WithoutData = 7,
+        ListMode = NoMapNeeded,
 
-        ListMode = 8,
+        NoMapEdp = NoMapNeeded,
 
-        Viewing = 9,
+        MissingCards = NoCard,
 
-        NoMapEdp = 10,
+        WithoutData = NoCard,
 
-        NoCardInWalletForJourney = 11
+        NoCardInWalletForJourney = NoCard
     }
 
     /// <summary>
