@@ -271,9 +271,11 @@ namespace DradaDor.Core.Modules.CreateAccount
                                                  IDialogService dialogService,
                                                  IScaManager scaManager,
                                                  ICountryTechnicalConfigurationProvider countryTechnicalConfiguration,
-                                                 ICountryService countryService)
+                                                 ICountryService countryService,
+                                                 AddressViewModel addressViewModel)
             : base(taskManagerFactory, cacheUpdateService, navigationService, createAccountService, eventTracker, dialogService, scaManager)
         {
+            _addressViewModel = addressViewModel;
             _countryTechnicalConfiguration = countryTechnicalConfiguration;
             _countryService = countryService;
             _eventTracker = eventTracker;

@@ -266,9 +266,11 @@ namespace DradaDor.Core.Modules.UserProfile
                                     ICountryService countryService,
                                     INavigationService navigationService,
                                     IEventTracker eventTracker,
-                                    IUserProfileService userProfileService)
+                                    IUserProfileService userProfileService,
+                                    AddressViewModel addressViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _addressViewModel = addressViewModel;
             _countryConfigurationProvider = countryConfigurationProvider;
             _countryService = countryService;
             _navigationService = navigationService;

@@ -69,9 +69,11 @@ namespace DradaDor.Core.Modules.UserProfile
                                       IEventTracker eventTracker,
                                       INavigationService navigationService,
                                       IUserProfileService userProfileService,
-                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                      BirthDateViewModel birthDateViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _birthDateViewModel = birthDateViewModel;
             _eventTracker = eventTracker;
             _navigationService = navigationService;
             _userProfileService = userProfileService;

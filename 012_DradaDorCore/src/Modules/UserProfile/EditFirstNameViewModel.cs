@@ -111,9 +111,11 @@ namespace DradaDor.Core.Modules.UserProfile
                                       IEventTracker eventTracker,
                                       INavigationService navigationService,
                                       IUserProfileService userProfileService,
-                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+                                      ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                      FirstNameViewModel firstNameViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _firstNameViewModel = firstNameViewModel;
             _eventTracker = eventTracker;
             _navigationService = navigationService;
             _userProfileService = userProfileService;

@@ -107,9 +107,11 @@ namespace DradaDor.Core.Modules.UserProfile
                                      IEventTracker eventTracker,
                                      INavigationService navigationService,
                                      IUserProfileService userProfileService,
-                                     ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+                                     ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                     LastNameViewModel lastNameViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _lastNameViewModel = lastNameViewModel;
             _eventTracker = eventTracker;
             _navigationService = navigationService;
             _userProfileService = userProfileService;

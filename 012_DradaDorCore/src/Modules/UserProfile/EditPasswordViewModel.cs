@@ -121,9 +121,11 @@ namespace DradaDor.Core.Modules.UserProfile
                                      INavigationService navigationService,
                                      INotificationService notificationService,
                                      IEditPasswordErrorDialogService passwordErrorsDialogService,
-                                     IUserProfileService userProfileService)
+                                     IUserProfileService userProfileService,
+                                     PasswordViewModel passwordViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _passwordViewModel = passwordViewModel;
             _countryConfigurationProvider = countryConfigurationProvider;
             _logoutService = logoutService;
             _eventTracker = eventTracker;
@@ -133,6 +135,7 @@ namespace DradaDor.Core.Modules.UserProfile
             _userProfileService = userProfileService;
             RetryAsyncCommand = Command.Async(ExecuteRetryAsync);
             BackAsyncCommand = Command.Async(ExecuteBackAsync);
+            ConfirmCommandAsync = Command.Async(ExecuteConfirmAsync);
             NavigateToIntroductivePageAsyncCommand = Command.Async(ExecuteNavigateToIntroductivePageAsync);
         }
 
@@ -209,6 +212,41 @@ namespace DradaDor.Core.Modules.UserProfile
         private Task ExecuteRetryAsync()
         {
             return TaskManager.ExecuteWithCancellationToken(StartAsync);
+        }
+
+        private Task ExecuteConfirmAsync()
+        {
+            return TaskManager.ExecuteWithCancellationToken(ChangePasswordAsync);
+        }
+
+        /// <summary>
+        /// Sends the current and the new password once the form passes its rules; the success
+        /// step then offers the way out, which signs the user out.
+        /// </summary>
+        private async Task ChangePasswordAsync(CancellationToken cancellationToken)
+        {
+            if (_passwordViewModel == null || !await _passwordViewModel.ShouldPerformNavigationAsync())
+                return;
+
+            _eventTracker?.Click("EditPasswordConfirmClicked", "EditPassword", "EditPassword");
+            IncrementBusyCounter();
+            try
+            {
+                await _userProfileService.ChangeUserPasswordAsync(new UserPassword
+                {
+                    CurrentPassword = new string(CurrentPassword ?? Array.Empty<char>()),
+                    NewPassword = new string(FirstPassword)
+                }, cancellationToken);
+                StepPage = EditPasswordStep.Success;
+            }
+            catch (ServiceException ex)
+            {
+                await _passwordErrorsDialogService.ShowErrorDialogAsync(ex, cancellationToken);
+            }
+            finally
+            {
+                DecrementBusyCounter();
+            }
         }
 
         private Task ExecuteBackAsync()

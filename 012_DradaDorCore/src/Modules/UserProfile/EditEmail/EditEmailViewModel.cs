@@ -165,9 +165,11 @@ namespace DradaDor.Core.Modules.UserProfile.EditEmail
                                   IUserProfileService userProfileService,
                                   IDialogService dialogService,
                                   IChangeEmailErrorDialogService changeEmailPasswordErrorDialogService,
-                                  ICountryFeaturesConfigurationProvider countryConfigurationProvider)
+                                  ICountryFeaturesConfigurationProvider countryConfigurationProvider,
+                                  EmailViewModel emailViewModel)
             : base(taskManagerFactory, cacheUpdateService, scaManager)
         {
+            _emailViewModel = emailViewModel;
             _eventTracker = eventTracker;
             _navigationService = navigationService;
             _userProfileService = userProfileService;
