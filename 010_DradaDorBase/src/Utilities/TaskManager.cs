@@ -439,13 +439,12 @@ namespace DradaDor.Base.Utilities
                 else
                     await ErrorHandler.HandleInternalErrorAsync(excDispatched, ct).ConfigureAwait(true);
 
-                // Outside safe mode the catch ends without a rethrow, so the error is swallowed
-                // here too after handling.
                 if (isSafe)
                 {
                     return; // Si on est en mode safe, on ne relance pas l'exception
                 }
 
+                throw excDispatched;
 
             }
             finally
