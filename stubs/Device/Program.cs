@@ -22,7 +22,7 @@ namespace Device
 {
     public static class Program
     {
-        const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID TEXT | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
+        const string Help = "actions: screen | tap ID | tap LIST#N [ID] | type ID [TEXT] | date YYYY-MM-DD | scroll ID | back | open URI | push KEY=VALUE... | batch KEY=VALUE... | token [TOKEN]"
             + " | notification N | camera TEXT | biometric enrol|succeed|fail|cancel | lock on|off | browse [submit FIELD=VALUE...] | quit";
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true, CookieContainer = new CookieContainer() });
@@ -89,14 +89,21 @@ namespace Device
             case "tap" when arg != null:
                 Tap(arg, words.Length > 2 ? words[2] : null, output);
                 break;
-            case "type" when words.Length > 2:
-                // The named field, or the first text field inside a composite one.
+            case "type" when arg != null:
+                // The named field, or the first text field inside a composite one; no text clears it.
                 var named = Screen.Find(arg);
                 if ((named as TextView ?? Screen.Within(named).OfType<EditText>().FirstOrDefault()) is TextView field) {
                     field.RequestFocus();
-                    field.Text = words[2];
+                    field.Text = words.Length > 2 ? words[2] : string.Empty;
                 } else
                     output.WriteLine($"no text field {arg} on screen");
+                break;
+            case "date" when arg != null:
+                // The user sets the open date picker to YYYY-MM-DD.
+                if (Dialog.Showing.LastOrDefault() is DatePickerDialog picker && DateTime.TryParseExact(arg, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
+                    picker.SetDate(date);
+                else
+                    output.WriteLine($"no date picker open for {arg}");
                 break;
             case "scroll" when arg != null:
                 // The user swipes the view one screen down.
