@@ -96,7 +96,7 @@ public static class BenefitsRoutes
         g.MapGet("/configurations/available-optins", () => Api.Ok(store.List("available_optins").DeepClone()));
         g.MapGet("/configurations/legals", () => Api.Ok(store.Seed["legals"]!.DeepClone()));
 
-        g.MapGet("/users/{u}/optins", (HttpRequest request, string u) => As(request, u, user => Api.Ok(user["optins"]!.DeepClone())));
+        g.MapGet("/users/{u}/optins", (HttpRequest request, string u) => As(request, u, user => Api.Ok(UserOptIns(store, user))));
 
         g.MapPut("/users/{u}/optins", async (HttpRequest request, string u) =>
         {
@@ -306,6 +306,23 @@ public static class BenefitsRoutes
         g.MapPost("/web/{ticket}", async (HttpRequest request, string ticket) => WebPage(store, ticket, await Api.Form(request)));
     }
 
+    /// <summary>Every opt-in on offer with the user's choice on each of its channels (not subscribed until chosen).</summary>
+    static JsonArray UserOptIns(Store store, JsonObject user) =>
+        new(store.List("available_optins").Select(o =>
+        {
+            var reference = (string)o!["opt_in_ref"];
+            var held = user["optins"]!.AsArray().FirstOrDefault(x => (string)x!["opt_in_reference"] == reference)?["subscriptions"]?.AsArray();
+            return (JsonNode)new JsonObject
+            {
+                ["opt_in_reference"] = reference,
+                ["subscriptions"] = new JsonArray(o["channels"]!.AsArray().Select(c => (JsonNode)new JsonObject
+                {
+                    ["type"] = (string)c,
+                    ["is_subscribed"] = held?.Any(x => (string)x!["type"] == (string)c && (bool?)x["is_subscribed"] == true) == true
+                }).ToArray())
+            };
+        }).ToArray());
+
     static bool ForProducts(JsonNode item, string[] refs) =>
         refs.Length == 0 || item!["associated_product_refs"] is not JsonArray a || a.Count == 0 || a.Any(p => refs.Contains((string)p));
 
@@ -368,7 +385,7 @@ public static class BenefitsRoutes
                 var pending = store.Users.Select(x => x!.AsObject()).FirstOrDefault(x => x["pending_email"] != null
                     && store.CheckCode((string)x["username"], "change-email", (string)body["validation_code"]));
                 if (pending == null)
-                    return Api.Error(400, "INVALID_OTP", "The validation code is wrong or expired.");
+                    return Api.Error(400, "INVALID_TOKEN", "The validation code is wrong or expired.");
                 store.EndSessions((string)pending["username"]);
                 pending["username"] = pending["pending_email"]!.DeepClone();
                 pending["profile"]!["email"] = pending["pending_email"]!.DeepClone();
@@ -450,7 +467,7 @@ public static class BenefitsRoutes
                 return Api.Ok();
             case "change-phone-number":
                 if (user["pending_phone_number"] == null || !store.CheckCode(name, "change-phone-number", (string)body["validation_code"]))
-                    return Api.Error(400, "INVALID_OTP", "The validation code is wrong or expired.");
+                    return Api.Error(400, "INVALID_TOKEN", "The validation code is wrong or expired.");
                 user["profile"]!["phone_number"] = user["pending_phone_number"]!.DeepClone();
                 user["profile"]!["personal_info"]!["phone_number"] = user["pending_phone_number"]!.DeepClone();
                 user["profile"]!["phone_number_needs_verification"] = false;

@@ -77,9 +77,13 @@ namespace DradaDor.Core.Services
             return SendAsync(true, new[] { cardToRegister }, cancellationToken);
         }
 
+        /// <summary>
+        /// Unsubscribes the cards stored on the device, without asking the server (the session may
+        /// be gone: logout after the account was deleted).
+        /// </summary>
         public async Task UnregisterAllCardsAsync(NotificationMode notificationMode, CancellationToken cancellationToken)
         {
-            var cards = await _cardsService.GetCardsAsync(UpdateMode.Default, cancellationToken).ConfigureAwait(false);
+            var cards = await _cardsService.GetCardsAsync(UpdateMode.Cache, cancellationToken).ConfigureAwait(false);
             await SendAsync(false, cards, cancellationToken).ConfigureAwait(false);
         }
 
