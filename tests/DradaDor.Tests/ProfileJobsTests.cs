@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using DradaDor.Api.Base.Notification;
+using DradaDor.Api.V1.Adapters;
+using DradaDor.Api.V1.Dtos;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Services.Monitoring;
+using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewModels;
+using DradaDor.Base.ViewServices;
+using DradaDor.Core.Modules.Base.Validators;
+using DradaDor.Core.Modules.OptIn;
+using DradaDor.Core.Modules.UserProfile;
+using DradaDor.Core.Modules.UserProfile.DeleteAccount;
+using DradaDor.Core.Modules.UserProfile.EditEmail;
+using DradaDor.Core.Services;
+using DradaDor.Core.Services.Cards;
+using DradaDor.Core.Services.CustomErrorDialogs;
+using DradaDor.Localization;
+using DradaDor.Models;
+using DradaDor.Models.Configuration;
+using DradaDor.Models.Enums;
+using DradaDor.Models.Enums.OptIn;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace DradaDor.Tests
+{
+    // Jobs 40-47 (profile and account) through the view models the screens bind, over faked services.
+    public class ProfileJobsTests
+    {
+        private readonly Dictionary<string, object> _answers = new() { ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30) };
+        private readonly List<(string Name, object[] Args)> _calls = new();
+
+        /// <summary>The view model with fakes for its services, a real task manager, real inner view models and the given instances.</summary>
+        private T Make<T>(params object[] given) => (T)Make(typeof(T), given);
+
+        private object Make(Type type, object[] given)
+        {
+            var arguments = type.GetConstructors().Single().GetParameters().Select(p =>
+                given.FirstOrDefault(p.ParameterType.IsInstanceOfType)
+                ?? (p.ParameterType == typeof(ITaskManagerFactory)
+                    ? new TaskManagerFactory(Fake<IErrorHandler>(), Fake<ITimeoutProvider>(), Fake<ILogoutService>())
+                    : p.ParameterType.IsInterface ? CoreDFake.Of(p.ParameterType, _answers, _calls) : Make(p.ParameterType, given)))
+                .ToArray();
+            return Activator.CreateInstance(type, arguments);
+        }
+
+        private T Fake<T>() => (T)CoreDFake.Of(typeof(T), _answers, _calls);
+
+        private object[] Call(string name) => _calls.Last(c => c.Name == name).Args;
+
+        private static CountryFeaturesConfiguration Rules(PersonalDataType key, params ValidatorConfiguration[] validators) => new()
+        {
+            MyProfile = new MyProfileConfiguration { Constraints = new List<EditMyProfileConstraints> { new() { Key = key, Validators = validators } } }
+        };
+
+        [Fact]
+        public void Job40_the_seed_edit_rules_read_as_the_profile_shows_them()
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
+                root = Path.GetDirectoryName(root);
+            var rules = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "Backend", "seed.json")))["user_edition"]!;
+
+            var configuration = new UserProfileEditionConfigurationAdapter(Fake<IEventTracker>())
+                .Adapt(rules.ToObject<UserProfileEditionConfigurationDto>(JsonSerializer.CreateDefault()));
+
+            Assert.True(configuration.FirstName.IsMandatory);
+            Assert.True(configuration.IdentityDocument.NationalIdNumber.IsEditable);
+            Assert.True(configuration.PhoneNumber.DoesNeedVerification);
+            Assert.True(configuration.HomeAddress.CountryName.IsDisplayable && !configuration.HomeAddress.CountryName.IsEditable);
+        }
+
+        [Fact]
+        public async Task Job41_an_empty_first_name_is_refused_and_a_typed_one_saved()
+        {
+            _answers["GetFeaturesConfigurationAsync"] = Rules(PersonalDataType.FirstName, new ValidatorConfiguration { Key = ValidatorType.StringLength, Min = 1, Max = 50 });
+            _answers["ReadAsync"] = new EditFirstNameParameter("Anna", true, false);
+            var viewModel = Make<EditFirstNameViewModel>();
+            await viewModel.StartAsync(Fake<IParameterReader>());
+
+            viewModel.FirstName = "";
+            await viewModel.ConfirmCommand.ExecuteAsync();
+            Assert.DoesNotContain(_calls, c => c.Name == "EditUserProfileAsync");
+
+            viewModel.FirstName = "Annabel";
+            await viewModel.ConfirmCommand.ExecuteAsync();
+            Assert.Equal("Annabel", ((UserProfile)Call("EditUserProfileAsync")[0]).FirstName);
+        }
+
+        [Fact]
+        public async Task Job42_the_new_email_is_requested_with_the_password_proof()
+        {
+            var viewModel = Make<EditEmailViewModel>();
+            viewModel.FirstEmail = viewModel.SecondEmail = "anna.new@example.com";
+
+            await viewModel.ConfirmPasswordAsyncCommand.ExecuteAsync("Benefit-2026");
+
+            var request = (RequestChangeEmail)Call("RequestChangeEmailAsync")[0];
+            Assert.Equal("anna.new@example.com", request.NewEmail);
+            Assert.Equal("Benefit-2026", request.IdentityProof.ProofData);
+        }
+
+        [Fact]
+        public async Task Job43_a_rejected_sms_code_shows_its_message_and_stays()
+        {
+            _answers["ChangePhoneNumberAsync"] = (Func<object[], object>)(_ => Task.FromException(new ServiceException(400, "INVALID_TOKEN")));
+            var viewModel = Make<OneTimePasswordViaPhoneViewModel>(new ChangePhoneNumberErrorDialogService());
+            viewModel.SetEditPhoneNumberSourcePage("UserProfile");
+            viewModel.OtpCode = "000000";
+
+            await viewModel.ConfirmCommandAsync.ExecuteAsync();
+
+            Assert.Equal(Strings.Change_Phone_Number_Invalid_Code, viewModel.ErrorMessage);
+            Assert.DoesNotContain(_calls, c => c.Name == "NavigateBackAsync");
+        }
+
+        [Fact]
+        public async Task Job44_an_address_picked_from_the_predictions_is_saved()
+        {
+            var street = new EditFieldAddressParameter { AddressField = "Carrera 7", IsDisplayable = true, IsEditable = true, IsMandatory = true };
+            var reads = new Queue<object>(new object[]
+            {
+                new EditAddressParameter(null, street, null, null, null, null),
+                new UserProfileAddress { StreetNumber = "43-25", StreetName = "Carrera 70", ZipCode = "050031", CityName = "Medellin", Country = "CO" }
+            });
+            _answers["ReadAsync"] = (Func<object[], object>)(_ => reads.Dequeue());
+            var viewModel = Make<EditAddressViewModel>();
+            await viewModel.StartAsync(Fake<IParameterReader>());
+
+            await viewModel.NavigateToSearchAddressAutocompleteAsyncCommand.ExecuteAsync();
+            await viewModel.OnModalResultAsync(Fake<IParameterReader>());
+            await viewModel.SubmitCommand.ExecuteAsync();
+
+            var address = ((UserProfile)Call("EditUserProfileAsync")[0]).HomeAddress;
+            Assert.Equal(("Carrera 70", "43-25", "Medellin", "CO"), (address.StreetName, address.StreetNumber, address.CityName, address.Country));
+        }
+
+        [Fact]
+        public async Task Job45_a_wrong_current_password_is_refused_then_the_change_succeeds()
+        {
+            _answers["GetFeaturesConfigurationAsync"] = Rules(PersonalDataType.Password, new ValidatorConfiguration { Key = ValidatorType.MinimumStringLength, Min = 8 });
+            _answers["ChangeUserPasswordAsync"] = (Func<object[], object>)(a => ((UserPassword)a[0]).CurrentPassword == "Benefit-2026"
+                ? Task.CompletedTask : Task.FromException(new ServiceException(400, "INVALID_PASSWORD")));
+            var viewModel = Make<EditPasswordViewModel>(new ValidatorCellViewModelFactory(), new EditPasswordErrorDialogService(Fake<IDialogService>()));
+            await viewModel.StartAsync(null);
+
+            foreach (var current in new[] { "Wrong-2026", "Benefit-2026" })
+            {
+                viewModel.CurrentPassword = current.ToCharArray();
+                viewModel.FirstPassword = "Fresh-2027".ToCharArray();
+                viewModel.SecondPassword = "Fresh-2027".ToCharArray();
+                await viewModel.ConfirmCommandAsync.ExecuteAsync();
+                if (current == "Wrong-2026")
+                {
+                    Assert.Equal(Strings.User_Profile_Edit_Password_Error_Wrong_Current_Password, Call("ShowAsync")[1]);
+                    Assert.Equal(EditPasswordStep.SetupNewPassword, viewModel.StepPage);
+                }
+            }
+
+            Assert.Equal("Fresh-2027", ((UserPassword)Call("ChangeUserPasswordAsync")[0]).NewPassword);
+            Assert.Equal(EditPasswordStep.Success, viewModel.StepPage);
+        }
+
+        [Fact]
+        public async Task Job46_a_toggled_opt_in_is_sent_back()
+        {
+            _answers["GetOptInsAsync"] = (IReadOnlyList<OptIn>)new List<OptIn>
+            {
+                new() { CategoryReference = OptInCategoryReference.CustomizedPartnersMarketing, Channels = new List<OptInChannel> { new() { Type = OptInChannelType.Email } } }
+            };
+            var viewModel = Make<EditOptInViewModel>();
+            await viewModel.StartAsync(null);
+
+            await viewModel.CellViewModels.OfType<OptInSwitchCellViewModel>().Single().SecondaryInteractionAsyncCommand.ExecuteAsync(true);
+            await viewModel.ConfirmCommandAsync.ExecuteAsync();
+
+            var sent = ((List<OptIn>)Call("EditOptInsAsync")[0]).Single();
+            Assert.True(sent.Channels.Single().IsSubscribed);
+        }
+
+        [Fact]
+        public async Task Job47_after_the_deletion_the_logout_reaches_the_welcome_page_without_the_server()
+        {
+            _answers["GetAsync"] = "push-token";
+            _answers["GetCardsAsync"] = (Func<object[], object>)(a => (UpdateMode)a[0] == UpdateMode.Cache
+                ? new List<Card> { new() { CardClass = "meal", CardReference = "40001001" } }
+                : throw new ServiceException(401));
+            var notifications = new NotificationService(Fake<INotificationApi>(), Fake<ICardsService>(), Fake<DradaDor.Base.Services.Essentials.ISecureStorage>(), Fake<DradaDor.Base.Essentials.IPreferences>());
+            var viewModel = Make<DeleteAccountSuccessViewModel>(notifications);
+
+            await viewModel.ConfirmLogout.ExecuteAsync();
+
+            Assert.Equal("40001001", ((List<CardNotifications>)Call("DeleteTokenAsync")[0]).Single().card_ref);
+            Assert.Equal("IntroductivePage", Call("NavigateToAsync")[1]);
+        }
+    }
+}
