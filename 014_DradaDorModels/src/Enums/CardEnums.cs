@@ -2234,7 +2234,7 @@ namespace DradaDor.Models.Enums
 
         ForceServer = HttpOnly,
 
-        Async = 28,
+        Async = HttpOnly,
 
         ProcessingDataForAddWizard = 29,
 
@@ -2252,7 +2252,7 @@ namespace DradaDor.Models.Enums
 
         LocalOnly = 36,
 
-        TouchBackEnd = 37
+        TouchBackEnd = HttpOnly
     }
 
     /// <summary>
