@@ -311,8 +311,7 @@ namespace DradaDor.Tests
         {
         }
 
-        // The account menu offers the profile once Peru's features name it (Information, from h/h21).
-        [Fact(Skip = "Peru's account menu offers the profile once its features name Information (h/h21)")]
+        [Fact]
         public void Job36_ChangesThePinAndDeactivatesBiometricsFromTheProfile()
         {
             using var device = Enrol("--biometric");
