@@ -111,6 +111,19 @@ namespace DradaDor.Tests
             Assert.Contains("1001", cell.CardReferenceDisplayed);
         }
 
+        // Job 14: the seed's inactive card opens the pending activation page in Colombia.
+        [Fact]
+        public async Task InactiveCardOpensPendingActivation()
+        {
+            var answers = new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia") };
+            var card = SeedCard("40003003");
+            var strategy = await Build<ActivateCardFactory>(answers).GetAsync(card.Settings.ActivationType, CancellationToken.None);
+
+            await strategy.NavigateToNextPageAsync("CardsList", card.ProductReference, card.CardReference, card.CardClass, 3, null);
+
+            Assert.Contains(_calls, c => c.Name == nameof(INavigationService.NavigateToAsync) && (string)c.Args[1] == "PendingActivation");
+        }
+
         // Job 15: the card detail's transactions show the seed's operations in the currency's units.
         [Fact]
         public void CardDetailShowsTheOperationsAmounts()
@@ -153,6 +166,53 @@ namespace DradaDor.Tests
             });
 
             Assert.Equal(details, await service.GetBalanceDetailsAsync("meal-voucher", "40001001", UpdateMode.None, CancellationToken.None));
+        }
+
+        // Job 18: each partner tab is on in one country and shows a page of the Backend.
+        [Fact]
+        public void EachPartnerTabIsOnInACountryWithABackendPage()
+        {
+            var provider = (DradaDor.Base.Configuration.State.CountryFeaturesConfigurationProvider)System.Runtime.CompilerServices.RuntimeHelpers
+                .GetUninitializedObject(typeof(DradaDor.Base.Configuration.State.CountryFeaturesConfigurationProvider));
+            var on = new HashSet<string>();
+            var pages = new List<string>();
+            foreach (var features in new[] { OneValueTests.Features("colombia"), OneValueTests.Features("peru") })
+            {
+                foreach (var (tab, isOn) in new[] { ("Deals", provider.IsDealsSectionAvailable(features)), ("News", provider.IsNewsSectionAvailable(features)),
+                    ("Outlets", provider.IsOutletsSectionAvailable(features)), ("Benefits", provider.IsVeltalixBenefitsSectionAvailable(features)) })
+                    if (isOn)
+                        on.Add(tab);
+                pages.AddRange(new[] { features.Deals?.Content, features.News?.Content, features.Outlets?.Content, features.VeltalixBenefits?.Content }.Where(p => p != null));
+            }
+
+            Assert.Equal(4, on.Count);
+            Assert.All(pages, p => Assert.Contains("/benefits/v1/partners/", p));
+        }
+
+        // Jobs 19 and 20: the seed's temporarily blocked card can be unblocked and still blocked for
+        // good; its inactive card offers its activation.
+        [Fact]
+        public async Task CardSettingsUnblockATemporaryBlockAndActivateAnInactiveCard()
+        {
+            async Task<List<CellViewModelBase>> Settings(Card card)
+            {
+                var answers = new Dictionary<string, object>
+                {
+                    ["ReadAsync"] = Parameter(card),
+                    ["GetCardByCardAndProductReferenceAsync"] = card,
+                    ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+                };
+                var viewModel = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers));
+                await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+                return viewModel.CellViewModels;
+            }
+
+            var blocked = await Settings(SeedCard("40002002"));
+            var block = blocked.OfType<SwitchCellViewModel>().Single(s => s.Label == Localization.Strings.Block_Card_Temp_When_Blocked);
+            Assert.True(block.IsToggled && block.Enabled);
+
+            var inactive = await Settings(SeedCard("40003003"));
+            Assert.Contains(inactive.OfType<SimpleCellViewModel>(), s => s.Label == Localization.Strings.Pending_Activation);
         }
 
         // Job 21: a mismatched new PIN is refused, a matching one is sent and the success shows.
