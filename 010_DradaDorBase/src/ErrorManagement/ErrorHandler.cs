@@ -188,6 +188,11 @@ namespace DradaDor.Base.ErrorManagement
                 case AuthenticationException ae when ae.Reason == AuthenticationErrorReason.ExpiredRefreshToken:
                     await _logoutService.ConnectionExpiredAsync(cancellationToken).ConfigureAwait(false);
                     return false;
+                // A call the app cancelled (TaskManager: its screen went away) is a cancellation
+                // too, as the logout's revocation treats it.
+                case ServiceException se when se.ErrorKind == ServiceErrorKind.Canceled:
+                    await HandleUserCanceledExceptionAsync(se).ConfigureAwait(false);
+                    return false;
                 case ServiceException se:
                     if (se.IsUnauthorized)
                     {

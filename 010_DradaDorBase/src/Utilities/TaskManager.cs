@@ -394,14 +394,14 @@ namespace DradaDor.Base.Utilities
             }
             catch (Exception ex)
             {
-                // Read before finally removes and disposes the source, since
-                // IsCancellationRequested throws once it is disposed.
+                // Read before finally removes and disposes the source.
                 bool tokenIsCanceled = cancellationTokenSource?.IsCancellationRequested == true;
                 // Both checks are needed: the token alone cannot tell a user cancel from a
                 // timeout.
                 bool isManualCancelTrigger = tokenIsCanceled && IsAManuallyCanceledTask(guid);
                 var serviceException = ex as ServiceException;
-                CancellationToken ct = cancellationTokenSource?.Token ?? CancellationToken.None;
+                // A manually cancelled source is already disposed, and its Token throws then.
+                CancellationToken ct = isManualCancelTrigger ? CancellationToken.None : cancellationTokenSource?.Token ?? CancellationToken.None;
 
 
 
