@@ -362,6 +362,9 @@ namespace DradaDor.Tests
             {
                 Assert.Contains("== BiometricsRegistrationFingerprintActivity", device.Do(null, "biometric prompt"));
                 device.Do("biometric succeed", "== MainActivity");
+                // The login screen's task, cancelled once the home replaced it, shows no error there.
+                Thread.Sleep(1500);
+                Assert.DoesNotContain("AlertDialog", device.Do("screen"));
             }
 
             // Cancelled, the prompt leaves the PIN as the way in.
