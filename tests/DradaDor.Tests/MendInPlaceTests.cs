@@ -11,6 +11,7 @@ using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Core.AppServices.Cards;
+using DradaDor.Core.Modules.ActivateCard;
 using DradaDor.Core.Modules.AddCard;
 using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Core.Modules.CardSettings;
@@ -18,6 +19,7 @@ using DradaDor.Core.Modules.Home;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services;
 using DradaDor.Core.Services.AddCard;
+using DradaDor.Core.Services.Payment;
 using DradaDor.Models;
 using DradaDor.Models.Configuration;
 using DradaDor.Models.Enums;
@@ -71,6 +73,33 @@ namespace DradaDor.Tests
             Assert.False(string.IsNullOrEmpty(cell.LastUpdate));
         }
 
+        // Home (job 11): under MultiWallet, an ordered card whose wallet shows its logo offers
+        // "Let's configure payment", and the button opens that wallet's payment set-up for the card.
+        [Fact]
+        public async Task HomeCardActivationOpensTheWalletsPaymentSetUp()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var answers = new Dictionary<string, object>
+            {
+                ["IsActiveAsync"] = true,
+                ["IsCardPaymentVisibleAsync"] = true,
+                ["GetCardVisualAsync"] = new PaymentCardVisual { ProviderLogo = true, Name = "Epay" },
+            };
+            answers["GetPaymentProviderAsync"] = (Func<object[], object>)(a => (ContactLessPayment)a[0] == ContactLessPayment.Epay ? CoreDFake.Of<IPaymentFacade>(answers, calls) : null);
+            var card = new Card { CardReference = "7", CardClass = "meal", ProductReference = "meal", Status = CardStatus.Ordered,
+                Balances = new List<Balance> { new Balance { Brand = "visa", RemainingAmount = 100, Currency = "PEN" } } };
+            var cell = Create<BigCardCellViewModel>(answers, BigCardType.CardSelected, new CardsAppServiceFactory(), Create<ActivateCardFactory>(answers),
+                new AmountDisplayService(CoreDFake.Of<DradaDor.Base.Services.Configuration.State.ICountryFeaturesConfigurationProvider>(answers)));
+
+            await cell.SetDataAsync(new BigCardCellViewModelParameters(card, null, null), CancellationToken.None);
+            await cell.ActivateCardAsyncCommand.ExecuteAsync();
+
+            Assert.True(cell.DisplayActivateCardButton);
+            Assert.Equal(DradaDor.Localization.Strings.Home_LetsConfigurePayment, cell.ActivateText);
+            var navigation = Assert.Single(calls, c => c.Name == "NavigateToPaymentAsync");
+            Assert.Equal(new object[] { "HomePage", "meal", "meal", "7" }, navigation.Args.Take(4));
+        }
+
         // Card settings (job 19): the sections are the card template's "CardSettings" features as
         // the card JSON carries them; a feature of another name gives no cells.
         [Fact]
@@ -94,6 +123,32 @@ namespace DradaDor.Tests
 
             Assert.IsType<CardSettingsCardCellViewModel>(viewModel.CellViewModels[0]);
             Assert.IsType<SwitchCellViewModel>(Assert.Single(viewModel.CellViewModels.Skip(1)));
+        }
+
+        // Card settings (job 19): the Veltalix Pay default-card switch shows the wallet's default
+        // card, and can be used once the card is in the wallet.
+        [Fact]
+        public async Task CardSettingsDefaultCardSwitchFollowsTheWallet()
+        {
+            var dto = JsonConvert.DeserializeObject<CardDto>(@"{ ""card_ref"": ""1"", ""class"": ""meal"", ""status"": ""active"",
+                ""balances"": [ { ""product_ref"": ""meal"" } ], ""settings"": { },
+                ""template"": { ""features"": [ { ""section_name"": ""CardSettings"", ""settings"": [ { ""type"": ""SetDefaultPaymentCard"" } ] } ] } }");
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = new CardSettingsParameter("meal", "1"),
+                ["GetCardByCardAndProductReferenceAsync"] = new CardsAdapter(CoreDFake.Of<DradaDor.Base.Services.Monitoring.IEventTracker>(), new List<Product> { new Product { ProductRef = "meal" } }, false).Adapt(dto),
+                ["GetContactlessPaymentConfigurationAsync"] = new PaymentConfiguration { Provider = ContactLessPayment.Epay },
+                ["GetCardVisual"] = (Func<object[], object>)(a => new PaymentCardVisual { IsDefaultCard = (string)a[0] == "1" }),
+                ["IsDigitallyActiveCardAsync"] = DigitalCardStatus.Available,
+            };
+            answers["GetPaymentProviderAsync"] = CoreDFake.Of<IPaymentFacade>(answers);
+            var viewModel = Create<CardSettingsViewModel>(answers);
+
+            await viewModel.StartAsync(CoreDFake.Of<IParameterReader>(answers));
+
+            var cell = Assert.IsType<SwitchCellViewModel>(Assert.Single(viewModel.CellViewModels.Skip(1)));
+            Assert.True(cell.IsToggled);
+            Assert.True(cell.Enabled);
         }
 
         // Add card's product list (job 27): a zero count of products to add shows the server error

@@ -146,10 +146,15 @@ namespace DradaDor.Base.Utilities
                 guid).ConfigureAwait(true);
         }
 
+        /// <summary>
+        /// The task manager draws no loading bar (a screen shows its own busy state), so
+        /// ignoreLoadingBar leaves the run as it is.
+        /// </summary>
         public Task ExecuteWithCancellationToken(
             Func<CancellationToken, Task> func,
             bool withRetry = false,
-            bool showErrors = true)
+            bool showErrors = true,
+            bool ignoreLoadingBar = true)
         {
             return ExecuteWithCancellationTokenSourceFactory(
                 func,
@@ -207,6 +212,18 @@ namespace DradaDor.Base.Utilities
                 cts => cts.Token,
                 withRetry,
                 guid).ConfigureAwait(true);
+        }
+
+        /// <summary>
+        /// The same, with its arguments in the order of the non-generic ExecuteWithTimeout.
+        /// </summary>
+        public Task<T> ExecuteWithTimeout<T>(
+            Func<CancellationToken, Task<T>> func,
+            TimeSpan? timeout,
+            bool withRetry,
+            Guid guid)
+        {
+            return ExecuteWithTimeout(func, withRetry, timeout, guid);
         }
 
         public async Task ExecuteWithTimeoutSafe(

@@ -19,6 +19,11 @@ namespace DradaDor.Models.Configuration
         public ContactLessPayment Provider { get; set; }
 
         /// <summary>
+        /// Gets the Provider, under the name the card settings use.
+        /// </summary>
+        public ContactLessPayment PaymentType => Provider;
+
+        /// <summary>
         /// Gets or sets the terms and conditions for the country.
         /// </summary>
         public string TermsAndConditions { get; set; }

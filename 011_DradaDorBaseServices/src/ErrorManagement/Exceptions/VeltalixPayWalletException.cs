@@ -6,6 +6,12 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
     public class VeltalixPayWalletException : Exception
     {
         public VeltalixPayWalletErrorReason Reason { get; private set; }
+
+        /// <summary>
+        /// The reason under the name the wallet's callers use.
+        /// </summary>
+        public VeltalixPayWalletErrorReason ErrorKind => Reason;
+
         public VeltalixPayWalletException() : base(VeltalixPayWalletErrorReason.Unknown.ToString())
         {
             Reason = VeltalixPayWalletErrorReason.Unknown;

@@ -93,7 +93,7 @@ namespace DradaDor.Core.Modules.AddCard
                     var items = new List<ProductCellViewModel>();
                     foreach (var product in productsList)
                     {
-                        items.Add(new ProductCellViewModel(product, null, ExecuteItemMainInteractionAsync));
+                        items.Add(new ProductCellViewModel(ExecuteItemMainInteractionAsync, null, null, product));
                     }
                     Items = items;
                     return;

@@ -24,5 +24,15 @@ namespace DradaDor.Core.Modules.AddCard
             Title = data.Brand;
             ErrorHandler = errorHandler;
         }
+
+        public ProductCellViewModel(
+            Func<ICellViewModel, Task> mainInteractionFunc,
+            IErrorHandler errorHandler,
+            Func<ICellViewModel, Task<bool>> shouldExecuteMainInteraction,
+            Product data) : base(data, mainInteractionFunc, shouldExecuteMainInteraction)
+        {
+            Title = data.Brand;
+            ErrorHandler = errorHandler;
+        }
     }
 }

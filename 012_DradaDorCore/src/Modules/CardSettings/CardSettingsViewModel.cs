@@ -216,15 +216,15 @@ namespace DradaDor.Core.Modules.CardSettings
                 return null;
             }
 
-            var isDefaultCard = await wallet.IsDefaultCardAsync(card.CardReference, cancellationToken);
+            var cardVisual = await wallet.GetCardVisual(card.CardReference, isCardActive: true, cancellationToken);
 
-            var isCardDigitized = await wallet.GetDigitalCardStatusAsync(card, cancellationToken);
+            var isCardDigitized = await wallet.IsDigitallyActiveCardAsync(card.CardReference, cancellationToken);
 
             var epayCells = new List<CellViewModelBase>();
 
             if (EnumExtension.Contains(settings, Settings.EpayDetails))
             {
-                epayCells.Add(AddSetEPayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
+                epayCells.Add(AddSetEPayDefaultPaymentCardCell(cardVisual?.IsDefaultCard ?? false, isCardDigitized == DigitalCardStatus.Available));
             }
 
             return epayCells;
@@ -239,15 +239,15 @@ namespace DradaDor.Core.Modules.CardSettings
                 return null;
             }
 
-            var isDefaultCard = await wallet.IsDefaultCardAsync(card.CardReference, cancellationToken);
+            var cardVisual = await wallet.GetCardVisual(card.CardReference, isCardActive: true, cancellationToken);
 
-            var isCardDigitized = await wallet.GetDigitalCardStatusAsync(card, cancellationToken);
+            var isCardDigitized = await wallet.IsDigitallyActiveCardAsync(card.CardReference, cancellationToken);
 
             var googlePayCells = new List<CellViewModelBase>();
 
             if (EnumExtension.Contains(settings, Settings.GooglePayDetails))
             {
-                googlePayCells.Add(AddSetGooglePayDefaultPaymentCardCell(isDefaultCard, isCardDigitized == DigitalCardStatus.Available));
+                googlePayCells.Add(AddSetGooglePayDefaultPaymentCardCell(cardVisual?.IsDefaultCard ?? false, isCardDigitized == DigitalCardStatus.Available));
             }
 
             return googlePayCells;
@@ -272,7 +272,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct));
+                return TaskManager.ExecuteWithCancellationToken(ct => SetEpayDefaultPaymentCardWithCancellationTokenAsync(switchCellViewModel, setDefault, ct), ignoreLoadingBar: false);
             }
 
             return Task.CompletedTask;
@@ -286,7 +286,7 @@ namespace DradaDor.Core.Modules.CardSettings
             {
                 await walletService.SetAsDefaultCardAsync(_cardReference, setDefault, cancellationToken);
             }
-            catch (VeltalixPayWalletException exception) when (exception.Reason.Equals(VeltalixPayWalletErrorReason.RegistrationDataInvalid))
+            catch (VeltalixPayWalletException exception) when (exception.ErrorKind.Equals(VeltalixPayWalletServiceErrorKind.RegistrationDataInvalid))
             {
                 // Invalid registration data is handed to the password flow with this same method
                 // as callback, so the call is retried after the user re-authenticates. The busy
@@ -376,7 +376,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             if (_card != null)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct));
+                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct), ignoreLoadingBar:false);
             }
 
             return Task.CompletedTask;
@@ -415,7 +415,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 return Task.CompletedTask;
             }
 
-            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct));
+            return TaskManager.ExecuteWithCancellationToken(ct => SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(checkCellCellViewModel, ct), ignoreLoadingBar:false);
         }
 
         private async Task SetDefaultPaymentCardGooglePayWithCancellationTokenAsync(CheckCellViewModel cellViewModel, CancellationToken cancellationToken)
@@ -434,7 +434,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             try
             {
-                await walletService.SetAsDefaultCardAsync(_cardReference, isDefault: true, cancellationToken);
+                await walletService.SetAsDefaultCardAsync(_cardReference, isDefaultCard: true, cancellationToken);
             }
             catch (Exception e)
             {
@@ -478,7 +478,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
                     if (contactlessPaymentConfiguration != null)
                     {
-                        switch (contactlessPaymentConfiguration.Provider)
+                        switch (contactlessPaymentConfiguration.PaymentType)
                         {
                             case ContactLessPayment.Epay:
                                 var cellsEpay = await GetEpayCellsAsync(card, settingsFeatureSection.Settings, ct);
@@ -505,7 +505,7 @@ namespace DradaDor.Core.Modules.CardSettings
                     await ProcessSettingsItems(settingsFeatureSection?.Settings, card, cellViewModels, cancellationToken);
 
                     return cellViewModels;
-                }, false, null, default));
+                }, null, false, default));
 
             if (cellViewModelsTask != null)
             {
@@ -594,7 +594,7 @@ namespace DradaDor.Core.Modules.CardSettings
         {
             if (cellViewModel is SwitchCellViewModel switchCellViewModel)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct));
+                return TaskManager.ExecuteWithCancellationToken(ct => BlockCardTemporarilyAsync(isToggled, switchCellViewModel, ct), ignoreLoadingBar:false);
             }
 
             return Task.CompletedTask;
@@ -755,7 +755,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnBlockCardPermanentlyClickedAsync(ICellViewModel cellViewModel)
         {
             _eventTracker.Click(_productReference, "BlockCardPermanentlyButtonClicked", "CardSettings", "BlockPermanently");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToBlockCardPermanentlyAsync, ignoreLoadingBar:false);
         }
 
         private Task NavigateToBlockCardPermanentlyAsync(CancellationToken cancellationToken)
@@ -844,7 +844,7 @@ namespace DradaDor.Core.Modules.CardSettings
         private Task OnMaterializationClickedAsync(ICellViewModel arg)
         {
             _eventTracker.Click(_productReference, "AskForPlasticCardClicked", "CardSettings", "MaterializationWebView");
-            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync);
+            return TaskManager.ExecuteWithCancellationToken(NavigateToMaterializationAsync, ignoreLoadingBar:false);
         }
 
         private async Task NavigateToMaterializationAsync(CancellationToken cancellationToken)

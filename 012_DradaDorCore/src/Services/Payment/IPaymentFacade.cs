@@ -33,10 +33,21 @@ namespace DradaDor.Core.Services.Payment
         Task<bool> IsDefaultCardAsync(string cardRef, CancellationToken cancellationToken);
 
         /// <summary>
+        /// The digital status of a card known by its reference alone.
+        /// </summary>
+        Task<DigitalCardStatus> IsDigitallyActiveCardAsync(string cardRef, CancellationToken cancellationToken);
+
+        /// <summary>
+        /// The visual of a card known by its reference alone: its payment button follows whether
+        /// the card is active, and it tells whether the card is this wallet's default card.
+        /// </summary>
+        Task<PaymentCardVisual> GetCardVisual(string cardRef, bool isCardActive, CancellationToken cancellationToken);
+
+        /// <summary>
         /// The flag allows setting the card as default or clearing that status through the same
         /// call.
         /// </summary>
-        Task SetAsDefaultCardAsync(string cardRef, bool isDefault, CancellationToken cancellationToken);
+        Task SetAsDefaultCardAsync(string cardRef, bool isDefaultCard, CancellationToken cancellationToken);
 
         Task DeleteCardAsync(string cardReference, CancellationToken cancellationToken);
 

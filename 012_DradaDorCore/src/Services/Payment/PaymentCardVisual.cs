@@ -20,5 +20,7 @@ namespace DradaDor.Core.Services.Payment
         /// The provider the visual comes from, where one provider's visual is asked for.
         /// </summary>
         public string Name { get; set; }
+
+        public bool IsDefaultCard { get; set; }
     }
 }

@@ -414,6 +414,20 @@ namespace DradaDor.Droid.Services.Payment.EPay
             return _ePayWalletService.IsDefaultCardAsync(cardRef, cancellationToken);
         }
 
+        public Task<DigitalCardStatus> IsDigitallyActiveCardAsync(string cardRef, CancellationToken cancellationToken)
+        {
+            return _ePayWalletService.GetDigitalCardStatusAsync(cardRef, cancellationToken);
+        }
+
+        public async Task<PaymentCardVisual> GetCardVisual(string cardRef, bool isCardActive, CancellationToken cancellationToken)
+        {
+            return new PaymentCardVisual
+            {
+                PaymentButton = isCardActive ? PaymentButtonType.Enabled : PaymentButtonType.Disabled,
+                IsDefaultCard = await IsDefaultCardAsync(cardRef, cancellationToken).ConfigureAwait(false)
+            };
+        }
+
         public Task SetAsDefaultCardAsync(string cardRef, bool isDefault, CancellationToken cancellationToken)
         {
             return isDefault ? _ePayWalletService.SetAsDefaultCardAsync(cardRef, cancellationToken) : _ePayWalletService.UnsetDefaultWalletCardAsync(cardRef, cancellationToken);

@@ -480,6 +480,23 @@ public class GPayFacade : IPaymentFacade, IDisposable
         return result;
     }
 
+    /// <summary>
+    /// Only the locally stored token is known from a reference.
+    /// </summary>
+    public Task<DigitalCardStatus> IsDigitallyActiveCardAsync(string cardRef, CancellationToken cancellationToken)
+    {
+        return GetDigitalStatusForSqlTokenAsync(new Card { CardReference = cardRef }, cancellationToken);
+    }
+
+    public async Task<PaymentCardVisual> GetCardVisual(string cardRef, bool isCardActive, CancellationToken cancellationToken)
+    {
+        return new PaymentCardVisual
+        {
+            PaymentButton = isCardActive ? PaymentButtonType.AddToGoogleWallet : PaymentButtonType.None,
+            IsDefaultCard = await IsDefaultCardAsync(cardRef, cancellationToken).ConfigureAwait(false)
+        };
+    }
+
     public async Task SetAsDefaultCardAsync(string cardRef, bool isDefault, CancellationToken cancellationToken)
     {
         if (string.IsNullOrWhiteSpace(cardRef))

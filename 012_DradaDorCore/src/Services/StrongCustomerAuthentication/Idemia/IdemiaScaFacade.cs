@@ -522,8 +522,7 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Idemia
             {
                 return false;
             }
-            // Both face variants are looked up as the Face factor in the transaction, which lists
-            // face as the device face factor.
+            // Both face variants are looked up as the generic Face factor in the transaction.
             if (authenticationFactorType == ScaAuthenticationFactorType.FaceDevice || authenticationFactorType == ScaAuthenticationFactorType.FaceServer)
             {
                 idemiaAuthenticationFactor = AuthenticationFactorType.Face;

@@ -136,6 +136,16 @@ namespace DradaDor.Core.Services.Payment.Providers.QrCodePay
             throw new NotSupportedException();
         }
 
+        public Task<DigitalCardStatus> IsDigitallyActiveCardAsync(string cardRef, CancellationToken cancellationToken)
+        {
+            throw new NotSupportedException();
+        }
+
+        public Task<PaymentCardVisual> GetCardVisual(string cardRef, bool isCardActive, CancellationToken cancellationToken)
+        {
+            throw new NotSupportedException();
+        }
+
         public Task SetAsDefaultCardAsync(string cardRef, bool isDefault, CancellationToken cancellationToken)
         {
             throw new NotSupportedException();
