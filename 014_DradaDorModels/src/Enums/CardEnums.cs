@@ -1189,19 +1189,23 @@ namespace DradaDor.Models.Enums
 
         Inactive = 10,
 
-        TemporarilySuspended = 11,
+        // A wallet card suspended by its issuer (the wallet's push, the SDK's Suspended state) is
+        // the inactive card that shows as suspended.
+        TemporarilySuspended = Inactive,
 
         Active = Activated,
 
-        Locked = 13,
+        Locked = Inactive,
 
         DigitalCardRemoved = 14,
 
         PendingActivation = 15,
 
-        NotDigitised = 16,
+        NotDigitised = NotDigitized,
 
-        Deleted = 17,
+        // A card the wallet no longer holds: Google Pay reports it removed, the removal screens
+        // test Deleted.
+        Deleted = DigitalCardRemoved,
 
         NotSet = 18,
 
