@@ -230,6 +230,16 @@ namespace DradaDor.Droid.Base
                 _activityResultTaskCompletion = null;
                 _activityRequestCode = -1;
             }
+
+            // A modal dismissed towards a screen further down (the result names its activity)
+            // closes this step of the flow too, so the flow's screens close back to that screen;
+            // the main page, which hosts the screens shown in its tabs, stays.
+            if (resultCode == Result.Ok && data?.Component != null && data.Component.ClassName != ComponentName.ClassName
+                && this is not IActivityWithBottomNavigationBarBase)
+            {
+                SetResult(resultCode, data);
+                Finish();
+            }
         }
 
         protected bool IsCategoryLauncher(Intent intent)
