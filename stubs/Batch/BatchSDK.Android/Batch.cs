@@ -1,6 +1,6 @@
 // Stand-in for Batch's com.batch.android.Batch (an engagement service: plain). User events and
 // data go to the trace log; a push that comes in (ReceivePush, from the host) lands in the inbox
-// and shows a notification that opens the app;
+// and shows a notification that opens its deeplink, or else the app;
 // an opened push's landing message becomes the pending in-app message.
 using System;
 using System.Collections.Generic;
@@ -32,7 +32,11 @@ namespace BatchSDK.Android
             lock (Received)
                 Received.Add(content);
             var context = Application.Context;
-            var open = context?.PackageManager.GetLaunchIntentForPackage(context.PackageName)?.PutExtra(BatchPushPayload.PayloadKey, content.PushPayload.PushBundle);
+            // A push with a deeplink opens it (a VIEW intent to the app); any other push opens the app.
+            var deeplink = content.PushPayload.Deeplink;
+            var open = (string.IsNullOrEmpty(deeplink) ? context?.PackageManager.GetLaunchIntentForPackage(context.PackageName)
+                : new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(deeplink)).SetPackage(context?.PackageName))
+                ?.PutExtra(BatchPushPayload.PayloadKey, content.PushPayload.PushBundle);
             if (open != null && context.GetSystemService(Context.NotificationService) is NotificationManager notifications)
                 notifications.Notify(content.NotificationIdentifier, 0, new Notification.Builder(context).SetContentTitle(title).SetContentText(body)
                     .SetAutoCancel(true).SetContentIntent(PendingIntent.GetActivity(context, 0, open, PendingIntentFlags.UpdateCurrent)).Build());
