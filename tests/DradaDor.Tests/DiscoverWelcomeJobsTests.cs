@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using DradaDor.Base.Bootstrap;
+using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Services.Core.Affiliates;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.AppService;
+using DradaDor.Core.AppServices.Outlets;
+using DradaDor.Core.Modules.Discover;
+using DradaDor.Core.Services.Cards;
+using DradaDor.Models;
+using Xunit;
+
+namespace DradaDor.Tests
+{
+    // Discover reached logged out from the welcome screen ("Where to use my card", job 37).
+    public class DiscoverWelcomeJobsTests
+    {
+        // Job 37, logged out: the filter strategy Colombia configures gives its filters without a
+        // user - the outlet networks of the referential - where the user's cards are not to be had
+        // (the cards API answers "not found" with no user in its path).
+        [Fact]
+        public async Task Discover_logged_out_filters_by_the_configured_strategy_without_the_users_cards()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var loops = new List<Loop>
+            {
+                new Loop { Reference = "loop-food", Name = "Food network", HasOutletMap = true },
+                new Loop { Reference = "loop-gift", Name = "Gift network", HasOutletMap = true },
+            };
+            var container = new Container();
+            new DiscoverModule().RegisterViewModels(container);
+            container.RegisterSingleton(() => CoreDFake.Of<ICountryFeaturesConfigurationProvider>(
+                new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia") }, calls));
+            container.RegisterSingleton(() => CoreDFake.Of<IOutletsAppServiceFactory>(new Dictionary<string, object>
+            {
+                ["GetOutletLoopsAsync"] = CoreDFake.Of<IAppServiceBase<IReadOnlyList<Loop>>>(new Dictionary<string, object> { ["GetAsync"] = loops }, calls),
+            }, calls));
+            container.RegisterSingleton(() => CoreDFake.Of<ICardsService>(new Dictionary<string, object>
+            {
+                ["GetCardsByApiOnlyIfNeverCallAsync"] = (System.Func<object[], object>)(_ => throw new ServiceException(404)),
+            }, calls));
+
+            using var scope = container.BeginScope();
+            var strategy = await scope.Resolve<IFactory<IFilterStrategy>>().GetAsync(CancellationToken.None);
+            var filters = await strategy.GetAffiliateFiltersAsync(CancellationToken.None);
+
+            Assert.False(strategy.DependsOnCards);
+            Assert.Equal(new[] { "Food network", "Gift network" }, filters.Select(f => f.Name));
+            Assert.DoesNotContain(calls, c => c.Name == "GetCardsByApiOnlyIfNeverCallAsync");
+        }
+    }
+}
