@@ -53,10 +53,10 @@ namespace DradaDor.Droid.Controls.Home
         {
             Orientation = Orientation.Horizontal;
 
-            _navBackButton = new ImageButton(Context) { Visibility = ViewStates.Gone };
+            _navBackButton = new ImageButton(Context) { Id = Resource.Id.home_navbar_back_button, Visibility = ViewStates.Gone };
             _productTextView = new TextView(Context);
-            _addCardButton = new ImageButton(Context);
-            _notificationsButton = new ImageButton(Context);
+            _addCardButton = new ImageButton(Context) { Id = Resource.Id.home_navbar_add_card_button };
+            _notificationsButton = new ImageButton(Context) { Id = Resource.Id.home_navbar_notifications_button };
 
             AddView(_navBackButton);
             AddView(_productTextView);
