@@ -290,6 +290,28 @@ namespace DradaDor.Tests
             Assert.NotNull(await factory.GetAsync(card.Settings.MaterializationStrategy, CancellationToken.None));
         }
 
+        // Job 26: removing a card asks the API for that card, then "My cards" leads to the cards list
+        // of a country without the home.
+        [Fact]
+        public async Task RemoveCardCallsTheApiThenGoesToTheCards()
+        {
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = new Core.Modules.Parameters.RemoveCardParameter("meal_voucher", "meal", "40007007"),
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+                ["IsHomePageAvailableAsync"] = false,
+            };
+            var viewModel = Build<Core.Modules.CardSettings.RemoveCard.RemoveCardViewModel>(answers);
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+
+            await viewModel.ConfirmRemovalAsyncCommand.ExecuteAsync();
+            await viewModel.NavigateToCardListAsyncCommand.ExecuteAsync();
+
+            Assert.Contains(_calls, c => c.Name == nameof(ICardsService.RemoveCardAsync) && (string)c.Args[1] == "40007007");
+            Assert.Equal(Core.Modules.CardSettings.RemoveCard.RemoveCardPage.Success, viewModel.ModalPage);
+            Assert.Contains(_calls, c => c.Name == "NavigateToAsync" && (string)c.Args[1] == "CardsList");
+        }
+
         // Job 27: the wizard's API step sends the card the steps collected, and a card the issuer
         // checks by text message opens the code page.
         [Fact]
