@@ -232,6 +232,25 @@ namespace DradaDor.Tests
             Assert.Contains(_calls, c => c.Name == nameof(ICardsService.ChangePinAsync) && (string)c.Args[3] == "4321");
         }
 
+        // Job 21: a PIN change the service refuses (a wrong current PIN) shows the error view with
+        // the change-PIN message and its picture.
+        [Fact]
+        public async Task ChangePinRefusedShowsTheChangePinError()
+        {
+            var answers = new Dictionary<string, object>
+            {
+                ["ChangePinAsync"] = new Func<object[], object>(_ => throw new ServiceException(ServiceErrorKind.ServiceNotAvailable, new Exception("INVALID_PIN"))),
+            };
+            var viewModel = Build<ChangePinViewModel>(answers);
+            viewModel.CurrentPin = "1111";
+            viewModel.NewPin = viewModel.ConfirmNewPin = "4321";
+
+            await viewModel.SubmitCommand.ExecuteAsync();
+
+            Assert.Equal(Localization.Strings.Change_Card_PIN_Error_Message, DradaDor.Core.Helpers.ServiceErrorKindExtensions.ToMessage(viewModel.ServiceErrorKind));
+            Assert.Equal(DradaDor.Droid.Resource.Drawable.ic_error_warning_filled_1, DradaDor.Droid.Helpers.ImageHelper.GetServiceErrorKindResourceId(viewModel.ServiceErrorKind));
+        }
+
         // Job 22: the card details page is the one the API hands out for the card.
         [Fact]
         public async Task RevealCardInfoShowsTheCardsPage()

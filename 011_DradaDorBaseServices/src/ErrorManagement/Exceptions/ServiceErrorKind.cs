@@ -20,8 +20,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         CanceledForLongperform,
 
-        ChangePinApiError,
-
         ClearSession,
 
         ConflictFromOlaClaims,
@@ -47,8 +45,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         HttpFailure,
 
         InternalError,
-
-        InvalidPS,
 
         LocalData,
 
@@ -158,5 +154,11 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         // The error the error views start with until their screen's data has loaded: access to
         // the requested account not (yet) granted, shown with the security picture.
         RequestedAccountDenied = Security,
+
+        // The service's refusal of a card PIN change: the change-PIN screen sets ChangePinApiError,
+        // the error views read InvalidPS for its message and Veltalix for its picture.
+        InvalidPS = Veltalix,
+
+        ChangePinApiError = Veltalix,
     }
 }
