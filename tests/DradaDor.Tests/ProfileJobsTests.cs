@@ -170,6 +170,17 @@ namespace DradaDor.Tests
         }
 
         [Fact]
+        public void Job45_the_password_form_lists_the_country_password_rules()
+        {
+            // The form the password change shares with the reset link, which opens it without a server.
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\nopen https://dev-userportal.example/app/user/reset-password?username=anna.martin%40example.com&verification_code=123456\nquit\n");
+
+            var form = output.IndexOf("control_password_validators_collection", StringComparison.Ordinal);
+            Assert.True(form >= 0, output);
+            Assert.Contains("validatorTextView (TextView) \"At least 8 characters\"", output.Substring(form));
+        }
+
+        [Fact]
         public async Task Job46_a_toggled_opt_in_is_sent_back()
         {
             _answers["GetOptInsAsync"] = (IReadOnlyList<OptIn>)new List<OptIn>

@@ -33,6 +33,11 @@ namespace AndroidX.RecyclerView.Widget
 
         public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
         {
+            // As Android: app:layoutManager names the layout manager class the list makes for itself
+            // (a short name is one of this package's).
+            var name = attrs?.GetAttributeValue("http://schemas.android.com/apk/res-auto", "layoutManager");
+            if (!string.IsNullOrEmpty(name))
+                SetLayoutManager((LayoutManager)Activator.CreateInstance(typeof(RecyclerView).Assembly.GetType("AndroidX.RecyclerView.Widget." + name.Substring(name.LastIndexOf('.') + 1), true), context, attrs, 0, 0));
         }
 
         public RecyclerView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
