@@ -159,9 +159,9 @@ namespace DradaDor.Models.Configuration
 
         BrowserInternal = 51,
 
-        Phone = 52,
+        Phone = ContactUsPhone,
 
-        Mail = 53,
+        Mail = ContactUsEmail,
 
         FAQ = Faq
     }

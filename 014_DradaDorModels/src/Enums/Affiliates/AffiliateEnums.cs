@@ -122,24 +122,25 @@ namespace DradaDor.Models.Enums.Affiliates
         /// </summary>
         LoopsWithOutletMapAndAllOptionFilterStrategy,
 
-        // Names the callers use.
-        None = 9,
+        // Names the callers use (the country configuration and DiscoverModule's registrations),
+        // each for the strategy above that the class registered under it implements.
+        None = NoFilterStrategy,
 
-        All = 10,
+        All = CardsLoopsFilterStrategy,
 
-        AllOption = 11,
+        AllOption = CardsLoopsWithAllOptionFilterStrategy,
 
-        AllCards = 12,
+        AllCards = LoopsFilterStrategy,
 
-        AllCardsOption = 13,
+        AllCardsOption = LoopsWithAllOptionFilterStrategy,
 
-        AllOptionWithMap = 14,
+        AllOptionWithMap = LoopsWithOutletMapFilterStrategy,
 
-        AllCardsOptionWithMap = 15,
+        AllCardsOptionWithMap = LoopsWithOutletMapAndAllOptionFilterStrategy,
 
-        Cards = 16,
+        Cards = CardsFilterStrategy,
 
-        Custom = 17
+        Custom = UnknownStrategy
     }
 
     /// <summary>
