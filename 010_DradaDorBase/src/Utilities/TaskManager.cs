@@ -146,10 +146,15 @@ namespace DradaDor.Base.Utilities
                 guid).ConfigureAwait(true);
         }
 
+        /// <summary>
+        /// The task manager draws no loading bar (a screen shows its own busy state), so
+        /// ignoreLoadingBar leaves the run as it is.
+        /// </summary>
         public Task ExecuteWithCancellationToken(
             Func<CancellationToken, Task> func,
             bool withRetry = false,
-            bool showErrors = true)
+            bool showErrors = true,
+            bool ignoreLoadingBar = true)
         {
             return ExecuteWithCancellationTokenSourceFactory(
                 func,
@@ -207,6 +212,18 @@ namespace DradaDor.Base.Utilities
                 cts => cts.Token,
                 withRetry,
                 guid).ConfigureAwait(true);
+        }
+
+        /// <summary>
+        /// The same, with its arguments in the order of the non-generic ExecuteWithTimeout.
+        /// </summary>
+        public Task<T> ExecuteWithTimeout<T>(
+            Func<CancellationToken, Task<T>> func,
+            TimeSpan? timeout,
+            bool withRetry,
+            Guid guid)
+        {
+            return ExecuteWithTimeout(func, withRetry, timeout, guid);
         }
 
         public async Task ExecuteWithTimeoutSafe(
@@ -394,14 +411,14 @@ namespace DradaDor.Base.Utilities
             }
             catch (Exception ex)
             {
-                // Read before finally removes and disposes the source, since
-                // IsCancellationRequested throws once it is disposed.
+                // Read before finally removes and disposes the source.
                 bool tokenIsCanceled = cancellationTokenSource?.IsCancellationRequested == true;
                 // Both checks are needed: the token alone cannot tell a user cancel from a
                 // timeout.
                 bool isManualCancelTrigger = tokenIsCanceled && IsAManuallyCanceledTask(guid);
                 var serviceException = ex as ServiceException;
-                CancellationToken ct = cancellationTokenSource?.Token ?? CancellationToken.None;
+                // A manually cancelled source is already disposed, and its Token throws then.
+                CancellationToken ct = isManualCancelTrigger ? CancellationToken.None : cancellationTokenSource?.Token ?? CancellationToken.None;
 
 
 
