@@ -36,6 +36,9 @@ namespace DradaDor.Droid.Base
         private LoaderAnimationListener _loaderListener;
         private TaskCompletionSource<ActivityResultValue> _activityResultTaskCompletion;
         private int _activityRequestCode;
+        // The app's screens alive now (by class), so a result dismissed towards a screen is passed
+        // down only when that screen lies below.
+        private static readonly List<string> LiveActivities = new List<string>();
 
         protected abstract int LayoutId { get; }
         protected virtual int? ProgressBarId => null;
@@ -183,6 +186,7 @@ namespace DradaDor.Droid.Base
             InitializeContainer();
 
             base.OnCreate(savedInstanceState);
+            LiveActivities.Add(ComponentName.ClassName);
             Platform.Init(this, savedInstanceState);
             if (LayoutId > 0)
             {
@@ -235,7 +239,7 @@ namespace DradaDor.Droid.Base
             // closes this step of the flow too, so the flow's screens close back to that screen;
             // the main page, which hosts the screens shown in its tabs, stays.
             if (resultCode == Result.Ok && data?.Component != null && data.Component.ClassName != ComponentName.ClassName
-                && this is not IActivityWithBottomNavigationBarBase)
+                && LiveActivities.Contains(data.Component.ClassName) && this is not IActivityWithBottomNavigationBarBase)
             {
                 SetResult(resultCode, data);
                 Finish();
@@ -358,6 +362,7 @@ namespace DradaDor.Droid.Base
         {
             Cleanup();
             GC.Collect();
+            LiveActivities.Remove(ComponentName.ClassName);
             base.OnDestroy();
         }
 
