@@ -1,7 +1,8 @@
 // Stand-in for Firebase Messaging's com.google.firebase.messaging.FirebaseMessaging: the device's
-// registration with Firebase Cloud Messaging (a push service: plain). The host plays the server:
-// DeliverToken hands the app a registration token, DeliverMessage a push message; both reach the
-// app's FirebaseMessagingService as Firebase starts it.
+// registration with Firebase Cloud Messaging (a push service: plain). On the app's first start (once
+// per install: the token is kept in the app's data) Firebase gives the app a registration token by
+// itself. The host plays the server: DeliverToken hands the app a new registration token,
+// DeliverMessage a push message; both reach the app's FirebaseMessagingService as Firebase starts it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +16,7 @@ namespace Firebase.Messaging
     [Register("com/google/firebase/messaging/FirebaseMessaging", DoNotGenerateAcw = true)]
     public sealed class FirebaseMessaging : Java.Lang.Object
     {
+        const string Store = "com.google.firebase.messaging", TokenKey = "token";
         static readonly FirebaseMessaging instance = new FirebaseMessaging();
         readonly HashSet<string> topics = new HashSet<string>();
 
@@ -38,9 +40,17 @@ namespace Firebase.Messaging
                 topics.Add(topic);
         }
 
+        /// <summary>Firebase starts with the app: with auto-init, an install with no token yet gets one.</summary>
+        internal void AutoInit()
+        {
+            if (Application.Context.GetSharedPreferences(Store, FileCreationMode.Private).GetString(TokenKey, null) == null)
+                DeliverToken(Guid.NewGuid().ToString("N"));
+        }
+
         /// <summary>Host: Firebase gives the app a new registration token.</summary>
         public static void DeliverToken(string token)
         {
+            Application.Context.GetSharedPreferences(Store, FileCreationMode.Private).Edit().PutString(TokenKey, token).Commit();
             var intent = new Intent(FirebaseMessagingService.ActionNewToken).PutExtra(FirebaseMessagingService.ExtraToken, token);
             Start(intent);
         }

@@ -82,7 +82,7 @@ namespace Android.App
 
         /// <summary>
         /// Host: starts the app as Android does: the main thread is the caller's, the [Application]
-        /// class of <paramref name="app"/> (or a plain Application) is created and its OnCreate runs.
+        /// class of <paramref name="app"/> (or a plain Application) is created, the content providers start, then its OnCreate runs.
         /// </summary>
         public static Application StartApplication(Assembly app)
         {
@@ -94,6 +94,9 @@ namespace Android.App
             var application = (Application) Create(type);
             Application = application;
             Application.SetContext(application);
+            // As Android does: the content providers (the libraries' among them) start before the Application's OnCreate.
+            foreach (var provider in AppTypes().Where(t => typeof (ContentProvider).IsAssignableFrom(t) && t.GetCustomAttribute<ContentProviderAttribute>() != null))
+                ((ContentProvider) Create(provider)).OnCreate();
             application.OnCreate();
             return application;
         }

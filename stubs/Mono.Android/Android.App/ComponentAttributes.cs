@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Android's manifest attributes (Android.App.ActivityAttribute, ApplicationAttribute,
-// ServiceAttribute, BroadcastReceiverAttribute, IntentFilterAttribute, MetaDataAttribute): what the
+// ServiceAttribute, BroadcastReceiverAttribute, ContentProviderAttribute, IntentFilterAttribute, MetaDataAttribute): what the
 // manifest would say about each component, read by ActivityThread.
 using System;
 using System.Linq;
@@ -135,5 +135,18 @@ namespace Android.Content
         public bool Enabled { get; set; } = true;
         public bool Exported { get; set; }
         public string Permission { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+    public sealed class ContentProviderAttribute : Attribute
+    {
+        public ContentProviderAttribute(string[] authorities)
+        {
+            Authorities = authorities;
+        }
+
+        public string[] Authorities { get; }
+        public string Name { get; set; }
+        public bool Exported { get; set; }
     }
 }
