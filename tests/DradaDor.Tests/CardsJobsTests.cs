@@ -136,57 +136,82 @@ namespace DradaDor.Tests
                 transaction.Amount.ToFormattedTransactionAmount(transaction.Currency, transaction.Movement, AmountDisplayKind.Default));
         }
 
-        // Job 16: "View all" pages: a later page comes from the server even while page 0 is cached.
+        // Job 16: "View all" pages: the list's next page is asked for as page 1, and it comes from
+        // the server even while page 0 is cached.
         [Fact]
         public async Task ALaterPageOfTransactionsComesFromTheServer()
         {
-            var page = new List<Transaction> { new Transaction { OperationRef = "OP-150" } };
             var service = Build<TransactionsService>(new Dictionary<string, object>
             {
                 ["GetLastUpdateTimeAsync"] = (DateTime?)DateTime.UtcNow,
                 ["GetAllForCardAsync"] = new List<TransactionEntity>(),
                 ["GetAsync"] = CoreDFake.Of<ITransactionFormattingStrategy>(),
-                ["GetTransactionsAsync"] = (IReadOnlyList<Transaction>)page,
+                ["GetTransactionsAsync"] = new Func<object[], object>(a => (IReadOnlyList<Transaction>)Enumerable.Range(0, 50)
+                    .Select(i => new Transaction { OperationRef = $"OP-{a[4]}-{i}" }).ToList()),
             });
+            var asked = new List<(string, object[])>();
+            var pages = CoreDFake.Of<Core.AppServices.Transactions.ITransactionsAppServiceFactory>(new Dictionary<string, object>
+            {
+                ["GetTransactionsAsync"] = new Func<object[], object>(a => new Core.AppServices.Transactions.GetTransactionsAppService(service)
+                    { CardRef = (string)a[0], ProductRef = (string)a[1], CardClass = (string)a[2], AccountReference = (string)a[3], UpdateMode = (UpdateMode)a[4], PageIndex = (int)a[5], PageSize = (int)a[6] }),
+                ["GetLastUpdateAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<DateTime?>>(new Dictionary<string, object> { ["GetAsync"] = (DateTime?)DateTime.UtcNow }),
+                ["GetTransactionsDeclinedReasonAvailableAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<bool>>(),
+                ["GetTransactionStatusTypeAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<TransactionsStatusType>>(),
+            }, asked);
+            var answers = new Dictionary<string, object> { ["ReadAsync"] = new Core.Modules.Parameters.CardParameter("40001001", "meal-voucher", "meal", "A-1001") };
+            var viewModel = Build<Core.Modules.TransactionList.TransactionListViewModel>(answers, pages, Build<TransactionZeroFilteringService>(answers));
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            List<Core.Modules.CardDetail.TransactionCellViewModel> next = null;
+            viewModel.NextReverseAsyncCommand.Executed += (_, cells) => next = cells;
 
-            var transactions = await service.GetTransactionsAsync("40001001", "meal-voucher", "meal", "A-1001", UpdateMode.Cache, 1, 50, CancellationToken.None);
+            await viewModel.NextTransactionsAsyncCommand.ExecuteAsync();
 
-            Assert.Equal(page, transactions);
-            Assert.Equal(1, (int)_calls.Single(c => c.Name == "GetTransactionsAsync").Args[4]);
+            Assert.Equal(new[] { (0, UpdateMode.ForceServer), (1, UpdateMode.Cache) }, asked.Where(c => c.Item1 == "GetTransactionsAsync").Select(c => ((int)c.Item2[5], (UpdateMode)c.Item2[4])));
+            Assert.Equal(new[] { 0, 1 }, _calls.Where(c => c.Name == "GetTransactionsAsync").Select(c => (int)c.Args[4]));
+            Assert.Equal("OP-0-0", viewModel.TransactionCellViewModels[0].Transaction.OperationRef);
+            Assert.Equal(Enumerable.Range(0, 50).Select(i => $"OP-1-{i}"), next.Select(c => c.Transaction.OperationRef));
         }
 
-        // Job 17: the balance details of a card opened on the home load in the mode the home asks.
+        // Job 17: the card's balance details load in the mode that checks the cached copy's age,
+        // a pull to refresh asks the server, and each detail has its line.
         [Fact]
-        public async Task BalanceDetailsLoadInTheHomesMode()
+        public async Task BalanceDetailsAskForTheCardInTheModeOfEachLoad()
         {
-            var details = new List<BalanceDetail> { new BalanceDetail { RemainingAmount = 8450 } };
-            var service = Build<BalanceDetailsService>(new Dictionary<string, object>
+            var detail = new BalanceDetail { RemainingAmount = 8450, Currency = "EUR" };
+            var answers = new Dictionary<string, object>
             {
-                ["TryGetAsync"] = (true, (IReadOnlyCollection<BalanceDetail>)details),
-            });
+                ["ReadAsync"] = new Core.Modules.Parameters.CardParameter("40001001", "meal-voucher"),
+                ["GetAsync"] = (IReadOnlyCollection<BalanceDetail>)new List<BalanceDetail> { detail },
+            };
+            answers["GetBalanceDetailsAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<IReadOnlyCollection<BalanceDetail>>>(answers);
+            var viewModel = Build<Core.Modules.BalanceDetails.BalanceDetailsViewModel>(answers);
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
 
-            Assert.Equal(details, await service.GetBalanceDetailsAsync("meal-voucher", "40001001", UpdateMode.None, CancellationToken.None));
+            await viewModel.RefreshAsyncCommand.ExecuteAsync();
+
+            Assert.Equal(new[] { ("meal-voucher", "40001001", UpdateMode.CacheFirstTimeSpanCheck), ("meal-voucher", "40001001", UpdateMode.ForceRefresh) },
+                _calls.Where(c => c.Name == "GetBalanceDetailsAsync").Select(c => ((string)c.Args[0], (string)c.Args[1], (UpdateMode)c.Args[2])));
+            Assert.Same(detail, Assert.Single(viewModel.BalanceDetailCellViewModels).Data);
         }
 
-        // Job 18: each partner tab is on in one country and shows a page of the Backend.
+        // Job 18: each partner tab, in the country that has it, shows its page of the Backend.
         [Fact]
-        public void EachPartnerTabIsOnInACountryWithABackendPage()
+        public async Task EachPartnerTabShowsItsBackendPageInTheCountryThatHasIt()
         {
-            var provider = (DradaDor.Base.Configuration.State.CountryFeaturesConfigurationProvider)System.Runtime.CompilerServices.RuntimeHelpers
-                .GetUninitializedObject(typeof(DradaDor.Base.Configuration.State.CountryFeaturesConfigurationProvider));
-            var on = new HashSet<string>();
-            var pages = new List<string>();
-            foreach (var features in new[] { OneValueTests.Features("colombia"), OneValueTests.Features("peru") })
+            foreach (var (page, country, tab) in new (string, string, Func<Dictionary<string, object>, Core.Modules.OpenUrlPage.OpenUrlPageViewModel>)[]
             {
-                foreach (var (tab, isOn) in new[] { ("Deals", provider.IsDealsSectionAvailable(features)), ("News", provider.IsNewsSectionAvailable(features)),
-                    ("Outlets", provider.IsOutletsSectionAvailable(features)), ("Benefits", provider.IsVeltalixBenefitsSectionAvailable(features)) })
-                    if (isOn)
-                        on.Add(tab);
-                pages.AddRange(new[] { features.Deals?.Content, features.News?.Content, features.Outlets?.Content, features.VeltalixBenefits?.Content }.Where(p => p != null));
+                ("deals", "colombia", a => Build<Core.Modules.Deals.DealsViewModel>(a)),
+                ("news", "colombia", a => Build<Core.Modules.News.NewsViewModel>(a)),
+                ("outlets", "peru", a => Build<Core.Modules.Outlets.OutletsViewModel>(a)),
+                ("benefits", "peru", a => Build<Core.Modules.VeltalixBenefits.VeltalixBenefitsViewModel>(a)),
+            })
+            {
+                var viewModel = tab(new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country) });
+
+                await viewModel.StartAsync();
+
+                Assert.EndsWith("/benefits/v1/partners/" + page, viewModel.Url);
             }
-
-            Assert.Equal(4, on.Count);
-            Assert.All(pages, p => Assert.Contains("/benefits/v1/partners/", p));
         }
 
         // Jobs 19 and 20: the seed's temporarily blocked card can be unblocked and still blocked for
@@ -251,7 +276,7 @@ namespace DradaDor.Tests
             Assert.Equal(DradaDor.Droid.Resource.Drawable.ic_error_warning_filled_1, DradaDor.Droid.Helpers.ImageHelper.GetServiceErrorKindResourceId(viewModel.ServiceErrorKind));
         }
 
-        // Job 22: the card details page is the one the API hands out for the card.
+        // Job 22: the card details page is the one the API hands out for the card, shown in the web view.
         [Fact]
         public async Task RevealCardInfoShowsTheCardsPage()
         {
@@ -259,13 +284,15 @@ namespace DradaDor.Tests
             var answers = new Dictionary<string, object>
             {
                 ["ReadAsync"] = Parameter(card),
-                ["GetRevealCardInfoUriAsync"] = new AutoconnectUriData { Uri = "http://127.0.0.1:5080/benefits/v1/web/t1" },
+                ["GetRevealCardInfoUriAsync"] = new Func<object[], object>(a => new AutoconnectUriData { Uri = $"http://127.0.0.1:5080/benefits/v1/cards/{a[0]}-{a[1]}/reveal" }),
             };
             var viewModel = Build<RevealCardInfoViewModel>(answers);
 
             await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
 
-            Assert.Equal("http://127.0.0.1:5080/benefits/v1/web/t1", viewModel.RevealCardInfoUri);
+            Assert.Equal("http://127.0.0.1:5080/benefits/v1/cards/meal-40001001/reveal", viewModel.RevealCardInfoUri);
+            Assert.True(viewModel.IsWebViewVisible);
+            Assert.Equal(ServiceErrorKind.None, viewModel.ServiceErrorKind);
         }
 
         // Job 23: every reason the blocking list offers has its label and the API's reason.
@@ -298,15 +325,31 @@ namespace DradaDor.Tests
             Assert.Equal(ReplaceCardPageState.Success, viewModel.PageState);
         }
 
-        // Job 25: the seed's virtual card has a materialization flow the country configures.
+        // Job 25: "Ask for a plastic card" on the seed's virtual card opens the country's
+        // materialization page, which shows the page the API hands out for that card.
         [Fact]
-        public async Task VirtualCardHasAConfiguredMaterialization()
+        public async Task AskingForAPlasticCardOpensTheVirtualCardsMaterializationPage()
         {
             var card = SeedCard("40002002");
-            var factory = Build<MaterializationFactory>(new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia") });
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetCardByCardAndProductReferenceAsync"] = card,
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+                ["GetRequestMaterializationUriAsync"] = new Func<object[], object>(a => new AutoconnectUriData { Uri = $"http://127.0.0.1:5080/benefits/v1/cards/{a[0]}-{a[1]}/materialization" }),
+            };
+            var settings = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers), Build<MaterializationFactory>(answers));
+            await settings.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
 
-            Assert.True(card.Settings.CanBeMaterialized);
-            Assert.NotNull(await factory.GetAsync(card.Settings.MaterializationStrategy, CancellationToken.None));
+            await settings.CellViewModels.OfType<SimpleCellViewModel>().Single(c => c.Label == Localization.Strings.Ask_For_Plastic_Card).MainInteractionAsyncCommand.ExecuteAsync();
+
+            var opened = _calls.Single(c => c.Name == nameof(INavigationService.NavigateToAsync));
+            Assert.Equal(("CardSettings", "MaterializationWeb"), ((string)opened.Args[0], (string)opened.Args[1]));
+            answers["ReadAsync"] = opened.Args[2];
+            var page = Build<Core.Modules.CardSettings.Materialization.MaterializationWebViewModel>(answers);
+            await page.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            Assert.Equal("http://127.0.0.1:5080/benefits/v1/cards/gift-40002002/materialization", page.MaterializationUrl);
+            Assert.True(page.IsWebViewVisible);
         }
 
         // Job 26: removing a card asks the API for that card, then "My cards" leads to the cards list
