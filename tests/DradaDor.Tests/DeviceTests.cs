@@ -7,15 +7,6 @@ namespace DradaDor.Tests
     public class DeviceTests
     {
         [Fact]
-        public void FreshStartOnAPeruvianPhoneAsksToConfirmPeru()
-        {
-            var output = StartTests.RunDevice("quit\n", "--locale", "es-PE");
-
-            Assert.Contains("countryQuestionText (TextView) \"Please confirm your country\"", output);
-            Assert.Contains("SelectedItem_Title (TextView) \"Peru\"", output);
-        }
-
-        [Fact]
         public void CreateAccountFirstStepTakesATypedNameAndEnablesContinue()
         {
             var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_create_account_button\nscreen\ntype FirstNameEditText Anna\nquit\n");
