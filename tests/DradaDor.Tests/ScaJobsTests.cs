@@ -361,10 +361,11 @@ namespace DradaDor.Tests
             using (var device = new ScaDevice(_servers, _data, "--biometric"))
             {
                 Assert.Contains("== BiometricsRegistrationFingerprintActivity", device.Do(null, "biometric prompt"));
-                device.Do("biometric succeed", "== MainActivity");
-                // The login screen's task, cancelled once the home replaced it, shows no error there.
-                Thread.Sleep(1500);
-                Assert.DoesNotContain("AlertDialog", device.Do("screen"));
+                // The login screen's task, cancelled once the home replaced it, shows no error on
+                // the loaded home (whose print is whole once the next screen's begins).
+                device.Do("biometric succeed", "\"Welcome back, Anna\"");
+                device.Do("screen");
+                Assert.DoesNotContain("AlertDialog", device.Output.Substring(device.Output.IndexOf("== MainActivity", StringComparison.Ordinal)));
             }
 
             // Cancelled, the prompt leaves the PIN as the way in.
