@@ -62,20 +62,29 @@ namespace DradaDor.Tests
         };
 
         [Fact]
-        public void Job40_the_seed_edit_rules_read_as_the_profile_shows_them()
+        public async Task Job40_the_profile_shows_the_seed_user_by_the_seed_edit_rules()
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
                 root = Path.GetDirectoryName(root);
-            var rules = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "Backend", "seed.json")))["user_edition"]!;
+            var seed = JObject.Parse(File.ReadAllText(Path.Combine(root, "stubs", "Backend", "seed.json")));
+            var rules = new UserProfileEditionConfigurationAdapter(Fake<IEventTracker>())
+                .Adapt(seed["user_edition"]!.ToObject<UserProfileEditionConfigurationDto>(JsonSerializer.CreateDefault()));
+            var profile = new UserProfileAdapter().Adapt(seed["users"]![0]!["profile"]!.ToObject<UserProfileDto>(JsonSerializer.CreateDefault()));
+            _answers["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia");
+            _answers["GetEditProfileConfigurationAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<UserProfileEditionConfiguration>>(new() { ["GetAsync"] = rules });
+            _answers["GetUserProfileAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<UserProfile>>(new() { ["GetAsync"] = profile });
+            var viewModel = Make<UserProfileViewModel>();
 
-            var configuration = new UserProfileEditionConfigurationAdapter(Fake<IEventTracker>())
-                .Adapt(rules.ToObject<UserProfileEditionConfigurationDto>(JsonSerializer.CreateDefault()));
+            await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
 
-            Assert.True(configuration.FirstName.IsMandatory);
-            Assert.True(configuration.IdentityDocument.NationalIdNumber.IsEditable);
-            Assert.True(configuration.PhoneNumber.DoesNeedVerification);
-            Assert.True(configuration.HomeAddress.CountryName.IsDisplayable && !configuration.HomeAddress.CountryName.IsEditable);
+            // The home address shows its country, displayable though not editable; the phone
+            // number opens its edit page, which asks for its verification.
+            var items = viewModel.CellViewModels.OfType<GroupItemCellViewModel>().ToList();
+            Assert.Contains(items, i => $"{i.Content}".Contains("Carrera 7") && $"{i.Content}".Contains(Strings.Country_Colombia));
+            await items.Single(i => i.Content == "+573001234567").GroupItemClickCommand.ExecuteAsync(true);
+            var phone = Assert.IsType<EditPhoneNumberParameter>(Call("NavigateToAsync")[2]);
+            Assert.True(phone.DoesNeedVerification);
         }
 
         [Fact]
