@@ -1,17 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using DradaDor.Base.AppService;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.Countries;
+using DradaDor.Base.Services.Core;
+using DradaDor.Base.Services.Essentials;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewServices;
+using DradaDor.Core.AppServices.Token;
 using DradaDor.Core.Constants;
 using DradaDor.Core.Modules.DeepLinking.Strategies;
 using DradaDor.Core.Modules.Start;
@@ -19,6 +27,7 @@ using DradaDor.Core.Services;
 using DradaDor.Core.ViewServices;
 using DradaDor.Droid;
 using DradaDor.Droid.Core.UserProfile.DeleteAccount;
+using DradaDor.Models;
 using DradaDor.Models.Enums;
 using Xunit;
 using Application = Android.App.Application;
@@ -104,6 +113,28 @@ namespace DradaDor.Tests
             }));
         }
 
+        // Job 1: a refresh token the server refuses (the session it ended) is an expired
+        // connection: the error handler logs the user out instead of showing an error.
+        [Fact]
+        public async Task ARefreshTokenTheServerRefusesLogsTheUserOut()
+        {
+            var storage = new Dictionary<string, string> { ["LoginToken"] = "low", ["RefreshToken"] = "old" };
+            var calls = new List<(string Name, object[] Args)>();
+            var tokens = CoreATests.Fake<ITokenAppServiceFactory>.Create((name, args) => Task.FromResult(
+                CoreATests.Fake<IAppServiceBase<Token>>.Create((n, a) => Task.FromException<Token>(new ServiceException(400, "invalid_grant")))));
+            var manager = new TokenManager(tokens, CoreDFake.Of<ISecureStorage>(new Dictionary<string, object>
+            {
+                ["GetAsync"] = (Func<object[], object>)(a => storage.GetValueOrDefault((string)a[0])),
+            }), null);
+            var handler = new ErrorHandler(CoreDFake.Of<IDialogService>(null, calls), CoreDFake.Of<IEventTracker>(null, calls),
+                CoreDFake.Of<IUserDeviceInfoProvider>(null, calls), CoreDFake.Of<ILogoutService>(null, calls), CoreDFake.Of<IScaManagerFactory>(null, calls));
+
+            var refused = await Assert.ThrowsAsync<AuthenticationException>(() => manager.RefreshAndStoreAsync(true, CancellationToken.None));
+            await handler.HandleErrorAsync(refused, CancellationToken.None);
+
+            Assert.Equal(new[] { nameof(ILogoutService.ConnectionExpiredAsync) }, calls.Select(c => c.Name));
+        }
+
         [Fact]
         public async Task AConfigurationAskingForANewerVersionRequestsTheUpdateAndItsButtonOpensTheStore()
         {
@@ -151,6 +182,28 @@ namespace DradaDor.Tests
             Assert.Same(activity.ViewModel, fragment.ViewModel);
             activity.Finish();
             Looper.MainLooper.RunPending();
+        }
+    }
+
+    // Job 1 on the Device, in Peru: a session the server ended (a password reset elsewhere ends
+    // every session) is found by the next start's SCA challenge, and the user is logged out with
+    // the session-expired message.
+    public class StartSessionEndedJob : ScaJobsTests
+    {
+        public StartSessionEndedJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job1_ASessionTheServerEndedLogsOutWithTheExpiredMessage()
+        {
+            Enrol().Dispose();
+            _servers.Post($"/benefits/v1/users/{User}/actions/request-password-reset", "{}");
+            var code = Regex.Match((string)_servers.Get("/outbox?to=" + User).AsArray().Last()!["text"], "verification_code=([0-9]+)").Groups[1].Value;
+            _servers.Post($"/benefits/v1/users/{User}/actions/reset-password", $"{{\"verification_code\":\"{code}\",\"new_password\":\"Cedar-2030\"}}");
+
+            using var restarted = new ScaDevice(_servers, _data);
+            restarted.Do(null, "introductivePageActivity_sessionExpiredTextView (TextView) \"Your session has expired. Please log in again.\"");
         }
     }
 }

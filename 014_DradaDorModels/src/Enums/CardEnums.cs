@@ -1402,8 +1402,9 @@ namespace DradaDor.Models.Enums
 
         IsAccountBlocked,
 
-        // Names the callers use.
-        ExpiredRefreshToken = 6,
+        // Names the callers use. A session the server ended: the welcome page's view model sets
+        // ExpiredToken, its activity shows the session-expired text for ExpiredRefreshToken.
+        ExpiredRefreshToken = IsLoginExpired,
 
         FailedRefreshToken = 7,
 
@@ -1415,7 +1416,7 @@ namespace DradaDor.Models.Enums
 
         AuthenticationFailure = 11,
 
-        ExpiredToken = 12,
+        ExpiredToken = IsLoginExpired,
 
         DisabledAccountDueToSca = 13,
 

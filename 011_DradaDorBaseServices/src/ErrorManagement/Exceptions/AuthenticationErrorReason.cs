@@ -9,8 +9,10 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         ConnectionExpired,
 
-        ExpiredRefreshToken,
+        MissingToken,
 
-        MissingToken
+        // Names the callers use. The server refused the refresh token (the token manager raises
+        // ConnectionExpired): the error handler logs the user out.
+        ExpiredRefreshToken = ConnectionExpired
     }
 }

@@ -25,8 +25,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         AuthenticationRequestTimeOut,
 
-        BackendErrorSessionExpired,
-
         BackendServiceNotRespond,
 
         BiometricLockout,
@@ -213,6 +211,8 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         // The PIN ran out of attempts: the PIN screen blocks the app.
         AuthenticationRequestIncorrect = DeviceBlocked,
         // The challenge found the PIN blocked: the SCA manager opens the unblock screen.
-        BiometricsNeedRestart = DeviceBlocked
+        BiometricsNeedRestart = DeviceBlocked,
+        // The challenge refused the login token (invalid_token): the SCA manager logs out.
+        BackendErrorSessionExpired = InvalidAccessToken
     }
 }
