@@ -385,7 +385,8 @@ public static class BenefitsRoutes
                     ["personal_info"] = new JsonObject
                     {
                         ["greetings"] = (string)body["greetings"], ["first_name"] = (string)body["first_name"], ["last_name"] = (string)body["last_name"],
-                        ["birth_date"] = body["birth_date"]?.DeepClone(), ["phone_number"] = phone, ["home_address"] = body["address"]?.DeepClone()
+                        ["birth_date"] = body["birth_date"]?.DeepClone(), ["phone_number"] = phone, ["home_address"] = body["address"]?.DeepClone(),
+                        ["identity_document"] = body["additional_id"] == null ? null : new JsonObject { ["national_id_number"] = (string)body["additional_id"] }
                     }
                 },
                 ["optins"] = new JsonArray((body["optins"]?.AsArray() ?? new JsonArray()).Select(o => (JsonNode)new JsonObject

@@ -1,6 +1,7 @@
 // Stand-in for the app's servers on this machine: the OAuth2 authorization server (/auth), the
 // benefits and merchant EMV API (/benefits/v1), the SCA server (/sca), the remote configuration
-// (/api) and Google Places (/places), on ASP.NET Core's own Kestrel. Bind it with --urls http://127.0.0.1:PORT.
+// (/api), Google Places (/places) and the web pages the configuration links to (/pages), on
+// ASP.NET Core's own Kestrel. Bind it with --urls http://127.0.0.1:PORT.
 using System.Text.Json.Nodes;
 using Backend;
 
@@ -13,6 +14,7 @@ AuthRoutes.Map(app.MapGroup("/auth"), store);
 BenefitsRoutes.Map(app.MapGroup("/benefits/v1"), store);
 ScaRoutes.Map(app.MapGroup("/sca"), store);
 ConfigRoutes.Map(app, store);
+PageRoutes.Map(app.MapGroup("/pages"), store);
 
 // The users' mailboxes and phones: what the servers sent (activation links, one-time codes).
 app.MapGet("/outbox", (string to) =>

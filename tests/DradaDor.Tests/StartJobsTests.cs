@@ -206,4 +206,60 @@ namespace DradaDor.Tests
             restarted.Do(null, "introductivePageActivity_sessionExpiredTextView (TextView) \"Your session has expired. Please log in again.\"");
         }
     }
+
+    // Job 7 on the Device, in Peru: the ID step asks for a document type, shows the one picked and
+    // checks Peru's identity card rule; the terms step shows the terms; the new account's profile
+    // shows the ID number given, and its ID screen asks for a document type again.
+    public class StartSignUpJob : ScaJobsTests
+    {
+        public StartSignUpJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job7_SignUpKeepsThePickedDocumentTypeAndTheProfileShowsItsNumber()
+        {
+            const string email = "rosa.flores@example.com";
+            using var device = new ScaDevice(_servers, _data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#1", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_create_account_button", "== FirstNameActivity");
+            device.Do("type FirstNameEditText Rosa", "\"Rosa\"");
+            device.Do("tap wizard_step_continue_button", "== LastNameActivity");
+            device.Do("type lastNameEditText Flores", "\"Flores\"");
+            device.Do("tap wizard_step_continue_button", "== EmailActivity");
+            device.Do($"type FirstEmailEditText {email}", email);
+            device.Do($"type SecondEmailEditText {email}", email);
+            device.Do("tap wizard_step_continue_button", "== PasswordActivity");
+            device.Do("type control_password_new_password_et Cedar-2030", "== ");
+            device.Do("type control_password_confirm_new_password_et Cedar-2030", "== ");
+
+            Assert.Contains("Select_Title (TextView) \"Select a document type\"", device.Do("tap wizard_step_continue_button", "== IdNumberActivity"));
+            device.Do("tap idTypeSelectionButton", "== IdDocumentTypeSelectionActivity");
+            Assert.Contains("SelectedItem_Title (TextView) \"Identity card\"", device.Do("tap id_document_type_selection_documents_recyclerView#0", "== IdNumberActivity"));
+            device.Do("type idNumberEditText 4567123", "\"4567123\"");
+            device.Do("tap wizard_step_continue_button", "\"The number must have 8 digits.\"");
+            device.Do("type idNumberEditText 45671234", "\"45671234\"");
+            device.Do("tap wizard_step_continue_button", "== OptInsActivity");
+            device.Do("tap wizard_step_continue_button", "page " + _servers.Url + "/pages/terms \"Terms and conditions Version");
+            device.Do("scroll termsAndConditions_webView", "\"Accept\"\n");
+            device.Do("tap wizard_step_continue_button", "== CheckYourEmailActivity");
+
+            var link = Regex.Match((string)_servers.Get("/outbox?to=" + email).AsArray().Last()!["text"], "https://\\S+").Value;
+            device.Do("open " + link, "\"Your email is verified\"");
+            device.Do("tap action_fragment_main_button", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do($"browse submit email={email} password=Cedar-2030", "== BiometricsRegistrationActivity");
+            device.Do("tap action_fragment_main_button", "\"Choose your PIN\"");
+            device.Pin("1234", "\"Confirm your PIN\"");
+            device.Pin("1234", "\n== BiometricsAllSetActivity");
+            device.Do("tap NavigationButton", "navigation_item_account (BottomNavigationItemView)");
+            device.Do("tap navigation_item_account", "\"My profile\"");
+            var profile = device.Do("tap cell_list#0 imageViewHolderClickablePart", "\"45671234\"");
+
+            var row = Regex.Match(profile, "#([0-9]+)\\n[^#]*\"ID number\"[^#]*\"45671234\"").Groups[1].Value;
+            Assert.Contains("Select_Title (TextView) \"Select a document type\"", device.Do($"tap user_profile_recyclerview#{row}", "== EditIdNumberActivity"));
+        }
+    }
 }

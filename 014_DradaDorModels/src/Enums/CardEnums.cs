@@ -1608,14 +1608,16 @@ namespace DradaDor.Models.Enums
 
         ImmigrationCard,
 
-        // Names the callers use.
-        NotSelected = 4,
+        // Names the callers use. The type button, the sign-up's ID screen (CUIL) and the
+        // profile's ID screen (Empty) test these where the view model leaves None (no type
+        // picked yet); Peru's DNI is its identity card.
+        NotSelected = None,
 
-        CUIL = 5,
+        CUIL = None,
 
-        DNI = 6,
+        DNI = IdentityCard,
 
-        Empty = 7,
+        Empty = None,
 
         // Names the callers use.
         NotDefined = 8
