@@ -1,5 +1,5 @@
 // Stand-in for the web pages the app's configuration links to: the terms and conditions (the
-// sign-up's terms step).
+// sign-up's terms step), the FAQ and the support page (the help links, e.g. "No activation code?").
 using System.Net;
 
 namespace Backend;
@@ -19,6 +19,18 @@ public static class PageRoutes
                     (string)legals["display_text"],
                     "Your card and this app are for your own use: keep your password and your card's PIN secret.",
                     "Tell us at once if your card is lost or stolen: block it in the app."
+                }),
+                "faq" => ("Frequently asked questions", new[]
+                {
+                    "Where is my activation code? In the letter that came with your card.",
+                    "How do I activate my card? Open the card in the app, then Activate my card, and type the code.",
+                    "Where can I use my card? The app's Discover tab lists the shops that take it."
+                }),
+                "support" => ("Support", new[]
+                {
+                    "No activation code? Ask your employer for a new letter, or write to us with your card's last four digits.",
+                    "Lost or stolen card? Block it in the app at once, then ask for a replacement.",
+                    "We answer from Monday to Friday, 8:00 to 18:00."
                 }),
                 _ => null
             };

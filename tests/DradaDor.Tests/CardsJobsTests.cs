@@ -15,6 +15,7 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Core.Modules.ActivateCard;
+using DradaDor.Core.Modules.CardSettings.ActivateCard;
 using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Core.Modules.CardSettings;
 using DradaDor.Core.Modules.CardSettings.BlockPermanently;
@@ -122,6 +123,24 @@ namespace DradaDor.Tests
             await strategy.NavigateToNextPageAsync("CardsList", card.ProductReference, card.CardReference, card.CardClass, 3, null);
 
             Assert.Contains(_calls, c => c.Name == nameof(INavigationService.NavigateToAsync) && (string)c.Args[1] == "PendingActivation");
+        }
+
+        // Job 20: "No activation code?" opens the country's FAQ page and its support page.
+        [Fact]
+        public async Task NoActivationCodeOpensTheFaqAndSupportPagesOfEachCountry()
+        {
+            foreach (var country in new[] { "colombia", "peru" })
+            {
+                var viewModel = Build<NoActivationCodeViewModel>(new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country) });
+                await viewModel.StartAsync();
+                _calls.Clear();
+
+                await viewModel.OpenQAndALinkAsyncCommand.ExecuteAsync();
+                await viewModel.OpenContactUsLinkAsyncCommand.ExecuteAsync();
+
+                Assert.Equal(new[] { "http://127.0.0.1:5080/pages/faq", "http://127.0.0.1:5080/pages/support" },
+                    _calls.Where(c => c.Name == "OpenInAppAsync").Select(c => (string)c.Args[0]));
+            }
         }
 
         // Job 15: the card detail's transactions show the seed's operations in the currency's units.

@@ -149,7 +149,8 @@ namespace DradaDor.Models.Configuration
 
         Support = 46,
 
-        Faqs = 47,
+        // The no-activation-code screen asks for the FAQ link as Faqs.
+        Faqs = Faq,
 
         Email = 48,
 
