@@ -11,6 +11,7 @@ using DradaDor.Core.AppServices.Outlets;
 using DradaDor.Core.Modules.Discover;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Models;
+using DradaDor.Models.Enums;
 using Xunit;
 
 namespace DradaDor.Tests
@@ -50,6 +51,27 @@ namespace DradaDor.Tests
             Assert.False(strategy.DependsOnCards);
             Assert.Equal(new[] { "Food network", "Gift network" }, filters.Select(f => f.Name));
             Assert.DoesNotContain(calls, c => c.Name == "GetCardsByApiOnlyIfNeverCallAsync");
+        }
+
+        // Jobs 3 and 37: the welcome page offers "Where to use my card" only where the country's
+        // Discover filters without the user's cards (logged out there are none).
+        [Fact]
+        public async Task Welcome_offers_Discover_only_where_it_filters_without_the_users_cards()
+        {
+            foreach (var country in new[] { "colombia", "peru" })
+            {
+                var container = new Container();
+                new DiscoverModule().RegisterViewModels(container);
+                container.RegisterSingleton(() => CoreDFake.Of<ICountryFeaturesConfigurationProvider>(
+                    new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country) }));
+                container.RegisterSingleton(() => CoreDFake.Of<IOutletsAppServiceFactory>());
+                container.RegisterSingleton(() => CoreDFake.Of<ICardsService>());
+
+                using var scope = container.BeginScope();
+                var strategy = await scope.Resolve<IFactory<IFilterStrategy>>().GetAsync(CancellationToken.None);
+
+                Assert.Equal(!strategy.DependsOnCards, OneValueTests.Technical(country).Features.Contains(Feature.SkipIntroductivePageButton));
+            }
         }
     }
 }
