@@ -192,6 +192,29 @@ namespace DradaDor.Tests
             Assert.All(tutorial.Pages, page => Assert.True(pictures.ContainsKey($"{page.Type}_{page.PageNumber}"), $"{page.Type}_{page.PageNumber}"));
         }
 
+        // Job 51 in Peru: its Veltalix Pay pages need the NFC Epay check, which asks the payment
+        // manager for the configured contactless provider: Peru's Epay wallet, so they show.
+        [Fact]
+        public async Task Tutorial_of_Peru_shows_its_Veltalix_Pay_pages()
+        {
+            var peru = Features(OneValueTests.Features("peru"));
+            var epay = Fake<DradaDor.Core.Services.Payment.IPaymentFacade>(new Dictionary<string, object> { ["get_ServiceType"] = ContactLessPayment.Epay, ["get_IsDeviceCompatible"] = true });
+            var payments = new DradaDor.Core.Services.Payment.PaymentManager(new[] { epay }, peru, Fake<DradaDor.Core.Services.Permission.IPermissionService>(),
+                Fake<DradaDor.Base.ViewServices.IDialogService>(), Fake<DradaDor.Core.Services.Security.IDeviceSettingService>());
+            var checks = Fake<IFactory<ICompatibilityCheck>>(new Dictionary<string, object>
+            {
+                ["GetAsync"] = (Func<object[], object>)(args => (CompatibilityTypes)args[0] == CompatibilityTypes.NfcEpay ? new NfcEpayCompatibilityCheck(payments) : new AnyCompatibilityCheck()),
+            });
+            var tasks = new TaskManagerFactory(Fake<IErrorHandler>(), Fake<ITimeoutProvider>(new Dictionary<string, object> { ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30) }), Fake<ILogoutService>());
+            var tutorial = new TutorialViewModel(tasks, Fake<DradaDor.Base.Services.Cache.ICacheUpdateService>(), Fake<IEventTracker>(), Fake<INavigationService>(), peru, checks,
+                Fake<DradaDor.Core.Services.Cards.ICardSettingsFeatureService>(), Fake<DradaDor.Core.Services.Cards.ICardsService>(), Fake<DradaDor.Base.Sca.IScaManager>());
+
+            await tutorial.StartAsync();
+
+            Assert.Equal(new[] { TutorialPageTypes.Welcome, TutorialPageTypes.TheApp, TutorialPageTypes.VeltalixWorld, TutorialPageTypes.Epay, TutorialPageTypes.Epay, TutorialPageTypes.Epay },
+                tutorial.Pages.Select(page => page.Type));
+        }
+
         // Job 52: the inbox lists what the engagement service fetched, in a mode that service serves,
         // and a notification opens its details.
         [Fact]

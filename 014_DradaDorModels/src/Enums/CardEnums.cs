@@ -966,7 +966,8 @@ namespace DradaDor.Models.Enums
 
         Qrpay = MerchantEmvQrCode,
 
-        Any = 29,
+        // The NFC Epay check asks for Any: the NFC payment of the configured wallet, Veltalix Pay.
+        Any = VeltalixPay,
 
         QrCodePay = MerchantEmvQrCode,
 
