@@ -1,17 +1,25 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using DradaDor.Base.AppService;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Essentials;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.Countries;
+using DradaDor.Base.Services.Core;
+using DradaDor.Base.Services.Essentials;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
+using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
+using DradaDor.Base.ViewServices;
+using DradaDor.Core.AppServices.Token;
 using DradaDor.Core.Constants;
 using DradaDor.Core.Modules.DeepLinking.Strategies;
 using DradaDor.Core.Modules.Start;
@@ -19,6 +27,7 @@ using DradaDor.Core.Services;
 using DradaDor.Core.ViewServices;
 using DradaDor.Droid;
 using DradaDor.Droid.Core.UserProfile.DeleteAccount;
+using DradaDor.Models;
 using DradaDor.Models.Enums;
 using Xunit;
 using Application = Android.App.Application;
@@ -104,6 +113,28 @@ namespace DradaDor.Tests
             }));
         }
 
+        // Job 1: a refresh token the server refuses (the session it ended) is an expired
+        // connection: the error handler logs the user out instead of showing an error.
+        [Fact]
+        public async Task ARefreshTokenTheServerRefusesLogsTheUserOut()
+        {
+            var storage = new Dictionary<string, string> { ["LoginToken"] = "low", ["RefreshToken"] = "old" };
+            var calls = new List<(string Name, object[] Args)>();
+            var tokens = CoreATests.Fake<ITokenAppServiceFactory>.Create((name, args) => Task.FromResult(
+                CoreATests.Fake<IAppServiceBase<Token>>.Create((n, a) => Task.FromException<Token>(new ServiceException(400, "invalid_grant")))));
+            var manager = new TokenManager(tokens, CoreDFake.Of<ISecureStorage>(new Dictionary<string, object>
+            {
+                ["GetAsync"] = (Func<object[], object>)(a => storage.GetValueOrDefault((string)a[0])),
+            }), null);
+            var handler = new ErrorHandler(CoreDFake.Of<IDialogService>(null, calls), CoreDFake.Of<IEventTracker>(null, calls),
+                CoreDFake.Of<IUserDeviceInfoProvider>(null, calls), CoreDFake.Of<ILogoutService>(null, calls), CoreDFake.Of<IScaManagerFactory>(null, calls));
+
+            var refused = await Assert.ThrowsAsync<AuthenticationException>(() => manager.RefreshAndStoreAsync(true, CancellationToken.None));
+            await handler.HandleErrorAsync(refused, CancellationToken.None);
+
+            Assert.Equal(new[] { nameof(ILogoutService.ConnectionExpiredAsync) }, calls.Select(c => c.Name));
+        }
+
         [Fact]
         public async Task AConfigurationAskingForANewerVersionRequestsTheUpdateAndItsButtonOpensTheStore()
         {
@@ -151,6 +182,84 @@ namespace DradaDor.Tests
             Assert.Same(activity.ViewModel, fragment.ViewModel);
             activity.Finish();
             Looper.MainLooper.RunPending();
+        }
+    }
+
+    // Job 1 on the Device, in Peru: a session the server ended (a password reset elsewhere ends
+    // every session) is found by the next start's SCA challenge, and the user is logged out with
+    // the session-expired message.
+    public class StartSessionEndedJob : ScaJobsTests
+    {
+        public StartSessionEndedJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job1_ASessionTheServerEndedLogsOutWithTheExpiredMessage()
+        {
+            Enrol().Dispose();
+            _servers.Post($"/benefits/v1/users/{User}/actions/request-password-reset", "{}");
+            var code = Regex.Match((string)_servers.Get("/outbox?to=" + User).AsArray().Last()!["text"], "verification_code=([0-9]+)").Groups[1].Value;
+            _servers.Post($"/benefits/v1/users/{User}/actions/reset-password", $"{{\"verification_code\":\"{code}\",\"new_password\":\"Cedar-2030\"}}");
+
+            using var restarted = new ScaDevice(_servers, _data);
+            restarted.Do(null, "introductivePageActivity_sessionExpiredTextView (TextView) \"Your session has expired. Please log in again.\"");
+        }
+    }
+
+    // Job 7 on the Device, in Peru: the ID step asks for a document type, shows the one picked and
+    // checks Peru's identity card rule; the terms step shows the terms; the new account's profile
+    // shows the ID number given, and its ID screen asks for a document type again.
+    public class StartSignUpJob : ScaJobsTests
+    {
+        public StartSignUpJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job7_SignUpKeepsThePickedDocumentTypeAndTheProfileShowsItsNumber()
+        {
+            const string email = "rosa.flores@example.com";
+            using var device = new ScaDevice(_servers, _data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#1", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_create_account_button", "== FirstNameActivity");
+            device.Do("type FirstNameEditText Rosa", "\"Rosa\"");
+            device.Do("tap wizard_step_continue_button", "== LastNameActivity");
+            device.Do("type lastNameEditText Flores", "\"Flores\"");
+            device.Do("tap wizard_step_continue_button", "== EmailActivity");
+            device.Do($"type FirstEmailEditText {email}", email);
+            device.Do($"type SecondEmailEditText {email}", email);
+            device.Do("tap wizard_step_continue_button", "== PasswordActivity");
+            device.Do("type control_password_new_password_et Cedar-2030", "== ");
+            device.Do("type control_password_confirm_new_password_et Cedar-2030", "== ");
+
+            Assert.Contains("Select_Title (TextView) \"Select a document type\"", device.Do("tap wizard_step_continue_button", "== IdNumberActivity"));
+            device.Do("tap idTypeSelectionButton", "== IdDocumentTypeSelectionActivity");
+            Assert.Contains("SelectedItem_Title (TextView) \"Identity card\"", device.Do("tap id_document_type_selection_documents_recyclerView#0", "== IdNumberActivity"));
+            device.Do("type idNumberEditText 4567123", "\"4567123\"");
+            device.Do("tap wizard_step_continue_button", "\"The number must have 8 digits.\"");
+            device.Do("type idNumberEditText 45671234", "\"45671234\"");
+            device.Do("tap wizard_step_continue_button", "== OptInsActivity");
+            device.Do("tap wizard_step_continue_button", "page " + _servers.Url + "/pages/terms \"Terms and conditions Version");
+            device.Do("scroll termsAndConditions_webView", "\"Accept\"\n");
+            device.Do("tap wizard_step_continue_button", "== CheckYourEmailActivity");
+
+            var link = Regex.Match((string)_servers.Get("/outbox?to=" + email).AsArray().Last()!["text"], "https://\\S+").Value;
+            device.Do("open " + link, "\"Your email is verified\"");
+            device.Do("tap action_fragment_main_button", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do($"browse submit email={email} password=Cedar-2030", "== BiometricsRegistrationActivity");
+            device.Do("tap action_fragment_main_button", "\"Choose your PIN\"");
+            device.Pin("1234", "\"Confirm your PIN\"");
+            device.Pin("1234", "\n== BiometricsAllSetActivity");
+            device.Do("tap NavigationButton", "navigation_item_account (BottomNavigationItemView)");
+            device.Do("tap navigation_item_account", "\"My profile\"");
+            var profile = device.Do("tap cell_list#0 imageViewHolderClickablePart", "\"45671234\"");
+
+            var row = Regex.Match(profile, "#([0-9]+)\\n[^#]*\"ID number\"[^#]*\"45671234\"").Groups[1].Value;
+            Assert.Contains("Select_Title (TextView) \"Select a document type\"", device.Do($"tap user_profile_recyclerview#{row}", "== EditIdNumberActivity"));
         }
     }
 }

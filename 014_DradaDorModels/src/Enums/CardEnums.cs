@@ -966,7 +966,8 @@ namespace DradaDor.Models.Enums
 
         Qrpay = MerchantEmvQrCode,
 
-        Any = 29,
+        // The NFC Epay check asks for Any: the NFC payment of the configured wallet, Veltalix Pay.
+        Any = VeltalixPay,
 
         QrCodePay = MerchantEmvQrCode,
 
@@ -1402,8 +1403,9 @@ namespace DradaDor.Models.Enums
 
         IsAccountBlocked,
 
-        // Names the callers use.
-        ExpiredRefreshToken = 6,
+        // Names the callers use. A session the server ended: the welcome page's view model sets
+        // ExpiredToken, its activity shows the session-expired text for ExpiredRefreshToken.
+        ExpiredRefreshToken = IsLoginExpired,
 
         FailedRefreshToken = 7,
 
@@ -1415,7 +1417,7 @@ namespace DradaDor.Models.Enums
 
         AuthenticationFailure = 11,
 
-        ExpiredToken = 12,
+        ExpiredToken = IsLoginExpired,
 
         DisabledAccountDueToSca = 13,
 
@@ -1607,14 +1609,16 @@ namespace DradaDor.Models.Enums
 
         ImmigrationCard,
 
-        // Names the callers use.
-        NotSelected = 4,
+        // Names the callers use. The type button, the sign-up's ID screen (CUIL) and the
+        // profile's ID screen (Empty) test these where the view model leaves None (no type
+        // picked yet); Peru's DNI is its identity card.
+        NotSelected = None,
 
-        CUIL = 5,
+        CUIL = None,
 
-        DNI = 6,
+        DNI = IdentityCard,
 
-        Empty = 7,
+        Empty = None,
 
         // Names the callers use.
         NotDefined = 8
