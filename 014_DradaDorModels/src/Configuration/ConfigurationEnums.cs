@@ -8,10 +8,10 @@ namespace DradaDor.Models.Configuration
         Loaded = 0,
         Remaining = 1,
 
-        // Names the callers use.
-        LoadedAmount = 2,
+        // Names the callers use: the configuration and the balance detail cells name the same two.
+        LoadedAmount = Loaded,
 
-        RemainingAmount = 3
+        RemainingAmount = Remaining
     }
 
     /// <summary>

@@ -966,8 +966,7 @@ namespace DradaDor.Models.Enums
 
         Qrpay = MerchantEmvQrCode,
 
-        // The NFC Epay check asks for Any: the NFC payment of the configured wallet, Veltalix Pay.
-        Any = VeltalixPay,
+        Any = 29,
 
         QrCodePay = MerchantEmvQrCode,
 

@@ -347,6 +347,13 @@ namespace DradaDor.Core.Services.Payment
         /// </summary>
         public async Task<IPaymentFacade> GetPaymentProviderAsync(ContactLessPayment contactLessPayment, CancellationToken cancellationToken)
         {
+            // Any: the first configured contactless provider (the QR code payment is not one).
+            if (contactLessPayment == ContactLessPayment.Any)
+            {
+                return (await GetPaymentProvidersAsync(cancellationToken).ConfigureAwait(false))
+                    .FirstOrDefault(provider => provider.ServiceType != ContactLessPayment.MerchantEmvQrCode);
+            }
+
             var configuration = await _configurationProvider
                 .GetFeaturesConfigurationAsync(cancellationToken)
                 .ConfigureAwait(false);
