@@ -73,7 +73,11 @@ namespace DradaDor.Models
         /// </summary>
         public DateTime? LastRefreshDate { get; set; }
 
-        public Balance GetBalance(string productReference) => MultiWalletHelper.GetBalance(this, productReference);
+        /// <summary>
+        /// The balance of the product; with no product reference, the card's own (last) balance.
+        /// </summary>
+        public Balance GetBalance(string productReference)
+            => productReference == null ? GetLastBalance() : MultiWalletHelper.GetBalance(this, productReference);
 
         public Balance GetLastBalance() => Balances?.LastOrDefault();
 

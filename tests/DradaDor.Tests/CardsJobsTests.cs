@@ -350,5 +350,41 @@ namespace DradaDor.Tests
             Assert.Same(answer, service.GetParameterObject("AddCardData"));
             Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
         }
+
+        // Lucia (Peru, one card) logs in on a fresh Device, leaves the biometrics offer for later and
+        // skips the phone-number pop-in: her one-card home.
+        private static ScaDevice LuciaHome(ScaServers servers, string data)
+        {
+            var device = new ScaDevice(servers, data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#1", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("browse submit email=lucia.quispe@example.com password=Benefit-2026", "== BiometricsRegistrationActivity");
+            device.Do("tap navBarLayoutBasic_closeImageButton", "== BiometricsWarningActivity");
+            device.Do("tap action_fragment_secondary_button", "== PhoneNumberPopinActivity");
+            device.Do("tap toolBar_button_text", "\"Welcome back, Lucia\"");
+            return device;
+        }
+
+        // Jobs 11, 16 and 17 (Peru, one card): the one-card home's "See all" links name the card's
+        // product (its only balance), so lucia's transactions and top-ups are listed.
+        [Fact]
+        public void OneCardHomeSeeAllListsTheCardsTransactionsAndTopUps()
+        {
+            using var servers = new ScaServers();
+            var data = Path.Combine(Path.GetTempPath(), "dradador-cards-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using var device = LuciaHome(servers, data);
+                Assert.Contains("\"Monthly allowance\"", device.Do("tap fragment_home_single_card_content_recycler_view#1 ll_see_all", "affiliate_text_view"));
+                device.Do("back", "== MainActivity");
+                Assert.Contains("\"S/ 210.00 expiring on", device.Do("tap fragment_home_single_card_content_recycler_view#2 ll_see_all", "balanceDetailCell_textView1"));
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
     }
 }
