@@ -386,5 +386,27 @@ namespace DradaDor.Tests
                 Directory.Delete(data, true);
             }
         }
+
+        // Peru's phone-number pop-in, put off when it opens, does not open again at the next start.
+        [Fact]
+        public void PeruPhoneNumberPopinOpensOnce()
+        {
+            using var servers = new ScaServers();
+            var data = Path.Combine(Path.GetTempPath(), "dradador-cards-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                LuciaHome(servers, data).Dispose();
+                using var device = new ScaDevice(servers, data);
+                device.Do(null, "== BiometricsRegistrationActivity");
+                device.Do("tap navBarLayoutBasic_closeImageButton", "== BiometricsWarningActivity");
+                device.Do("tap action_fragment_secondary_button", "\"Welcome back, Lucia\"");
+                device.Do("screen");
+                Assert.DoesNotContain("PhoneNumberPopinActivity", device.Output);
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
     }
 }
