@@ -351,6 +351,10 @@ namespace DradaDor.Tests
             Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
         }
 
+        // A card of the API as the app reads it.
+        private static Card AppCard(JToken card)
+            => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
+
         // Lucia (Peru, one card) logs in on a fresh Device, leaves the biometrics offer for later and
         // skips the phone-number pop-in: her one-card home.
         private static ScaDevice LuciaHome(ScaServers servers, string data)
@@ -406,6 +410,18 @@ namespace DradaDor.Tests
             finally
             {
                 Directory.Delete(data, true);
+            }
+        }
+
+        // Job 13: the seed's masked PANs read as the app shows the API's unspaced one ("**** **** 1001").
+        [Fact]
+        public void SeedMaskedPansReadAsTheAppShowsThem()
+        {
+            var seed = Seed();
+            foreach (var card in seed["users"].SelectMany(u => u["cards"]).Concat(seed["issuer_cards"].Select(i => i["card"])))
+            {
+                var cell = new CardListCellViewModel(AppCard(card), false, AmountDisplayKind.Default, null, new List<CardIdentifiers> { CardIdentifiers.MaskedPan }, null, null, false);
+                Assert.Equal(string.Format(Localization.Strings.Cards_MaskedPan, "**** " + ((string)card["card_ref"])[^4..]), cell.CardReferenceDisplayed);
             }
         }
     }
