@@ -424,5 +424,22 @@ namespace DradaDor.Tests
                 Assert.Equal(string.Format(Localization.Strings.Cards_MaskedPan, "**** " + ((string)card["card_ref"])[^4..]), cell.CardReferenceDisplayed);
             }
         }
+
+        // Job 15: back from the full list, the card detail's page of transactions comes from the
+        // page the list left in memory, cut at the page size.
+        [Fact]
+        public async Task ACachedFirstPageGivesThePageSize()
+        {
+            var cached = Enumerable.Range(1, 20).Select(i => new TransactionEntity { Value = "OP-" + i }).ToList();
+            var service = Build<TransactionsService>(new Dictionary<string, object>
+            {
+                ["TryGetAsync"] = (true, cached),
+                ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
+            });
+
+            var transactions = await service.GetTransactionsAsync("40001001", "meal_voucher", "meal", "A-1001", UpdateMode.Default, 0, 5, CancellationToken.None);
+
+            Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
+        }
     }
 }

@@ -207,9 +207,8 @@ namespace DradaDor.Core.Services.Transactions
                     continue;
                 }
 
-                // The index is compared before it is incremented, so up to pageSize + 1 entries
-                // are returned; with pageSize 2, the third entry breaks the loop.
-                if (index++ == pageSize)
+                // The index counts the entries taken, so at most pageSize entries are returned.
+                if (++index == pageSize)
                 {
                     break;
                 }
