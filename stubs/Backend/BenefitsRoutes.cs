@@ -127,7 +127,10 @@ public static class BenefitsRoutes
         g.MapPost("/users/{u}/cards", async (HttpRequest request, string u) =>
         {
             var body = await Api.Body(request);
-            return As(request, u, user => AddCard(store, user, body));
+            // The app's country is the region of the language its configuration sends (es-CO, es-PE).
+            var country = request.Headers.AcceptLanguage.ToString().Split(',', ';')[0].Split('-').ElementAtOrDefault(1);
+            var codeStep = store.List("add_card_code_step_countries").Any(c => string.Equals((string)c, country, StringComparison.OrdinalIgnoreCase));
+            return As(request, u, user => AddCard(store, user, body, codeStep));
         });
 
         g.MapGet("/users/{u}/cards/{key}", (HttpRequest request, string u, string key, bool? with_digitalization) =>
@@ -507,7 +510,8 @@ public static class BenefitsRoutes
     static bool IsComplex(string password) =>
         password != null && password.Length >= 8 && password.Any(char.IsLetter) && password.Any(char.IsDigit);
 
-    static IResult AddCard(Store store, JsonObject user, JsonObject body)
+    /// <summary>Adds the card, or asks for the code the issuer sends where the country's wizard has the one-time-code step.</summary>
+    static IResult AddCard(Store store, JsonObject user, JsonObject body, bool codeStep)
     {
         var (cardClass, cardRef) = ((string)body["class"], (string)body["ref"]);
         var issued = store.FindIssuerCard(cardClass, cardRef);
@@ -516,7 +520,7 @@ public static class BenefitsRoutes
         cardClass = (string)issued["card"]!["class"];
         if (store.IsCardOwned(cardClass, cardRef))
             return Api.Error(409, "INVALID_CARD", "This card already belongs to an account.");
-        var channel = (string)issued["channel"];
+        var channel = codeStep ? (string)issued["channel"] : null;
         var result = new JsonObject { ["ref"] = cardRef, ["class"] = cardClass, ["is_virtual"] = (bool)issued["card"]!["is_virtual"]! };
         if (channel == null)
         {

@@ -355,6 +355,33 @@ namespace DradaDor.Tests
         private static Card AppCard(JToken card)
             => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
 
+        // A log in on the Backend (authorization code with PKCE), as the app's login does: the access token.
+        private static string Token(ScaServers servers, string user)
+        {
+            var verifier = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
+            var challenge = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            using var http = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
+            var login = new Dictionary<string, string> { ["response_type"] = "code", ["client_id"] = "dradador-app", ["scope"] = "openid benefits", ["redirect_uri"] = "myveltalixglobal://oauth-callback",
+                ["code_challenge"] = challenge, ["code_challenge_method"] = "S256", ["email"] = user, ["password"] = "Benefit-2026" };
+            var code = System.Text.RegularExpressions.Regex.Match(http.PostAsync(servers.Url + "/auth/connect/authorize", new System.Net.Http.FormUrlEncodedContent(login)).Result.Headers.Location.OriginalString, "code=([^&]+)").Groups[1].Value;
+            var tokens = http.PostAsync(servers.Url + "/auth/connect/token", new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string>
+                { ["grant_type"] = "authorization_code", ["code"] = code, ["redirect_uri"] = "myveltalixglobal://oauth-callback", ["code_verifier"] = verifier })).Result;
+            return (string)JObject.Parse(tokens.Content.ReadAsStringAsync().Result)["access_token"];
+        }
+
+        // A call of the benefits API with the user's token (and the language a country's configuration sends): status and body.
+        private static (int Status, JObject Body) Call(ScaServers servers, string token, System.Net.Http.HttpMethod method, string path, string json = null, string language = null)
+        {
+            var request = new System.Net.Http.HttpRequestMessage(method, servers.Url + "/benefits/v1" + path);
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+            if (language != null)
+                request.Headers.AcceptLanguage.ParseAdd(language);
+            if (json != null)
+                request.Content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
+            var response = servers.Http.SendAsync(request).Result;
+            return ((int)response.StatusCode, JObject.Parse(response.Content.ReadAsStringAsync().Result));
+        }
+
         // Lucia (Peru, one card) logs in on a fresh Device, leaves the biometrics offer for later and
         // skips the phone-number pop-in: her one-card home.
         private static ScaDevice LuciaHome(ScaServers servers, string data)
@@ -440,6 +467,33 @@ namespace DradaDor.Tests
             var transactions = await service.GetTransactionsAsync("40001001", "meal_voucher", "meal", "A-1001", UpdateMode.Default, 0, 5, CancellationToken.None);
 
             Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
+        }
+
+        // Job 27: the Backend asks for the issuer's code exactly where the country's add-card wizard
+        // has the one-time-code step, so each seed card can be added in either country: a pending
+        // card goes on to the code page with a channel it takes, an added card is in the list.
+        [Fact]
+        public void EachSeedCardCanBeAddedInEitherCountry()
+        {
+            using var servers = new ScaServers();
+            var token = Token(servers, "anna.martin@example.com");
+            var codePageChannels = new[] { AddCardChannelType.VirtualCard, AddCardChannelType.WithNoSecurityPhrase, AddCardChannelType.ChangePin, AddCardChannelType.CardReferenceAndControlKey };
+            foreach (var country in new[] { "colombia", "peru" })
+            {
+                var codeStep = OneValueTests.Features(country).AddCard.Native.Steps.Any(s => s.Key == "OneTimePassword");
+                foreach (var issued in Seed()["issuer_cards"])
+                {
+                    var card = issued["card"];
+                    var body = new JObject { ["class"] = card["balances"][0]["product_ref"], ["ref"] = card["card_ref"], ["verification_code"] = issued["verification_code"] };
+                    var (status, answer) = Call(servers, token, System.Net.Http.HttpMethod.Post, "/users/anna.martin@example.com/cards", body.ToString(), OneValueTests.Technical(country).BenefitsApi.AcceptLanguage);
+                    Assert.Equal(200, status);
+                    var added = new AddCardAdapter(CoreDFake.Of<IEventTracker>()).Adapt(answer["data"].ToObject<AddCardDto>());
+                    var listed = Call(servers, token, System.Net.Http.HttpMethod.Get, "/users/anna.martin@example.com/cards").Body["data"].Any(c => (string)c["card_ref"] == (string)card["card_ref"]);
+                    Assert.Equal((codeStep ? AddCardStatusType.Pending : AddCardStatusType.Association, !codeStep), (added.Association.Status, listed));
+                    if (codeStep)
+                        Assert.Contains(added.Association.Channel, codePageChannels);
+                }
+            }
         }
     }
 }
