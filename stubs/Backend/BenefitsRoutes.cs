@@ -632,6 +632,8 @@ public static class BenefitsRoutes
                     ["ephemeral_public_key"] = Convert.ToBase64String(RandomNumberGenerator.GetBytes(65))
                 });
             case "request-pin-reveal-uri":
+                if (permanentlyBlocked)
+                    return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                 if (option is not ("GET_PIN" or "SET_PIN" or "ALL" or "ACTIVATE"))
                     return Api.Error(400, "BAD_REQUEST", "option must be GET_PIN, SET_PIN, ALL or ACTIVATE.");
                 var ticket = Store.NewId();
@@ -640,7 +642,7 @@ public static class BenefitsRoutes
             case "request-activation-uri":
                 return (bool?)settings["can_be_activated"] == true ? Uri("activation") : Api.Error(400, "INVALID_CARD", "This card cannot be activated.");
             case "request-card-reveal-uri":
-                return Uri("card-reveal");
+                return permanentlyBlocked ? Api.Error(400, "INVALID_CARD", "This card is blocked for good.") : Uri("card-reveal");
             case "request-replacement-uri":
                 return permanentlyBlocked ? Api.Error(400, "INVALID_CARD", "This card is already replaced.") : Uri("replacement");
             case "request-materialization-uri":
@@ -678,7 +680,9 @@ public static class BenefitsRoutes
         card["status"] = status;
         card["settings"]!["is_blocked_temporarily"] = false;
         card["settings"]!["is_blocked_card_field_displayed"] = false;
-        card["settings"]!["is_blocked_card_permanently_field_displayed"] = false;
+        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN and details are no longer offered.
+        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed" })
+            card["settings"]![field] = false;
         Store.Cards(user).Add(replacement);
     }
 

@@ -355,6 +355,20 @@ namespace DradaDor.Tests
         private static Card AppCard(JToken card)
             => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
 
+        // The card settings cells of a card in Colombia.
+        private async Task<List<CellViewModelBase>> SettingsCells(Card card)
+        {
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetCardByCardAndProductReferenceAsync"] = card,
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+            };
+            var viewModel = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers));
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            return viewModel.CellViewModels;
+        }
+
         // A log in on the Backend (authorization code with PKCE), as the app's login does: the access token.
         private static string Token(ScaServers servers, string user)
         {
@@ -494,6 +508,25 @@ namespace DradaDor.Tests
                         Assert.Contains(added.Association.Channel, codePageChannels);
                 }
             }
+        }
+
+        // Jobs 22-23: a card blocked for good as stolen offers no PIN and no card details, keeps its
+        // disabled "Card blocked" entry, and the PIN and card reveal routes refuse it.
+        [Fact]
+        public async Task AStolenCardOffersNoPinAndItsRevealIsRefused()
+        {
+            using var servers = new ScaServers();
+            var token = Token(servers, "anna.martin@example.com");
+            const string path = "/users/anna.martin@example.com/cards/meal-40007007";
+            Assert.Equal(200, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/block", "{\"reason\":\"stolen\"}").Status);
+
+            var cells = await SettingsCells(AppCard(Call(servers, token, System.Net.Http.HttpMethod.Get, path).Body["data"]));
+
+            var labels = cells.OfType<SimpleCellViewModel>().ToList();
+            Assert.DoesNotContain(labels, c => c.Label == Localization.Strings.Reveal_PIN || c.Label == Localization.Strings.Change_PIN || c.Label == Localization.Strings.View_Card_Info_Title);
+            Assert.False(labels.Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
+            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-pin-reveal-uri?option=GET_PIN").Status);
+            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-card-reveal-uri").Status);
         }
     }
 }
