@@ -74,6 +74,9 @@ namespace Android.Webkit
         /// </summary>
         public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null, HttpContent form = null)
         {
+            // As Android: a javascript: URL runs in the page shown (nothing is run here), no page loads.
+            if (url.StartsWith("javascript:", StringComparison.OrdinalIgnoreCase))
+                return;
             if (fromPage && client.ShouldOverrideUrlLoading(this, new WebResourceRequest(url)))
                 return;
             history.Add(url);
