@@ -528,5 +528,21 @@ namespace DradaDor.Tests
             Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-pin-reveal-uri?option=GET_PIN").Status);
             Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-card-reveal-uri").Status);
         }
+
+        // Job 24: the seed's card 40001001 leads to the card usage page and to the replacement-fee
+        // screen, which shows its fee (paid from the balance).
+        [Fact]
+        public async Task SeedCardReachesItsUsagePageAndItsReplacementFee()
+        {
+            var card = SeedCard("40001001");
+            Assert.Contains((await SettingsCells(card)).OfType<SimpleCellViewModel>(), c => c.Label == Localization.Strings.Card_Usage_Information);
+
+            var answers = new Dictionary<string, object> { ["ReadAsync"] = Parameter(card), ["GetCardByCardReferenceAsync"] = card };
+            var viewModel = Build<DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails.ReplacementFeeViewModel>(answers);
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+
+            Assert.Equal(5m.ToFormattedAmount("EUR", AmountDisplayKind.Default), viewModel.ReplacementFee);
+            Assert.Equal(DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails.ReplacementFeeType.SufficientAmount, viewModel.ReplacementFeeType);
+        }
     }
 }

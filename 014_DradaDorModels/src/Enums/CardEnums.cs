@@ -435,14 +435,15 @@ namespace DradaDor.Models.Enums
 
         InsufficientFund,
 
-        // Names the callers use.
-        RenewPermitted = 4,
+        // Names the replacement-fee screens use: eligible with the fee (the balance pays it) or
+        // not, for want of funds.
+        RenewPermitted = EligibleWithFee,
 
-        NotRenewPermitted = 5,
+        NotRenewPermitted = InsufficientFund,
 
-        ENOUGH_AMOUNT = 6,
+        ENOUGH_AMOUNT = EligibleWithFee,
 
-        INSUFFICIENT_AMOUNT = 7
+        INSUFFICIENT_AMOUNT = InsufficientFund
     }
 
     /// <summary>
