@@ -127,7 +127,10 @@ public static class BenefitsRoutes
         g.MapPost("/users/{u}/cards", async (HttpRequest request, string u) =>
         {
             var body = await Api.Body(request);
-            return As(request, u, user => AddCard(store, user, body));
+            // The app's country is the region of the language its configuration sends (es-CO, es-PE).
+            var country = request.Headers.AcceptLanguage.ToString().Split(',', ';')[0].Split('-').ElementAtOrDefault(1);
+            var codeStep = store.List("add_card_code_step_countries").Any(c => string.Equals((string)c, country, StringComparison.OrdinalIgnoreCase));
+            return As(request, u, user => AddCard(store, user, body, codeStep));
         });
 
         g.MapGet("/users/{u}/cards/{key}", (HttpRequest request, string u, string key, bool? with_digitalization) =>
@@ -508,7 +511,8 @@ public static class BenefitsRoutes
     static bool IsComplex(string password) =>
         password != null && password.Length >= 8 && password.Any(char.IsLetter) && password.Any(char.IsDigit);
 
-    static IResult AddCard(Store store, JsonObject user, JsonObject body)
+    /// <summary>Adds the card, or asks for the code the issuer sends where the country's wizard has the one-time-code step.</summary>
+    static IResult AddCard(Store store, JsonObject user, JsonObject body, bool codeStep)
     {
         var (cardClass, cardRef) = ((string)body["class"], (string)body["ref"]);
         var issued = store.FindIssuerCard(cardClass, cardRef);
@@ -517,7 +521,7 @@ public static class BenefitsRoutes
         cardClass = (string)issued["card"]!["class"];
         if (store.IsCardOwned(cardClass, cardRef))
             return Api.Error(409, "INVALID_CARD", "This card already belongs to an account.");
-        var channel = (string)issued["channel"];
+        var channel = codeStep ? (string)issued["channel"] : null;
         var result = new JsonObject { ["ref"] = cardRef, ["class"] = cardClass, ["is_virtual"] = (bool)issued["card"]!["is_virtual"]! };
         if (channel == null)
         {
@@ -629,6 +633,8 @@ public static class BenefitsRoutes
                     ["ephemeral_public_key"] = Convert.ToBase64String(RandomNumberGenerator.GetBytes(65))
                 });
             case "request-pin-reveal-uri":
+                if (permanentlyBlocked)
+                    return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                 if (option is not ("GET_PIN" or "SET_PIN" or "ALL" or "ACTIVATE"))
                     return Api.Error(400, "BAD_REQUEST", "option must be GET_PIN, SET_PIN, ALL or ACTIVATE.");
                 var ticket = Store.NewId();
@@ -637,7 +643,7 @@ public static class BenefitsRoutes
             case "request-activation-uri":
                 return (bool?)settings["can_be_activated"] == true ? Uri("activation") : Api.Error(400, "INVALID_CARD", "This card cannot be activated.");
             case "request-card-reveal-uri":
-                return Uri("card-reveal");
+                return permanentlyBlocked ? Api.Error(400, "INVALID_CARD", "This card is blocked for good.") : Uri("card-reveal");
             case "request-replacement-uri":
                 return permanentlyBlocked ? Api.Error(400, "INVALID_CARD", "This card is already replaced.") : Uri("replacement");
             case "request-materialization-uri":
@@ -675,7 +681,9 @@ public static class BenefitsRoutes
         card["status"] = status;
         card["settings"]!["is_blocked_temporarily"] = false;
         card["settings"]!["is_blocked_card_field_displayed"] = false;
-        card["settings"]!["is_blocked_card_permanently_field_displayed"] = false;
+        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN and details are no longer offered.
+        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed" })
+            card["settings"]![field] = false;
         Store.Cards(user).Add(replacement);
     }
 

@@ -412,5 +412,199 @@ namespace DradaDor.Tests
             Assert.Same(answer, service.GetParameterObject("AddCardData"));
             Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
         }
+
+        // A card of the API as the app reads it.
+        private static Card AppCard(JToken card)
+            => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
+
+        // The card settings cells of a card in Colombia.
+        private async Task<List<CellViewModelBase>> SettingsCells(Card card)
+        {
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetCardByCardAndProductReferenceAsync"] = card,
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+            };
+            var viewModel = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers));
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            return viewModel.CellViewModels;
+        }
+
+        // A log in on the Backend (authorization code with PKCE), as the app's login does: the access token.
+        private static string Token(ScaServers servers, string user)
+        {
+            var verifier = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
+            var challenge = Convert.ToBase64String(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_');
+            using var http = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
+            var login = new Dictionary<string, string> { ["response_type"] = "code", ["client_id"] = "dradador-app", ["scope"] = "openid benefits", ["redirect_uri"] = "myveltalixglobal://oauth-callback",
+                ["code_challenge"] = challenge, ["code_challenge_method"] = "S256", ["email"] = user, ["password"] = "Benefit-2026" };
+            var code = System.Text.RegularExpressions.Regex.Match(http.PostAsync(servers.Url + "/auth/connect/authorize", new System.Net.Http.FormUrlEncodedContent(login)).Result.Headers.Location.OriginalString, "code=([^&]+)").Groups[1].Value;
+            var tokens = http.PostAsync(servers.Url + "/auth/connect/token", new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string>
+                { ["grant_type"] = "authorization_code", ["code"] = code, ["redirect_uri"] = "myveltalixglobal://oauth-callback", ["code_verifier"] = verifier })).Result;
+            return (string)JObject.Parse(tokens.Content.ReadAsStringAsync().Result)["access_token"];
+        }
+
+        // A call of the benefits API with the user's token (and the language a country's configuration sends): status and body.
+        private static (int Status, JObject Body) Call(ScaServers servers, string token, System.Net.Http.HttpMethod method, string path, string json = null, string language = null)
+        {
+            var request = new System.Net.Http.HttpRequestMessage(method, servers.Url + "/benefits/v1" + path);
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+            if (language != null)
+                request.Headers.AcceptLanguage.ParseAdd(language);
+            if (json != null)
+                request.Content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
+            var response = servers.Http.SendAsync(request).Result;
+            return ((int)response.StatusCode, JObject.Parse(response.Content.ReadAsStringAsync().Result));
+        }
+
+        // Lucia (Peru, one card) logs in on a fresh Device, leaves the biometrics offer for later and
+        // skips the phone-number pop-in: her one-card home.
+        private static ScaDevice LuciaHome(ScaServers servers, string data)
+        {
+            var device = new ScaDevice(servers, data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#1", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("browse submit email=lucia.quispe@example.com password=Benefit-2026", "== BiometricsRegistrationActivity");
+            device.Do("tap navBarLayoutBasic_closeImageButton", "== BiometricsWarningActivity");
+            device.Do("tap action_fragment_secondary_button", "== PhoneNumberPopinActivity");
+            device.Do("tap toolBar_button_text", "\"Welcome back, Lucia\"");
+            return device;
+        }
+
+        // Jobs 11, 16 and 17 (Peru, one card): the one-card home's "See all" links name the card's
+        // product (its only balance), so lucia's transactions and top-ups are listed.
+        [Fact]
+        public void OneCardHomeSeeAllListsTheCardsTransactionsAndTopUps()
+        {
+            using var servers = new ScaServers();
+            var data = Path.Combine(Path.GetTempPath(), "dradador-cards-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using var device = LuciaHome(servers, data);
+                Assert.Contains("\"Monthly allowance\"", device.Do("tap fragment_home_single_card_content_recycler_view#1 ll_see_all", "affiliate_text_view"));
+                device.Do("back", "== MainActivity");
+                Assert.Contains("\"S/ 210.00 expiring on", device.Do("tap fragment_home_single_card_content_recycler_view#2 ll_see_all", "balanceDetailCell_textView1"));
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // Peru's phone-number pop-in, put off when it opens, does not open again at the next start.
+        [Fact]
+        public void PeruPhoneNumberPopinOpensOnce()
+        {
+            using var servers = new ScaServers();
+            var data = Path.Combine(Path.GetTempPath(), "dradador-cards-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                LuciaHome(servers, data).Dispose();
+                using var device = new ScaDevice(servers, data);
+                device.Do(null, "== BiometricsRegistrationActivity");
+                device.Do("tap navBarLayoutBasic_closeImageButton", "== BiometricsWarningActivity");
+                device.Do("tap action_fragment_secondary_button", "\"Welcome back, Lucia\"");
+                device.Do("screen");
+                Assert.DoesNotContain("PhoneNumberPopinActivity", device.Output);
+            }
+            finally
+            {
+                Directory.Delete(data, true);
+            }
+        }
+
+        // Job 13: the seed's masked PANs read as the app shows the API's unspaced one ("**** **** 1001").
+        [Fact]
+        public void SeedMaskedPansReadAsTheAppShowsThem()
+        {
+            var seed = Seed();
+            foreach (var card in seed["users"].SelectMany(u => u["cards"]).Concat(seed["issuer_cards"].Select(i => i["card"])))
+            {
+                var cell = new CardListCellViewModel(AppCard(card), false, AmountDisplayKind.Default, null, new List<CardIdentifiers> { CardIdentifiers.MaskedPan }, null, null, false);
+                Assert.Equal(string.Format(Localization.Strings.Cards_MaskedPan, "**** " + ((string)card["card_ref"])[^4..]), cell.CardReferenceDisplayed);
+            }
+        }
+
+        // Job 15: back from the full list, the card detail's page of transactions comes from the
+        // page the list left in memory, cut at the page size.
+        [Fact]
+        public async Task ACachedFirstPageGivesThePageSize()
+        {
+            var cached = Enumerable.Range(1, 20).Select(i => new TransactionEntity { Value = "OP-" + i }).ToList();
+            var service = Build<TransactionsService>(new Dictionary<string, object>
+            {
+                ["TryGetAsync"] = (true, cached),
+                ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
+            });
+
+            var transactions = await service.GetTransactionsAsync("40001001", "meal_voucher", "meal", "A-1001", UpdateMode.Default, 0, 5, CancellationToken.None);
+
+            Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
+        }
+
+        // Job 27: the Backend asks for the issuer's code exactly where the country's add-card wizard
+        // has the one-time-code step, so each seed card can be added in either country: a pending
+        // card goes on to the code page with a channel it takes, an added card is in the list.
+        [Fact]
+        public void EachSeedCardCanBeAddedInEitherCountry()
+        {
+            using var servers = new ScaServers();
+            var token = Token(servers, "anna.martin@example.com");
+            var codePageChannels = new[] { AddCardChannelType.VirtualCard, AddCardChannelType.WithNoSecurityPhrase, AddCardChannelType.ChangePin, AddCardChannelType.CardReferenceAndControlKey };
+            foreach (var country in new[] { "colombia", "peru" })
+            {
+                var codeStep = OneValueTests.Features(country).AddCard.Native.Steps.Any(s => s.Key == "OneTimePassword");
+                foreach (var issued in Seed()["issuer_cards"])
+                {
+                    var card = issued["card"];
+                    var body = new JObject { ["class"] = card["balances"][0]["product_ref"], ["ref"] = card["card_ref"], ["verification_code"] = issued["verification_code"] };
+                    var (status, answer) = Call(servers, token, System.Net.Http.HttpMethod.Post, "/users/anna.martin@example.com/cards", body.ToString(), OneValueTests.Technical(country).BenefitsApi.AcceptLanguage);
+                    Assert.Equal(200, status);
+                    var added = new AddCardAdapter(CoreDFake.Of<IEventTracker>()).Adapt(answer["data"].ToObject<AddCardDto>());
+                    var listed = Call(servers, token, System.Net.Http.HttpMethod.Get, "/users/anna.martin@example.com/cards").Body["data"].Any(c => (string)c["card_ref"] == (string)card["card_ref"]);
+                    Assert.Equal((codeStep ? AddCardStatusType.Pending : AddCardStatusType.Association, !codeStep), (added.Association.Status, listed));
+                    if (codeStep)
+                        Assert.Contains(added.Association.Channel, codePageChannels);
+                }
+            }
+        }
+
+        // Jobs 22-23: a card blocked for good as stolen offers no PIN and no card details, keeps its
+        // disabled "Card blocked" entry, and the PIN and card reveal routes refuse it.
+        [Fact]
+        public async Task AStolenCardOffersNoPinAndItsRevealIsRefused()
+        {
+            using var servers = new ScaServers();
+            var token = Token(servers, "anna.martin@example.com");
+            const string path = "/users/anna.martin@example.com/cards/meal-40007007";
+            Assert.Equal(200, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/block", "{\"reason\":\"stolen\"}").Status);
+
+            var cells = await SettingsCells(AppCard(Call(servers, token, System.Net.Http.HttpMethod.Get, path).Body["data"]));
+
+            var labels = cells.OfType<SimpleCellViewModel>().ToList();
+            Assert.DoesNotContain(labels, c => c.Label == Localization.Strings.Reveal_PIN || c.Label == Localization.Strings.Change_PIN || c.Label == Localization.Strings.View_Card_Info_Title);
+            Assert.False(labels.Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
+            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-pin-reveal-uri?option=GET_PIN").Status);
+            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-card-reveal-uri").Status);
+        }
+
+        // Job 24: the seed's card 40001001 leads to the card usage page and to the replacement-fee
+        // screen, which shows its fee (paid from the balance).
+        [Fact]
+        public async Task SeedCardReachesItsUsagePageAndItsReplacementFee()
+        {
+            var card = SeedCard("40001001");
+            Assert.Contains((await SettingsCells(card)).OfType<SimpleCellViewModel>(), c => c.Label == Localization.Strings.Card_Usage_Information);
+
+            var answers = new Dictionary<string, object> { ["ReadAsync"] = Parameter(card), ["GetCardByCardReferenceAsync"] = card };
+            var viewModel = Build<DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails.ReplacementFeeViewModel>(answers);
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+
+            Assert.Equal(5m.ToFormattedAmount("EUR", AmountDisplayKind.Default), viewModel.ReplacementFee);
+            Assert.Equal(DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails.ReplacementFeeType.SufficientAmount, viewModel.ReplacementFeeType);
+        }
     }
 }
