@@ -1,5 +1,6 @@
-// Stand-in for Plugin.CurrentActivity's CrossCurrentActivity: the current activity is the one on
-// top of the Mono.Android stand-in's activity stack, the app context its Application's.
+// Stand-in for Plugin.CurrentActivity's CrossCurrentActivity: the current activity is the one the
+// activity lifecycle callbacks last reported (see CurrentActivityImplementation), the app context its
+// Application's.
 using System;
 
 namespace Plugin.CurrentActivity

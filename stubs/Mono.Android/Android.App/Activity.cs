@@ -243,8 +243,18 @@ namespace Android.App
 
         // ---- lifecycle ----
 
-        protected virtual void OnCreate(Bundle savedInstanceState)
+        // As Android does, the activity tells the lifecycle callbacks it was created from within its
+        // own onCreate (the app's override calls it first), so they hear of it before the rest runs.
+        protected virtual void OnCreate(Bundle savedInstanceState) => DispatchCreated(savedInstanceState);
+
+        bool createdDispatched;
+
+        void DispatchCreated(Bundle state)
         {
+            if (createdDispatched)
+                return;
+            createdDispatched = true;
+            Application?.Dispatch(c => c.OnActivityCreated(this, state));
         }
 
         protected virtual void OnPostCreate(Bundle savedInstanceState)
@@ -305,7 +315,7 @@ namespace Android.App
         {
             State = LifecycleState.Created;
             OnCreate(state);
-            Application?.Dispatch(c => c.OnActivityCreated(this, state));
+            DispatchCreated(state);
         }
 
         internal void PerformStart()

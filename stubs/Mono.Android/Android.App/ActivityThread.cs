@@ -70,7 +70,11 @@ namespace Android.App
         /// <summary>The activity stack, bottom first.</summary>
         public static IReadOnlyList<Activity> Activities => stack.ToArray();
 
-        /// <summary>The activity on top (the one the user sees), or null when the task is empty.</summary>
+        /// <summary>
+        /// The activity on top that is not finishing (the one the user sees, as the host shows it), or
+        /// null when the task is empty. The app's current activity is the one its lifecycle callbacks
+        /// last reported (Plugin.CurrentActivity), which lags behind this while a start or finish runs.
+        /// </summary>
         public static Activity CurrentActivity => stack.LastOrDefault(a => !a.IsFinishing) ?? stack.LastOrDefault();
 
         /// <summary>Intents the app sent that no component of its own handles (a browser, mail, dialer, settings...).</summary>
@@ -230,10 +234,17 @@ namespace Android.App
                 top = CurrentActivity;
             }
 
+            // As Android does: the activity shown pauses first; the new one is created, started and
+            // resumed in a later message on the main thread (until then the caller is the current
+            // activity), and the one it covers stops after that.
             top = CurrentActivity;
             if (top != null && top.State == Activity.LifecycleState.Resumed)
                 top.PerformPause();
+            Looper.MainLooper.Post(() => CreateActivity(type, intent, caller, requestCode, top), 0, null);
+        }
 
+        static void CreateActivity(Type type, Intent intent, Activity caller, int requestCode, Activity covered)
+        {
             var activity = (Activity) Create(type);
             activity.Attach(intent, caller, requestCode);
             stack.Add(activity);
@@ -241,35 +252,52 @@ namespace Android.App
             activity.PerformStart();
             activity.PerformResume();
 
-            if (top != null && top != activity && top.State != Activity.LifecycleState.Destroyed) {
-                top.PerformStop();
+            if (covered == null || covered == activity)
+                return;
+            Looper.MainLooper.Post(() => {
+                // Still covered (the new activity did not finish at once and give it back the screen).
+                if (covered.State != Activity.LifecycleState.Paused)
+                    return;
+                covered.PerformStop();
                 // A NoHistory activity leaves the stack once the user goes on from it.
-                if (top.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true || top.Intent?.Flags.HasFlag(ActivityFlags.NoHistory) == true)
-                    top.FinishSilently();
-            }
+                if (covered.GetType().GetCustomAttribute<ActivityAttribute>()?.NoHistory == true || covered.Intent?.Flags.HasFlag(ActivityFlags.NoHistory) == true)
+                    covered.FinishSilently();
+            }, 0, null);
         }
 
-        /// <summary>Runs the finish of an activity: it leaves the stack; the one below it comes back with its result.</summary>
+        /// <summary>
+        /// Runs the finish of an activity as Android does, in three messages on the main thread: it
+        /// pauses; then it leaves the stack and the one below it comes back (restart, its result,
+        /// resume), which only then is the current activity; then it stops and is destroyed.
+        /// </summary>
         internal static void Finish(Activity activity)
         {
             Looper.MainLooper.Post(() => {
                 if (!stack.Contains(activity))
                     return;
-                var wasTop = CurrentActivity == activity || stack.LastOrDefault() == activity;
+                var index = stack.IndexOf(activity);
+                var wasTop = !stack.Skip(index + 1).Any(a => !a.IsFinishing);
                 if (activity.State == Activity.LifecycleState.Resumed)
                     activity.PerformPause();
-                stack.Remove(activity);
-                var below = stack.LastOrDefault();
-                // As on Android: the activity below restarts, gets the result, then resumes.
-                if (wasTop && below != null && below.State == Activity.LifecycleState.Stopped)
-                    below.PerformRestart();
-                if (activity.ResultTo != null && activity.RequestCode >= 0 && stack.Contains(activity.ResultTo))
-                    activity.ResultTo.PerformActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
-                if (wasTop && below != null)
-                    below.BringToFront();
-                if (activity.State != Activity.LifecycleState.Stopped && activity.State != Activity.LifecycleState.Destroyed)
-                    activity.PerformStop();
-                activity.PerformDestroy();
+                Looper.MainLooper.Post(() => {
+                    if (!stack.Contains(activity))
+                        return;
+                    stack.Remove(activity);
+                    var below = stack.LastOrDefault(a => !a.IsFinishing);
+                    // As on Android: the activity below restarts, gets the result, then resumes.
+                    if (wasTop && below != null && below.State == Activity.LifecycleState.Stopped)
+                        below.PerformRestart();
+                    if (activity.ResultTo != null && activity.RequestCode >= 0 && stack.Contains(activity.ResultTo))
+                        activity.ResultTo.PerformActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+                    if (wasTop && below != null)
+                        below.BringToFront();
+                    Looper.MainLooper.Post(() => {
+                        if (activity.State != Activity.LifecycleState.Stopped && activity.State != Activity.LifecycleState.Destroyed)
+                            activity.PerformStop();
+                        if (activity.State != Activity.LifecycleState.Destroyed)
+                            activity.PerformDestroy();
+                    }, 0, null);
+                }, 0, null);
             }, 0, null);
         }
 
