@@ -49,7 +49,7 @@ namespace DradaDor.Tests
         {
             var presenter = CoreDFake.Of<IPresenter>(new Dictionary<string, object>
             {
-                ["CreateModal"] = (Func<object[], object>)(_ => CoreDFake.Of<IPresenterNode>()),
+                ["CreateSimpleInModal"] = (Func<object[], object>)(_ => CoreDFake.Of<IPresenterNode>()),
             });
             var navigation = new NavigationService(new NavigationGraph(), presenter, null);
 

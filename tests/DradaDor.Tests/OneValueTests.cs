@@ -135,12 +135,12 @@ namespace DradaDor.Tests
                 Assert.NotEqual(0, Call(mainActivity, "GetMenuIdFromMainPageTab", main.MainPageTab));
             }
 
-            // Log in (the start and the welcome screen) brings the main page up as root on Home.
+            // Log in (the start and the welcome screen): the main page takes their place.
             var (navigation, shown) = Graph("Start", "IntroductivePage");
             new MainPageModule().UpdateNavigationGraph(navigation, (CountryFeaturesConfiguration)null);
             await navigation.NavigateToAsync("IntroductivePage", "HomePage");
             await navigation.NavigateToAsync("Start", "CardsList");
-            Assert.Equal(new[] { $"CreateRootTab Core.MainPage {(int)MainPageTab.Home}", $"CreateRootTab Core.MainPage {(int)MainPageTab.Cards}" }, shown);
+            Assert.Equal(new[] { "CreateSimpleInModal Core.MainPage", "CreateSimpleInModal Core.MainPage" }, shown);
         }
 
         [Fact]

@@ -267,4 +267,29 @@ namespace DradaDor.Tests
             Assert.Equal(DigitalCardStatus.Locked, Run(sdk.GetPaymentCardStatusAsync(card.IssuerTokenId, default)));
         }
     }
+
+    // Job 28 as the user plays it (Peru): the flow's steps take each other's place (PushModal), so
+    // "Close" on "Card ready" returns to the card the flow started from.
+    public class VeltalixPayFlowJob : ScaJobsTests
+    {
+        public VeltalixPayFlowJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job28_CloseOnCardReadyReturnsToTheCardTheFlowStartedFrom()
+        {
+            using var device = Enrol();
+            device.Do("tap NavigationButton", "MultipleCardsContentFragment");
+            device.Do("tap cardsRecyclerView#3", "home_wallet_epay");
+            device.Do("tap home_wallet_epay", "== VeltalixPayDefaultPaymentMethodActivity");
+            device.Do("nfc default on");
+            device.Do("tap veltalix_pay_default_payment_method_continue_button", "== VeltalixPayActivity");
+            device.Do("tap ContinueButton", "== VeltalixPayTermsAndConditionsActivity");
+            device.Do("scroll termsAndConditionsWebView");
+            device.Do("tap acceptButton", "\"Card ready\"");
+
+            Assert.Contains("== MainActivity\nfragments: HomeMainPageCoreFragment, SingleCardContentFragment", device.Do("tap CloseImageButton"));
+        }
+    }
 }

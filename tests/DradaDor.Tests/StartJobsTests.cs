@@ -55,6 +55,16 @@ namespace DradaDor.Tests
             Assert.Contains("fragments: DiscoverCoreFragment", After(output, "== MainActivity"));
         }
 
+        // The country list opened from the first screen opens over it (RootReplace), so Cancel
+        // returns to it.
+        [Fact]
+        public void CountryListFromTheFirstScreenCancelsBackToIt()
+        {
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap cancelButton\nquit\n");
+
+            Assert.StartsWith("== CountryProviderActivity", After(output, "== "));
+        }
+
         [Fact]
         public void ResetPasswordLinkOpensChoosePasswordWhichRefusesAMismatch()
         {

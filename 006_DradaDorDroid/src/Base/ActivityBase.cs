@@ -36,9 +36,6 @@ namespace DradaDor.Droid.Base
         private LoaderAnimationListener _loaderListener;
         private TaskCompletionSource<ActivityResultValue> _activityResultTaskCompletion;
         private int _activityRequestCode;
-        // The app's screens alive now (by class), so a result dismissed towards a screen is passed
-        // down only when that screen lies below.
-        private static readonly List<string> LiveActivities = new List<string>();
 
         protected abstract int LayoutId { get; }
         protected virtual int? ProgressBarId => null;
@@ -186,7 +183,6 @@ namespace DradaDor.Droid.Base
             InitializeContainer();
 
             base.OnCreate(savedInstanceState);
-            LiveActivities.Add(ComponentName.ClassName);
             Platform.Init(this, savedInstanceState);
             if (LayoutId > 0)
             {
@@ -233,16 +229,6 @@ namespace DradaDor.Droid.Base
                 }
                 _activityResultTaskCompletion = null;
                 _activityRequestCode = -1;
-            }
-
-            // A modal dismissed towards a screen further down (the result names its activity)
-            // closes this step of the flow too, so the flow's screens close back to that screen;
-            // the main page, which hosts the screens shown in its tabs, stays.
-            if (resultCode == Result.Ok && data?.Component != null && data.Component.ClassName != ComponentName.ClassName
-                && LiveActivities.Contains(data.Component.ClassName) && this is not IActivityWithBottomNavigationBarBase)
-            {
-                SetResult(resultCode, data);
-                Finish();
             }
         }
 
@@ -362,7 +348,6 @@ namespace DradaDor.Droid.Base
         {
             Cleanup();
             GC.Collect();
-            LiveActivities.Remove(ComponentName.ClassName);
             base.OnDestroy();
         }
 

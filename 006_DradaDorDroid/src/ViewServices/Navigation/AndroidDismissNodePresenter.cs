@@ -14,12 +14,12 @@ namespace DradaDor.Droid.ViewServices.Navigation
         }
 
         /// <summary>
-        /// Returns Result.Ok with the parameter to the previous screen, in an intent naming the
-        /// screen dismissed to (an empty intent when it is no activity of its own).
+        /// Returns Result.Ok with the parameter to the previous screen, using an empty intent when
+        /// no target intent can be built.
         /// </summary>
         public override Task RunNodeAsync(object parameter = null)
         {
-            var intent = CreateStartActivityIntent(GetStartActivityType(PresenterKey));
+            var intent = CreateStartActivityIntent(null);
                 if (intent == null)
                 {
                     intent = new Intent();

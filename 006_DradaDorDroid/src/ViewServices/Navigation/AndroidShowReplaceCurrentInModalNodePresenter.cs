@@ -32,7 +32,10 @@ namespace DradaDor.Droid.ViewServices.Navigation
                 await Task.WhenAll(
                     CurrentActivity.StartActivityForResultAsync(activity, intent, 0, parameter),
                     Task.Delay(NavigationDelay));
-                currentModal.Finish();
+                // The main page hosts the tabs and stays: a screen opened from one of them (the
+                // affiliate search) comes over it and dismisses back to it with its result.
+                if (currentModal is not IActivityWithBottomNavigationBarBase)
+                    currentModal.Finish();
             }
         }
     }

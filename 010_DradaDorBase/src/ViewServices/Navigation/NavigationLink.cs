@@ -29,11 +29,14 @@ namespace DradaDor.Base.ViewServices.Navigation
         // another screen brings the main page up on it (RootAndTab); the home contents stay
         // inside their host (InsideContent*); a step that may not be gone back from clears the
         // stack (Root); PopTo returns to the screen if it is open, else opens it (DismissTop); the
-        // QR code payment's steps take each other's place (PushCustom), so its screens dismiss
-        // back to the card.
+        // steps of the QR code (PushCustom) and Veltalix Pay (PushModal) payments take each other's
+        // place (their view models ReplaceAsync to them), so a step dismisses back to the screen the
+        // flow started from, as the start and welcome pages give their place to the main page
+        // (PushModal); the country list opened from the first screen opens over it (RootReplace),
+        // which its Cancel dismisses back to.
         NewScope = Root,
         RootSwitcher = Root,
-        RootReplace = Root,
+        RootReplace = Modal,
         ClearStackAndPush = Root,
         WindowRootClearHierarchy = Root,
         PopToRoot = Root,
@@ -44,7 +47,7 @@ namespace DradaDor.Base.ViewServices.Navigation
         Forbidden = Root,
         ModalFullscreen = FullScreenModal,
         PresentModal = Modal,
-        PushModal = Modal,
+        PushModal = ReplaceCurrentInModal,
         ModalPage = Modal,
         PresentModalNavigation = Modal,
         PresentModalPage = Modal,

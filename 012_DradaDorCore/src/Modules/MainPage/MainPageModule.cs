@@ -37,17 +37,17 @@ namespace DradaDor.Core.Modules.MainPage
             // Home and Cards are two tabs of the same presenter, chosen by the tab parameter. Both
             // the start and introductory pages must link to each tab, or that entry path can't
             // open it.
-            navigationService.AddOneWayLink(startNode, mainPageNavigationNode, NavigationLink.RootTab,
+            navigationService.AddOneWayLink(startNode, mainPageNavigationNode, NavigationLink.PushModal,
                 new TabPresenterNodeParameter(MainPageTab.HomePage),
                 "MainPage".ToPresenterKey());
-            navigationService.AddOneWayLink(introductoryPageNode, mainPageNavigationNode, NavigationLink.RootTab,
+            navigationService.AddOneWayLink(introductoryPageNode, mainPageNavigationNode, NavigationLink.PushModal,
                 new TabPresenterNodeParameter(MainPageTab.HomePage),
                 "MainPage".ToPresenterKey());
 
-            navigationService.AddOneWayLink(startNode, cardsNavigationNode, NavigationLink.RootTab,
+            navigationService.AddOneWayLink(startNode, cardsNavigationNode, NavigationLink.PushModal,
                 new TabPresenterNodeParameter(MainPageTab.Cards),
                 "MainPage".ToPresenterKey());
-            navigationService.AddOneWayLink(introductoryPageNode, cardsNavigationNode, NavigationLink.RootTab,
+            navigationService.AddOneWayLink(introductoryPageNode, cardsNavigationNode, NavigationLink.PushModal,
                 new TabPresenterNodeParameter(MainPageTab.Cards),
                 "MainPage".ToPresenterKey());
 
