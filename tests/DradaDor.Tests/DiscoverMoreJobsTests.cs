@@ -218,4 +218,31 @@ namespace DradaDor.Tests
             Assert.Equal("Your top-up arrived", ((NotificationParameter)details.Args[2]).Title);
         }
     }
+
+    // Back on the rate screen opened from More: its OnBackPressed finishes it, then its close command
+    // dismisses once more against the current activity, which is still the rate screen while it
+    // finishes, so More stays.
+    public class RateScreenBackJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-rate-" + Guid.NewGuid().ToString("N"));
+
+        public RateScreenBackJob(ScaServers servers) => _servers = servers;
+
+        public void Dispose()
+        {
+            if (System.IO.Directory.Exists(_data))
+                System.IO.Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void BackOnTheRateScreenReturnsToMore()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap navigation_item_more", "fragments: MorePageCoreFragment");
+            device.Do("tap linkListView#7 llItemViewHolderLink", "== RateAndFeedbackActivity");
+
+            Assert.Contains("== MainActivity\nfragments: MorePageCoreFragment", device.Do("back"));
+        }
+    }
 }
