@@ -351,4 +351,30 @@ namespace DradaDor.Tests
             Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
         }
     }
+
+    // Job 10 in Colombia, whose bar has no Home: Back from another tab goes to its default tab, the
+    // cards, and Back there leaves the app.
+    public class ColombiaBackJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "dradador-back-" + Guid.NewGuid().ToString("N"));
+
+        public ColombiaBackJob(ScaServers servers) => _servers = servers;
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void Job10_BackGoesToTheCardsTabThenLeavesTheApp()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap navigation_item_discover", "fragments: DiscoverCoreFragment");
+
+            Assert.Contains("== MainActivity\nfragments: CardsMainPageCoreFragment", device.Do("back", "== MainActivity"));
+            Assert.Contains("== (no activity: the app is closed)", device.Do("back"));
+        }
+    }
 }

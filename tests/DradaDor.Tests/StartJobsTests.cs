@@ -47,12 +47,14 @@ namespace DradaDor.Tests
             Assert.Contains("== IntroductivePageActivity", list);
         }
 
+        // The main page comes over the welcome page on Discover, so Back returns to the welcome page.
         [Fact]
-        public void WhereToUseMyCardOpensTheMainPageOnDiscover()
+        public void WhereToUseMyCardOpensTheMainPageOnDiscoverAndBackReturnsToTheWelcomePage()
         {
-            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nquit\n");
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nback\nquit\n");
 
             Assert.Contains("fragments: DiscoverCoreFragment", After(output, "== MainActivity"));
+            Assert.StartsWith("== IntroductivePageActivity", After(output, "== "));
         }
 
         // The country list opened from the first screen opens over it (RootReplace), so Cancel
@@ -161,6 +163,21 @@ namespace DradaDor.Tests
             Assert.Same(activity.ViewModel, fragment.ViewModel);
             activity.Finish();
             Looper.MainLooper.RunPending();
+        }
+    }
+
+    /// <summary>A Colombian install on the Device against the Backend, logged in on its cards tab.</summary>
+    internal static class ColombiaDevice
+    {
+        public static ScaDevice LogIn(ScaServers servers, string data, params string[] options)
+        {
+            var device = new ScaDevice(servers, data, options.Append("--fresh").ToArray());
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#0", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "fragments: CardsMainPageCoreFragment");
+            return device;
         }
     }
 }

@@ -276,8 +276,8 @@ namespace DradaDor.Core.Modules.MainPage
         }
 
         /// <summary>
-        /// Back from any tab goes to Home. On Home the press is swallowed, so this command never
-        /// leaves the main page.
+        /// Back from any tab goes to the country's default tab (Home where the bar holds it). On
+        /// Home the press is swallowed, so this command never leaves the main page.
         /// </summary>
         private Task ExecuteNavigateBackAsync()
         {
@@ -287,8 +287,14 @@ namespace DradaDor.Core.Modules.MainPage
             {
                 return Task.CompletedTask;
             }
-            return ExecuteTabSelectedAsync(MainPageTab.Home);
+            return ExecuteTabSelectedAsync(DefaultMainPageTab);
         }
+
+        /// <summary>
+        /// The country's default tab, which Back goes to and leaves the app from: the tabs service
+        /// lists it first (Home, or the cards for a bar without Home); Home until the tabs are read.
+        /// </summary>
+        public MainPageTab DefaultMainPageTab => Tabs is { Count: > 0 } tabs ? tabs[0] : MainPageTab.Home;
 
         /// <summary>
         /// A tab missing from either switch throws ArgumentOutOfRangeException, so a new
