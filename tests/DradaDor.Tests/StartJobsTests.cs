@@ -180,4 +180,42 @@ namespace DradaDor.Tests
             return device;
         }
     }
+
+    // Job 5 in Colombia: the profile's switch turns the native biometric login on; on a restart the
+    // fingerprint opens the main page on the cards tab, and "Use password instead" the login page.
+    public class ColombiaBiometricLoginJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-bio-" + Guid.NewGuid().ToString("N"));
+
+        public ColombiaBiometricLoginJob(ScaServers servers) => _servers = servers;
+
+        public void Dispose()
+        {
+            if (System.IO.Directory.Exists(_data))
+                System.IO.Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void Job5_TheFingerprintOpensTheCardsTabAndUsePasswordInsteadTheLoginPage()
+        {
+            using (var device = ColombiaDevice.LogIn(_servers, _data, "--biometric"))
+            {
+                device.Do("tap navigation_item_more", "fragments: MorePageCoreFragment");
+                device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+                device.Do("tap user_profile_recyclerview#2 switchView", "Biometrics activated");
+            }
+            using (var device = new ScaDevice(_servers, _data, "--biometric"))
+            {
+                device.Do(null, "biometric prompt");
+                Assert.Contains("== MainActivity\nfragments: CardsMainPageCoreFragment", device.Do("biometric succeed", "== MainActivity"));
+            }
+            using (var device = new ScaDevice(_servers, _data, "--biometric"))
+            {
+                device.Do(null, "biometric prompt");
+                device.Do("biometric cancel", "\"Use password instead\"");
+                device.Do("tap security_code_button", "browser tab opened");
+            }
+        }
+    }
 }

@@ -1649,7 +1649,7 @@ namespace DradaDor.Models.Enums
 
         Payment = Home,
 
-        Wallets = Home,
+        Wallets = Cards,
 
         MyWallet = Home,
 
