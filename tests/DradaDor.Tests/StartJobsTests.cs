@@ -56,12 +56,24 @@ namespace DradaDor.Tests
             Assert.Contains("== IntroductivePageActivity", list);
         }
 
+        // The main page comes over the welcome page on Discover, so Back returns to the welcome page.
         [Fact]
-        public void WhereToUseMyCardOpensTheMainPageOnDiscover()
+        public void WhereToUseMyCardOpensTheMainPageOnDiscoverAndBackReturnsToTheWelcomePage()
         {
-            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nquit\n");
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nback\nquit\n");
 
             Assert.Contains("fragments: DiscoverCoreFragment", After(output, "== MainActivity"));
+            Assert.StartsWith("== IntroductivePageActivity", After(output, "== "));
+        }
+
+        // The country list opened from the first screen opens over it (RootReplace), so Cancel
+        // returns to it.
+        [Fact]
+        public void CountryListFromTheFirstScreenCancelsBackToIt()
+        {
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap cancelButton\nquit\n");
+
+            Assert.StartsWith("== CountryProviderActivity", After(output, "== "));
         }
 
         [Fact]
@@ -260,6 +272,59 @@ namespace DradaDor.Tests
 
             var row = Regex.Match(profile, "#([0-9]+)\\n[^#]*\"ID number\"[^#]*\"45671234\"").Groups[1].Value;
             Assert.Contains("Select_Title (TextView) \"Select a document type\"", device.Do($"tap user_profile_recyclerview#{row}", "== EditIdNumberActivity"));
+        }
+    }
+
+    /// <summary>A Colombian install on the Device against the Backend, logged in on its cards tab.</summary>
+    internal static class ColombiaDevice
+    {
+        public static ScaDevice LogIn(ScaServers servers, string data, params string[] options)
+        {
+            var device = new ScaDevice(servers, data, options.Append("--fresh").ToArray());
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#0", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "fragments: CardsMainPageCoreFragment");
+            return device;
+        }
+    }
+
+    // Job 5 in Colombia: the profile's switch turns the native biometric login on; on a restart the
+    // fingerprint opens the main page on the cards tab, and "Use password instead" the login page.
+    public class ColombiaBiometricLoginJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-bio-" + Guid.NewGuid().ToString("N"));
+
+        public ColombiaBiometricLoginJob(ScaServers servers) => _servers = servers;
+
+        public void Dispose()
+        {
+            if (System.IO.Directory.Exists(_data))
+                System.IO.Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void Job5_TheFingerprintOpensTheCardsTabAndUsePasswordInsteadTheLoginPage()
+        {
+            using (var device = ColombiaDevice.LogIn(_servers, _data, "--biometric"))
+            {
+                device.Do("tap navigation_item_more", "fragments: MorePageCoreFragment");
+                device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+                device.Do("tap user_profile_recyclerview#2 switchView", "Biometrics activated");
+            }
+            using (var device = new ScaDevice(_servers, _data, "--biometric"))
+            {
+                device.Do(null, "biometric prompt");
+                Assert.Contains("== MainActivity\nfragments: CardsMainPageCoreFragment", device.Do("biometric succeed", "== MainActivity"));
+            }
+            using (var device = new ScaDevice(_servers, _data, "--biometric"))
+            {
+                device.Do(null, "biometric prompt");
+                device.Do("biometric cancel", "\"Use password instead\"");
+                device.Do("tap security_code_button", "browser tab opened");
+            }
         }
     }
 }

@@ -1653,7 +1653,7 @@ namespace DradaDor.Models.Enums
 
         Payment = Home,
 
-        Wallets = Home,
+        Wallets = Cards,
 
         MyWallet = Home,
 
