@@ -14,6 +14,7 @@ using DradaDor.Base.Utilities;
 using DradaDor.Base.Services.Cache;
 using DradaDor.Base.Sca;
 using DradaDor.Base.Commands;
+using System.Collections.ObjectModel;
 
 
 namespace DradaDor.Core.Modules.AddCard
@@ -32,6 +33,12 @@ namespace DradaDor.Core.Modules.AddCard
         /// The add-card wizard the products are chosen for.
         /// </summary>
         protected IAddCardService WizardService { get; }
+
+        /// <summary>
+        /// The products listed, cleared and filled in place; it is the list the screen binds (the
+        /// base Items), and the screen is told of each change.
+        /// </summary>
+        private new ObservableCollection<ProductCellViewModel> Items { get; } = new ObservableCollection<ProductCellViewModel>();
 
 
 
@@ -60,6 +67,8 @@ namespace DradaDor.Core.Modules.AddCard
             _productsApi = productsApi;
             WizardService = addCardService;
             CancelAsyncCommand = Command.Async(OnCancelProductSelectionCommandExecutedAsync);
+            base.Items = Items;
+            Items.CollectionChanged += (_, _) => RaisePropertyChanged(nameof(Items));
         }
 
         protected override async Task StartAsync(CancellationToken cancellationToken)
@@ -88,14 +97,13 @@ namespace DradaDor.Core.Modules.AddCard
                 }
                 else
                 {
-                    // The list is replaced, not appended to, so that a retry does not duplicate
+                    // The list is cleared before refilling so that a retry does not duplicate
                     // entries.
-                    var items = new List<ProductCellViewModel>();
+                    Items?.Clear();
                     foreach (var product in productsList)
                     {
-                        items.Add(new ProductCellViewModel(ExecuteItemMainInteractionAsync, null, null, product));
+                        Items.Add(new ProductCellViewModel(ExecuteItemMainInteractionAsync, null, null, product));
                     }
-                    Items = items;
                     return;
                 }
 

@@ -34,14 +34,29 @@ namespace DradaDor.Core.Services.AddCard
 			ICardsService cardsService,
 			INotificationService notificationService,
 			ILayoutService layoutService,
-			IAddCardApi addCardApi,
-			IProductsApi productsApi)
+			IAddCardApi addCardApi)
 			: base(countryTechnicalConfigurationProvider, countryFeaturesConfigurationProvider, cardWizardInMemoryRepository)
 		{
 			_cardsService = cardsService;
 			_notificationService = notificationService;
 			_layoutService = layoutService;
 			_addCardApi = addCardApi;
+		}
+
+		/// <summary>
+		/// With the products API, which the product step's list comes from.
+		/// </summary>
+		public AddCardService(
+			ICountryTechnicalConfigurationProvider countryTechnicalConfigurationProvider,
+			ICountryFeaturesConfigurationProvider countryFeaturesConfigurationProvider,
+			IAddCardInMemoryRepository cardWizardInMemoryRepository,
+			ICardsService cardsService,
+			INotificationService notificationService,
+			ILayoutService layoutService,
+			IAddCardApi addCardApi,
+			IProductsApi productsApi)
+			: this(countryTechnicalConfigurationProvider, countryFeaturesConfigurationProvider, cardWizardInMemoryRepository, cardsService, notificationService, layoutService, addCardApi)
+		{
 			_productsApi = productsApi;
 		}
 
@@ -101,12 +116,12 @@ namespace DradaDor.Core.Services.AddCard
 		{
 			// Returns null if the configuration, the add-card section or a step with that key is
 			// missing.
-			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, throwExceptionOnFail: false).ConfigureAwait(false))?.AddCard?.Native?.Steps?.Find(x => x.Key == navigationKey)?.Parameters;
+			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, silent: true).ConfigureAwait(false))?.AddCard?.Native?.Steps?.Find(x => x.Key == navigationKey)?.Parameters;
 		}
 
 		protected override async Task<WizardNativeConfiguration> GetWizardConfigurationAsync(CancellationToken cancellationToken)
 		{
-			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, throwExceptionOnFail: false).ConfigureAwait(false))?.AddCard?.Native;
+			return (await CountryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, silent: true).ConfigureAwait(false))?.AddCard?.Native;
 		}
 
 		protected override bool IsNavigationKeyAValidStepType(string navigationKey)
