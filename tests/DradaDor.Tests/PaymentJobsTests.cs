@@ -196,6 +196,33 @@ namespace DradaDor.Tests
             Assert.Null(sdk.GetDigitalCardId(card.IssuerTokenId));
         }
 
+        // Job 30's removal screen (Veltalix Pay's texts) is given the Veltalix Pay facade, so Remove
+        // deletes the card from that wallet and not from Google Pay.
+        [Fact]
+        public async Task Job30_TheRemovalScreenDeletesTheCardFromVeltalixPay()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var googlePay = new List<(string Name, object[] Args)>();
+            var answers = new Dictionary<string, object> { ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30) };
+            var container = new Container();
+            new DradaDor.Core.Modules.CardSettings.CardSettingsModule().RegisterViewModels(container);
+            container.RegisterTransient(() => CoreDFake.Of<IPaymentFacade>(answers, calls), ContactLessPayment.EPay);
+            container.RegisterTransient(() => CoreDFake.Of<IPaymentFacade>(answers, googlePay), ContactLessPayment.GPay);
+            container.RegisterSingleton<ITaskManagerFactory>(() => new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(answers, calls), CoreDFake.Of<ITimeoutProvider>(answers, calls), CoreDFake.Of<ILogoutService>(answers, calls)));
+            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.Services.Cache.ICacheUpdateService>(answers, calls));
+            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.Sca.IScaManager>(answers, calls));
+            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.ViewServices.Navigation.INavigationService>(answers, calls));
+            container.RegisterSingleton(() => CoreDFake.Of<IEventTracker>(answers, calls));
+            using var scope = container.BeginScope();
+            var removal = scope.Resolve<DradaDor.Core.Modules.CardSettings.DeletePaymentCard.DeletePaymentCardViewModel>();
+
+            await removal.StartAsync(CoreDFake.Of<IParameterReader>(new Dictionary<string, object> { ["ReadAsync"] = new CardParameterBase("meal-voucher", "40007007") }));
+            await removal.DeleteAsyncCommand.ExecuteAsync();
+
+            Assert.Equal("40007007", calls.Single(c => c.Name == "DeleteCardAsync").Args[0]);
+            Assert.DoesNotContain(googlePay, c => c.Name == "DeleteCardAsync");
+        }
+
         [Fact]
         public void Job31_GooglePayAddsTheIssuersCardOnceTheUserConfirmsAndRemovesIt()
         {

@@ -15,6 +15,7 @@ using DradaDor.Core.Modules.CardSettings.ReplaceCard;
 using DradaDor.Core.Modules.CardSettings.CardUsageInformation;
 using DradaDor.Core.Modules.CardsList;
 using DradaDor.Core.Modules.CountrySelection;
+using DradaDor.Core.Modules.MainPage;
 using DradaDor.Core.Modules.CardSettings.RemoveCard;
 using DradaDor.Core.Modules.CardSettings.RevealCardInfo;
 using DradaDor.Core.Services.Payment;
@@ -44,21 +45,21 @@ namespace DradaDor.Core.Modules.CardSettings
             container.RegisterScope<ChangePinViewModel>();
             container.RegisterScope<ChangePinWebViewModel>();
             container.RegisterScope<ReplaceCardViewModel>();
-            // The override makes IPaymentFacade resolve against the Veltalix Pay variant for
-            // these view models only: they remove the card from that wallet.
+            // The override makes IPaymentFacade resolve against the EPay (Veltalix Pay) variant for
+            // this view model only.
             container.RegisterScope<DeletePaymentCardViewModel>(
-                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.EPay) }
+                overrideParams:(typeof(IPaymentFacade), ContactLessPayment.EPay)
                 );
             container.RegisterScope<DeletePaymentCardProgressViewModel>(
-                subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.EPay) }
+                overrideParams: (typeof(IPaymentFacade), ContactLessPayment.EPay)
                 );
             container.RegisterScope<RemoveCardViewModel>();
             container.RegisterScope<ActivateCardWebViewModel>();
             container.RegisterScope<NoActivationCodeViewModel>();
             // This view model is scoped with GPayAndroid as its IPaymentFacade key, while the two
-            // DeletePaymentCard view models above use EPay, so each flow resolves its own payment
-            // facade.
-            container.RegisterScope<DeleteCardFromGPayViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GPayAndroid) });
+            // DeletePaymentCard view models above use EPay, so each flow resolves its own
+            // payment facade.
+            container.RegisterScope<DeleteCardFromGPayViewModel>(overrideParams: (typeof(IPaymentFacade), ContactLessPayment.GPayAndroid));
             container.RegisterScope<ReplacementFeeViewModel>();
             container.RegisterScope<ReplacementFeeTermsAndConditionsViewModel>();
             // The IfNeeded variant leaves an existing CountrySelectionViewModel registration in
@@ -292,11 +293,6 @@ namespace DradaDor.Core.Modules.CardSettings
         }
 
         /// <summary>
-        /// CardPositionInList is never assigned here, so it stays at the int default of 0, not the
-        /// -1 used by the other constructor. With four string arguments this overload is chosen,
-        /// because a string cannot convert to the int parameter of the other one.
-        /// </summary>
-        /// <summary>
         /// Whether the card's form factor is being switched (virtual to plastic or back).
         /// </summary>
         public bool FormFactorSwitchedInformation { get; }
@@ -320,6 +316,11 @@ namespace DradaDor.Core.Modules.CardSettings
         {
         }
 
+        /// <summary>
+        /// CardPositionInList is never assigned here, so it stays at the int default of 0, not the
+        /// -1 used by the other constructor. With four string arguments this overload is chosen,
+        /// because a string cannot convert to the int parameter of the other one.
+        /// </summary>
         public CardSettingsParameter(string productReference, string cardReference, string cardClass, string cardProviderSupportNumber)
         {
             CardRef = cardReference;

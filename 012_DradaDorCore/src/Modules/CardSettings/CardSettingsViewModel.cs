@@ -33,6 +33,9 @@ using GalaSoft.MvvmLight.Messaging;
 
 namespace DradaDor.Core.Modules.CardSettings
 {
+    // Linq's extensions first: DradaDor.Core.Helpers repeats some of them (ToList).
+    using System.Linq;
+
     /// <summary>
     /// Handles all lists displaying, error state handling, and view refreshing
     /// </summary>
@@ -124,7 +127,6 @@ namespace DradaDor.Core.Modules.CardSettings
                 return;
             }
 
-            _semaphoreSlim ??= new SemaphoreSlim(1, 1);
             _card = card;
             _cardClass = card.CardClass;
             _cardReference = card.CardReference;
@@ -513,7 +515,7 @@ namespace DradaDor.Core.Modules.CardSettings
                 // WhenAllSafeAsync gives an empty list rather than an error.
                 var cellViewModelsTasks = await cellViewModelsTask.WhenAllSafeAsync();
 
-                var cellViewModels = cellViewModelsTasks != null ? EnumerableExtensions.ToList(cellViewModelsTasks.SelectMany(strings => strings)) : new List<CellViewModelBase>();
+                var cellViewModels = cellViewModelsTasks != null ? cellViewModelsTasks.SelectMany(strings => strings).ToList() : new List<CellViewModelBase>();
 
                 return cellViewModels;
             }
@@ -855,10 +857,7 @@ namespace DradaDor.Core.Modules.CardSettings
 
             var strategy = await _materializationFactory.GetAsync(materializationStrategy, cancellationToken);
 
-            if (strategy != null)
-            {
-                await strategy.NavigateToMaterializationPageAsync(NavigationKey, _card);
-            }
+            await (strategy?.NavigateToMaterializationPageAsync(NavigationKey, _card) ?? Task.CompletedTask);
         }
 
         private Task NavigateToCardUsageInformationAsync(ICellViewModel arg)
