@@ -14,7 +14,7 @@ using DradaDor.Core.Helpers.Extensions;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Modules.Payment;
 using DradaDor.Core.Services.Biometric;
-using DradaDor.Core.Services.Payment.Providers.EPay;
+using DradaDor.Core.Services.Payment;
 using DradaDor.Core.Services.Security;
 using DradaDor.Localization;
 using DradaDor.Models.Enums;
@@ -22,11 +22,13 @@ using Xunit;
 
 namespace DradaDor.Tests
 {
-    // Job 28's device-lock screen, opened for Veltalix Pay on a phone with no screen lock.
+    // Job 28's device-lock screen, opened for Veltalix Pay on a phone with no screen lock. Once the
+    // phone is locked it closes and the wallet goes on from the card's screen (the lock screen's
+    // own writer hands on only a QR code payment's card).
     public class PaymentLockScreenTests
     {
         [Fact]
-        public async Task APhoneWithoutLockIsSentToItsSettingsThenGoesOnToVeltalixPayOnceLocked()
+        public async Task APhoneWithoutLockIsSentToItsSettingsThenGoesOnToVeltalixPayFromTheCardOnceLocked()
         {
             var secure = false;
             var calls = new List<(string Name, object[] Args)>();
@@ -35,10 +37,11 @@ namespace DradaDor.Tests
                 ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30),
                 ["IsPhoneSecure"] = (Func<object[], object>)(_ => secure),
             };
+            answers["GetPaymentProviderAsync"] = (Func<object[], object>)(a => (ContactLessPayment)a[0] == ContactLessPayment.VeltalixPay ? CoreDFake.Of<IPaymentFacade>(answers, calls) : null);
             var tasks = new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(answers, calls), CoreDFake.Of<ITimeoutProvider>(answers, calls), CoreDFake.Of<ILogoutService>(answers, calls));
             var card = new CardDigitizeParameter { ProductRef = "meal-voucher", CardClass = "meal", CardRef = "40007007", ContactLessPayment = ContactLessPayment.EPay };
             var screen = new PaymentMandatoryLockingMethodViewModel(tasks, CoreDFake.Of<ICacheUpdateService>(answers, calls), CoreDFake.Of<INavigationService>(answers, calls),
-                CoreDFake.Of<IBiometricService>(answers, calls), CoreDFake.Of<IDeviceSettingService>(answers, calls), CoreDFake.Of<IEPayController>(answers, calls),
+                CoreDFake.Of<IBiometricService>(answers, calls), CoreDFake.Of<IDeviceSettingService>(answers, calls), CoreDFake.Of<IPaymentManager>(answers, calls),
                 CoreDFake.Of<IEventTracker>(), CoreDFake.Of<IScaManager>());
 
             await screen.StartAsync(CoreDFake.Of<IParameterReader>(new Dictionary<string, object> { ["ReadAsync"] = card }));
@@ -46,12 +49,16 @@ namespace DradaDor.Tests
                 (screen.OneButtonToGoType.ToTitleActionText(), screen.OneButtonToGoType.ToDescriptionTextView(screen.WalletProvider)));
             await screen.OnActionAsyncCommand.ExecuteAsync();
             Assert.Contains(calls, c => c.Name == "NavigateToSettingsAsync");
-            Assert.DoesNotContain(calls, c => c.Name == "ReplaceAsync");
+            Assert.DoesNotContain(calls, c => c.Name == "NavigateBackAsync");
 
             secure = true;
+            // Closing the screen cleans its view model up, as the host does when it is destroyed.
+            answers["NavigateBackAsync"] = (Func<object[], object>)(_ => { screen.Cleanup(); return true; });
             await screen.OnActionAsyncCommand.ExecuteAsync();
-            var next = calls.Single(c => c.Name == "ReplaceAsync");
-            Assert.Equal(("VeltalixPayDefaultMethodPayment", (object)card), (next.Args[1], next.Args[2]));
+            var back = calls.FindIndex(c => c.Name == "NavigateBackAsync");
+            var next = calls.FindIndex(c => c.Name == "NavigateToPaymentAsync");
+            Assert.True(back >= 0 && next > back);
+            Assert.Equal(new object[] { "CardDetails", "meal-voucher", "meal", "40007007" }, calls[next].Args.Take(4));
         }
     }
 }

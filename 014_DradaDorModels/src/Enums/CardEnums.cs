@@ -920,7 +920,9 @@ namespace DradaDor.Models.Enums
 
         GPay = GooglePay,
 
-        AndroidPay = GooglePay,
+        // The Android device-lock screen names the phone's own wallet AndroidPay: the one that
+        // opens it on Android is Veltalix Pay (EPay).
+        AndroidPay = VeltalixPay,
 
         Epay = EPay,
 

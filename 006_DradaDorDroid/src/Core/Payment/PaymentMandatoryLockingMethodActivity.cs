@@ -149,15 +149,12 @@ public class PaymentMandatoryLockingMethodActivity : ActivityBase<PaymentMandato
         var contactLessPayment = ViewModel?.WalletProvider ?? ContactLessPayment.None;
         var oneButtonToGoType = ViewModel?.OneButtonToGoType ?? OneButtonToGoType.None;
         
-        // The button container is made visible only for the wallet providers; for any other
-        // value it keeps its layout visibility. On Android the screen is opened for Veltalix Pay
-        // and the QR code payment.
+        // The button container is made visible only for these two wallet providers; for any other
+        // value it keeps its layout visibility.
         switch (contactLessPayment)
         {
             case ContactLessPayment.ApplePay:
             case ContactLessPayment.AndroidPay:
-            case ContactLessPayment.VeltalixPay:
-            case ContactLessPayment.MerchantEmvQrCode:
                 _oneButtonGoToFragment?.SetOneButtonGoToView(oneButtonToGoType, OnAction, contactLessPayment);
                 if (_oneButtonGoToView is not null)
                 {
@@ -190,10 +187,9 @@ public class PaymentMandatoryLockingMethodActivity : ActivityBase<PaymentMandato
 
     protected override IParameterWriter GetParameterWriterFor(Type activity, Intent intent)
     {
-        // The writer depends on the wallet provider: Apple Pay and Veltalix Pay get the card
-        // digitize writer, every other value, including a missing view model, gets the QR card
-        // writer.
-        return ViewModel?.WalletProvider is ContactLessPayment.ApplePay or ContactLessPayment.VeltalixPay ? new CardDigitizeParameterWriter(intent) : new QrCardParameterWriter(intent);
+        // The writer depends on the wallet provider: Apple Pay gets the card digitize writer,
+        // every other value, including a missing view model, gets the QR card writer.
+        return ViewModel?.WalletProvider == ContactLessPayment.ApplePay ? new CardDigitizeParameterWriter(intent) : new QrCardParameterWriter(intent);
     }
 
     protected override IParameterReader GetParameterReaderFor(Intent intent)

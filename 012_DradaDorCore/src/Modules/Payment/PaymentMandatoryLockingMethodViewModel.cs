@@ -7,7 +7,7 @@ using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.Parameters;
 using DradaDor.Core.Services.Biometric;
-using DradaDor.Core.Services.Payment.Providers.EPay;
+using DradaDor.Core.Services.Payment;
 using DradaDor.Core.Services.Security;
 using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Device;
@@ -26,7 +26,7 @@ namespace DradaDor.Core.Modules.Payment
         private readonly INavigationService _navigationService;
         private readonly IBiometricService _biometricService;
         private readonly IDeviceSettingService _deviceSettingService;
-        private readonly IEPayController _ePayController;
+        private readonly IPaymentManager _paymentManager;
         private readonly IEventTracker _eventTracker;
 
         private CardDigitizeParameter _cardDigitizeParameter;
@@ -55,7 +55,7 @@ namespace DradaDor.Core.Modules.Payment
                                                       INavigationService navigationService,
                                                       IBiometricService biometricService,
                                                       IDeviceSettingService deviceSettingService,
-                                                      IEPayController ePayController,
+                                                      IPaymentManager paymentManager,
                                                       IEventTracker eventTracker,
                                                       IScaManager scaManager)
                 : base(taskManagerFactory, cacheUpdateService, scaManager)
@@ -63,7 +63,7 @@ namespace DradaDor.Core.Modules.Payment
             _navigationService = navigationService;
             _biometricService = biometricService;
             _deviceSettingService = deviceSettingService;
-            _ePayController = ePayController;
+            _paymentManager = paymentManager;
             _eventTracker = eventTracker;
 
             OnActionAsyncCommand = Command.Async(ExecuteOnActionCommandAsync);
@@ -105,10 +105,12 @@ namespace DradaDor.Core.Modules.Payment
                 return;
             }
 
-            var isDefaultPaymentService = await _ePayController.IsDefaultPaymentServiceAsync(CancellationToken.None);
-            await _navigationService.ReplaceAsync(NavigationKey,
-                isDefaultPaymentService ? "VeltalixPay" : "VeltalixPayDefaultMethodPayment",
-                _cardDigitizeParameter);
+            // A wallet goes on from the card's screen, as when its button was tapped: this screen
+            // hands its next screen only a QR code payment's card.
+            var card = _cardDigitizeParameter;
+            var wallet = await _paymentManager.GetPaymentProviderAsync(WalletProvider, CancellationToken.None);
+            await _navigationService.NavigateBackAsync(NavigationKey);
+            await wallet.NavigateToPaymentAsync("CardDetails", card?.ProductRef, card?.CardClass, card?.CardRef, CancellationToken.None);
         }
 
         private Task ExecuteCancelCommandAsync()
