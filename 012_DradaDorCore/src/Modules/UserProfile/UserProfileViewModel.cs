@@ -128,7 +128,7 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
 
-        public async Task OnModalResultAsync(IParameterReader reader = null)
+        public async Task OnModalResultAsync(IParameterReader reader)
         {
             if (reader != null)
             {
