@@ -214,3 +214,53 @@ namespace DradaDor.Tests
         }
     }
 }
+
+namespace DradaDor.Tests
+{
+    // Job 41's birth date on an en-US phone (the Device's default), in Colombia: the profile writes
+    // it in the country's order (dd/MM/yyyy), and the picker must open on that date, not on the
+    // phone's reading of its text (12/04 read as 4 December).
+    public class ProfileBirthDateJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "dradador-profile-data-" + Guid.NewGuid().ToString("N"));
+
+        public ProfileBirthDateJob(ScaServers servers)
+        {
+            _servers = servers;
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(_data))
+                Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void Job41_TheBirthDatePickerOpensOnTheSavedDateAndAnAdultDateIsSaved()
+        {
+            using var device = new ScaDevice(_servers, _data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#0", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "== MainActivity");
+            device.Do("tap navigation_item_more", "linkListView");
+            device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+            device.Do("tap user_profile_recyclerview#4", "== EditBirthDateActivity");
+
+            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+            Assert.Contains("SelectedItem_Title (TextView) \"12/04/1988\"", device.Do("tap positive", "SelectedItem_Title"));
+
+            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+            device.Do("date 2015-03-01");
+            device.Do("tap positive", "\"01/03/2015\"");
+            device.Do("tap confirm_button", "\"You must be at least 18 years old.\"");
+
+            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+            device.Do("date 1990-07-15");
+            device.Do("tap positive", "\"15/07/1990\"");
+            Assert.Contains("group_item_text_view (TextView) \"15/07/1990\"", device.Do("tap confirm_button", "== UserProfileActivity"));
+        }
+    }
+}

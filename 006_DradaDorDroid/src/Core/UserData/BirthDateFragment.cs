@@ -71,13 +71,13 @@ namespace DradaDor.Droid.Core.UserData
             }
         }
 
-        public void ShowDatePicker(string selectedDateText)
+        public void ShowDatePicker(DateTime selectedDate)
         {
-            // An empty or whitespace text opens the picker on today's date. A text that
-            // DateTime.Parse rejects throws here, before any dialog is shown.
-            _dateOfBirth = string.IsNullOrWhiteSpace(selectedDateText)
+            // No date yet (default) opens the picker on today's date; the date is handed over
+            // itself, not as the shown text, whose order is the country's and not the phone's.
+            _dateOfBirth = selectedDate == default
                         ? DateTime.Now.Date
-                        : DateTime.Parse(selectedDateText).Date;
+                        : selectedDate.Date;
 
             // The dialog's month argument is zero-based, so a stored month of 3 (March) is passed
             // as 2. Day and year are passed unchanged.

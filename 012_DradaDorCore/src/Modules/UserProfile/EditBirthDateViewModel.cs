@@ -44,11 +44,12 @@ namespace DradaDor.Core.Modules.UserProfile
         public string InvalidMessage => _birthDateViewModel?.InvalidMessage;
 
         /// <summary>
-        /// Write-only pass-through; while the inner view model is null after cleanup, assigned
-        /// values are dropped.
+        /// Pass-through; while the inner view model is null after cleanup, assigned values are
+        /// dropped and no date (default) is read.
         /// </summary>
         public DateTime BirthDate
         {
+            get => _birthDateViewModel?.BirthDate ?? default;
             set
             {
                 if (_birthDateViewModel != null)
