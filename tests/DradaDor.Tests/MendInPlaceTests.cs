@@ -165,7 +165,7 @@ namespace DradaDor.Tests
 
             await viewModel.StartAsync();
             Assert.Equal(ServiceErrorKind.ServerError, viewModel.ServiceErrorKind);
-            Assert.Null(viewModel.Items);
+            Assert.Empty(viewModel.Items);
 
             answers["CountOfProductsToAddAsync"] = (int?)1;
             await viewModel.StartAsync();
