@@ -207,6 +207,31 @@ namespace DradaDor.Tests
         }
     }
 
+    // Job 3 on the Device, in Peru: the welcome page tells why the user is back on it. Closing the
+    // SCA block (its view model sets DisabledAccountDueToSca) shows the account-blocked text; a
+    // login code the server refuses (the login page sets AuthenticationFailure) shows the
+    // login-failed text; the activity reads AccountBlocked and FailedRefreshToken.
+    public class StartWelcomeWarningJob : ScaJobsTests
+    {
+        public StartWelcomeWarningJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job3_TheWelcomePageWarnsOfAnScaBlockAndOfAFailedLogin()
+        {
+            Enrol().Dispose();
+            using var device = new ScaDevice(_servers, _data);
+            device.Do(null, "\"Enter your PIN\"");
+            device.Pin("1111", "2 attempts left.");
+            device.Pin("1111", "1 attempts left.");
+            device.Pin("1111", "\"Your app is blocked\"");
+            device.Do("tap navBarLayoutBasic_closeImageButton", "introductivePageActivity_sessionExpiredTextView (TextView) \"Your account is blocked.\"");
+            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+            device.Do("open myveltalixglobal://oauth-callback?code=unknown", "introductivePageActivity_sessionExpiredTextView (TextView) \"Login failed. Please try again.\"");
+        }
+    }
+
     // Job 7 on the Device, in Peru: the ID step asks for a document type, shows the one picked and
     // checks Peru's identity card rule; the terms step shows the terms; the new account's profile
     // shows the ID number given, and its ID screen asks for a document type again.

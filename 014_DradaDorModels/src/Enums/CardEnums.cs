@@ -1407,24 +1407,34 @@ namespace DradaDor.Models.Enums
         // ExpiredToken, its activity shows the session-expired text for ExpiredRefreshToken.
         ExpiredRefreshToken = IsLoginExpired,
 
-        FailedRefreshToken = 7,
+        // A failed login: the login page sets AuthenticationFailure, the welcome page shows the
+        // login-failed text for FailedRefreshToken.
+        FailedRefreshToken = IsLoginFailed,
 
-        NoConfiguration = 8,
+        // A configuration error after login: the welcome page's view model sets InternalError,
+        // its activity shows the service-not-available text for NoConfiguration.
+        NoConfiguration = IsFeatureConfigurationNull,
 
-        AccountBlocked = 9,
+        // An account blocked: by SCA (the welcome page's view model sets DisabledAccountDueToSca)
+        // or locked at login (the login page sets AccountLocked); the activity shows the
+        // account-blocked text for AccountBlocked.
+        AccountBlocked = IsAccountBlocked,
 
-        AccountLocked = 10,
+        AccountLocked = IsAccountBlocked,
 
-        AuthenticationFailure = 11,
+        AuthenticationFailure = IsLoginFailed,
 
         ExpiredToken = IsLoginExpired,
 
-        DisabledAccountDueToSca = 13,
+        DisabledAccountDueToSca = IsAccountBlocked,
 
-        InternalError = 14,
+        InternalError = IsFeatureConfigurationNull,
 
-        NoError = 15,
+        // No error: a login result without one carries None (its writer's 0), which the
+        // fingerprint page reads as NoError.
+        NoError = None,
 
+        // Read by the SCA pages; no login result sets them.
         ErrorCHG17 = 16,
 
         AccountDeactivated = 17
