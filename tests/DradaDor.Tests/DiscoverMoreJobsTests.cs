@@ -240,6 +240,22 @@ namespace DradaDor.Tests
             Assert.Equal("NotificationDetails", details.Args[1]);
             Assert.Equal("Your top-up arrived", ((NotificationParameter)details.Args[2]).Title);
         }
+
+        // Job 52 from a Batch link: the start opens the details over whichever screen it reached first
+        // (here the rate pop-in), which hands the notification on to them.
+        [Fact]
+        public async Task A_notification_opened_over_a_pop_in_carries_its_title()
+        {
+            var popin = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(DradaDor.Droid.Core.MorePage.RateAndFeedbackActivity));
+            var intent = new Android.Content.Intent();
+            var writer = (IParameterWriter)popin.GetType().GetMethod("GetParameterWriterFor", BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(Type), typeof(Android.Content.Intent) })
+                .Invoke(popin, new object[] { typeof(DradaDor.Droid.Core.Notifications.NotificationList.NotificationDetailsActivity), intent });
+
+            await writer.WriteAsync(new NotificationParameter(new BatchNotificationContent { NotificationIdentifier = "n1", Title = "Your top-up arrived", Body = "100 EUR." }, true));
+
+            var read = await new DradaDor.Droid.Core.Parameters.NotificationDetailsParameterReader(intent).ReadAsync<NotificationParameter>();
+            Assert.Equal("Your top-up arrived", read.Title);
+        }
     }
 
     // Back on the rate screen opened from More: its OnBackPressed finishes it, then its close command

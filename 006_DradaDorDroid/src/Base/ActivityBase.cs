@@ -270,6 +270,12 @@ namespace DradaDor.Droid.Base
                 {
                     return new DradaDor.Droid.Core.Parameters.IntroductivePageParameterWriter(intent);
                 }
+
+                // A notification's details open over whichever screen the start reached first.
+                if (activity == typeof(DradaDor.Droid.Core.Notifications.NotificationList.NotificationDetailsActivity))
+                {
+                    return new DradaDor.Droid.Core.Parameters.NotificationDetailsParameterWriter(intent);
+                }
             }
 
             return null;
