@@ -37,6 +37,8 @@ namespace Device
                 ActivityThread.DataDirectory = Path.GetFullPath(data);
             if (args.Contains("--fresh") && Directory.Exists(ActivityThread.DataDirectory))
                 Directory.Delete(ActivityThread.DataDirectory, true);
+            // An installed app that ran before (its data kept): the phone booted, and tells it so.
+            var booted = Directory.Exists(ActivityThread.DataDirectory);
             // As on Android, the app's home (LocalApplicationData...) is its own files folder, which exists.
             Environment.SetEnvironmentVariable("HOME", Path.Combine(ActivityThread.DataDirectory, "files"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
@@ -47,17 +49,20 @@ namespace Device
             // A device whose fingerprint was enrolled before the app starts (enrolment outlives the app).
             if (args.Contains("--biometric"))
                 AndroidX.Biometric.BiometricManager.EnrolledAuthenticators = AndroidX.Biometric.BiometricManager.Authenticators.BiometricStrong;
-            Run(Console.In, Console.Out);
+            Run(Console.In, Console.Out, booted);
             return 0;
         }
 
-        /// <summary>Starts the app and plays the actions read from <paramref name="input"/> until quit or its end.</summary>
-        public static void Run(TextReader input, TextWriter output)
+        /// <summary>Starts the app (after a boot, if <paramref name="booted"/>) and plays the actions read from <paramref name="input"/> until quit or its end.</summary>
+        public static void Run(TextReader input, TextWriter output, bool booted = false)
         {
             var app = typeof (DradaDor.Droid.Resource).Assembly;
             Screen.App = app;
             Safely(output, () => {
                 ActivityThread.StartApplication(app);
+                // As Android does once after boot: BOOT_COMPLETED to the receivers the manifest declares for it.
+                if (booted)
+                    ActivityThread.SendBroadcast(Application.Context, new Intent(Intent.ActionBootCompleted));
                 ActivityThread.LaunchMainActivity();
             });
             Drain(output);

@@ -66,15 +66,12 @@ namespace DradaDor.Core.Services.Payment
         /// <inheritdoc />
         public async Task StartPaymentServicesAsync(CancellationToken cancellationToken)
         {
-            // Each configured provider with services to start (Apple Pay, Veltalix Pay's wallet
-            // on Android) is started with the main page, so the wallet runs again after a restart.
-            var paymentProviders = await GetPaymentProvidersAsync(cancellationToken);
-            foreach (var paymentProvider in paymentProviders)
+            // Only the Apple Pay provider is started, and only when it is configured and
+            // implements IBootService.
+            var paymentProvider = await GetPaymentProviderAsync(ContactLessPayment.ApplePay, cancellationToken);
+            if (paymentProvider is IBootService classNameBindService)
             {
-                if (paymentProvider is IBootService classNameBindService)
-                {
-                    await classNameBindService.StartPaymentServicesAsync(cancellationToken);
-                }
+                await classNameBindService.StartPaymentServicesAsync(cancellationToken);
             }
         }
 
