@@ -612,18 +612,14 @@ public static class BenefitsRoutes
                 if (permanentlyBlocked || (bool?)settings["is_blocked_temporarily"] == true || (string)card["status"] is not ("active" or "activated"))
                     return Api.Error(400, "INVALID_CARD", "Only an active card can be added to a wallet.");
                 var wallet = (string)body["wallet"];
-                var details = (card["digitalization_details"] ??= new JsonArray()).AsArray();
-                var dpan = "DPAN-" + card["card_ref"] + "-" + details.Count;
-                details.Add(new JsonObject
-                {
-                    ["device_name"] = "Phone", ["device_type"] = "phone", ["token_type"] = "device", ["token_status"] = "active",
-                    ["wallet_service_provider"] = wallet, ["dpan_id"] = dpan, ["fpan_id"] = "FPAN-" + card["card_ref"]
-                });
-                // The token the wallet's token service makes for the card is known to the issuer by this DPAN id.
-                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet, ["dpan_id"] = dpan }.ToJsonString());
+                // The token the wallet's token service makes for the card is known to the issuer by this DPAN id; the
+                // card lists it once the token service provisioned it (/issuer/tokens), with this authentication data.
+                var (dpan, authentication) = IssuerRoutes.Issue(store, card, wallet, (string)body["nonce"]);
+                var payload = Encoding.UTF8.GetBytes(new JsonObject { ["card_ref"] = (string)card["card_ref"], ["masked_pan"] = (string)card["masked_pan"], ["expiration_date"] = card["expiration_date"]?.DeepClone(), ["wallet"] = wallet, ["dpan_id"] = dpan,
+                    ["authentication_data"] = authentication, ["issuer_url"] = $"{baseUri}/issuer" }.ToJsonString());
                 return Api.Ok(new JsonObject
                 {
-                    ["authentication_data"] = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes($"{card["card_ref"]}|{body["nonce"]}"))),
+                    ["authentication_data"] = authentication,
                     ["encrypted_data"] = Convert.ToBase64String(payload),
                     ["ephemeral_public_key"] = Convert.ToBase64String(RandomNumberGenerator.GetBytes(65))
                 });
@@ -699,40 +695,47 @@ public static class BenefitsRoutes
         var qr = body["value"];
         // The QR code gives the amount in the currency's units; balances and operations are kept in minor units.
         var amount = Math.Round(((double?)qr?["transaction_amount"] ?? 0) * 100);
-        var balance = card["balances"]!.AsArray().FirstOrDefault();
+        if (amount <= 0 || card["balances"]!.AsArray().FirstOrDefault() == null)
+            return Api.Error(400, "BAD_REQUEST", "The QR code has no amount to pay.");
+        var result = Debit(card, amount, (string)qr?["merchant_name"]) == null ? "accepted" : "declined";
+        // The operation the payment recorded.
+        var recorded = card["operations"]!.AsArray()[^1]!;
+        return Api.Ok(new JsonObject { ["transaction_result"] = result, ["transaction_authorization_date"] = recorded["date"]!.DeepClone(), ["transaction_id"] = (string)recorded["operation_ref"] });
+    }
+
+    /// <summary>
+    /// A payment of the amount (minor units) at the merchant on the card's balance, within the balance and its daily
+    /// limit, recorded as an operation: null when debited, else the reason it was declined.
+    /// </summary>
+    public static string Debit(JsonObject card, double amount, string merchant)
+    {
+        var balance = card["balances"]!.AsArray().FirstOrDefault()!;
         var id = "TX-" + Store.NewId()[..10];
         var now = DateTime.UtcNow;
         string Declined(string why)
         {
             card["operations"]!.AsArray().Add(new JsonObject
             {
-                ["operation_ref"] = id, ["product_ref"] = (string)balance?["product_ref"], ["type"] = "Redemption", ["movement"] = "debit",
-                ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance?["currency"], ["status"] = "failed",
-                ["finalized_status"] = "failed", ["declined_reason"] = why, ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
+                ["operation_ref"] = id, ["product_ref"] = (string)balance["product_ref"], ["type"] = "Redemption", ["movement"] = "debit",
+                ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance["currency"], ["status"] = "failed",
+                ["finalized_status"] = "failed", ["declined_reason"] = why, ["outlet"] = new JsonObject { ["name"] = merchant }
             });
-            return "declined";
+            return why;
         }
-        string result;
-        if (amount <= 0 || balance == null)
-            return Api.Error(400, "BAD_REQUEST", "The QR code has no amount to pay.");
         if ((string)card["status"] is not ("active" or "activated") || (bool?)card["settings"]?["is_blocked_temporarily"] == true)
-            result = Declined("card_blocked");
-        else if ((double?)balance["remaining_amount"] < amount || (double?)balance["daily_remaining_amount"] < amount)
-            result = Declined("insufficient_funds");
-        else
+            return Declined("card_blocked");
+        if ((double?)balance["remaining_amount"] < amount || (double?)balance["daily_remaining_amount"] < amount)
+            return Declined("insufficient_funds");
+        balance["remaining_amount"] = (double)balance["remaining_amount"]! - amount;
+        if (balance["daily_remaining_amount"] != null)
+            balance["daily_remaining_amount"] = (double)balance["daily_remaining_amount"]! - amount;
+        card["operations"]!.AsArray().Add(new JsonObject
         {
-            balance["remaining_amount"] = (double)balance["remaining_amount"]! - amount;
-            if (balance["daily_remaining_amount"] != null)
-                balance["daily_remaining_amount"] = (double)balance["daily_remaining_amount"]! - amount;
-            card["operations"]!.AsArray().Add(new JsonObject
-            {
-                ["operation_ref"] = id, ["product_ref"] = (string)balance["product_ref"], ["solution_code"] = (string)balance["solution_code"],
-                ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance["currency"],
-                ["status"] = "success", ["finalized_status"] = "success", ["outlet"] = new JsonObject { ["name"] = (string)qr?["merchant_name"] }
-            });
-            result = "accepted";
-        }
-        return Api.Ok(new JsonObject { ["transaction_result"] = result, ["transaction_authorization_date"] = now, ["transaction_id"] = id });
+            ["operation_ref"] = id, ["product_ref"] = (string)balance["product_ref"], ["solution_code"] = (string)balance["solution_code"],
+            ["type"] = "Redemption", ["movement"] = "debit", ["amount"] = amount, ["date"] = now, ["currency"] = (string)balance["currency"],
+            ["status"] = "success", ["finalized_status"] = "success", ["outlet"] = new JsonObject { ["name"] = merchant }
+        });
+        return null;
     }
 
     static IResult Outlets(Store store, IQueryCollection q, string productRef)

@@ -1,6 +1,7 @@
 // Stand-in for the app's servers on this machine: the OAuth2 authorization server (/auth), the
 // benefits and merchant EMV API (/benefits/v1), the SCA server (/sca), the remote configuration
-// (/api) and Google Places (/places), on ASP.NET Core's own Kestrel. Bind it with --urls http://127.0.0.1:PORT.
+// (/api), Google Places (/places) and the issuer's side of the payment networks (/issuer: wallet
+// tokens, contactless payments), on ASP.NET Core's own Kestrel. Bind it with --urls http://127.0.0.1:PORT.
 using System.Text.Json.Nodes;
 using Backend;
 
@@ -12,6 +13,7 @@ var store = new Store(Path.Combine(AppContext.BaseDirectory, "seed.json"));
 AuthRoutes.Map(app.MapGroup("/auth"), store);
 BenefitsRoutes.Map(app.MapGroup("/benefits/v1"), store);
 ScaRoutes.Map(app.MapGroup("/sca"), store);
+IssuerRoutes.Map(app.MapGroup("/issuer"), store);
 ConfigRoutes.Map(app, store);
 
 // The users' mailboxes and phones: what the servers sent (activation links, one-time codes).

@@ -2,8 +2,9 @@
 // (AbstractHCEService) answers a reader's EMV commands with the default card: the first tap of a
 // payment asks the app for the cardholder's verification (CDCVM); once verified, through the
 // device's biometric or screen-lock prompt (DeviceCVMVerifier), the next tap pays the amount the
-// reader asked, with one of the card's payment keys. PaymentBusinessService also lets the app
-// verify the cardholder before the tap.
+// reader asked, with one of the card's payment keys: the answer carries the token's card number
+// (DPAN), the cryptogram and the issuer's URL, where the terminal asks for the authorization.
+// PaymentBusinessService also lets the app verify the cardholder before the tap.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -235,7 +236,9 @@ namespace Com.Dalmevik.Mfs.Mwsdk
             var transaction = JavaClass.New("payment/engine/TransactionContext", new Transaction(amount, currency, card.TokenizedCardId));
             JavaClass.Later(payment.Listener, "onTransactionStarted", "()V");
             JavaClass.Later(payment.Listener, "onTransactionCompleted", "(Lcom/dalmevik/mfs/mwsdk/payment/engine/TransactionContext;)V", transaction);
-            return Tlv(0x77, Tlv(0x82, new byte[] { 0x19, 0x80 }), Tlv(0x9F36, counter), Tlv(0x9F26, cryptogram)).Concat(Ok).ToArray();
+            var dpan = card.Dpan ?? "";
+            return Tlv(0x77, Tlv(0x82, new byte[] { 0x19, 0x80 }), Tlv(0x5A, Convert.FromHexString(dpan.Length % 2 == 0 ? dpan : dpan + "F")), Tlv(0x9F36, counter), Tlv(0x9F26, cryptogram),
+                Tlv(0x5F50, Encoding.ASCII.GetBytes(card.IssuerUrl ?? ""))).Concat(Ok).ToArray();
         }
 
         static long Bcd(IEnumerable<byte> digits) => digits.Aggregate(0L, (value, b) => value * 100 + 10 * (b >> 4) + (b & 0xF));

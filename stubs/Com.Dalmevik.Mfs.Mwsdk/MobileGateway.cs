@@ -1,8 +1,9 @@
 // Stand-in for the wallet SDK's Java library: the mobile gateway (MobileGatewayManager and its
 // configuration builders, the card enrolment service with its terms and conditions, the card life
 // cycle manager, the gateway's errors). Eligibility reads the card the issuer encrypted for the
-// gateway; digitization makes the wallet card, its ids derived from the wallet and the card, and
-// hands the app the activation code its enrolment needs.
+// gateway; digitization, with the authentication data the issuer gave for that card, makes the
+// wallet card, its ids derived from the wallet and the card, and hands the app the activation code
+// its enrolment needs; a deletion is told to the issuer.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,8 +88,8 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                     const string digitization = "(Ljava/lang/String;Lcom/dalmevik/mfs/mwsdk/mobilegateway/MobileGatewayError;)V";
                     if (terms == null)
                         JavaClass.Later(a [2], "onError", digitization, null, Error("UNKNOWN_CORRELATION_ID", "No terms were accepted for this card."));
-                    else if (!(a [1] is byte[] authentication) || authentication.Length == 0)
-                        JavaClass.Later(a [2], "onError", digitization, null, Error("INCORRECT_AUTHENTICATION_TOKEN", "The issuer's authentication data is missing."));
+                    else if (!(a [1] is byte[] authentication) || Encoding.UTF8.GetString(authentication) != (string) terms.Card ["authentication_data"])
+                        JavaClass.Later(a [2], "onError", digitization, null, Error("INCORRECT_AUTHENTICATION_TOKEN", "The authentication data is not the one the issuer gave for this card."));
                     else {
                         var card = Digitize(terms.Card, terms.CorrelationId);
                         var code = Encoding.ASCII.GetBytes(card.ActivationCode);
@@ -111,6 +112,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                         return null;
                     }
                     card.State = "RETIRED";
+                    Wallet.TellIssuer(card, false);
                     Wallet.Save();
                     JavaClass.Later(a [1], "onSuccess", "(Ljava/lang/String;)V", card.DigitalCardId);
                     Wallet.Push("CBP.info.tokenDeleted", card, "The card was removed from the wallet.");
@@ -157,6 +159,9 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                 DpanLastFour = dpan.Substring(Math.Max(0, dpan.Length - 4)),
                 Expiry = ((DateTime?) passData ["expiration_date"])?.ToString("MMyy"),
                 ActivationCode = (BitConverter.ToUInt32(SHA256.HashData(Encoding.UTF8.GetBytes(digitalCardId + correlationId))) % 1000000).ToString("D6"),
+                Dpan = dpan,
+                IssuerUrl = (string) passData ["issuer_url"],
+                Authentication = (string) passData ["authentication_data"],
             };
             Wallet.Data.Cards.Add(card);
             Wallet.Save();

@@ -2,11 +2,14 @@
 // folder, as the SDK's secure storage: gateway configuration, secure enrolment, the device's
 // enrolment with its push token, the digitized cards with their payment keys, the default card,
 // the cardholder verification method) and the part its gateway server plays: the cards it
-// provisions or deletes reach the device as RENDAREN pushes through Firebase.
+// provisions or deletes reach the device as RENDAREN pushes through Firebase, and the card's issuer
+// hears of each token it provisions or deletes (the issuer's URL comes with the card data).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Json;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -28,6 +31,10 @@ namespace Com.Dalmevik.Mfs.Mwsdk
         public string State { get; set; } = "PENDING";
         public string ActivationCode { get; set; }
         public int PaymentsLeft { get; set; }
+        /// <summary>The token's card number (DPAN), the issuer's URL and the authentication data the issuer gave with the card.</summary>
+        public string Dpan { get; set; }
+        public string IssuerUrl { get; set; }
+        public string Authentication { get; set; }
     }
 
     sealed class WalletData
@@ -98,11 +105,30 @@ namespace Com.Dalmevik.Mfs.Mwsdk
             }
         }
 
-        /// <summary>The server provisions a card once its enrolment is complete: its payment keys, then its activation.</summary>
+        /// <summary>The server provisions a card once its enrolment is complete, if its issuer takes the token: its payment keys, then its activation.</summary>
         public static void Provision(WalletCard card)
         {
+            if (!TellIssuer(card, true))
+                return;
             Push("CBP.info.tokenProvisioned", card, "The card is provisioned on the device.");
             Push("CBP.info.tokenResumed", card, "The card is active.", 400);
+        }
+
+        static readonly HttpClient issuer = new HttpClient();
+
+        /// <summary>The token service tells the card's issuer that it provisioned (or deleted) the card's token; false when the issuer refuses it.</summary>
+        public static bool TellIssuer(WalletCard card, bool provisioned)
+        {
+            if (card.IssuerUrl == null)
+                return false;
+            try {
+                var answer = provisioned
+                    ? issuer.PostAsJsonAsync(card.IssuerUrl + "/tokens", new { dpan_id = card.Dpan, authentication_data = card.Authentication }).Result
+                    : issuer.DeleteAsync(card.IssuerUrl + "/tokens/" + card.Dpan).Result;
+                return answer.IsSuccessStatusCode;
+            } catch (AggregateException) {
+                return false;
+            }
         }
 
         /// <summary>A push of the gateway server to the device (if the device registered a push token).</summary>

@@ -233,7 +233,9 @@ namespace Device
 
         /// <summary>
         /// A contactless payment terminal the phone is held to: it selects the payment application
-        /// (PPSE, then the AID it lists) and asks for the amount in the currency (EMV processing options).
+        /// (PPSE, then the AID it lists) and asks for the amount in the currency (EMV processing options);
+        /// the card's answer (its token's DPAN, cryptogram and issuer URL) goes to the issuer for the
+        /// authorization, whose outcome the terminal shows.
         /// </summary>
         static void Reader(decimal amount, string currency, TextWriter output)
         {
@@ -250,9 +252,52 @@ namespace Device
             Android.Nfc.CardEmulators.CardEmulation.Deactivate();
             var shown = amount.ToString("F2", CultureInfo.InvariantCulture) + " " + currency;
             output.WriteLine(answer.Length < 4 ? $"terminal: {shown}, no card answers"
-                : answer.EndsWith("9000") ? $"terminal: {shown} approved"
+                : answer.EndsWith("9000") ? $"terminal: {shown} " + Authorize(Tags(Convert.FromHexString(answer[..^4])), (long) (amount * 100), numeric)
                 : answer.EndsWith("6986") ? $"terminal: {shown}, see phone"
                 : $"terminal: {shown} declined ({answer.Substring(answer.Length - 4)})");
+        }
+
+        /// <summary>The issuer's answer to the payment the card made: approved with the card's new balance, or declined with its reason.</summary>
+        static string Authorize(Dictionary<string, string> card, long amount, int currency)
+        {
+            if (!card.TryGetValue("5F50", out var issuer) || !card.TryGetValue("5A", out var dpan))
+                return "declined (no issuer named)";
+            var url = System.Text.Encoding.ASCII.GetString(Convert.FromHexString(issuer)) + "/authorizations";
+            var sent = new System.Text.Json.Nodes.JsonObject {
+                ["dpan_id"] = dpan.TrimEnd('F'), ["amount"] = amount, ["currency"] = currency.ToString("D3"),
+                ["cryptogram"] = card.GetValueOrDefault("9F26"), ["atc"] = card.GetValueOrDefault("9F36"),
+            };
+            try {
+                var answer = System.Text.Json.Nodes.JsonNode.Parse(http.PostAsync(url, new StringContent(sent.ToJsonString(), System.Text.Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result)?["data"];
+                return (string) answer?["result"] == "approved"
+                    ? $"approved, balance {((double) answer ["balance"] / 100).ToString("F2", CultureInfo.InvariantCulture)} {answer ["currency"]}"
+                    : $"declined ({answer?["reason"] ?? "no answer"})";
+            } catch (AggregateException e) {
+                return $"declined (issuer unreachable: {e.GetBaseException().Message})";
+            }
+        }
+
+        /// <summary>The data objects of a card's BER-TLV answer, templates opened, by tag (hex values).</summary>
+        static Dictionary<string, string> Tags(byte[] data)
+        {
+            var tags = new Dictionary<string, string>();
+            for (var i = 0; i + 1 < data.Length;) {
+                var start = i;
+                if ((data[i++] & 0x1F) == 0x1F)
+                    i++;
+                var tag = Convert.ToHexString(data, start, i - start);
+                int length = data[i++];
+                if (length == 0x81)
+                    length = data[i++];
+                var value = data.Skip(i).Take(length).ToArray();
+                i += length;
+                if ((data[start] & 0x20) != 0)
+                    foreach (var inner in Tags(value))
+                        tags[inner.Key] = inner.Value;
+                else
+                    tags[tag] = Convert.ToHexString(value);
+            }
+            return tags;
         }
 
         /// <summary>The KEY=VALUE pairs after the action's name (a value with spaces in double quotes).</summary>

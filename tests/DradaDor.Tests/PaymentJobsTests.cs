@@ -2,7 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
@@ -46,10 +50,17 @@ using Application = Android.App.Application;
 namespace DradaDor.Tests
 {
     // The payment jobs through the app's wallet services, over the wallet SDK and Google Pay
-    // stand-ins the Android host loads with the app.
+    // stand-ins the Android host loads with the app, with the cards the Backend (its own process) issues.
     [Collection(nameof(DroidPayTests))]
-    public class PaymentJobsTests
+    public class PaymentJobsTests : IClassFixture<ScaServers>
     {
+        private readonly ScaServers _backend;
+
+        public PaymentJobsTests(ScaServers backend)
+        {
+            _backend = backend;
+        }
+
         // The screen the wallet calls are made from.
         public class WalletScreen : ActivityBase
         {
@@ -63,19 +74,6 @@ namespace DradaDor.Tests
             public void OnError(ProvisioningServiceError error) => Messages.Add((error.TokenId, "error"));
             public void OnServerMessage(string tokenizedCardId, ProvisioningServiceMessage message) => Messages.Add((tokenizedCardId, message.MsgCode));
             public void OnUnsupportedPushContent(Bundle pushMessageBundle) => Messages.Add((null, "unsupported"));
-        }
-
-        sealed class Payments : Java.Lang.Object, IContactlessPaymentServiceListener
-        {
-            public readonly List<string> Steps = new List<string>();
-            public IPaymentService Service;
-            public ITransactionContext Transaction;
-            public void OnAuthenticationRequired(IPaymentService service, CHVerificationMethod cvm, long timeout) { Service = service; Steps.Add("verify " + cvm.Name()); }
-            public void OnError(ISDKError error) => Steps.Add("error");
-            public void OnFirstTapCompleted() { }
-            public void OnReadyToTap(IPaymentService service) => Steps.Add("ready");
-            public void OnTransactionStarted() => Steps.Add("started");
-            public void OnTransactionCompleted(ITransactionContext transaction) { Transaction = transaction; Steps.Add("completed"); }
         }
 
         static readonly Pushes pushes = new Pushes();
@@ -103,9 +101,34 @@ namespace DradaDor.Tests
             task.GetAwaiter().GetResult();
         }
 
-        // The card data the Backend's digitalize action encrypts for the wallet.
-        static string PassData(string cardRef)
-            => Convert.ToBase64String(Encoding.UTF8.GetBytes($"{{\"card_ref\":\"{cardRef}\",\"masked_pan\":\"5355 **** **** {cardRef[^4..]}\",\"expiration_date\":\"2028-01-31T00:00:00\",\"wallet\":\"veltalix_pay\",\"dpan_id\":\"DPAN-{cardRef}-0\"}}"));
+        // The user's call to the Backend's cards API, logged in as the app does (authorization code with PKCE).
+        JsonNode Cards(string user, HttpMethod method, string path, string json = null)
+        {
+            using var http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+            var verifier = Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N");
+            var login = new Dictionary<string, string>
+            {
+                ["response_type"] = "code", ["client_id"] = "dradador-app", ["redirect_uri"] = "myveltalixglobal://oauth-callback", ["email"] = user, ["password"] = "Benefit-2026",
+                ["code_challenge"] = Convert.ToBase64String(SHA256.HashData(Encoding.ASCII.GetBytes(verifier))).TrimEnd('=').Replace('+', '-').Replace('/', '_'), ["code_challenge_method"] = "S256",
+            };
+            var code = http.PostAsync(_backend.Url + "/auth/connect/authorize", new FormUrlEncodedContent(login)).Result.Headers.Location.Query.Split("code=")[1];
+            var tokens = JsonNode.Parse(http.PostAsync(_backend.Url + "/auth/connect/token", new FormUrlEncodedContent(new Dictionary<string, string>
+                { ["grant_type"] = "authorization_code", ["code"] = code, ["code_verifier"] = verifier, ["redirect_uri"] = login["redirect_uri"] })).Result.Content.ReadAsStringAsync().Result);
+            var request = new HttpRequestMessage(method, $"{_backend.Url}/benefits/v1/users/{user}/cards/{path}") { Content = json == null ? null : new StringContent(json, Encoding.UTF8, "application/json") };
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", (string)tokens["access_token"]);
+            return JsonNode.Parse(http.SendAsync(request).Result.Content.ReadAsStringAsync().Result)["data"];
+        }
+
+        // The card data the Backend's digitalize action encrypts for the wallet, and the authentication data it issues with it.
+        (string PassData, string Authentication) Issue(string card, string wallet = "veltalix_pay", string user = "anna.martin@example.com")
+        {
+            var issued = Cards(user, HttpMethod.Post, card + "/actions/digitalize", $"{{\"wallet\":\"{wallet}\",\"nonce\":\"{Guid.NewGuid():N}\"}}");
+            return ((string)issued["encrypted_data"], (string)issued["authentication_data"]);
+        }
+
+        // The wallet tokens the Backend lists for the card (those the token services provisioned).
+        string[] Tokens(string card, string user = "anna.martin@example.com")
+            => Cards(user, HttpMethod.Get, card + "?with_digitalization=true")["digitalization_details"].AsArray().Select(d => (string)d["dpan_id"]).ToArray();
 
         // The wallet as the app starts it at log in (Peru's configuration), once, on a screen of the app.
         static ThalesSdkService Wallet()
@@ -132,13 +155,18 @@ namespace DradaDor.Tests
             return sdk;
         }
 
-        // Terms, digitization, enrolment with the activation code: the card, once the gateway provisioned it.
-        static TokenInformation Digitize(string cardRef)
+        // Terms, digitization with the Backend's authentication data, enrolment with the activation code: the card, once
+        // the gateway provisioned it (a copy the wallet held from an earlier test leaves it first).
+        TokenInformation Digitize(string cardKey)
         {
             var wallet = Wallet();
-            var terms = Run(wallet.GetTermsAndConditionsAsync(PassData(cardRef), default));
-            Assert.Contains($"5355 **** **** {cardRef[^4..]}", terms.Text);
-            var digitized = Run(wallet.DigitizeAndSetDefaultCardAsync(terms.Accept(), "authentication-data", "es", default));
+            foreach (var held in Run(wallet.GetTokensListAsync(default)).Where(t => t.FpanLastFour == cardKey[^4..]))
+                Run(wallet.DeletePaymentCardAsync(held.DigitizedCardId, default));
+            Until(() => Run(wallet.GetTokensListAsync(default)).All(t => t.FpanLastFour != cardKey[^4..]));
+            var (passData, authentication) = Issue(cardKey);
+            var terms = Run(wallet.GetTermsAndConditionsAsync(passData, default));
+            Assert.Contains($"5355 **** **** {cardKey[^4..]}", terms.Text);
+            var digitized = Run(wallet.DigitizeAndSetDefaultCardAsync(terms.Accept(), authentication, "es", default));
             Run(wallet.EnrollIfNeededAsync("es", digitized.ActivationCode, default));
             TokenInformation card = null;
             Until(() => (card = Run(wallet.GetTokensListAsync(default)).SingleOrDefault(t => t.DigitizedCardId == digitized.DigitalCardId))?.DigitalCardStatus == DigitalCardStatus.Active);
@@ -148,52 +176,31 @@ namespace DradaDor.Tests
         [Fact]
         public void Job28_AcceptedTermsDigitizeTheCardAndTheGatewayProvisionsItOnceTheDeviceEnrolledWithItsCode()
         {
-            var card = Digitize("70001001");
+            var card = Digitize("meal-40007007");
 
-            Assert.Equal(("1001", "01-0"), (card.FpanLastFour, card.DpanLastFour));
+            var token = Assert.Single(Tokens("meal-40007007"));
+            Assert.Equal(("7007", token[^4..]), (card.FpanLastFour, card.DpanLastFour));
             Assert.Equal(new[] { "CBP.info.tokenProvisioned", "CBP.info.tokenResumed" },
                 pushes.Messages.Where(m => m.Token == card.IssuerTokenId).Select(m => m.Code));
             Assert.Throws<GeneralPaymentException>(() => Run(sdk.GetTermsAndConditionsAsync(Convert.ToBase64String(Encoding.UTF8.GetBytes("not card data")), default)));
-        }
-
-        [Fact]
-        public void Job29_ATapOfTheDefaultCardAsksForVerificationThenTheNextTapPaysTheAmount()
-        {
-            var card = Digitize("70002002");
-            Run(sdk.SetAsDefaultPaymentCardAsync(card.IssuerTokenId, default));
-            BiometricManager.EnrolledAuthenticators = BiometricManager.Authenticators.BiometricStrong;
-            sdk.SetupCDCVM();
-            var payments = new Payments();
-            Container.Current.RegisterSingleton<IContactlessPaymentServiceListener>(() => payments);
-            CardEmulation.DefaultPaymentService = ThalesHCEService.HceServiceName;
-            string Tap() => Convert.ToHexString(new[] { "00A404000E325041592E5359532E444446303100", "00A4040007A000000004101000", "80A800000A8308000000001240097800" }
-                .Select(command => CardEmulation.Transceive(Convert.FromHexString(command))).Last()[^2..]);
-
-            Assert.Equal("6986", Tap());
-            Until(() => payments.Service != null);
-            var auth = CoreDFake.Of<IPaymentAuthListener>();
-            Run(new EPayAuthenticationController(CoreDFake.Of<IEPayController>(new Dictionary<string, object> { ["IsInitialized"] = true }))
-                .TriggerPaymentAuthenticationAsync(auth, PaymentAuthMethod.Biometric, default));
-            BiometricPrompt.Showing.Succeed();
-            Until(() => payments.Steps.Contains("ready"));
-            Assert.Equal("9000", Tap());
-            Until(() => payments.Transaction != null);
-
-            Assert.Equal(new[] { "verify BIOMETRICS", "ready", "started", "completed" }, payments.Steps);
-            Assert.Equal(12.40, payments.Transaction.Amount, 2);
-            Assert.Equal(new byte[] { 0x09, 0x78 }, payments.Transaction.GetCurrencyCode());
+            // The authentication data the Backend issued for another digitization of the card does not digitize this one.
+            var terms = Run(sdk.GetTermsAndConditionsAsync(Issue("meal-40001001").PassData, default));
+            var refused = Assert.Throws<DradaDor.Base.Services.ErrorManagement.Exceptions.VeltalixPayTermsAndConditionsException>(() => Run(sdk.DigitizeAndSetDefaultCardAsync(terms.Accept(), Issue("meal-40001001").Authentication, "es", default)));
+            Assert.Equal(DradaDor.Base.Services.ErrorManagement.Exceptions.VeltalixPayTermsAndConditionsErrorReason.WrongCode, refused.Reason);
         }
 
         [Fact]
         public void Job30_ADeletedCardLeavesTheWallet()
         {
-            var card = Digitize("70003003");
+            var card = Digitize("meal-40001001");
+            Assert.NotEmpty(Tokens("meal-40001001"));
 
             Assert.Equal(DigitizationDeletionStatus.Deleted, Run(sdk.DeletePaymentCardAsync(card.DigitizedCardId, default)));
             Until(() => pushes.Messages.Contains((card.IssuerTokenId, "CBP.info.tokenDeleted")));
 
             Assert.DoesNotContain(Run(sdk.GetTokensListAsync(default)), t => t.DigitizedCardId == card.DigitizedCardId);
             Assert.Null(sdk.GetDigitalCardId(card.IssuerTokenId));
+            Assert.Empty(Tokens("meal-40001001"));
         }
 
         [Fact]
@@ -201,23 +208,31 @@ namespace DradaDor.Tests
         {
             Wallet();
             var googlePay = new TapAndPayService(CoreDFake.Of<IEventTracker>());
-            void Confirm()
+            void Answer(DialogButtonType button)
             {
-                var confirmed = false;
-                Until(() => confirmed |= Dialog.Showing.LastOrDefault() is AlertDialog dialog && dialog.GetButton((int)DialogButtonType.Positive)?.PerformClick() == true);
+                var answered = false;
+                Until(() => answered |= Dialog.Showing.LastOrDefault() is AlertDialog dialog && dialog.GetButton((int)button)?.PerformClick() == true);
             }
+            const string lucia = "lucia.quispe@example.com";
+            var card = new Card { MaskedPan = "5355 **** **** 8008" };
+            var profile = new UserProfile { FirstName = "Lucia", LastName = "Quispe" };
 
             Assert.False(string.IsNullOrEmpty(Run(googlePay.CreateOrGetWalletIdAsync(screen, default))));
-            var adding = googlePay.StartTapAndPayAsync(screen, new Card { MaskedPan = "5355 **** **** 4004" }, new UserProfile { FirstName = "Anna", LastName = "Martin" }, PassData("70004004"), 3, 3);
-            Confirm();
+            var cancelled = googlePay.StartTapAndPayAsync(screen, card, profile, Issue("meal-40008008", "google_pay", lucia).PassData, 3, 3);
+            Answer(DialogButtonType.Negative);
+            Assert.Null(Run(cancelled));
+            var adding = googlePay.StartTapAndPayAsync(screen, card, profile, Issue("meal-40008008", "google_pay", lucia).PassData, 3, 3);
+            Answer(DialogButtonType.Positive);
             var tokenId = Run(adding);
 
-            Assert.Equal("DPAN-70004004-0", tokenId);
+            // The card lists the one token Google Pay provisioned, not the cancelled one.
+            Assert.Equal(new[] { tokenId }, Tokens("meal-40008008", lucia));
             Assert.Equal(DigitalCardStatus.Active, Run(googlePay.GetDigitalCardStatusAsync(tokenId, default)));
             var removing = googlePay.DeletePaymentCardAsync(screen, tokenId, default);
-            Confirm();
+            Answer(DialogButtonType.Positive);
             Assert.Equal(DigitizationDeletionStatus.Successful, Run(removing));
             Assert.NotEqual(DigitalCardStatus.Active, Run(googlePay.GetDigitalCardStatusAsync(tokenId, default)));
+            Assert.Empty(Tokens("meal-40008008", lucia));
         }
 
         [Fact]
@@ -256,7 +271,7 @@ namespace DradaDor.Tests
         [Fact]
         public void Job53_ANewTokenReachesTheEnrolledWalletAndItsPushesChangeItsCards()
         {
-            var card = Digitize("70005005");
+            var card = Digitize("meal-40007007");
 
             Run(DalmevikMessagingHandler.OnNewTokenAsync("fcm-token-2", default));
             DalmevikMessagingHandler.OnMessageReceived(new Dictionary<string, string> { ["sender"] = "RENDAREN", ["msg_code"] = "CBP.info.tokenSuspended", ["tokenized_card_id"] = card.IssuerTokenId });
@@ -265,6 +280,49 @@ namespace DradaDor.Tests
 
             Assert.Equal("fcm-token-2", Run(Xamarin.Essentials.SecureStorage.GetAsync("EPayNotificationToken")));
             Assert.Equal(DigitalCardStatus.Locked, Run(sdk.GetPaymentCardStatusAsync(card.IssuerTokenId, default)));
+        }
+    }
+
+    /// <summary>
+    /// Job 29 as a user plays it on the Device against the Backend (Peru, card 40007007 with 60,00 EUR): the
+    /// terminal asks the issuer, which pays within the card's balance and declines over it; after a restart
+    /// with the same data (a phone that booted) the wallet pays again with no login.
+    /// </summary>
+    public class PaymentTapJob : ScaJobsTests
+    {
+        public PaymentTapJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job29_ATapPaysWithinTheCardsBalanceAndIsDeclinedOverItAlsoAfterARestart()
+        {
+            using (var device = Enrol())
+            {
+                device.Do("tap NavigationButton", "== MainActivity");
+                device.Do("tap cardsRecyclerView#3", "\"**** 7007\"");
+                device.Do("tap home_wallet_epay", "== VeltalixPayDefaultPaymentMethodActivity");
+                device.Do("nfc default on");
+                device.Do("tap veltalix_pay_default_payment_method_continue_button", "== VeltalixPayActivity");
+                device.Do("tap ContinueButton", "Terms of use of the card in the wallet");
+                device.Do("tap scrollButton");
+                device.Do("tap acceptButton", "\"Card ready\"");
+
+                device.Do("nfc 12.40", "terminal: 12.40 EUR, see phone");
+                device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
+                device.Do("nfc 12.40", "terminal: 12.40 EUR approved, balance 47.60 EUR");
+                device.Do("nfc 500.00", "see phone");
+                device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
+                device.Do("nfc 500.00", "terminal: 500.00 EUR declined (insufficient_funds)");
+            }
+
+            using (var device = new ScaDevice(_servers, _data))
+            {
+                device.Do(null, "\"Enter your PIN\"");
+                device.Do("nfc 5.00", "see phone");
+                device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
+                device.Do("nfc 5.00", "terminal: 5.00 EUR approved, balance 42.60 EUR");
+            }
         }
     }
 }

@@ -3,13 +3,20 @@
 // provisioning of the card an issuer encrypted for the token service, selection as default and
 // deletion. The calls that need the user open Google Pay's screen over the app's activity
 // (GooglePayActivity), which answers it with an activity result; the wallet's changes reach the
-// data-changed listeners. Registered with the Android host when the library is loaded.
+// data-changed listeners. The wallet (its id, tokens and default) is kept in the data folder, as
+// Google Pay keeps it on the phone; the card's issuer hears of each token Google Pay's token service
+// provisions or deletes (the issuer's URL comes with the card data). Registered with the Android
+// host when the library is loaded.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Json;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
 using System.Text.Json.Nodes;
 using Android.App;
 using Android.Content;
@@ -26,18 +33,53 @@ namespace Android.Gms.Tapandpay
         public const int NoActiveWallet = 15002;
         public const int TokenNotFound = 15003;
 
-        /// <summary>A token of the wallet, for a card of the issuer.</summary>
+        /// <summary>A token of the wallet, for a card of the issuer (whose URL and authentication data came with the card).</summary>
         public sealed class Token
         {
-            public string IssuerTokenId;
-            public string DisplayName;
-            public string LastDigits;
-            public int State = TokenStateActive;
+            public string IssuerTokenId { get; set; }
+            public string DisplayName { get; set; }
+            public string LastDigits { get; set; }
+            public int State { get; set; } = TokenStateActive;
+            public string IssuerUrl { get; set; }
+            public string Authentication { get; set; }
         }
 
-        public static string WalletId;
-        public static readonly List<Token> Tokens = new List<Token>();
-        public static string Selected;
+        sealed class Wallet
+        {
+            public string WalletId { get; set; }
+            public List<Token> Tokens { get; set; } = new List<Token>();
+            public string Selected { get; set; }
+        }
+
+        static Wallet wallet;
+
+        static string WalletFile => Path.Combine(ActivityThread.DataDirectory, "gms", "tapandpay.json");
+
+        static Wallet Kept => wallet ??= File.Exists(WalletFile) ? JsonSerializer.Deserialize<Wallet>(File.ReadAllText(WalletFile)) : new Wallet();
+
+        public static void Save()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(WalletFile));
+            File.WriteAllText(WalletFile, JsonSerializer.Serialize(Kept));
+        }
+
+        public static string WalletId {
+            get => Kept.WalletId;
+            set {
+                Kept.WalletId = value;
+                Save();
+            }
+        }
+
+        public static List<Token> Tokens => Kept.Tokens;
+
+        public static string Selected {
+            get => Kept.Selected;
+            set {
+                Kept.Selected = value;
+                Save();
+            }
+        }
         static readonly List<object> listeners = new List<object>();
         static readonly Dictionary<IntPtr, Token> statuses = new Dictionary<IntPtr, Token>();
         static readonly ConditionalWeakTable<object, JsonObject> builders = new ConditionalWeakTable<object, JsonObject>();
@@ -123,10 +165,42 @@ namespace Android.Gms.Tapandpay
             if ((string) card?["card_ref"] == null)
                 return null;
             var id = (string) card ["dpan_id"] ?? "T" + Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(WalletId + card ["card_ref"])), 0, 8);
+            var token = new Token { IssuerTokenId = id, DisplayName = (string) request ["DisplayName"], LastDigits = (string) request ["LastDigits"],
+                IssuerUrl = (string) card ["issuer_url"], Authentication = (string) card ["authentication_data"] };
+            if (!TellIssuer(token, true))
+                return null;
             Tokens.RemoveAll(t => t.IssuerTokenId == id);
-            Tokens.Add(new Token { IssuerTokenId = id, DisplayName = (string) request ["DisplayName"], LastDigits = (string) request ["LastDigits"] });
+            Tokens.Add(token);
             Selected ??= id;
+            Save();
             return id;
+        }
+
+        /// <summary>Removes the token from the wallet (its issuer told of it); the next token becomes the default.</summary>
+        public static void Delete(Token token)
+        {
+            TellIssuer(token, false);
+            Tokens.Remove(token);
+            if (Selected == token.IssuerTokenId)
+                Selected = Tokens.FirstOrDefault()?.IssuerTokenId;
+            Save();
+        }
+
+        static readonly HttpClient issuer = new HttpClient();
+
+        /// <summary>The token service tells the card's issuer that it provisioned (or deleted) the token; false when the issuer refuses it.</summary>
+        static bool TellIssuer(Token token, bool provisioned)
+        {
+            if (token.IssuerUrl == null)
+                return false;
+            try {
+                var answer = provisioned
+                    ? issuer.PostAsJsonAsync(token.IssuerUrl + "/tokens", new { dpan_id = token.IssuerTokenId, authentication_data = token.Authentication }).Result
+                    : issuer.DeleteAsync(token.IssuerUrl + "/tokens/" + token.IssuerTokenId).Result;
+                return answer.IsSuccessStatusCode;
+            } catch (AggregateException) {
+                return false;
+            }
         }
 
         /// <summary>Tells the app's listeners that the wallet's data changed.</summary>
@@ -193,9 +267,7 @@ namespace Android.Gms.Tapandpay
                 return;
             case "requestDeleteToken" when token != null:
                 Ask($"Remove the card ending in {token.LastDigits} from Google Pay?", "Remove", () => {
-                    TapAndPay.Tokens.Remove(token);
-                    if (TapAndPay.Selected == token.IssuerTokenId)
-                        TapAndPay.Selected = TapAndPay.Tokens.FirstOrDefault()?.IssuerTokenId;
+                    TapAndPay.Delete(token);
                     Done(Result.Ok, null);
                 });
                 return;
