@@ -1,9 +1,13 @@
 // Stand-in for Batch's com.batch.android.Batch (an engagement service: plain). User events and
 // data go to the trace log; a push that comes in (ReceivePush, from the host) lands in the inbox
-// and shows a notification that opens its deeplink, or else the app;
-// an opened push's landing message becomes the pending in-app message.
+// and shows a notification that opens its deeplink, or else the app; the inbox is kept in the app's
+// data folder, as the SDK keeps it; an opened push's landing message becomes the pending in-app message.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using Trace = System.Diagnostics.Trace;
 using Android.App;
 using Android.Content;
@@ -15,7 +19,37 @@ namespace BatchSDK.Android
     [Register("com/batch/android/Batch", DoNotGenerateAcw = true)]
     public sealed class Batch : Java.Lang.Object
     {
-        internal static readonly List<BatchInboxNotificationContent> Received = new List<BatchInboxNotificationContent>();
+        static List<BatchInboxNotificationContent> received;
+
+        static string InboxFile => Path.Combine(ActivityThread.DataDirectory, "files", "batch", "inbox.json");
+
+        /// <summary>The inbox, oldest first, as the app's data folder keeps it.</summary>
+        internal static List<BatchInboxNotificationContent> Received {
+            get {
+                if (received == null) {
+                    var kept = File.Exists(InboxFile) ? JsonNode.Parse(File.ReadAllText(InboxFile))!.AsArray() : new JsonArray();
+                    received = kept.Select(n => {
+                        var data = new Bundle();
+                        foreach (var (key, value) in n!["data"]!.AsObject())
+                            data.PutString(key, (string) value);
+                        return new BatchInboxNotificationContent((string) n ["id"], (string) n ["title"], (string) n ["body"], new Java.Util.Date((long) n ["date"]!), new BatchPushPayload(data)) {
+                            IsUnread = (bool) n ["unread"]!,
+                        };
+                    }).ToList();
+                }
+                return received;
+            }
+        }
+
+        /// <summary>Writes the inbox to the app's data folder (the caller holds its lock).</summary>
+        internal static void Save()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(InboxFile));
+            File.WriteAllText(InboxFile, new JsonArray(Received.Select(n => (JsonNode) new JsonObject {
+                ["id"] = n.NotificationIdentifier, ["title"] = n.Title, ["body"] = n.Body, ["date"] = n.Date.Time, ["unread"] = n.IsUnread,
+                ["data"] = new JsonObject(n.PushPayload.PushBundle.KeySet().Select(k => KeyValuePair.Create(k, (JsonNode) JsonValue.Create(n.PushPayload.PushBundle.GetString(k))))),
+            }).ToArray()).ToJsonString());
+        }
 
         /// <summary>The API key the app started the SDK with (SetConfig).</summary>
         public static string ApiKey { get; private set; }
@@ -29,8 +63,10 @@ namespace BatchSDK.Android
         public static BatchInboxNotificationContent ReceivePush(Bundle data, string title, string body)
         {
             var content = new BatchInboxNotificationContent(Guid.NewGuid().ToString("N"), title, body, new Java.Util.Date(), new BatchPushPayload(data ?? new Bundle()));
-            lock (Received)
+            lock (Received) {
                 Received.Add(content);
+                Save();
+            }
             var context = Application.Context;
             // A push with a deeplink opens it (a VIEW intent to the app); any other push opens the app.
             var deeplink = content.PushPayload.Deeplink;

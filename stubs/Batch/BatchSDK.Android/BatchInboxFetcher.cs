@@ -54,8 +54,11 @@ namespace BatchSDK.Android
 
         public void MarkAsRead(BatchInboxNotificationContent notification)
         {
-            if (notification != null)
-                notification.IsUnread = false;
+            if (notification == null)
+                return;
+            notification.IsUnread = false;
+            lock (Batch.Received)
+                Batch.Save();
         }
 
         /// <summary>The notification leaves the inbox and the fetched list.</summary>
@@ -65,8 +68,10 @@ namespace BatchSDK.Android
                 return;
             notification.IsDeleted = true;
             fetched.Remove(notification);
-            lock (Batch.Received)
+            lock (Batch.Received) {
                 Batch.Received.Remove(notification);
+                Batch.Save();
+            }
         }
 
         [Register("com/batch/android/BatchInboxFetcher$OnNewNotificationsFetchedListener", "", "BatchSDK.Android.BatchInboxFetcher/IOnNewNotificationsFetchedListenerInvoker")]

@@ -1,8 +1,10 @@
 // Stand-in for Android's android.nfc.NfcAdapter, cardemulation.CardEmulation and HostApduService
 // (Mono.Android): the device's NFC is on and host card emulation keeps the app's chosen payment
-// service; a contactless reader the host presents exchanges its command APDUs with that service.
+// service (kept in the data folder, as the phone keeps its NFC settings); a contactless reader the
+// host presents exchanges its command APDUs with that service.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -34,7 +36,6 @@ namespace Android.Nfc.CardEmulators
         public const string CategoryOther = "other";
 
         static readonly CardEmulation instance = new CardEmulation();
-        static string defaultPayment;
         string preferred;
 
         public static CardEmulation GetInstance(NfcAdapter adapter) => adapter == null ? null : instance;
@@ -44,14 +45,24 @@ namespace Android.Nfc.CardEmulators
         /// <summary>Host: the payment services the installed app declares (in its manifest), by class name.</summary>
         public static IEnumerable<string> PaymentServices => ActivityThread.ManifestComponents("service", ActionHostApduService);
 
+        static string Settings => Path.Combine(ActivityThread.DataDirectory, "nfc", "default_payment_service");
+
         /// <summary>The default payment service (the user picks it in the NFC settings), by class name.</summary>
         public static string DefaultPaymentService {
-            get => defaultPayment;
-            set => defaultPayment = value;
+            get => File.Exists(Settings) ? File.ReadAllText(Settings) : null;
+            set {
+                if (value == null) {
+                    if (File.Exists(Settings))
+                        File.Delete(Settings);
+                    return;
+                }
+                Directory.CreateDirectory(Path.GetDirectoryName(Settings));
+                File.WriteAllText(Settings, value);
+            }
         }
 
         public bool IsDefaultServiceForCategory(ComponentName service, string category)
-            => category == CategoryPayment && service != null && service.ClassName == defaultPayment;
+            => category == CategoryPayment && service != null && service.ClassName == DefaultPaymentService;
 
         public bool CategoryAllowsForegroundPreference(string category) => category == CategoryPayment;
 
@@ -82,7 +93,7 @@ namespace Android.Nfc.CardEmulators
 
         static Service PaymentService()
         {
-            var name = instance.preferred ?? defaultPayment;
+            var name = instance.preferred ?? DefaultPaymentService;
             return name == null ? null : ActivityThread.RunningService(new Intent().SetClassName(ActivityThread.PackageName, name));
         }
     }
