@@ -1,8 +1,8 @@
 // Stand-in for Android's android.webkit WebView, WebViewClient, WebChromeClient, WebSettings and
 // the request/error types (Mono.Android): a web view that keeps the URL it shows, fetches an http
-// page (its title and text kept, a redirect followed through ShouldOverrideUrlLoading), and tells its
-// client, from the main looper after the load call, that the page started, failed and finished
-// loading; nothing is rendered.
+// page or shows the HTML data it is given (its title and text kept, a redirect followed through
+// ShouldOverrideUrlLoading), and tells its client, from the main looper after the load call, that the
+// page started, failed and finished loading; nothing is rendered.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -63,16 +63,16 @@ namespace Android.Webkit
 
         public void PostUrl(string url, byte[] postData) => LoadUrl(url);
 
-        public void LoadData(string data, string mimeType, string encoding) => Navigate("data:" + mimeType + "," + data, false);
+        public void LoadData(string data, string mimeType, string encoding) => Navigate("data:" + mimeType + "," + data, false, page: data);
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
-            => Navigate(baseUrl ?? "about:blank", false);
+            => Navigate(baseUrl ?? "about:blank", false, page: data ?? "");
 
         /// <summary>
         /// Host: the user follows a link (or the page redirects) to <paramref name="url"/>: the client
         /// may take it (ShouldOverrideUrlLoading), else the page loads.
         /// </summary>
-        public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null, HttpContent form = null)
+        public void Navigate(string url, bool fromPage, IDictionary<string, string> headers = null, HttpContent form = null, string page = null)
         {
             if (fromPage && client.ShouldOverrideUrlLoading(this, new WebResourceRequest(url)))
                 return;
@@ -82,8 +82,12 @@ namespace Android.Webkit
             // As Android: the page loads after the call returns (an http page is fetched); its
             // client hears of it later, on the main thread.
             var main = new Handler(Looper.MainLooper);
-            if (!url.StartsWith("http:", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https:", StringComparison.OrdinalIgnoreCase)) {
-                main.Post(() => Loaded(url, null, null));
+            if (page != null || (!url.StartsWith("http:", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https:", StringComparison.OrdinalIgnoreCase))) {
+                main.Post(() => {
+                    if (page != null)
+                        Show(page);
+                    Loaded(url, null, null);
+                });
                 return;
             }
             var request = new HttpRequestMessage(form == null ? HttpMethod.Get : HttpMethod.Post, url) { Content = form };
@@ -102,15 +106,21 @@ namespace Android.Webkit
                     Navigate(new System.Uri(new System.Uri(url), location).OriginalString, true);
                     return;
                 }
-                var page = html = response.Content.ReadAsStringAsync().Result;
-                Title = System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value);
-                Text = Regex.Replace(System.Net.WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(page, "<(script|style|title)[^>]*>.*?</\\1>", " ", RegexOptions.Singleline), "<[^>]+>", " ")), "\\s+", " ").Trim();
+                Show(response.Content.ReadAsStringAsync().Result);
                 Loaded(url, response.IsSuccessStatusCode ? null : new WebResourceResponse("text/html", "utf-8", null) { StatusCode = (int) response.StatusCode, ReasonPhrase = response.ReasonPhrase }, null);
             }));
         }
 
         static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
         string html;
+
+        /// <summary>The page shown: its HTML, title and text.</summary>
+        void Show(string page)
+        {
+            html = page;
+            Title = System.Net.WebUtility.HtmlDecode(Regex.Match(page, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value);
+            Text = Regex.Replace(System.Net.WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(page, "<(script|style|title)[^>]*>.*?</\\1>", " ", RegexOptions.Singleline), "<[^>]+>", " ")), "\\s+", " ").Trim();
+        }
 
         /// <summary>
         /// Host: the user fills the page's form with these fields and sends it (posted to the form's
