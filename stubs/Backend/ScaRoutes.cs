@@ -60,6 +60,8 @@ public static class ScaRoutes
                         factor["remaining"] = PinAttempts;
                         break;
                     case "DEVICE_ONLY":
+                        if (string.IsNullOrEmpty((string)body["public_key"]))
+                            return Fail(400, "request_validation", "A device public key is required.");
                         factor["public_key"] = (string)body["public_key"];
                         break;
                 }
@@ -313,12 +315,12 @@ public static class ScaRoutes
 
     static string AppInstance(HttpRequest request) => request.Headers["X-App-Instance"].ToString();
 
-    /// <summary>The device key registered on the keyring signed "{transaction id}:{challenge}"; true while the keyring has no device key yet.</summary>
+    /// <summary>The device key registered on the keyring signed "{transaction id}:{challenge}"; true on a registration while the keyring has no device key yet.</summary>
     static bool Signed(JsonObject keyring, JsonObject tx, string signature)
     {
         var publicKey = (string)Factors(keyring)["DEVICE_ONLY"]!["public_key"];
         if (publicKey == null)
-            return true;
+            return (string)tx["type"] == "REGISTRATION";
         if (signature == null)
             return false;
         using var key = ECDsa.Create();

@@ -59,6 +59,18 @@ namespace Privomex.Sdk
 
         public static void Keep(string keyring, string url) => Preferences.Edit().PutString("keyring." + keyring, new Uri(url).AbsoluteUri).Commit();
 
+        static DateTime? provenWith;
+
+        /// <summary>Whether the biometric prompt succeeded (in the last 30 seconds) since the previous biometric proof: each success proves once.</summary>
+        public static bool BiometricProven()
+        {
+            var last = BiometricPrompt.LastBiometricSuccess;
+            if (last == null || last == provenWith || DateTime.UtcNow - last > TimeSpan.FromSeconds(30))
+                return false;
+            provenWith = last;
+            return true;
+        }
+
         public static bool HasBiometric()
             => BiometricManager.From(Context ?? Android.App.Application.Context).CanAuthenticate(BiometricManager.Authenticators.BiometricStrong) == BiometricManager.BiometricSuccess;
 

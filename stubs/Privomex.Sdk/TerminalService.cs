@@ -3,8 +3,9 @@
 // from the activation code, then from the keyring) and answers through the callback the app
 // handed in: onSuccess with the result, or onError with the SDK exception the server's answer
 // means. The PIN never leaves the device: the server gets a verifier at registration and a proof
-// bound to the transaction's challenge at validation; every validation is also signed with the
-// device key registered as the DEVICE_ONLY factor.
+// bound to the transaction's challenge at validation; a biometric factor is proven only after the
+// device's biometric prompt succeeded; every validation is also signed with the device key
+// registered as the DEVICE_ONLY factor.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -99,7 +100,8 @@ namespace Privomex.Sdk
 
         /// <summary>
         /// Proves a factor on the transaction: the PIN by a proof over the transaction's challenge,
-        /// the unlock code (PUK) as entered, a biometric by the device; always signed by the device key.
+        /// the unlock code (PUK) as entered, a biometric by the device once its biometric prompt
+        /// succeeded; always signed by the device key.
         /// </summary>
         static object Validate(JsonObject transaction, byte[] secret, string type)
         {
@@ -112,6 +114,8 @@ namespace Privomex.Sdk
                 body ["proof"] = secret == null ? null : Encoding.UTF8.GetString(secret);
             else if (!Device.HasBiometric())
                 throw new SdkException("device_authentication", "No biometric is enrolled on this device.");
+            else if (!Device.BiometricProven())
+                throw new SdkException("device_authentication", "The biometric prompt did not recognise the user.");
             try {
                 Refresh(transaction, Server.Post(Url(transaction), $"transactions/{transaction ["id"]}/validate", body));
             } catch (SdkException e) when (e.Transaction != null) {

@@ -2,7 +2,8 @@
 // the user for a biometric or the device credential. When the device cannot authenticate with the
 // allowed authenticators (no biometrics enrolled, by default) the callback gets the error at once,
 // as on Android; otherwise the prompt stays shown (BiometricPrompt.Showing) until the host answers
-// it as the user would (Succeed, Fail, Cancel).
+// it as the user would (Succeed, Fail, Cancel). The time of the last biometric success is kept, as
+// the key store keeps it for the keys bound to the user's biometric.
 using System;
 using Android.Runtime;
 using AndroidX.Fragment.App;
@@ -30,6 +31,9 @@ namespace AndroidX.Biometric
 
         /// <summary>Host: the prompt on screen, or null.</summary>
         public static BiometricPrompt Showing { get; private set; }
+
+        /// <summary>When the user last passed a prompt that asked for a biometric (the keys bound to it may sign for a while), or null.</summary>
+        public static DateTime? LastBiometricSuccess { get; private set; }
 
         /// <summary>Host: what the prompt shows.</summary>
         public PromptInfo Info { get; private set; }
@@ -59,6 +63,8 @@ namespace AndroidX.Biometric
         public void Succeed()
         {
             Showing = null;
+            if ((Info.AllowedAuthenticators & BiometricManager.Authenticators.BiometricStrong) != 0)
+                LastBiometricSuccess = DateTime.UtcNow;
             Deliver(() => callback.OnAuthenticationSucceeded(new AuthenticationResult(crypto)));
         }
 
