@@ -1,6 +1,6 @@
 // Part of the device stand-in: what the user sees. The top activity with its fragments, the dialogs
 // (and in-app message), toasts and notifications over it, and each visible view by its resource id name (reverse lookup in the app's
-// Resource.Id) with its text or state; list items by their position (LIST#N).
+// Resource.Id) with its text or state (an image view's picture, a view's background drawable); list items by their position (LIST#N).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -148,6 +148,8 @@ namespace Device
                 state += $" hint \"{hint.Hint}\"";
             if (view is ImageView image && image.Drawable?.Name is string picture)
                 state += $" image {picture}";
+            if (view.Background?.Name is string background)
+                state += $" background {background}";
             if (view is Android.Webkit.WebView web && web.Url != null)
                 state += $" page {web.Url}" + (string.IsNullOrEmpty(web.Text) ? "" : $" \"{web.Text}\"");
             if (view.Activated)
