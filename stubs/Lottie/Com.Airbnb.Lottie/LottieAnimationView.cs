@@ -1,7 +1,8 @@
 // Stand-in for Lottie's com.airbnb.lottie.LottieAnimationView: an image view playing a Lottie
 // animation read from the app's assets. Nothing is drawn; the timing is kept: the animation lasts
 // (op - ip) / fr seconds of its JSON, divided by Speed, runs RepeatCount more times (Infinite: -1,
-// until RepeatCount is lowered), and its listeners get start, repeat and end on the main looper.
+// until RepeatCount is lowered), and its listeners get start, repeat and end on the main looper;
+// as Lottie does, it pauses while its window is not on screen and resumes when it is shown again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,6 +12,7 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
+using Android.Views;
 using Android.Widget;
 
 namespace Com.Airbnb.Lottie
@@ -23,6 +25,8 @@ namespace Com.Airbnb.Lottie
         readonly LottieAnimator animator = new LottieAnimator();
         int run;
         int repeated;
+        bool windowHidden;
+        bool paused;
 
         public LottieAnimationView(Context context) : base(context)
         {
@@ -76,6 +80,7 @@ namespace Com.Airbnb.Lottie
                 Dispatch(l => l.OnAnimationCancel(animator));
             var current = ++run;
             repeated = 0;
+            paused = false;
             IsAnimating = true;
             Dispatch(l => l.OnAnimationStart(animator));
             ScheduleLoopEnd(current);
@@ -86,6 +91,7 @@ namespace Com.Airbnb.Lottie
             if (!IsAnimating)
                 return;
             run++;
+            paused = false;
             IsAnimating = false;
             Dispatch(l => l.OnAnimationCancel(animator));
             Dispatch(l => l.OnAnimationEnd(animator));
@@ -97,6 +103,10 @@ namespace Com.Airbnb.Lottie
             handler.PostDelayed(() => {
                 if (current != run || !IsAnimating)
                     return;
+                if (windowHidden) {
+                    paused = true;
+                    return;
+                }
                 if (RepeatCount < 0 || repeated < RepeatCount) {
                     repeated++;
                     Dispatch(l => l.OnAnimationRepeat(animator));
@@ -106,6 +116,16 @@ namespace Com.Airbnb.Lottie
                 IsAnimating = false;
                 Dispatch(l => l.OnAnimationEnd(animator));
             }, loop);
+        }
+
+        protected override void OnWindowVisibilityChanged(ViewStates visibility)
+        {
+            base.OnWindowVisibilityChanged(visibility);
+            windowHidden = visibility != ViewStates.Visible;
+            if (!windowHidden && paused) {
+                paused = false;
+                ScheduleLoopEnd(run);
+            }
         }
 
         void Dispatch(Action<Animator.IAnimatorListener> call)

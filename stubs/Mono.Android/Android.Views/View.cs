@@ -398,6 +398,13 @@ namespace Android.Views
         {
         }
 
+        /// <summary>The window the view is in is shown (Visible) or no longer on screen (Gone).</summary>
+        protected virtual void OnWindowVisibilityChanged([GeneratedEnum] ViewStates visibility)
+        {
+        }
+
+        internal virtual void DispatchWindowVisibilityChanged(ViewStates visibility) => OnWindowVisibilityChanged(visibility);
+
         protected virtual void OnVisibilityChanged(View changedView, [GeneratedEnum] ViewStates visibility)
         {
         }

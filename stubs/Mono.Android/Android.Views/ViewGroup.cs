@@ -95,6 +95,13 @@ namespace Android.Views
             v.DispatchDetached();
         }
 
+        internal override void DispatchWindowVisibilityChanged(ViewStates visibility)
+        {
+            base.DispatchWindowVisibilityChanged(visibility);
+            foreach (var c in children.ToArray())
+                c.DispatchWindowVisibilityChanged(visibility);
+        }
+
         public void UpdateViewLayout(View view, LayoutParams @params) => view.LayoutParameters = @params;
 
         public virtual void RemoveView(View view)

@@ -65,8 +65,18 @@ namespace Android.Views
                 ViewGroup.AttachTree(decor);
         }
 
-        /// <summary>Whether the window is on screen (its activity started and not stopped).</summary>
-        public bool IsVisible { get; internal set; }
+        bool visible;
+
+        /// <summary>Whether the window is on screen (its activity started and not stopped); its views hear of each change.</summary>
+        public bool IsVisible {
+            get => visible;
+            internal set {
+                if (visible == value)
+                    return;
+                visible = value;
+                decor?.DispatchWindowVisibilityChanged(value ? ViewStates.Visible : ViewStates.Gone);
+            }
+        }
 
         public View CurrentFocus { get; internal set; }
 
