@@ -165,7 +165,7 @@ namespace DradaDor.Tests
             Until(() => Run(wallet.GetTokensListAsync(default)).All(t => t.FpanLastFour != cardKey[^4..]));
             var (passData, authentication) = Issue(cardKey);
             var terms = Run(wallet.GetTermsAndConditionsAsync(passData, default));
-            Assert.Contains($"5355 **** **** {cardKey[^4..]}", terms.Text);
+            Assert.Contains($"5355********{cardKey[^4..]}", terms.Text);
             var digitized = Run(wallet.DigitizeAndSetDefaultCardAsync(terms.Accept(), authentication, "es", default));
             Run(wallet.EnrollIfNeededAsync("es", digitized.ActivationCode, default));
             TokenInformation card = null;
