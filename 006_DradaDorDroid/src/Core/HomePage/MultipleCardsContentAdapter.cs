@@ -43,13 +43,13 @@ namespace DradaDor.Droid.Core.HomePage
 
             switch ((HomeCellType)viewType)
             {
-                case MultipleCards:
+                case MultipleCardContent:
                     viewHolder = new MultipleCardsCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_multi_wallet_content, parent, false));
                     break;
-                // Uses the same layout as MultipleCards but binds it through a different
+                // Uses the same layout as MultipleCardContent but binds it through a different
                 // view holder.
-                case MultipleMultiwalletCards:
+                case MultiWalletMultipleCardContent:
                     viewHolder = new MultipleMultiWalletCardsCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_multi_wallet_content, parent, false));
                     break;
@@ -57,7 +57,7 @@ namespace DradaDor.Droid.Core.HomePage
                     viewHolder = new ActivateCardCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_activate_card, parent, false));
                     break;
-                case BannerSection:
+                case Banner:
                     viewHolder = new BannerSectionCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_banner_section, parent, false));
                     break;
@@ -65,7 +65,7 @@ namespace DradaDor.Droid.Core.HomePage
                     viewHolder = new ChatbotCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_chatbot, parent, false));
                     break;
-                case LayoutError:
+                case Error:
                     viewHolder = new ErrorSectionCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_error_section, parent, false));
                     break;
@@ -73,11 +73,11 @@ namespace DradaDor.Droid.Core.HomePage
                     viewHolder = new HomeFooterCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_footer_section, parent, false));
                     break;
-                case HomeCellType.PendingTransaction:
+                case HomeCellType.HomePendingRequests:
                     viewHolder = new HomePendingRequestsViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_pending_requests, parent, false));
                     break;
-                case Communication:
+                case CommunicationBanner:
                     viewHolder = new CommunicationBannerCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_communication_banner, parent, false));
                     break;

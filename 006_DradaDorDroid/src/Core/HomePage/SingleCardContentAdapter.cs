@@ -48,7 +48,7 @@ namespace DradaDor.Droid.Core.HomePage
 
             switch ((HomeCellType)viewType)
             {
-                case BigCard:
+                case SingleCardContent:
                     viewHolder = new BigCardCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_single_card_content, parent, false));
                     break;
@@ -56,32 +56,32 @@ namespace DradaDor.Droid.Core.HomePage
                     viewHolder = new ActivateCardCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_activate_card, parent, false));
                     break;
-                case BannerSection:
+                case Banner:
                     viewHolder = new BannerSectionCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_banner_section, parent, false));
                     break;
-                case SmsPayment:
+                case RemoteSmsPayment:
                     viewHolder = new SmsPaymentCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_sms_payment, parent, false));
                     break;
                 // Only this holder receives the wallet navigation command; the other cells are
                 // built from their layout alone.
-                case Wallet:
+                case WalletButtons:
                     viewHolder = new WalletButtonsCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_wallet_buttons, parent, false),
                         _navigateToWalletAction);
                     break;
                 // Transactions and top-ups each have separate empty, error and content cells,
                 // chosen by the view model through the cell type.
-                case EmptyTransaction:
+                case TransactionsEmpty:
                     viewHolder = new HomeTransactionEmptyCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_transaction_empty, parent, false));
                     break;
-                case ErrorTransaction:
+                case TransactionsError:
                     viewHolder = new HomeTransactionErrorCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_transaction_error, parent, false));
                     break;
-                case Transaction:
+                case TransactionInformation:
                     viewHolder = new HomeTransactionCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_transaction, parent, false));
                     break;
@@ -93,27 +93,27 @@ namespace DradaDor.Droid.Core.HomePage
                     viewHolder = new HomeFooterCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_footer_section, parent, false));
                     break;
-                case HomeCellType.TopUp:
+                case HomeTopupCellType:
                     viewHolder = new HomeTopUpCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_topup, parent, false));
                     break;
-                case EmptyTopUp:
+                case HomeTopupEmptyCellType:
                     viewHolder = new HomeTopUpEmptyCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_topup_empty, parent, false));
                     break;
-                case ErrorTopUp:
+                case HomeTopupErrorCellType:
                     viewHolder = new HomeTopUpErrorCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_topup_error, parent, false));
                     break;
-                case LayoutError:
+                case Error:
                     viewHolder = new ErrorSectionCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_error_section, parent, false));
                     break;
-                case HomeCellType.PendingTransaction:
+                case HomeCellType.HomePendingRequests:
                     viewHolder = new HomePendingRequestsViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_home_pending_requests, parent, false));
                     break;
-                case Communication:
+                case CommunicationBanner:
                     viewHolder = new CommunicationBannerCellViewHolder(LayoutInflater.From(parent.Context)?
                         .Inflate(Resource.Layout.cell_communication_banner, parent, false));
                     break;

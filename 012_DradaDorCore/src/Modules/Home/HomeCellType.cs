@@ -50,5 +50,36 @@ namespace DradaDor.Core.Modules.Home
         SmsPayment,
 
         MultipleMultiwalletCards,
+
+        // The names the home adapters switch on (the row view models set the names above).
+        MultipleCardContent = MultipleCards,
+
+        MultiWalletMultipleCardContent = MultipleMultiwalletCards,
+
+        SingleCardContent = BigCard,
+
+        Banner = BannerSection,
+
+        Error = LayoutError,
+
+        WalletButtons = Wallet,
+
+        TransactionInformation = Transaction,
+
+        TransactionsEmpty = EmptyTransaction,
+
+        TransactionsError = ErrorTransaction,
+
+        HomeTopupCellType = TopUp,
+
+        HomeTopupEmptyCellType = EmptyTopUp,
+
+        HomeTopupErrorCellType = ErrorTopUp,
+
+        HomePendingRequests = PendingTransaction,
+
+        CommunicationBanner = Communication,
+
+        RemoteSmsPayment = SmsPayment,
     }
 }
