@@ -89,14 +89,14 @@ namespace DradaDor.Droid.Biometric
                         withCrypto);
                 }
                 else if ((int)Build.VERSION.SdkInt > (int)BuildVersionCodes.Q &&
-                         (biometricType == BiometricType.DeviceCredentials || !deviceHasBiometric))
+                         (biometricType == BiometricType.Credentials || !deviceHasBiometric))
                 {
                     _withFallback = false;
                     await ShowBiometricPromptAsync(title, 
                         description,
                         subtitle,
                         buttonTitle,
-                        BiometricType.DeviceCredentials,
+                        BiometricType.Credentials,
                         withCrypto);
                 }
                 else
@@ -114,16 +114,16 @@ namespace DradaDor.Droid.Biometric
         public LocalAuthType GetLocalAuthTypeBiometrics()
         {
             bool isFingerprintPresent = BiometricAvailability(BiometricType.Fingerprint);
-            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.Face);
+            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.FaceId);
 
             if (isFaceUnlockPresent && isFingerprintPresent)
             {
-                return LocalAuthType.AnyBiometrics;
+                return LocalAuthType.Multiple;
             }
             
             if (isFingerprintPresent)
             {
-                return LocalAuthType.TouchId;
+                return LocalAuthType.Fingerprint;
             }
 
             if (isFaceUnlockPresent)
@@ -276,7 +276,7 @@ namespace DradaDor.Droid.Biometric
 
             // A negative button is not allowed when the device credential is an allowed
             // authenticator, so it is set only for biometric prompts.
-            if (biometricType != BiometricType.DeviceCredentials)
+            if (biometricType != BiometricType.Credentials)
             {
                 builder.SetNegativeButtonText(buttonTitle);
             }
@@ -285,7 +285,7 @@ namespace DradaDor.Droid.Biometric
             {
                 builder.SetAllowedAuthenticators(BiometricManager.Authenticators.BiometricStrong);
             }
-            else if (biometricType == BiometricType.DeviceCredentials)
+            else if (biometricType == BiometricType.Credentials)
             {
                 builder.SetAllowedAuthenticators(BiometricManager.Authenticators.DeviceCredential);
             }
@@ -353,9 +353,9 @@ namespace DradaDor.Droid.Biometric
             var reason = errorCode switch
             {
                 CancelButtonPressedErrorCode or ClickOutsideTheBiometricPrompt or NegativeButtonPressedErrorCode =>
-                    BiometricFailReasonType.OperationCanceled,
-                LockoutErrorCode or LockoutPermanentlyErrorCode => BiometricFailReasonType.TooManyAttempts,
-                _ => BiometricFailReasonType.Other
+                    BiometricFailReasonType.UserCancelled,
+                LockoutErrorCode or LockoutPermanentlyErrorCode => BiometricFailReasonType.LockedOut,
+                _ => BiometricFailReasonType.Error
             };
 
             // Except when the negative button is pressed, an error with fallback enabled opens the
@@ -372,7 +372,7 @@ namespace DradaDor.Droid.Biometric
                         _description,
                         _subtitle,
                         _buttonTitle, 
-                        BiometricType.DeviceCredentials,
+                        BiometricType.Credentials,
                         false));
                 }
                 else

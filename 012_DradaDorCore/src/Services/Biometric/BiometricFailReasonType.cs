@@ -10,6 +10,11 @@ namespace DradaDor.Core.Services.Biometric
         TooManyAttempts,
         BiometricsUnavailable,
         FallbackOperation,
-        Other
+        Other,
+
+        // The names the Android biometric service gives a prompt's error codes.
+        UserCancelled = OperationCanceled,
+        LockedOut = TooManyAttempts,
+        Error = Other
     }
 }

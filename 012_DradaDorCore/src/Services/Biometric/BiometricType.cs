@@ -11,6 +11,10 @@ namespace DradaDor.Core.Services.Biometric
         Any,
         DeviceCredentials,
         AnyForAndroid,
-        FaceAndFingerprint
+        FaceAndFingerprint,
+
+        // The names the Android biometric service uses for the face and the device credentials.
+        FaceId = Face,
+        Credentials = DeviceCredentials
     }
 }

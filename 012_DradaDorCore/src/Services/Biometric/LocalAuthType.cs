@@ -9,6 +9,10 @@ namespace DradaDor.Core.Services.Biometric
         PassCode,
         TouchId,
         FaceId,
-        AnyBiometrics
+        AnyBiometrics,
+
+        // The names the Android biometric service returns: both biometrics, the fingerprint.
+        Multiple = AnyBiometrics,
+        Fingerprint = TouchId
     }
 }
