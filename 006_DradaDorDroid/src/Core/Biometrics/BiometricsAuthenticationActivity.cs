@@ -101,23 +101,23 @@ public class BiometricsAuthenticationActivity : ActivityBase<BiometricsAuthentic
 		string? title = null;
 		string? info = null;
 		string? positiveButtonLabel = null;
-		// Every state offers the password fallback. Authentication leaves info and the retry label null,
+		// Every state offers the password fallback. SignIn leaves info and the retry label null,
 		// and any state not listed keeps the fingerprint icon with a null title.
 		string negativeButtonLabel = Strings.Biometrics_Authentication_Use_Password_Instead;
 
 		switch (ViewModel.PageState)
 		{
-			case AuthenticationPageState.Authentication:
+			case AuthenticationPageState.SignIn:
 				icon = Resource.Drawable.ic_fingerprint;
 				title = Strings.Biometrics_Login_Title;
 				break;
-			case AuthenticationPageState.Options:
+			case AuthenticationPageState.Register:
 				icon = Resource.Drawable.ic_fingerprint;
 				title = Strings.Biometrics_Setup_Fingerprint_Title;
 				info = Strings.Biometrics_Authentication_Fingerprint_Options_Description;
 				positiveButtonLabel = Strings.Common_Button_Retry;
 				break;
-			case AuthenticationPageState.Fail:
+			case AuthenticationPageState.RegisterFailed:
 				icon = Resource.Drawable.ic_ferror;
 				title = Strings.Biometrics_Register_Fail_Title;
 				info = Strings.Biometrics_Register_Face_Id_Fail_Description;

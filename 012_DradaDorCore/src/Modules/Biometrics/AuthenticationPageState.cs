@@ -9,5 +9,11 @@ namespace DradaDor.Core.Modules.Biometrics
         Authentication,
         Options,
         Fail,
+
+        // The names the Android page switches on: the prompt, the options after a cancel
+        // (retry), the failure.
+        SignIn = Authentication,
+        Register = Options,
+        RegisterFailed = Fail,
     }
 }
