@@ -445,13 +445,13 @@ namespace DradaDor.Droid.Core.CardSettings.ChangePin
             {
                 switch (ViewModel.NextPinFocus?.PinType)
                 {
-                    case PinType.ConfirmPin:
+                    case PinType.Confirm:
                         _confirmNewPinEditText.RequestFocus();
                         break;
-                    case PinType.CurrentPin:
+                    case PinType.Current:
                         _currentPinEditText.RequestFocus();
                         break;
-                    case PinType.NewPin:
+                    case PinType.New:
                         _newPinEditText.RequestFocus();
                         break;
                     default:

@@ -136,7 +136,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
         {
             if (ViewModel != null)
             {
-                if (ViewModel.ModalPage == RemoveCardPage.ConfirmationRequest)
+                if (ViewModel.ModalPage == RemoveCardPage.RemovalConfirmation)
                 {
                     SetupConfirmationRequestFragment();
                 }
@@ -159,7 +159,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
         {
             if (_confirmationRequestView != null)
             {
-                _confirmationRequestView.Visibility = activeStep == RemoveCardPage.ConfirmationRequest ? ViewStates.Visible : ViewStates.Gone;
+                _confirmationRequestView.Visibility = activeStep == RemoveCardPage.RemovalConfirmation ? ViewStates.Visible : ViewStates.Gone;
             }
 
             if (_oneTimePasswordView != null)

@@ -139,7 +139,7 @@ namespace DradaDor.Droid.Core.CardSettings.ReplaceCard
             // Replaces whatever fragment is in the container, under one tag, so only one action
             // fragment is shown at a time. A null view model falls back to the confirmation
             // screen.
-            _actionFragment = GetFragmentForState(ViewModel?.PageState ?? ReplaceCardPageState.ConfirmationRequest);
+            _actionFragment = GetFragmentForState(ViewModel?.PageState ?? ReplaceCardPageState.PreConfirmation);
             SupportFragmentManager
                 ?.BeginTransaction()
                 .Replace(Resource.Id.card_replace_card_action_container, _actionFragment, ReplaceCardFragmentTag)

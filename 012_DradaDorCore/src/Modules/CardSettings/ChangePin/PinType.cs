@@ -9,5 +9,10 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
         NewPin,
         ConfirmPin,
         None,
+
+        // The names the Android change-PIN page switches on.
+        Current = CurrentPin,
+        New = NewPin,
+        Confirm = ConfirmPin,
     }
 }

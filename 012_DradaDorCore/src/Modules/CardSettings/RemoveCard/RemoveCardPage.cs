@@ -8,5 +8,8 @@ namespace DradaDor.Core.Modules.CardSettings.RemoveCard
         ConfirmationRequest,
         Otp,
         Success,
+
+        // The name the Android remove-card page reads for the confirmation request.
+        RemovalConfirmation = ConfirmationRequest,
     }
 }

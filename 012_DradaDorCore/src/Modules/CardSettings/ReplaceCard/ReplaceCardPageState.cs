@@ -7,5 +7,8 @@ namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
     {
         ConfirmationRequest,
         Success,
+
+        // The name the Android replace-card page reads for the confirmation request.
+        PreConfirmation = ConfirmationRequest,
     }
 }

@@ -143,12 +143,12 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
 
             switch (ViewModel.ReplacementFeeType)
             {
-                case ReplacementFeeType.SufficientAmount:
+                case ReplacementFeeType.SufficientBalance:
                     // This assumes the fragment was created in SetupControls; the field is not
                     // null-checked here.
                     _sufficientBalanceFragment.SetFee(replacementFee);
                     break;
-                case ReplacementFeeType.InsufficientAmount:
+                case ReplacementFeeType.InsufficientBalance:
                     _insufficientBalanceFragment.SetFee(replacementFee);
                     break;
                 // For any other type value neither fragment is updated, but ShowFragment below
@@ -164,14 +164,14 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
             if (_sufficientBalanceView != null)
             {
                 // If ViewModel is null, the comparison is false and both containers are hidden.
-                _sufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.SufficientAmount
+                _sufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.SufficientBalance
                                                   ? ViewStates.Visible
                                                   : ViewStates.Gone;
             }
 
             if (_insufficientBalanceView != null)
             {
-                _insufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.InsufficientAmount
+                _insufficientBalanceView.Visibility = ViewModel?.ReplacementFeeType == ReplacementFeeType.InsufficientBalance
                                                     ? ViewStates.Visible
                                                     : ViewStates.Gone;
             }

@@ -8,5 +8,9 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
         None,
         SufficientAmount,
         InsufficientAmount,
+
+        // The names the Android replacement-fee page reads.
+        SufficientBalance = SufficientAmount,
+        InsufficientBalance = InsufficientAmount,
     }
 }
