@@ -204,7 +204,7 @@ public class EditEmailActivity : ActivityBaseWithRetry<EditEmailViewModel>
             // Both steps are checked separately rather than with else, so a page value that is
             // neither step attaches nothing. ShowFragment then hides both containers and the
             // confirm button.
-            if (ViewModel.DisplayedPage == EditEmailPage.EditEmail)
+            if (ViewModel.DisplayedPage == EditEmailPage.UpdateEmail)
             {
                 LoadSetEmailFragment();
             }
@@ -225,11 +225,11 @@ public class EditEmailActivity : ActivityBaseWithRetry<EditEmailViewModel>
     {
         if (_changeEmailView is not null)
         {
-            _changeEmailView.Visibility = activeStep == EditEmailPage.EditEmail ? ViewStates.Visible : ViewStates.Gone;
+            _changeEmailView.Visibility = activeStep == EditEmailPage.UpdateEmail ? ViewStates.Visible : ViewStates.Gone;
         }
         if (_confirmButton is not null)
         {
-            _confirmButton.Visibility = activeStep == EditEmailPage.EditEmail ? ViewStates.Visible : ViewStates.Gone;
+            _confirmButton.Visibility = activeStep == EditEmailPage.UpdateEmail ? ViewStates.Visible : ViewStates.Gone;
         }
         if (_confirmPasswordView is not null)
         {

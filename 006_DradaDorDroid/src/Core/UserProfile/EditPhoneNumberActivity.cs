@@ -318,7 +318,7 @@ namespace DradaDor.Droid.Core.UserProfile
                 }
             }
 
-            if (ViewModel?.ContainerView == EditPhoneNumberView.PhoneNumber)
+            if (ViewModel?.ContainerView == EditPhoneNumberView.Number)
             {
                 if (_confirmButton != null)
                     _confirmButton.Visibility = ViewStates.Visible;
@@ -349,7 +349,7 @@ namespace DradaDor.Droid.Core.UserProfile
 
         private void SetPhoneNumberTitle()
         {
-            if (ViewModel?.ContainerView == EditPhoneNumberView.PhoneNumber)
+            if (ViewModel?.ContainerView == EditPhoneNumberView.Number)
             {
                 _phoneNumberFragment?.SetPhoneNumberTextView();
             }

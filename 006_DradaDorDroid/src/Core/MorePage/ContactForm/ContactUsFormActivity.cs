@@ -612,13 +612,13 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
             // stays null, and that null is still passed on.
             switch (ViewModel.NavigatingFromPage)
             {
-                case ContactUsModalPage.Country:
+                case ContactUsModalPage.CountrySelection:
                     parameterReader = GetParameterReaderForCountrySelection(data);
                     break;
                 case ContactUsModalPage.Message:
                     parameterReader = GetParameterReaderForMessage(data);
                     break;
-                case ContactUsModalPage.Reason:
+                case ContactUsModalPage.ContactReason:
                     parameterReader = GetParameterReaderForContactReason(data);
                     break;
             }

@@ -121,12 +121,12 @@ namespace DradaDor.Droid.Core.UserProfile.DeleteAccount
 		{
 			if (ViewModel != null)
 			{
-				if (ViewModel.DisplayedPage == DeleteAccountPage.ConfirmationRequest)
+				if (ViewModel.DisplayedPage == DeleteAccountPage.ConfirmationPage)
 				{
 					SetupConfirmationFragment();
 				}
 
-				if (ViewModel.DisplayedPage == DeleteAccountPage.Password)
+				if (ViewModel.DisplayedPage == DeleteAccountPage.ConfirmPassword)
 				{
 					SetupConfirmPasswordFragment();
 				}
@@ -151,12 +151,12 @@ namespace DradaDor.Droid.Core.UserProfile.DeleteAccount
 		{
 			if (_deleteAccountConfirmationView != null)
 			{
-				_deleteAccountConfirmationView.Visibility = activeStep == DeleteAccountPage.ConfirmationRequest ? ViewStates.Visible : ViewStates.Gone;
+				_deleteAccountConfirmationView.Visibility = activeStep == DeleteAccountPage.ConfirmationPage ? ViewStates.Visible : ViewStates.Gone;
 			}
 
 			if (_confirmPasswordView != null)
 			{
-				_confirmPasswordView.Visibility = activeStep == DeleteAccountPage.Password ? ViewStates.Visible : ViewStates.Gone;
+				_confirmPasswordView.Visibility = activeStep == DeleteAccountPage.ConfirmPassword ? ViewStates.Visible : ViewStates.Gone;
 			}
 
 			if (_warningsView != null)

@@ -7,5 +7,8 @@ namespace DradaDor.Core.Modules.CardSettings.UserData
     {
         PhoneNumber,
         Otp,
+
+        // The name the Android edit-phone-number page reads for the number field.
+        Number = PhoneNumber,
     }
 }

@@ -10,5 +10,9 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
         Reason,
 
         Message,
+
+        // The names the Android contact form switches on.
+        CountrySelection = Country,
+        ContactReason = Reason,
     }
 }

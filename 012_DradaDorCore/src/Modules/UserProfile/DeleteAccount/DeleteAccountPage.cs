@@ -8,5 +8,9 @@ namespace DradaDor.Core.Modules.UserProfile.DeleteAccount
         ConfirmationRequest,
         Password,
         Warnings,
+
+        // The names the Android delete-account page reads.
+        ConfirmationPage = ConfirmationRequest,
+        ConfirmPassword = Password,
     }
 }

@@ -7,5 +7,8 @@ namespace DradaDor.Core.Modules.UserProfile.EditEmail
     {
         EditEmail,
         ConfirmPassword,
+
+        // The name the Android edit-email page reads for the e-mail field.
+        UpdateEmail = EditEmail,
     }
 }
