@@ -119,10 +119,10 @@ namespace DradaDor.Droid.Core.Discover
             var affiliatePreviewComponentFragment = new AffiliatePreviewComponentFragment();
             ComponentFragments.Add(affiliatePreviewComponentFragment);
 
-            _affiliatePreviewSliderComponentFragment = new SliderComponentFragment(SlideType.Affiliate);
+            _affiliatePreviewSliderComponentFragment = new SliderComponentFragment(SlideType.AffiliatePreview);
             ComponentFragments.Add(_affiliatePreviewSliderComponentFragment);
 
-            _affiliatesListSliderComponentFragment = new SliderComponentFragment(SlideType.List);
+            _affiliatesListSliderComponentFragment = new SliderComponentFragment(SlideType.AffiliatesList);
             ComponentFragments.Add(_affiliatesListSliderComponentFragment);
 
             _headerAndSearchComponentFragment = new HeaderAndSearchComponentFragment(Activity);
@@ -178,14 +178,14 @@ namespace DradaDor.Droid.Core.Discover
         }
 
         /// <summary>
-        /// Gives the height taken by the visible bottom panel. When the list slider is Hidden, this
+        /// Gives the height taken by the visible bottom panel. When the list slider is Short, this
         /// is the preview slider's height; otherwise it is the list slider's height plus the
         /// banner's height. Any null gives 0. For example, a list of 600 with a banner of 80 gives
         /// 680.
         /// </summary>
         int GetCurrentSlideHeight()
         {
-            var height = _affiliatesListSliderComponentFragment?.ComponentViewModel?.SlidePosition == SlidePosition.Hidden
+            var height = _affiliatesListSliderComponentFragment?.ComponentViewModel?.SlidePosition == SlidePosition.Short
                 ? _affiliatePreviewSliderComponentFragment?.MenuLayoutMeasuredHeight
                 : _affiliatesListSliderComponentFragment?.MenuLayoutMeasuredHeight + _messageBannerComponentFragment?.GetMessageBannerHeight();
             var safeHeight = height ?? 0;

@@ -32,8 +32,8 @@ namespace DradaDor.Droid.Core.Discover.Affiliates
             // corresponds to one of the types handled in OnCreateViewHolder.
             viewType = CellViewModels[position].CellType is AffiliatesCellType cellType ? cellType switch
             {
-                AffiliatesCellType.EmptyCell => (int)AffiliatesCellType.EmptyCell,
-                AffiliatesCellType.AffiliateCell => (int)AffiliatesCellType.AffiliateCell,
+                AffiliatesCellType.Empty => (int)AffiliatesCellType.Empty,
+                AffiliatesCellType.Affiliate => (int)AffiliatesCellType.Affiliate,
                 _ => viewType,
             } : viewType;
 
@@ -48,10 +48,10 @@ namespace DradaDor.Droid.Core.Discover.Affiliates
             // Any other view type returns a null holder.
             switch ((AffiliatesCellType)viewType)
             {
-                case AffiliatesCellType.EmptyCell:
+                case AffiliatesCellType.Empty:
                     viewHolder = new EmptyViewHolder(InflateEmptyCell(parent));
                     break;
-                case AffiliatesCellType.AffiliateCell:
+                case AffiliatesCellType.Affiliate:
                     viewHolder = new AffiliateViewHolder(InflateAffiliateCell(parent));
                     break;
             }

@@ -57,7 +57,7 @@ viewHolder = new AffiliatePreviewSingleCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_single_cell_layout, parent, false));
 }
 break;
-case AffiliatePreviewCellType.ActionButtonsCell:
+case AffiliatePreviewCellType.ActionButtons:
 {
 viewHolder = new AffiliatePreviewButtonCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_action_buttons_cell_layout,
@@ -66,7 +66,7 @@ parent, false));
 
 break;
 
-case AffiliatePreviewCellType.GalleryCell:
+case AffiliatePreviewCellType.Gallery:
 {
 viewHolder = new GalleryCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(
@@ -75,7 +75,7 @@ Resource.Layout.affiliate_preview_gallery_cell_layout, parent, false));
 
 break;
 
-case AffiliatePreviewCellType.AcceptedVeltalixCardCell:
+case AffiliatePreviewCellType.AcceptedVeltalixCards:
 {
 viewHolder = new AffiliatePreviewBlockCellViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_block_cell_layout, parent, false));
@@ -83,7 +83,7 @@ viewHolder = new AffiliatePreviewBlockCellViewHolder(LayoutInflater
 
 break;
 
-case AffiliatePreviewCellType.SocialLinksCell:
+case AffiliatePreviewCellType.SocialLinks:
 { viewHolder = new AffiliatePreviewSocialBlockCellViewHolder(LayoutInflater
 .From(parent.Context)
 ?.Inflate(Resource.Layout.affiliate_preview_social_block_cell_layout, parent, false));
@@ -91,7 +91,7 @@ case AffiliatePreviewCellType.SocialLinksCell:
 
 break;
 
-case AffiliatePreviewCellType.FoodProgramCell:
+case AffiliatePreviewCellType.FoodProgram:
 { viewHolder = new FoodProgramViewHolder(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout
 .food_program_content_cell, parent, false));
@@ -99,7 +99,7 @@ case AffiliatePreviewCellType.FoodProgramCell:
 
 break;
 
-case AffiliatePreviewCellType.TitleCell:
+case AffiliatePreviewCellType.Title:
 { viewHolder = new TitleCell(LayoutInflater
 .From(parent.Context)?.Inflate(
 Resource.Layout
@@ -108,7 +108,7 @@ Resource.Layout
 
 break;
 
-case AffiliatePreviewCellType.ServiceInformationCell:
+case AffiliatePreviewCellType.ServiceRow:
 { viewHolder = new AffiliatePreviewServiceElementCell(LayoutInflater
 .From(parent.Context)?.Inflate(Resource.Layout.affiliate_preview_service_information_element,
 parent, false));

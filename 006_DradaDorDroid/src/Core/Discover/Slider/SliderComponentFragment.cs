@@ -39,9 +39,9 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
         
         // Any other slide type leaves _sliderView null, and every later step then quietly does
         // nothing.
-        if (_slideType == SlideType.Affiliate)
+        if (_slideType == SlideType.SlideAffiliatePreview)
             _sliderView = view.FindViewById<AffiliatePreviewSlider>(Resource.Id.affiliatePreviewsSlider);
-        else if (_slideType == SlideType.List)
+        else if (_slideType == SlideType.SlideAffiliatesList)
             _sliderView = view.FindViewById<AffiliatesListSlider>(Resource.Id.affiliatesListSlider);
     }
 
@@ -145,7 +145,7 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
     /// </summary>
     public void SetViewRefreshing(bool isRefreshing)
     {
-        if (_slideType == SlideType.List)
+        if (_slideType == SlideType.SlideAffiliatesList)
             (_sliderView as AffiliatesListSlider)?.SetViewRefreshing(isRefreshing);
     }
     

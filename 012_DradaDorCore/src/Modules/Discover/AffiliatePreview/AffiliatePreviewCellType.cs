@@ -22,5 +22,20 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview
         PhoneNumberCell,
 
         AddressCell,
+
+        // The names the Android preview adapter uses.
+        ActionButtons = ActionButtonsCell,
+
+        FoodProgram = FoodProgramCell,
+
+        Gallery = GalleryCell,
+
+        SocialLinks = SocialLinksCell,
+
+        ServiceRow = ServiceInformationCell,
+
+        AcceptedVeltalixCards = AcceptedVeltalixCardCell,
+
+        Title = TitleCell,
     }
 }

@@ -8,6 +8,11 @@ namespace DradaDor.Core.Modules.Discover.Affiliates
         EmptyCell,
 
         AffiliateCell,
+
+        // The names the Android affiliates adapter uses.
+        Empty = EmptyCell,
+
+        Affiliate = AffiliateCell,
     }
 
     /// <summary>

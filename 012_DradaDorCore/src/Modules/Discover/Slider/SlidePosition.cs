@@ -12,5 +12,9 @@ namespace DradaDor.Core.Modules.Discover.Slider
         Middle,
 
         Hidden,
+
+        // The Android discover page's name for the list slider pushed out of sight, when the
+        // affiliate preview is the visible panel.
+        Short = Hidden,
     }
 }

@@ -10,5 +10,14 @@ namespace DradaDor.Core.Modules.Discover.Slider
         Affiliate,
 
         Category,
+
+        // The names the Android discover page and slider give the affiliate preview and the list.
+        AffiliatePreview = Affiliate,
+
+        AffiliatesList = List,
+
+        SlideAffiliatePreview = Affiliate,
+
+        SlideAffiliatesList = List,
     }
 }

@@ -40,8 +40,8 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
 
             viewType = filterItemCellType switch
             {
-                FilterItemCellType.AffiliatesFilterCell => affiliateFilterViewType,
-                FilterItemCellType.CategoryCell => categoryFilterViewType,
+                FilterItemCellType.AffiliatesFilter => affiliateFilterViewType,
+                FilterItemCellType.CategoryFilter => categoryFilterViewType,
                 _ => viewType
             };
 
@@ -54,13 +54,13 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
 
             switch (viewType)
             {
-                case (int)FilterItemCellType.AffiliatesFilterCell:
+                case (int)FilterItemCellType.AffiliatesFilter:
                     
                     viewHolder = new AffiliatesFilterViewHolder(LayoutInflater.From(parent.Context)
                         ?.Inflate(Resource.Layout.cell_affiliate_filter, parent, false));
                     break;
 
-                 case (int)FilterItemCellType.CategoryCell:
+                 case (int)FilterItemCellType.CategoryFilter:
                     
                     viewHolder = new CategoryViewHolder(LayoutInflater.From(parent.Context)
                         ?.Inflate(Resource.Layout.cell_affiliate_filter_category, parent, false));

@@ -56,7 +56,7 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
             
             // The cast is only reached after the cell type check confirms an affiliates filter
             // cell.
-            if (cell.CellType.Equals(FilterItemCellType.AffiliatesFilterCell) && ((AffiliatesFilterCellViewModel)cell).HasTopMargin)
+            if (cell.CellType.Equals(FilterItemCellType.AffiliatesFilter) && ((AffiliatesFilterCellViewModel)cell).HasTopMargin)
             {
                 outRect.Top = _displayMetrics.ConvertDpToPx(TopMarginFoFilterCellWithTopMargin);
                 return;

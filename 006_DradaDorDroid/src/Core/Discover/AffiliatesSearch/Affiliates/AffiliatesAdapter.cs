@@ -37,16 +37,16 @@ public class AffiliatesAdapter : AffiliatesAdapterBase
         }
         switch (type)
         {
-            case AffiliatesSearchCellType.AffiliateCell:
+            case AffiliatesSearchCellType.Item:
                 // The enum value itself serves as the RecyclerView view type, so renumbering
                 // AffiliatesSearchCellType changes the view-type ids.
-                return (int)AffiliatesSearchCellType.AffiliateCell;
+                return (int)AffiliatesSearchCellType.Item;
 
-            case AffiliatesSearchCellType.EmptyCell:
-                return (int)AffiliatesSearchCellType.EmptyCell;
+            case AffiliatesSearchCellType.Empty:
+                return (int)AffiliatesSearchCellType.Empty;
 
-            case AffiliatesSearchCellType.SuggestionCell:
-                return (int)AffiliatesSearchCellType.SuggestionCell;
+            case AffiliatesSearchCellType.Suggestion:
+                return (int)AffiliatesSearchCellType.Suggestion;
         }
         return defaultViewType;
     }
@@ -58,15 +58,15 @@ public class AffiliatesAdapter : AffiliatesAdapterBase
         // A view type outside the three kinds returns a null holder.
         switch ((AffiliatesSearchCellType)viewType)
         {
-            case AffiliatesSearchCellType.AffiliateCell:
+            case AffiliatesSearchCellType.Item:
                 var view = InflateAffiliateCell(parent);
                 newViewHolder = new Core.Discover.Affiliates.AffiliateViewHolder(view);
                 break;
-            case AffiliatesSearchCellType.EmptyCell:
+            case AffiliatesSearchCellType.Empty:
                 var emptyView = InflateEmptyCell(parent);
                 newViewHolder = new Core.Discover.Affiliates.EmptyViewHolder(emptyView);
                 break;
-            case AffiliatesSearchCellType.SuggestionCell:
+            case AffiliatesSearchCellType.Suggestion:
                 var view3 = LayoutInflater.From(parent.Context)?.Inflate(Resource.Layout.ComponentList_Suggestion_Cell, parent, false);
                 newViewHolder = new SuggestionViewHolder(view3);
                 break;

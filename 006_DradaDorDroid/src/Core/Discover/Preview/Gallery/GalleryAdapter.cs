@@ -30,7 +30,7 @@ public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int
 RecyclerView.ViewHolder viewHolder = null;
 
 // Only GalleryImage gets a holder; any other view type returns null.
-if (viewType == (int)GalleryCellType.ImageCell)
+if (viewType == (int)GalleryCellType.GalleryImage)
 {
 viewHolder = new ImageCellViewHolder(LayoutInflater
 .From(parent.Context)

@@ -6,5 +6,8 @@ namespace DradaDor.Core.Modules.Discover.AffiliatePreview.Gallery
     public enum GalleryCellType
     {
         ImageCell,
+
+        // The name the Android gallery adapter uses.
+        GalleryImage = ImageCell,
     }
 }

@@ -8,5 +8,10 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
         AffiliatesFilterCell,
 
         CategoryCell,
+
+        // The names the Android filter list uses.
+        AffiliatesFilter = AffiliatesFilterCell,
+
+        CategoryFilter = CategoryCell,
     }
 }

@@ -10,6 +10,11 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch.Affiliates
         AffiliateCell,
 
         SuggestionCell,
+
+        // The names the Android search adapter uses.
+        Item = AffiliateCell,
+        Empty = EmptyCell,
+        Suggestion = SuggestionCell,
     }
 
     /// <summary>
