@@ -28,6 +28,11 @@ namespace DradaDor.Base.ViewModels
         /// <summary>
         ///     Cleanup indicate that another view is arriving with Starting and Started and consuming the route.
         /// </summary>
-        Cleanup
+        Cleanup,
+
+        /// <summary>
+        ///     The name the Android home page reads for Failed.
+        /// </summary>
+        Error = Failed
     }
 }

@@ -85,7 +85,7 @@ namespace DradaDor.Droid.Core.HomePage
         {
             // Retries only when in error and nothing is in the container; an error page or content
             // already shown blocks the retry.
-            if (ViewModel?.ViewModelStatus == LifeCycleViewStatusTypes.Failed)
+            if (ViewModel?.ViewModelStatus == LifeCycleViewStatusTypes.Error)
             {
                 if (_frameLayout?.ChildCount == 0)
                 {

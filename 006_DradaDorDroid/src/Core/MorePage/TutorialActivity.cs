@@ -271,8 +271,8 @@ namespace DradaDor.Droid.Core.MorePage
             // ArgumentOutOfRangeException.
             var startText = ViewModel?.TutorialType switch
             {
-                TutorialTypes.ApplicationOnBoarding => Strings.Tutorial_Button_LetsStart,
-                TutorialTypes.VirtualCardOnBoarding => Strings.Tutorial_Button_VirtualCard_Setup_Contactless_Payment,
+                TutorialTypes.Onboarding => Strings.Tutorial_Button_LetsStart,
+                TutorialTypes.VirtualCardSetup => Strings.Tutorial_Button_VirtualCard_Setup_Contactless_Payment,
                 _ => throw new ArgumentOutOfRangeException()
             };
 

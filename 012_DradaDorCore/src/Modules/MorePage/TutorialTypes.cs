@@ -7,5 +7,9 @@ namespace DradaDor.Core.Modules.MorePage
     {
         ApplicationOnBoarding,
         VirtualCardOnBoarding,
+
+        // The names the Android tutorial page switches on.
+        Onboarding = ApplicationOnBoarding,
+        VirtualCardSetup = VirtualCardOnBoarding,
     }
 }

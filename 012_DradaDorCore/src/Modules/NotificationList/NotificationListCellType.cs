@@ -10,5 +10,8 @@ namespace DradaDor.Core.Modules.NotificationList
         Notification,
 
         EmptyScreen,
+
+        // The Android list's name for the default row (an empty placeholder).
+        Default = Unknown,
     }
 }

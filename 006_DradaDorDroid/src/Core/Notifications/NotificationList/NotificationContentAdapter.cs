@@ -26,11 +26,11 @@ namespace DradaDor.Droid.Core.Notifications.NotificationList
 
         public override int GetItemViewType(int position)
         {
-            // Invalid positions and null cells map to Unknown, which gets an empty placeholder
+            // Invalid positions and null cells map to Default, which gets an empty placeholder
             // view.
-            if (!IsPositionValid(position)) return (int)NotificationListCellType.Unknown;
+            if (!IsPositionValid(position)) return (int)NotificationListCellType.Default;
 
-            if (CellViewModels[position] == null) return (int)NotificationListCellType.Unknown;
+            if (CellViewModels[position] == null) return (int)NotificationListCellType.Default;
 
             // CellType is cast as is, so it must hold NotificationListCellType values.
             return (int)(NotificationListCellType)CellViewModels[position].CellType;
@@ -49,7 +49,7 @@ namespace DradaDor.Droid.Core.Notifications.NotificationList
                 case NotificationListCellType.EmptyScreen:
                     viewHolder = new NotificationEmptyScreenContentCellViewHolder(LayoutInflater.From(parent.Context)?.Inflate(Resource.Layout.notification_empty_screen_content_cell_view_holder, parent, false));
                     break;
-                case NotificationListCellType.Unknown:
+                case NotificationListCellType.Default:
                 // Unknown types fall through to an empty view instead of throwing.
                 default:
                     viewHolder = new DefaultViewHolder(new View(parent.Context));
