@@ -177,9 +177,9 @@ namespace DradaDor.Droid.Core.SCA
                     .Replace(Resource.Id.baseLayout_fragmentReplaceLayout, _errorActionFragment, BiometricsRegistrationActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
-            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
+            else if(ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.None)
             {
-                // Going back to NoError rebuilds the start fragment from scratch.
+                // Going back to None rebuilds the start fragment from scratch.
                 SetupFragment();
             }
         }

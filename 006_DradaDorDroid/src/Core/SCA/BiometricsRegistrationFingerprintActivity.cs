@@ -61,10 +61,10 @@ namespace DradaDor.Droid.Core.SCA
 		protected override int? LoaderAnimationId { get; } = Resource.Id.gifLoadingIndicator;
 
 		/// <summary>
-		/// Slot currently shown in the content container. It starts at Undefined so the first state sync
+		/// Slot currently shown in the content container. It starts at NONE so the first state sync
 		/// always installs a fragment.
 		/// </summary>
-		private BiometricsPageState _prevPageState = BiometricsPageState.Undefined;
+		private BiometricsPageState _prevPageState = BiometricsPageState.NONE;
 
 		public BiometricsRegistrationFingerprintActivity()
 		{
@@ -144,7 +144,7 @@ namespace DradaDor.Droid.Core.SCA
 
 			// Fingerprint authentication starts on every resume, but only while no error is
 			// displayed. This keeps the prompt from firing behind an error banner or popup.
-			if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
+			if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NONE)
 			{
 				TaskUtilities.FireAndForgetSafeAsync(
 					ViewModel?.AuthenticateFingerprintAsyncCommand?.ExecuteAsync(),
@@ -295,20 +295,21 @@ namespace DradaDor.Droid.Core.SCA
 
 		private void DisplayErrorMessage()
 		{
-			// Both full-page errors use the full-screen error panel and differ only in icon.
+			// BANNER and POPUP both use the full-screen error panel and differ only in icon.
 			// Nothing is shown when ErrorData is null.
-			if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage)
+			if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.BANNER ||
+				ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.POPUP)
 			{
 				if (ViewModel?.ErrorData != null)
 				{
 					if (_errorActionFragment != null)
 					{
-						// Marks the container as holding the Fail slot. A later state sync to any
-						// other state then replaces the error panel, while a sync to Fail leaves
+						// Marks the container as holding the FAIL slot. A later state sync to any
+						// other state then replaces the error panel, while a sync to FAIL leaves
 						// it in place.
-						_prevPageState = BiometricsPageState.Fail;
+						_prevPageState = BiometricsPageState.FAIL;
 						_errorActionFragment.Init(
-							(ViewModel.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.DinoFullPage) 
+							(ViewModel.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.POPUP) 
 								? Resource.Drawable.bankGarrevan_signatureCore_ic_close_sca_card
 								: Resource.Drawable.bankGarrevan_signatureCore_ic_lock_unavailable,
 							ViewModel.ErrorData.Title,
@@ -329,7 +330,7 @@ namespace DradaDor.Droid.Core.SCA
 					}
 				}
 			}
-			else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
+			else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NONE)
 			{
 				// When the error clears, the panel for the current page state comes back, subject
 				// to the unchanged-state check there.
@@ -349,8 +350,8 @@ namespace DradaDor.Droid.Core.SCA
 
 		private void SetupFragmentAccordingToState()
 		{
-			// A missing ViewModel is treated as Undefined.
-			var authenticationState = ViewModel?.PageState ?? BiometricsPageState.Undefined;
+			// A missing ViewModel is treated as INIT.
+			var authenticationState = ViewModel?.PageState ?? BiometricsPageState.INIT;
 			// Returns early when the state has not changed, so repeated notifications do not
 			// rebuild the fragment and reset what the user sees.
 			if(_prevPageState == authenticationState) return;
@@ -375,7 +376,7 @@ namespace DradaDor.Droid.Core.SCA
 			{
 				switch (authenticationState)
 				{
-					// Register, Undefined and any other state not listed show the fingerprint prompt.
+					// INIT, NONE and any other state not listed show the fingerprint prompt.
 					default:
 						_registrationFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_fingerprint,
@@ -384,7 +385,7 @@ namespace DradaDor.Droid.Core.SCA
 						return _registrationFragment;
 					// Registration failure offers retry (main button) and cancel (secondary
 					// button), which the fail-fragment handlers map to retry and close.
-					case BiometricsPageState.Fail:
+					case BiometricsPageState.FAIL:
 						_failFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_error_sca_card,
 							Strings.Common_PopIn_Something_Went_Wrong_Message,
@@ -392,7 +393,7 @@ namespace DradaDor.Droid.Core.SCA
 							Strings.Common_Button_Retry,
 							Strings.Common_Button_Cancel);
 						return _failFragment;
-					case BiometricsPageState.Success:
+					case BiometricsPageState.SUCCESS:
 						_successFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_success_response,
 							Strings.Common_PopIn_Complete,
@@ -411,14 +412,14 @@ namespace DradaDor.Droid.Core.SCA
 							null,
 							useSecurityCodeText: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
 						return _registrationFragment;
-					case BiometricsPageState.Fail:
+					case BiometricsPageState.FAIL:
 						_failFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_error_sca_card,
 							Strings.Biometrics_Login_Title,
 							null,
 							useSecurityCodeText: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
 						return _failFragment;
-					case BiometricsPageState.Success:
+					case BiometricsPageState.SUCCESS:
 						_successFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_success_response,
 							Strings.Biometrics_Login_Title,

@@ -135,12 +135,12 @@ namespace DradaDor.Droid.Core.SCA
 		}
 
 		/// <summary>
-		/// Only a full-page error shows the error panel here (a dialog box is the view model's). NoError
+		/// Only POPUP shows the error panel here, and BANNER leaves the screen unchanged. NONE
 		/// restores the offer panel.
 		/// </summary>
 		private void DisplayErrorMessage()
 		{
-			if (ViewModel?.ScaErrorDisplayMessageType is ScaErrorDisplayMessageType.DinoFullPage or ScaErrorDisplayMessageType.TimeoutFullPage)
+			if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.POPUP)
 			{
 				if (ViewModel?.ErrorData != null)
 				{
@@ -163,7 +163,7 @@ namespace DradaDor.Droid.Core.SCA
 					}
 				}
 			}
-			else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)
+			else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NONE)
 			{
 				// Puts back the current offer panel instance that was replaced by the error panel.
 				SupportFragmentManager?

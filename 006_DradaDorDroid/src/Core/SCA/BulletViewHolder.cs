@@ -22,13 +22,13 @@ namespace DradaDor.Droid.Core.SCA
                 // recycled view's previous drawable.
                 switch (bulletCellViewModel.Status)
                 {
-                    case BulletStatus.Empty:
+                    case BulletStatus.Waiting:
                         ItemView?.SetBackgroundResource(Resource.Drawable.icon_progress_empty_white);
                         break;
                     case BulletStatus.Error:
                         ItemView?.SetBackgroundResource(Resource.Drawable.icon_progress_error);
                         break;
-                    case BulletStatus.Filled:
+                    case BulletStatus.Done:
                         ItemView?.SetBackgroundResource(Resource.Drawable.icon_progress_full_green);
                         break;
                 }

@@ -11,5 +11,12 @@ namespace DradaDor.Core.Modules.SCA
         Success,
         Error,
         Undefined,
+
+        // The names the Android fingerprint registration page uses: the state the page starts in
+        // (Register), no page shown yet (Undefined), the failure and the success.
+        INIT = Register,
+        NONE = Undefined,
+        FAIL = Fail,
+        SUCCESS = Success,
     }
 }

@@ -8,5 +8,9 @@ namespace DradaDor.Core.Modules.SCA
         Empty,
         Filled,
         Error,
+
+        // The names the Android PIN dot switches on.
+        Waiting = Empty,
+        Done = Filled,
     }
 }

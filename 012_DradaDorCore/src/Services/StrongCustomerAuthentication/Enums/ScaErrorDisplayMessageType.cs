@@ -9,6 +9,13 @@ namespace DradaDor.Core.Services.StrongCustomerAuthentication.Enums
         NoError,
         DinoFullPage,
         TimeoutFullPage,
-        DialogBox
+        DialogBox,
+
+        // The names the Android biometrics pages read: no error, and the two full-page errors
+        // (POPUP with the closed-card picture, BANNER with the lock-unavailable one).
+        NONE = NoError,
+        None = NoError,
+        POPUP = DinoFullPage,
+        BANNER = TimeoutFullPage
     }
 }
