@@ -233,7 +233,7 @@ namespace DradaDor.Droid.Core.Payment
             _flashlightButton.Visibility = ViewModel.FlashlightState == FlashlightState.NotSupported
                 ? ViewStates.Gone
                 : ViewStates.Visible;
-            _flashlightButton.Selected = ViewModel.FlashlightState == FlashlightState.TurnedOn;
+            _flashlightButton.Selected = ViewModel.FlashlightState == FlashlightState.On;
         }
 
         #endregion // Commands

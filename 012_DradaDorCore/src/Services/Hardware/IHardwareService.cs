@@ -11,7 +11,10 @@ namespace DradaDor.Core.Services.Hardware
         NotAvailable,
         TurnedOn,
         TurnedOff,
-        NotSupported
+        NotSupported,
+
+        // The QR code reader page's name for the flashlight turned on.
+        On = TurnedOn
     }
 
     public interface IHardwareService

@@ -45,5 +45,8 @@ namespace DradaDor.Core.Services.Payment
         UserInteractionRequired,
         NotAvailableOnDevice,
         CanNotBeWehRegisteredForPayments,
+
+        // The Android wallet facade's name for the card's digitization limit reached.
+        TokensLimitReached = MaxNumberOfDigitizations,
     }
 }

@@ -358,7 +358,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                     navigationFrom, 
                     new GeneralPaymentException(ServiceType, message, false)
                     {
-                        ErrorMessage = GeneralPaymentErrorMessage.MaxNumberOfDigitizations
+                        ErrorMessage = GeneralPaymentErrorMessage.TokensLimitReached
                     });
 
                 await _dialogService.ShowAsync(

@@ -78,7 +78,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             catch (EPaySdkException e)
             {
                 _eventTracker.Diagnostic(Tag, $"Start, Error {e.Error}");
-                _thalesPaymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.PaymentServiceNotAvailable);
+                _thalesPaymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.NoWalletConnection);
 
                 // Rethrown after recording the error, unlike the unsupported-card case, which is
                 // swallowed once NoDigitizedCard is set.
@@ -87,7 +87,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             catch (VeltalixPayWalletException e) when (e.Reason == VeltalixPayWalletErrorReason.CardUnsupported)
             {
                 _eventTracker.Diagnostic(Tag, $"Start, Error {e.Reason}" );
-                _thalesPaymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.CardNotExisting);
+                _thalesPaymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.NoDigitizedCard);
             }
             finally
             {
@@ -130,7 +130,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
             // Updates raised without a StateUpdated sender, including the initial call with this,
             // are treated as PaymentTransactionStatus.
-            var sdkState = sender as StateUpdated? ?? StateUpdated.Status;
+            var sdkState = sender as StateUpdated? ?? StateUpdated.PaymentTransactionStatus;
             _eventTracker.Diagnostic(Tag, $"OnTransactionStateUpdated, State: {sdkState}");
 
             HandleTransactionStateChangedAsync(sdkState, e, CancellationToken.None).FireAndForgetSafeAsync();
@@ -140,18 +140,18 @@ namespace DradaDor.Droid.Services.Payment.EPay
         {
             // A failure with UnknownError is narrowed to NoDigitizedCard when no card is
             // digitized, for example a count of 0.
-            if(transactionStateService.PaymentTransactionStatus == EPayPaymentTransactionStatus.OnError &&
-                transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.Unknown)
+            if(transactionStateService.PaymentTransactionStatus == EPayPaymentTransactionStatus.Failed &&
+                transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.UnknownError)
             {
                 var cardDigitizedCount = await _ePayWalletService.GetCurrentDigitizationCountAsync( cancellationToken).ConfigureAwait(true);
                 if (cardDigitizedCount == 0)
                 {
 
-                    _paymentTransactionError = EPayPaymentTransactionError.CardNotExisting;
+                    _paymentTransactionError = EPayPaymentTransactionError.NoDigitizedCard;
                 }
             }
-            else if (transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.PaymentServiceNotAvailable ||
-                transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.PaymentServiceNotAvailable)
+            else if (transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.PaymentServiceUnregistered ||
+                transactionStateService.PaymentTransactionError == EPayPaymentTransactionError.NoWalletConnection)
             {
                 // A lost service or wallet connection restarts SDK init in the background, without
                 // waiting for it.

@@ -23,7 +23,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             EpayPaymentServiceErrorCode.PaymentNotAllowedUpgradeNeeded or
             EpayPaymentServiceErrorCode.PaymentWrongState => EPayPaymentTransactionErrorPriority.High,
 
-            EpayPaymentServiceErrorCode.PosCommDisconnected => EPayPaymentTransactionErrorPriority.Minor,
+            EpayPaymentServiceErrorCode.PosCommDisconnected => EPayPaymentTransactionErrorPriority.Normal,
 
             _ => (EPayPaymentTransactionErrorPriority)(-1)
         };

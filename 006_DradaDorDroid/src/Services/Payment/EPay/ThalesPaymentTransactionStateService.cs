@@ -49,7 +49,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 _paymentTransactionStatus = value;
                 // The sender is the StateUpdated member naming which field changed, so subscribers
                 // can switch on it instead of comparing values.
-                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.Status, this);
+                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.PaymentTransactionStatus, this);
             }
         }
 
@@ -59,7 +59,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             protected set
             {
                 _transactionAmount = value;
-                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.Amount, this);
+                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.TransactionAmount, this);
             }
         }
 
@@ -69,7 +69,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             protected set
             {
                 _transactionCurrency = value;
-                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.Currency, this);
+                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.TransactionCurrency, this);
             }
         }
 
@@ -89,7 +89,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             protected set
             {
                 _paymentTransactionError = value;
-                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.Error, this);
+                OnTransactionStateUpdatedInternal?.Invoke(StateUpdated.PaymentTransactionError, this);
             }
         }
 
@@ -102,7 +102,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
         {
             // Status is written to the field directly so that only one PaymentTransactionError
             // notification fires; subscribers reading state at that point already see Failed.
-            _paymentTransactionStatus = EPayPaymentTransactionStatus.OnError;
+            _paymentTransactionStatus = EPayPaymentTransactionStatus.Failed;
             PaymentTransactionError = transactionError;
         }
 

@@ -50,7 +50,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
             long cvmResetTimeout)
         {
             _eventTracker.Diagnostic(Tag, $"OnPaymentServiceActivated {cvm.Name()} / {cvmResetTimeout}", null);
-            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.AuthenticationNeeded);
+            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.AuthRequired);
             NavigateToAuthScreen(cvm);
         }
 
@@ -58,7 +58,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
         {
             _eventTracker.Information("EPay - Transaction started", null);
             _eventTracker.Diagnostic(Tag, "Transaction started", null);
-            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.InProgress);
+            _paymentTransactionStateService.UpdatePaymentTransactionStatus(EPayPaymentTransactionStatus.Started);
             NavigateToPaymentScreen();
         }
 
@@ -238,7 +238,7 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
                     _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.Unknown);
                     break;
                 case EpayPaymentServiceErrorCode.PosCommDisconnected:
-                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.PosConnectionLost);
+                    _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.Disconnected);
                     break;
                 case EpayPaymentServiceErrorCode.NoDefaultCard:
                     _paymentTransactionStateService.SetPaymentTransactionError(EPayPaymentTransactionError.NoDefaultCard);

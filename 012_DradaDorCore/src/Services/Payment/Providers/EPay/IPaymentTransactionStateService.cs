@@ -52,7 +52,13 @@ namespace DradaDor.Core.Services.Payment.Providers.EPay
             Amount,
             Currency,
             Error,
-            Unknown
+            Unknown,
+
+            // The names the Android wallet's state service raises and its controller reads.
+            PaymentTransactionStatus = Status,
+            TransactionAmount = Amount,
+            TransactionCurrency = Currency,
+            PaymentTransactionError = Error
         }
     }
 }

@@ -14,7 +14,16 @@ namespace DradaDor.Core.Services.Payment.Providers.EPay.Enum
         PosConnectionLost,
         AuthenticationFailed,
         PaymentServiceNotAvailable,
-        Unknown
+        Unknown,
+
+        // The names the Android wallet's transaction controller and listener set and read: the
+        // payment service unregistered or not connected, no digitized card, the terminal
+        // disconnected, an unknown error.
+        NoWalletConnection = PaymentServiceNotAvailable,
+        PaymentServiceUnregistered = PaymentServiceNotAvailable,
+        NoDigitizedCard = CardNotExisting,
+        Disconnected = PosConnectionLost,
+        UnknownError = Unknown
     }
 
     /// <summary>
@@ -25,6 +34,9 @@ namespace DradaDor.Core.Services.Payment.Providers.EPay.Enum
         Skipped = -1,
         Minor,
         High,
-        Critical
+        Critical,
+
+        // The Android errors manager's name for the lowest rank it gives.
+        Normal = Minor
     }
 }

@@ -11,6 +11,11 @@ namespace DradaDor.Core.Services.Payment.Providers.EPay.Enum
         AuthenticationNeeded,
         ReadyToTap,
         Completed,
-        OnError
+        OnError,
+
+        // The names the Android wallet's listener and state service set.
+        Started = InProgress,
+        AuthRequired = AuthenticationNeeded,
+        Failed = OnError
     }
 }
