@@ -60,16 +60,16 @@ public class AffiliatePreviewComponentFragment : ComponentFragmentBase<Affiliate
 
         switch (propertyName)
         {
-            case nameof(AffiliatePreviewComponentViewModel.NameLabel):
+            case nameof(AffiliatePreviewComponentViewModelEvents.NameLabel):
                 UpdateNameLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModel.CategoryLabel):
+            case nameof(AffiliatePreviewComponentViewModelEvents.CategoryLabel):
                 UpdateCategoryLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModel.DistanceLabel):
+            case nameof(AffiliatePreviewComponentViewModelEvents.DistanceLabel):
                 UpdateDistanceLabel();
                 break;
-            case nameof(AffiliatePreviewComponentViewModel.CellViewModels):
+            case nameof(AffiliatePreviewComponentViewModelEvents.CellViewModels):
                 UpdateCells();
                 break;
         }

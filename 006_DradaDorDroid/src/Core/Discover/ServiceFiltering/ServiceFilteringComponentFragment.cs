@@ -87,7 +87,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
 
         switch (propertyName)
         {
-            case nameof(ServiceFilteringComponentViewModel.ShouldDisplayScooterButton):
+            case nameof(ServiceFilteringComponentViewModelEvents.ShouldDisplayScooterButton):
             {
                 if (_scooterButton is not null)
                     _scooterButton.Visibility = ComponentViewModel.ShouldDisplayScooterButton 
@@ -95,7 +95,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
                         : ViewStates.Gone;
                 break;
             }
-            case nameof(ServiceFilteringComponentViewModel.ShowFilters):
+            case nameof(ServiceFilteringComponentViewModelEvents.ShowFilters):
             {
                 // Visibility is set first, then the button look, so both follow the same
                 // ShowFilters value.
@@ -103,7 +103,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
                 UpdateShowFilters();
                 break;
             }
-            case nameof(ServiceFilteringComponentViewModel.CellViewModels):
+            case nameof(ServiceFilteringComponentViewModelEvents.CellViewModels):
             {
                 SetServiceFilteringCollectionViewContent();
                 // A new cell set can change ServiceSelected, so the button look is recomputed.

@@ -130,7 +130,7 @@ public class SliderComponentFragment : ComponentFragmentBase<SliderComponentView
         if (ComponentViewModel is null)
             return;
 
-        if (propertyName == nameof(SliderComponentViewModel.SlidePosition))
+        if (propertyName == nameof(SliderComponentViewModelEvents.SlidePosition))
             UpdateSlideView();
     }
 

@@ -6,5 +6,8 @@ namespace DradaDor.Core.Modules.Base.ComponentViewModels
     public enum BaseComponentType
     {
         ServiceErrorComponent,
+
+        // The name the affiliate search page registers it under.
+        ServicesErrorComponent = ServiceErrorComponent,
     }
 }

@@ -6,5 +6,8 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
     public enum AffiliatesSearchComponentType
     {
         AffiliatesComponent,
+
+        // The name the affiliate search page registers it under.
+        AffiliateComponent = AffiliatesComponent,
     }
 }

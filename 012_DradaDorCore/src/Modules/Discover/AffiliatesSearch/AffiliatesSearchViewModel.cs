@@ -80,11 +80,11 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
         {
             switch (componentViewModel?.ComponentType)
             {
-                case BaseComponentType.ServiceErrorComponent:
+                case BaseComponentType.ServicesErrorComponent:
                     _serviceErrorComponentViewModel = componentViewModel as IServiceErrorComponentViewModel;
                     _serviceErrorComponentViewModel?.InitializeComponent(NavigationKey);
                     break;
-                case AffiliatesSearchComponentType.AffiliatesComponent:
+                case AffiliatesSearchComponentType.AffiliateComponent:
                     _affiliatesComponentViewModel = componentViewModel as IAffiliatesComponentViewModel;
                     break;
             }
