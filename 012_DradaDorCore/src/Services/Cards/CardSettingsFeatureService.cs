@@ -144,7 +144,7 @@ namespace DradaDor.Core.Services.Cards
                                     // A null visual also compares unequal to NONE, so a provider
                                     // that returns no visual makes the payment settings count as
                                     // available.
-                                    if (paymentCardVisual?.PaymentButton != PaymentButtonType.None)
+                                    if (paymentCardVisual?.PaymentButton != PaymentButtonType.NONE)
                                     {
                                         return true;
                                     }

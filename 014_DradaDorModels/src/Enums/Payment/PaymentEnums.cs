@@ -432,6 +432,8 @@ namespace DradaDor.Models.Enums.Payment
 
         Disabled = None,
 
+        NONE = None,
+
         Enabled = Epay,
 
         AddToGoogleWallet = GPay,
