@@ -5,7 +5,8 @@ namespace DradaDor.Base.Services.Monitoring
 {
     /// <summary>
     /// Records what the user sees and does, and what goes wrong, for the analytics services.
-    /// Methods taking a productRef tie the event to one card product.
+    /// Methods taking a productRef (productId) tie the event to one card product. Parameters carry
+    /// the names the view models pass them by.
     /// </summary>
     public interface IEventTracker
     {
@@ -17,17 +18,17 @@ namespace DradaDor.Base.Services.Monitoring
 
         void SetUserProperty(string key, IEnumerable<string> value);
 
-        void Click(string name, string page, string destination, ICollection<KeyValuePair<string, string>> optionalParams = null);
+        void Click(string eventName, string sectionName, string translationSection, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
-        void Click(string productRef, string name, string page, string destination, ICollection<KeyValuePair<string, string>> optionalParams = null);
+        void Click(string productId, string action, string origin, string destination, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
         void Click(string element, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
         void Click(string productRef, string element, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
-        void Display(string page, ICollection<KeyValuePair<string, string>> optionalParams = null);
+        void Display(string pageName, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
-        void Display(string productRef, string page, ICollection<KeyValuePair<string, string>> optionalParams = null);
+        void Display(string productRef, string name, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
         void Display(IEnumerable<string> productRefs, string page, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
@@ -41,7 +42,7 @@ namespace DradaDor.Base.Services.Monitoring
 
         void Error(Exception exception, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
-        void Error(Exception exception, string productRef, ICollection<KeyValuePair<string, string>> optionalParams = null);
+        void Error(Exception exception, string productId, ICollection<KeyValuePair<string, string>> optionalParams = null);
 
         void Information(string message, ICollection<KeyValuePair<string, string>> optionalParams = null);
 

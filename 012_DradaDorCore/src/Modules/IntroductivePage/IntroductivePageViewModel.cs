@@ -308,7 +308,7 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         // authorize screen.
         await UpdateViewStateAsync(cancellationToken);
         
-        _eventTracker.Display(page: "IntroductivePage");
+        _eventTracker.Display(pageName: "IntroductivePage");
 
         // A null parameter counts as no forced login.
         if (parameter?.ForceNewLogin ?? false)
