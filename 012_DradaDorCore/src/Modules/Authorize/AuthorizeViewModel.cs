@@ -251,7 +251,7 @@ namespace DradaDor.Core.Modules.Authorize
                     : ErrorWarningOnAccountLogin.AuthenticationFailure;
 
                 _eventTracker.Error(authenticationException);
-                await _errorHandler.HandleInternalErrorAsync(authenticationException, callerMemberName: nameof(RetrieveTokenAsync));
+                await _errorHandler.HandleInternalErrorAsync(authenticationException,methodName: nameof(RetrieveTokenAsync));
                 // The modal is still dismissed on failure so the calling screen receives the
                 // warning instead of being left waiting on this page.
                 await AuthorizeSessionEndedAsync(new AuthorizeResultParameter(error: warningType), cancellationToken);

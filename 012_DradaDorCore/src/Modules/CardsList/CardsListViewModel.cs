@@ -436,7 +436,7 @@ namespace DradaDor.Core.Modules.CardsList
                 }
 
                 UpdateErrorView(se);
-                await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken, callerMemberName: nameof(UpdateCardsAsync));
+                await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken, nMethodName: nameof(UpdateCardsAsync));
             }
         }
 
@@ -476,7 +476,7 @@ namespace DradaDor.Core.Modules.CardsList
                 if (IsCellViewModelsListNullOrEmpty)
                 {
                     await ErrorHandler.HandleInternalErrorAsync(se, cancellationToken,
-                        callerMemberName: nameof(UpdateCardsAsync));
+                        nMethodName: nameof(UpdateCardsAsync));
                     UpdateErrorView(se);
                     return;
                 }
@@ -487,7 +487,7 @@ namespace DradaDor.Core.Modules.CardsList
             {
                 ServiceErrorKind = ServiceErrorKind.Timeout;
                 await ErrorHandler.HandleInternalErrorAsync(ex, cancellationToken,
-                    callerMemberName: nameof(UpdateCardsAsync));
+                    nMethodName: nameof(UpdateCardsAsync));
             }
             finally
             {

@@ -215,7 +215,7 @@ namespace DradaDor.Core.Modules.TransactionList
                 if (IsCellViewModelsListNullOrEmpty)
                 {
                     UpdateErrorView(exception);
-                    await ErrorHandler.HandleInternalErrorAsync(exception, callerMemberName: nameof(StartAsync));
+                    await ErrorHandler.HandleInternalErrorAsync(exception, methodName: nameof(StartAsync));
                 }
                 else
                 {

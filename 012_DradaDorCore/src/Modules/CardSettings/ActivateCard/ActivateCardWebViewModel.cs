@@ -208,13 +208,13 @@ namespace DradaDor.Core.Modules.CardSettings.ActivateCard
             {
                 DecrementBusyCounter();
                 ServiceErrorKind = ex.ErrorKind;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(LoadActivateCardUrlAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(LoadActivateCardUrlAsync));
             }
             catch (Exception ex)
             {
                 DecrementBusyCounter();
                 ServiceErrorKind = ServiceErrorKind.GeneralError;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(LoadActivateCardUrlAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(LoadActivateCardUrlAsync));
             }
         }
 

@@ -242,7 +242,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
                 // A service error is shown through ServiceErrorKind, so the digital-card error is
                 // cleared so that only one error kind is set.
                 DigitalCardErrorKind = DigitalCardErrorKind.None;
-                await ErrorHandler.HandleInternalErrorAsync(serviceEx, callerMemberName: nameof(DeleteCardWithCancellationTokenAsync));
+                await ErrorHandler.HandleInternalErrorAsync(serviceEx, errorMethodName: nameof(DeleteCardWithCancellationTokenAsync));
             }
             catch (Exception serviceEx)
             {
@@ -251,7 +251,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
                 // ServiceException has to stay the first catch or this one would take it.
                 ServiceErrorKind = ServiceErrorKind.None;
                 DigitalCardErrorKind = DigitalCardErrorKind.GenericError;
-                await ErrorHandler.HandleInternalErrorAsync(serviceEx, callerMemberName: nameof(DeleteCardWithCancellationTokenAsync));
+                await ErrorHandler.HandleInternalErrorAsync(serviceEx, errorMethodName: nameof(DeleteCardWithCancellationTokenAsync));
             }
             finally
             {

@@ -219,7 +219,7 @@ namespace DradaDor.Core.Modules.CardSettings.RemoveCard
             catch (TimeoutException e)
             {
                 ServiceErrorKind = ServiceErrorKind.TimeOut;
-                await ErrorHandler.HandleInternalErrorAsync(e, callerMemberName: nameof(RemoveCardAsync));
+                await ErrorHandler.HandleInternalErrorAsync(e, methodName: nameof(RemoveCardAsync));
             }
             catch (ServiceException e)
             {
@@ -234,7 +234,7 @@ namespace DradaDor.Core.Modules.CardSettings.RemoveCard
                     ServiceErrorKind = e.ErrorKind;
                 }
                 
-                await ErrorHandler.HandleInternalErrorAsync(e, callerMemberName: nameof(RemoveCardAsync));
+                await ErrorHandler.HandleInternalErrorAsync(e, methodName: nameof(RemoveCardAsync));
             }
             finally
             {

@@ -121,13 +121,13 @@ namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
                 // A plain TimeoutException carries no error kind of its own, so it is mapped to
                 // Timeout here.
                 ServiceErrorKind = ServiceErrorKind.Timeout;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(SubmitCommandAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(SubmitCommandAsync));
             }
             catch (ServiceException ex)
             {
                 _eventTracker.Error(ex, _productRef);
                 ServiceErrorKind = ex.ErrorKind;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(SubmitCommandAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(SubmitCommandAsync));
             }
             finally
             {

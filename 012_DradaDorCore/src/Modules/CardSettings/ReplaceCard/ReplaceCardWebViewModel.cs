@@ -130,12 +130,12 @@ namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
             catch (ServiceException ex) when (ex.ErrorKind is ServiceErrorKind.Timeout or ServiceErrorKind.Connectivity or ServiceErrorKind.Unknown)
             {
                 ServiceErrorKind = ex.ErrorKind;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(LoadUriAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(LoadUriAsync));
             }
             catch (Exception ex)
             {
                 ServiceErrorKind = ServiceErrorKind.Unknown;
-                await ErrorHandler.HandleInternalErrorAsync(ex, callerMemberName: nameof(LoadUriAsync));
+                await ErrorHandler.HandleInternalErrorAsync(ex, methodName: nameof(LoadUriAsync));
             }
             finally
             {

@@ -128,7 +128,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
                 ServiceErrorKind = exception.ErrorKind;
 
                 _eventTracker.Error(exception, _cardSettingsParameter?.ProductReference);
-                await ErrorHandler.HandleInternalErrorAsync(exception, callerMemberName: nameof(StartAsync));
+                await ErrorHandler.HandleInternalErrorAsync(exception, context: nameof(StartAsync));
             }
             catch (Exception exception)
             {

@@ -136,7 +136,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
             {
                 ServiceErrorKind = se.ErrorKind;
                 _eventTracker.Error(se, _productReference);
-                await ErrorHandler.HandleInternalErrorAsync(se,callerMemberName: nameof(StartAsync));
+                await ErrorHandler.HandleInternalErrorAsync(se,methodName:nameof(StartAsync));
             }
             catch (Exception ex)
             {
