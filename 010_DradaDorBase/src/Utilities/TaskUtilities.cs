@@ -87,5 +87,24 @@ namespace DradaDor.Base.Utilities
 
             return nonNullResults;
         }
+
+        /// <summary>
+        /// The same fire and forget, in the words the screens call it with: errorHandler is the
+        /// handler and methodName the caller's name the error is reported under. It gives the run
+        /// back as a task that never fails, which a caller may discard. Where the form above fits
+        /// the call as well (no methodName named), the form above is taken.
+        /// </summary>
+        [OverloadResolutionPriority(-1)]
+        public static async Task FireAndForgetSafeAsync(this Task task, IErrorHandler? errorHandler = null, [CallerMemberName] string methodName = null)
+        {
+            try
+            {
+                await task;
+            }
+            catch (Exception ex)
+            {
+                errorHandler?.HandleErrorAsync(ex, methodName, CancellationToken.None).FireAndForgetSafeAsync(null, CancellationToken.None);
+            }
+        }
     }
 }

@@ -57,8 +57,8 @@ namespace DradaDor.Droid.Core.HomePage
         /// </summary>
         private void OnActionButtonClick(object sender, EventArgs e)
         {
-            CellViewModel?.NavigateToChatbotAsyncCommand?.ExecuteAsync()
-                    .FireAndForgetSafeAsync(CellViewModel.ErrorHandler, default, nameof(OnActionButtonClick));
+            _ = CellViewModel?.NavigateToChatbotAsyncCommand?.ExecuteAsync()
+                    .FireAndForgetSafeAsync(CellViewModel.ErrorHandler, nameof(OnActionButtonClick));
 
         }
 

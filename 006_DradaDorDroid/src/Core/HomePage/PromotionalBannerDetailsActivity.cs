@@ -77,8 +77,8 @@ namespace DradaDor.Droid.Core.HomePage
             // The command runs without being awaited; failures go to the view model's error
             // handler, tagged with this method name. A null view model or command makes the whole
             // call a no-op.
-            ViewModel?.ActionAsyncCommand?.ExecuteAsync()
-                   .FireAndForgetSafeAsync(ViewModel.ErrorHandler, default, nameof(OnActionButtonClicked));
+            _= ViewModel?.ActionAsyncCommand?.ExecuteAsync()
+                   .FireAndForgetSafeAsync(ViewModel.ErrorHandler, nameof(OnActionButtonClicked));
         }
 
         private void OnBackButtonClicked(object sender, EventArgs e)

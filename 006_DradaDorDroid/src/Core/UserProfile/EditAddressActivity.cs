@@ -135,7 +135,7 @@ public class EditAddressActivity : ActivityBaseWithRetry<EditAddressViewModel>
 
         // The task is not awaited. Any failure is routed to the view model's error handler instead
         // of being lost or crashing the UI thread.
-        task.FireAndForgetSafeAsync(ViewModel.ErrorHandler, callerMemberName: nameof(this.OnActivityResult));
+        task.FireAndForgetSafeAsync(ViewModel.ErrorHandler, methodName: nameof(this.OnActivityResult));
     }
 
     private static IParameterReader GetParameterReaderForCountrySelection(Intent data)
@@ -625,7 +625,7 @@ public class EditAddressActivity : ActivityBaseWithRetry<EditAddressViewModel>
         if (ViewModel?.NavigateToCountrySelectionAsyncCommand is { } task)
         {
             task.ExecuteAsync()
-                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, callerMemberName: nameof(this.OnCountrySelectionViewClicked));
+                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, methodName: nameof(this.OnCountrySelectionViewClicked));
         }
     }
 
@@ -634,7 +634,7 @@ public class EditAddressActivity : ActivityBaseWithRetry<EditAddressViewModel>
         if (ViewModel?.NavigateToSearchAddressAutocompleteAsyncCommand is { } task)
         {
             task.ExecuteAsync()
-                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, callerMemberName: nameof(this.SearchAddressOnAutocompleteClicked));
+                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, methodName: nameof(this.SearchAddressOnAutocompleteClicked));
         }
     }
 
@@ -795,7 +795,7 @@ public class EditAddressActivity : ActivityBaseWithRetry<EditAddressViewModel>
         if (ViewModel?.SubmitCommand is { } task)
         {
             task.ExecuteAsync()
-                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, callerMemberName: nameof(this.OnConfirmButtonClicked));
+                .FireAndForgetSafeAsync(ViewModel?.ErrorHandler, methodName: nameof(this.OnConfirmButtonClicked));
         }
     }
 

@@ -161,7 +161,7 @@ public class AffiliatePreviewComponentFragment : ComponentFragmentBase<Affiliate
             return;
             
         // Errors go to the view model's handler, when there is one.
-        task.FireAndForgetSafeAsync(handler: ComponentViewModel?.ErrorHandler, callerMemberName: nameof(OnCloseButtonClick));
+        task.FireAndForgetSafeAsync(errorHandler: ComponentViewModel?.ErrorHandler, methodName: nameof(OnCloseButtonClick));
     }
 
     public override void Cleanup()

@@ -75,7 +75,7 @@ public class ServiceFilteringComponentFragment : ComponentFragmentBase<ServiceFi
         
         // Runs without awaiting, so the click handler returns at once; failures go to the safe
         // fire-and-forget helper.
-        asyncCommand.ExecuteAsync().FireAndForgetSafeAsync(callerMemberName: nameof(ScooterButtonOnClick));
+        asyncCommand.ExecuteAsync().FireAndForgetSafeAsync(methodName: nameof(ScooterButtonOnClick));
     }
     
     protected override void OnComponentViewModelPropertyChanged(string propertyName)

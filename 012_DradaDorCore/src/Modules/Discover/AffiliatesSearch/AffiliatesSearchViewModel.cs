@@ -111,7 +111,7 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesSearch
         /// </summary>
         private void ServiceErrorComponentViewModelOnRetryClicked(object sender, EventArgs e)
         {
-            TaskUtilities.FireAndForgetSafeAsync(SearchAffiliateAsync(_searchQuery), ErrorHandler, callerMemberName: nameof(ServiceErrorComponentViewModelOnRetryClicked));
+            TaskUtilities.FireAndForgetSafeAsync(SearchAffiliateAsync(_searchQuery), ErrorHandler, methodName: nameof(ServiceErrorComponentViewModelOnRetryClicked));
         }
 
         private Task ExecuteClickOnSearchAsync()
