@@ -231,13 +231,13 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<RegistrationTransaction>();
             var callback = new PrivomexUiActions<Ralsalio.Privomex.Sdk.Data.RegistrationTransaction>(
-                onError: ex =>
+                onException: ex =>
                 {
                     // TrySet rather than Set is used, so a second callback from the native side is
                     // ignored instead of throwing InvalidOperationException.
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: transaction =>
+                onResult: transaction =>
                 {
                     tcs.TrySetResult(TransactionFactory.Create(transaction));
                 }
@@ -280,11 +280,11 @@ namespace CalmeZo
             // stored only to finish the task.
             var tcs = new TaskCompletionSource<Java.Lang.Object>();
             var callback = new PrivomexUiActions<Java.Lang.Object>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: p =>
+                onResult: p =>
                 {
                     tcs.TrySetResult(true);
                 }
@@ -311,11 +311,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<EnrolmentData>();
             var callback = new PrivomexUiActions<IEnrolmentData>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: enrolmentData =>
+                onResult: enrolmentData =>
                 {
                     tcs.TrySetResult(new EnrolmentData(enrolmentData));
                 }
@@ -332,11 +332,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<EnrolmentData>();
             var callback = new PrivomexUiActions<IEnrolmentData>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: enrolmentData =>
+                onResult: enrolmentData =>
                 {
                     tcs.TrySetResult(new EnrolmentData(enrolmentData));
                 }
@@ -361,11 +361,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<bool>();
             var callback = new PrivomexUiActions<Java.Lang.Object>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: p =>
+                onResult: p =>
                 {
                     tcs.TrySetResult(true);
                 }
@@ -384,11 +384,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<DeleteTransaction>();
             var callback = new PrivomexUiActions<Ralsalio.Privomex.Sdk.Data.DeleteTransaction>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: transaction =>
+                onResult: transaction =>
                 {
                     tcs.TrySetResult(TransactionFactory.Create(transaction));
                 }
@@ -408,11 +408,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<UpdateTransaction>();
             var callback = new PrivomexUiActions<Ralsalio.Privomex.Sdk.Data.UpdateTransaction>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: transaction =>
+                onResult: transaction =>
                 {
                     tcs.TrySetResult(TransactionFactory.Create(transaction));
                 }
@@ -429,11 +429,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<Transaction>();
             var callback = new PrivomexUiActions<Ralsalio.Privomex.Sdk.Data.Transaction>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: transaction =>
+                onResult: transaction =>
                 {
                     // The requested transactionType is passed to the factory alongside the native
                     // object, so the caller's type decides which wrapper is built.
@@ -452,11 +452,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<IReadOnlyList<Transaction>>();
             var callback = new PrivomexUiListActions<Ralsalio.Privomex.Sdk.Data.Transaction>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: transactions =>
+                onResult: transactions =>
                 {
                     // The whole native list is converted in one call and handed back as a
                     // read-only list.
@@ -475,11 +475,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<bool>();
             var callback = new PrivomexUiActions<Java.Lang.String>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: s =>
+                onResult: s =>
                 {
                     tcs.TrySetResult(true);
                 }
@@ -519,11 +519,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<string>();
             var callback = new PrivomexUiActions<Java.Lang.String>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: s =>
+                onResult: s =>
                 {
                     // A null native string yields a null result rather than an exception.
                     tcs.TrySetResult(s?.ToString());
@@ -539,11 +539,11 @@ namespace CalmeZo
         {
             var tcs = new TaskCompletionSource<IEnumerable<Keyring>>();
             var callback = new PrivomexUiListActions<KeyringNative>(
-                onError: ex =>
+                onException: ex =>
                 {
                     tcs.TrySetException(new CalmeZoException(ex));
                 },
-                onSuccess: keyrings =>
+                onResult: keyrings =>
                 {
                     // A null native list is treated as empty, so callers always receive a list,
                     // never null. For example, a null or zero-count result gives an empty

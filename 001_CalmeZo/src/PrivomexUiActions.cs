@@ -28,6 +28,15 @@ namespace CalmeZo
             this.onSuccess = onSuccess;
         }
 
+        /// <summary>
+        /// The form the terminal's calls use: onException is the error callback, onResult the
+        /// success one.
+        /// </summary>
+        public PrivomexUiActions(Action<PrivomexException> onException, Action<TResult> onResult)
+            : this(onError: onException, onSuccess: onResult)
+        {
+        }
+
         public void OnCancelled()
         {
             onCancelled?.Invoke();

@@ -29,6 +29,15 @@ namespace CalmeZo
             this.onSuccess = onSuccess;
         }
 
+        /// <summary>
+        /// The form the terminal's calls use: onException is the error callback, onResult the
+        /// success one.
+        /// </summary>
+        public PrivomexUiListActions(Action<PrivomexException> onException, Action<JavaList<TResult>> onResult)
+            : this(onError: onException, onSuccess: onResult)
+        {
+        }
+
         public void OnCancelled()
         {
             onCancelled?.Invoke();
