@@ -57,7 +57,7 @@ namespace DradaDor.Base.ViewModels
 				{
 					// Errors are shown by the SCA manager itself; the outer call passes showErrors
 					// false so they are not reported twice.
-					await _scaManager.TriggerScaAsync(string.Empty, ct);
+					await _scaManager.TriggerScaAsync(string.Empty, ct, isTriggeredDueToApiError: false, showErrors: true);
 				}, showErrors: false);
 			}
 			finally

@@ -39,7 +39,7 @@ namespace DradaDor.Base.ViewModels.ComponentViewModels
         {
             await _taskManager.ExecuteWithCancellationToken(async ct =>
             {
-                await _scaManager.TriggerScaAsync(string.Empty, ct);
+                await _scaManager.TriggerScaAsync(string.Empty, ct, isTriggeredDueToApiError: false, showErrors: true);
             }, showErrors: false);
         }
 
