@@ -190,6 +190,44 @@ namespace DradaDor.Base.Utilities
                 showErrors: showErrors);
         }
 
+        #region For the forms the view models call with their own option names (TaskManagerExtensions)
+
+        /// <summary>
+        /// Delegates run with allowMultipleExecution false and not finished yet; a second run of
+        /// the same one is not started meanwhile.
+        /// </summary>
+        private readonly List<Delegate> _singleExecutions = new List<Delegate>();
+
+        /// <summary>
+        /// Runs the delegate unless a run of it started here has not finished yet.
+        /// </summary>
+        internal async Task ExecuteOnceAtATimeAsync(Delegate func, Func<Task> run)
+        {
+            lock (_locker)
+            {
+                if (_singleExecutions.Contains(func))
+                {
+                    return;
+                }
+
+                _singleExecutions.Add(func);
+            }
+
+            try
+            {
+                await run().ConfigureAwait(true);
+            }
+            finally
+            {
+                lock (_locker)
+                {
+                    _singleExecutions.Remove(func);
+                }
+            }
+        }
+
+        #endregion
+
         // Timeout + Generic returning
         public async Task<T> ExecuteWithTimeout<T>(
             Func<CancellationToken, Task<T>> func,

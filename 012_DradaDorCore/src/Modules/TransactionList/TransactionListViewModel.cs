@@ -161,7 +161,7 @@ namespace DradaDor.Core.Modules.TransactionList
         }
 
         private Task ExecuteNextTransactionsAsync()
-          => TaskManager.ExecuteWithCancellationToken(NextTransactionsAsync);
+          => TaskManager.ExecuteWithCancellationToken(NextTransactionsAsync, allowMultipleExecution: false);
 
         public TransactionListViewModel(
             ITaskManagerFactory taskManagerFactory,

@@ -29,8 +29,12 @@ namespace DradaDor.Core.Modules.UpdateApplication
             RequestApplicationUpdateAsyncCommand = Command.Async(ExecuteRequestApplicationUpdateAsync);
         }
 
+        /// <summary>
+        /// Multiple execution is disallowed, so repeated taps cannot start overlapping update
+        /// requests.
+        /// </summary>
         private Task ExecuteRequestApplicationUpdateAsync()
-          => TaskManager.ExecuteWithCancellationTokenSafeAsync(ExecuteRequestApplicationUpdateAsync);
+          => TaskManager.ExecuteWithCancellationTokenSafeAsync(ExecuteRequestApplicationUpdateAsync, allowMultipleExecution: false);
         private Task ExecuteRequestApplicationUpdateAsync(CancellationToken cancellationToken) => _updateManager.RequestUpdateAsync(cancellationToken);
 
         protected override Task StartAsync(CancellationToken cancellationToken)

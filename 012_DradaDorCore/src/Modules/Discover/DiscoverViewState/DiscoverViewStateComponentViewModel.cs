@@ -65,8 +65,10 @@ namespace DradaDor.Core.Modules.Discover.DiscoverViewState
 
             if(_countryFeaturesConfigurationProvider != null)
             {
+                // Passing cancelPreviousOperationIfAny as false keeps this lookup from cancelling
+                // other work on a task manager from the factory.
                 var hasCardHomePage = await _taskManagerFactory.Get().ExecuteWithCancellationToken(ct =>
-                    _countryFeaturesConfigurationProvider.IsHomePageAvailableAsync(ct));
+                    _countryFeaturesConfigurationProvider.IsHomePageAvailableAsync(ct), cancelPreviousOperationIfAny: false);
 
                 cardListNavigationKey = Models.Navigation.NavigationKey.GetHomePageDestinationKey(hasCardHomePage);
                 eventDestinationPage = EventPage.GetEventPageDestination(hasCardHomePage);

@@ -341,11 +341,11 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
                 var shouldRetry = await TaskManager.ExecuteWithCancellationToken(async ct =>
                     await
                         ErrorHandler.HandleErrorWithRetryAsync(
-                            new ServiceException(ServiceErrorKind.BusinessError, null), ct), showErrors: false);
+                            new ServiceException(ServiceErrorKind.BusinessError, null), ct), shouldHandleErrors: false);
 
                 if (shouldRetry)
                 {
-                    await TaskManager.ExecuteWithCancellationToken(StartAsync, showErrors: false);
+                    await TaskManager.ExecuteWithCancellationToken(StartAsync, shouldHandleErrors: false);
                 }
             }
         }
@@ -390,7 +390,7 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
             // while IsPhoneNumberValid is true or forced to true.
             if (IsPhoneNumberValid && string.IsNullOrEmpty(InvalidMessage))
             {
-                await TaskManager.ExecuteWithCancellationToken(SendContactUsInformationAsync, showErrors: false);
+                await TaskManager.ExecuteWithCancellationToken(SendContactUsInformationAsync, shouldHandleErrors: false);
             }
         }
 
