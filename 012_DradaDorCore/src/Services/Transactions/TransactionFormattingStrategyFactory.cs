@@ -21,7 +21,7 @@ namespace DradaDor.Core.Services.Transactions
         public async Task<ITransactionFormattingStrategy> GetAsync(CancellationToken cancellationToken)
         {
             cancellationToken.ThrowIfCancellationRequested();
-            var countryConfig = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken).ConfigureAwait(false);
+            var countryConfig = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, useMemoryCache: true).ConfigureAwait(false);
 
             cancellationToken.ThrowIfCancellationRequested();
             // A missing configuration or cards section falls back to the enum default, which maps

@@ -28,7 +28,7 @@ namespace DradaDor.Core.Services.Transactions
                 return transactions;
             }
 
-            var countryConfig = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken).ConfigureAwait(false);
+            var countryConfig = await _countryConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, useMemoryCache: true).ConfigureAwait(false);
             // A missing configuration counts as filtering off.
             if (!(countryConfig?.Cards?.ZeroAmountFiltering ?? default))
             {

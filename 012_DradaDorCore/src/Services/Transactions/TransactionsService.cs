@@ -49,7 +49,7 @@ namespace DradaDor.Core.Services.Transactions
 
         public async Task<bool> IsTransactionDeclinedReasonAvailableAsync(CancellationToken cancellationToken)
         {
-            var countryConfig = await _countryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken).ConfigureAwait(false);
+            var countryConfig = await _countryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, useMemoryCache: true).ConfigureAwait(false);
             return countryConfig?.Cards?.IsTransactionDeclinedReasonAvailable ?? default;
         }
 
@@ -76,7 +76,7 @@ namespace DradaDor.Core.Services.Transactions
 
         public async Task<TransactionsStatusType> GetTransactionStatusTypeAsync(CancellationToken cancellationToken)
         {
-            var countryConfig = await _countryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken).ConfigureAwait(false);
+            var countryConfig = await _countryFeaturesConfigurationProvider.GetFeaturesConfigurationAsync(cancellationToken, useMemoryCache: true).ConfigureAwait(false);
 
             return countryConfig?.Cards?.Transactions?.StatusType ?? default;
         }
