@@ -171,7 +171,7 @@ namespace DradaDor.Droid.Core.Payment
                         // The pay button is visible only when digitization is Active and is
                         // restyled on every status change.
                         _ePayButton.Visibility = ViewModel.DigitizationStatus ==  CardDigitizationStatus.Active ? ViewStates.Visible : ViewStates.Gone;
-                        _ePayButton.SetupButton(isDigitalized: true, isActivated: true);
+                        _ePayButton.SetupButton(needsColor: true, needsIcon: true);
                     }
 
                     if (_lottieAnimationView != null)
