@@ -101,6 +101,35 @@ namespace DradaDor.Droid.Controls
             _hasRedStyle = hasRedStyle;
         }
 
+        // The forms the screens build the fragment with, in their own words: resourceId,
+        // imageResourceId and imageId are the image; mainInformation is the title and subtitle the
+        // description; mainButtonTitle and secondaryButtonTitle are the buttons' texts;
+        // useSecurityCodeDescValue is the use-security-code text. Where the form above fits a call
+        // as well, the form above is taken.
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public ActionFragment(int resourceId, string title, string description, string mainButtonTitle, string secondaryButtonTitle)
+            : this(resourceId, title, description, mainButtonText: mainButtonTitle, secondaryButtonText: secondaryButtonTitle)
+        {
+        }
+
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public ActionFragment(int imageResourceId, string title, string subtitle, string mainButtonText = null)
+            : this(imageResourceId, title, subtitle, mainButtonText: mainButtonText, secondaryButtonText: null)
+        {
+        }
+
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public ActionFragment(int imageId, string mainInformation, string description, Orientation orientation)
+            : this(imageId, mainInformation, description, mainButtonText: null, orientation: orientation)
+        {
+        }
+
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public ActionFragment(int imageResource, string title, string useSecurityCodeDescValue = null)
+            : this(imageResource, title, null, mainButtonText: null, useSecurityCodeText: useSecurityCodeDescValue)
+        {
+        }
+
         /// <summary>
         /// Init does not take hasRedStyle, so it keeps whatever red style was set by the
         /// constructor.

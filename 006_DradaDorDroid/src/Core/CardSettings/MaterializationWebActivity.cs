@@ -158,7 +158,7 @@ namespace DradaDor.Droid.Core.CardSettings
             {
                 // The view model's load command is supplied by the view, so it exists only between
                 // subscribe and unsubscribe; it is null while the activity is detached.
-                ViewModel.LoadReverseAsyncCommand = Command.ReverseAsync(execute: ExecuteLoadReverseCommandAsync);
+                ViewModel.LoadReverseAsyncCommand = Command.ReverseAsync(executeAsync: ExecuteLoadReverseCommandAsync);
             }
         }
 

@@ -73,8 +73,8 @@ namespace DradaDor.Droid.Core.DeepLinking
         private void SetupFragment()
         {
             _actionFragment = new ActionFragment(
-                imageResource: Resource.Drawable.icon_inbox_checker,
-                title: ViewModel?.MainInformation,
+                imageId: Resource.Drawable.icon_inbox_checker,
+                mainInformation: ViewModel?.MainInformation,
                 description: ViewModel?.Description,
                 orientation: Android.Widget.Orientation.Vertical);
 

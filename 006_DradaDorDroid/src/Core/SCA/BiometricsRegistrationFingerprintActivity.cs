@@ -379,8 +379,7 @@ namespace DradaDor.Droid.Core.SCA
 					default:
 						_registrationFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_fingerprint,
-							Strings.Biometrics_Setup_Fingerprint_Title,
-							null);
+							Strings.Biometrics_Setup_Fingerprint_Title);
 						return _registrationFragment;
 					// Registration failure offers retry (main button) and cancel (secondary
 					// button), which the fail-fragment handlers map to retry and close.
@@ -408,22 +407,19 @@ namespace DradaDor.Droid.Core.SCA
 						_registrationFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_fingerprint,
 							Strings.Biometrics_Login_Title,
-							null,
-							useSecurityCodeText: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
+							useSecurityCodeDescValue: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
 						return _registrationFragment;
 					case BiometricsPageState.Fail:
 						_failFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_error_sca_card,
 							Strings.Biometrics_Login_Title,
-							null,
-							useSecurityCodeText: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
+							useSecurityCodeDescValue: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
 						return _failFragment;
 					case BiometricsPageState.Success:
 						_successFragment = new ActionFragment(
 							Resource.Drawable.bankGarrevan_signatureCore_ic_success_response,
 							Strings.Biometrics_Login_Title,
-							null,
-							useSecurityCodeText: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
+							useSecurityCodeDescValue: Strings.Biometrics_Register_Face_Id_Or_Finger_Print_Use_Security_Code);
 						return _successFragment;
 				}
 			}

@@ -96,11 +96,11 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently
             // A null secondary title means this screen offers only the main button, and only that
             // event is subscribed below.
             _actionFragment = new ActionFragment(
-                imageResource: Resource.Drawable.ic_card_materialize_success,
+                resourceId: Resource.Drawable.ic_card_materialize_success,
                 title: DradaDor.Localization.Strings.Materialization_Block_And_Replace_Confirmation_Title,
                 description: DradaDor.Localization.Strings.Materialization_Block_And_Replace_Confirmation_Description,
-                mainButtonText: DradaDor.Localization.Strings.All_Done_Message,
-                secondaryButtonText: null);
+                mainButtonTitle: DradaDor.Localization.Strings.All_Done_Message,
+                secondaryButtonTitle: null);
             // The commit is asynchronous and allows state loss, so it does not throw after state
             // is saved.
             SupportFragmentManager

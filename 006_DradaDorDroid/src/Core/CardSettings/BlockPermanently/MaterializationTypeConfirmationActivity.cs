@@ -114,11 +114,11 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently
             // A new fragment is built on every setup, even if one with the same tag is already
             // attached. The Replace call below swaps it in so only one stays in the container.
             _actionFragment = new ActionFragment(
-                imageResource: Resource.Drawable.ic_card_double,
+                resourceId: Resource.Drawable.ic_card_double,
                 title: DradaDor.Localization.Strings.Materialization_Type_Confirmation_Title,
                 description: DradaDor.Localization.Strings.Materialization_Type_Confirmation_Description,
-                mainButtonText: DradaDor.Localization.Strings.Confirm,
-                secondaryButtonText: DradaDor.Localization.Strings.Ask_For_A_Plastic_Card);
+                mainButtonTitle: DradaDor.Localization.Strings.Confirm,
+                secondaryButtonTitle: DradaDor.Localization.Strings.Ask_For_A_Plastic_Card);
             // The commit allows state loss, so it does not throw if the activity state is already
             // saved. The commit is asynchronous, so the fragment's views may not exist yet when
             // this method returns.

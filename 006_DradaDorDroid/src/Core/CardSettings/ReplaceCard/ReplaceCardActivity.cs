@@ -156,13 +156,13 @@ namespace DradaDor.Droid.Core.CardSettings.ReplaceCard
             // button.
             return pageState == ReplaceCardPageState.Success
                 ? _successActionFragment = new ActionFragment(
-                    imageResource: Resource.Drawable.success_icon,
+                    imageResourceId: Resource.Drawable.success_icon,
                     title: Strings.Request_Successfully_Registred,
-                    description: Strings.Confirmation_Email_Sent)
+                    subtitle: Strings.Confirmation_Email_Sent)
                 : _confirmationRequestFragment = new ActionFragment(
-                    imageResource: Resource.Drawable.card_replace_request_confirmation_image,
+                    imageResourceId: Resource.Drawable.card_replace_request_confirmation_image,
                     title: Strings.Replace_Card_Confirmation,
-                    description: Strings.Replace_Card_Information,
+                    subtitle: Strings.Replace_Card_Information,
                     mainButtonText: Strings.Confirm);
         }
 
