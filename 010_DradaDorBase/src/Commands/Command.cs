@@ -31,6 +31,12 @@ namespace DradaDor.Base.Commands
             return Command.With().Execute(execute).CanExecute(canExecute).ErrorHandler(errorHandler).Create();
         }
 
+        /// <summary>
+        /// The same, in the word the screens name the action with (executeAsync).
+        /// </summary>
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public static IReverseAsyncCommand ReverseAsync(Func<Task> executeAsync) => ReverseAsync(execute: executeAsync);
+
         public event EventHandler Executed;
 
         internal Command(

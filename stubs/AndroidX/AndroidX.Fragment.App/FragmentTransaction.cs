@@ -61,7 +61,7 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction Replace(int containerViewId, Fragment fragment) => Op(Kind.Replace, fragment, containerViewId);
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag) => Op(Kind.Replace, fragment, containerViewId, tag);
+        public FragmentTransaction Replace(int viewId, Fragment fragment, string tag) => Op(Kind.Replace, fragment, viewId, tag);
 
         public FragmentTransaction Remove(Fragment fragment) => Op(Kind.Remove, fragment);
 

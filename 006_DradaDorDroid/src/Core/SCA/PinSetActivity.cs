@@ -294,9 +294,9 @@ namespace DradaDor.Droid.Core.SCA
                 // changes after the activity has saved its state.
                 SupportFragmentManager?.BeginTransaction()
                     .Replace(
-                        Resource.Id.actionFrameLayout,
-                        _errorActionFragment,
-                        BiometricsPinErrorActionFragmentTag)
+                        viewId: Resource.Id.actionFrameLayout,
+                        fragment: _errorActionFragment,
+                        tag: BiometricsPinErrorActionFragmentTag)
                     .CommitAllowingStateLoss();
             }
             else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NoError)

@@ -204,7 +204,7 @@ namespace DradaDor.Droid.Core.UserProfile
                 _passwordFragment.SetMismatchErrorMessage(Strings.Create_Account_Password_Step_ConfirmPassword_Error_Text);
                 // Unlike a new-account form, this flow also asks for the current password, so that
                 // field is shown.
-                _passwordFragment?.SetCurrentPasswordVisibility(isVisible: true);
+                _passwordFragment?.SetCurrentPasswordVisibility(show: true);
             }
         }
         protected override void FindControls()
