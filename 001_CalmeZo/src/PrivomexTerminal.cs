@@ -98,6 +98,14 @@ namespace CalmeZo
         }
 
         /// <summary>
+        /// The same, in the word the SCA facade gives the PIN with: the challenge response (none
+        /// for a biometric factor).
+        /// </summary>
+        [System.Runtime.CompilerServices.OverloadResolutionPriority(-1)]
+        public static Task ValidateAuthenticationFactorAsync(Transaction transaction, string challengeResponse, AuthenticationFactorType authenticationFactorType, AuthenticationMode authenticationMode, object signature)
+            => ValidateAuthenticationFactorAsync(transaction, pin: challengeResponse, authenticationFactorType, authenticationMode, signature, null);
+
+        /// <summary>
         /// Completes the activation process using the path appropriate to the SDK's current mode.
         /// </summary>
         /// <returns>Returns a <see cref="EnrolmentData"/> instance containing personal authorization data.</returns>

@@ -102,7 +102,7 @@ namespace DradaDor.Droid.Services.StrongCustomerAuthentication.Idemia
             // A result that is not the Android type, or that has no crypto object, passes a null
             // signature to the kit.
             var androidBiometricResult = data as AndroidBiometricResult;
-            return PrivomexTerminal.ValidateAuthenticationFactorAsync(transaction, pin: null, authenticationFactorType, AuthenticationMode.Undefined, androidBiometricResult?.AuthenticationResult?.CryptoObject?.Signature);
+            return PrivomexTerminal.ValidateAuthenticationFactorAsync(transaction, challengeResponse: null, authenticationFactorType, AuthenticationMode.Undefined, androidBiometricResult?.AuthenticationResult?.CryptoObject?.Signature);
         }
 
         /// <summary>
