@@ -308,7 +308,7 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         // authorize screen.
         await UpdateViewStateAsync(cancellationToken);
         
-        _eventTracker.Display(page: "IntroductivePage");
+        _eventTracker.Display(pageName: "IntroductivePage");
 
         // A null parameter counts as no forced login.
         if (parameter?.ForceNewLogin ?? false)
@@ -394,7 +394,7 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         catch (Exception ex)
         {
             // Navigation errors are tracked and handled here and not rethrown to the command.
-            _eventTracker.DisplayError(productRef: null, page: "IntroductivePage", exception: ex);
+            _eventTracker.DisplayError(pageName: "IntroductivePage", exception: ex);
                     
             await TaskManager.ExecuteWithCancellationToken(ct => _errorHandler.HandleErrorAsync(ex, ct));
         }

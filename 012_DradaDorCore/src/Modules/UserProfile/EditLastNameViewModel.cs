@@ -227,7 +227,10 @@ namespace DradaDor.Core.Modules.UserProfile
                 IncrementBusyCounter();
                 try
                 {
-                    _eventTracker.Click("EditLastNameSubmitClicked", NavigationKey, "UserProfile");
+                    _eventTracker.Click(
+                        eventName: "EditLastNameSubmitClicked",
+                        sectionName: NavigationKey,
+                        translationSection: "UserProfile");
                     
                     // Only LastName is set on the profile sent, so the service receives a partial
                     // update.
@@ -246,7 +249,10 @@ namespace DradaDor.Core.Modules.UserProfile
 
         private Task ExecuteCancelAsync()
         {
-            _eventTracker.Click("EditLastNameCancelClicked", NavigationKey, "UserProfile");
+            _eventTracker.Click(
+                eventName: "EditLastNameCancelClicked",
+                sectionName: NavigationKey,
+                translationSection: "UserProfile");
         
             return _navigationService.DismissModalAsync(NavigationKey, "UserProfile");
         }

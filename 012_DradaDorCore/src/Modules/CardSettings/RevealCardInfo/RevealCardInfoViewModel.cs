@@ -208,7 +208,7 @@ namespace DradaDor.Core.Modules.CardSettings.RevealCardInfo
 
         private async Task CancelAsync(CancellationToken cancellationToken)
         {
-            _eventTracker.Click("RevealCardInfoCancelClicked", nameof(RevealCardInfo), Models.Enums.EventTracker.ClickActionOrigin.CardSettings.ToString());
+            _eventTracker.Click("RevealCardInfoCancelClicked", nameof(RevealCardInfo), Models.Enums.EventTracker.ClickActionOrigin.CardSettings);
             await _navigationService.DismissModalAsync(NavigationKey, nameof(DradaDor.Core.Modules.CardSettings));
         }
 

@@ -105,7 +105,7 @@ namespace DradaDor.Core.Modules.CardSettings.RevealPin
                 }
 
                 HasSuccessfullyLoaded = true;
-                _eventTracker.Click(_productRef, "RevealPinClicked", nameof(RevealPin), Models.Enums.EventTracker.ClickActionOrigin.CardSettings.ToString());
+                _eventTracker.Click(_productRef, "RevealPinClicked", nameof(RevealPin), Models.Enums.EventTracker.ClickActionOrigin.CardSettings);
                 DecrementBusyCounter();
             }
             catch (Exception ex)
@@ -128,7 +128,7 @@ namespace DradaDor.Core.Modules.CardSettings.RevealPin
 
         private Task ExecuteCancelAsync()
         {
-            _eventTracker.Click(_productRef, "RevealPinCancelClicked", nameof(RevealPin), Models.Enums.EventTracker.ClickActionOrigin.CardSettings.ToString());
+            _eventTracker.Click(_productRef, "RevealPinCancelClicked", nameof(RevealPin), Models.Enums.EventTracker.ClickActionOrigin.CardSettings);
             return _navigationService.DismissModalAsync(NavigationKey, nameof(DradaDor.Core.Modules.CardSettings));
         }
 

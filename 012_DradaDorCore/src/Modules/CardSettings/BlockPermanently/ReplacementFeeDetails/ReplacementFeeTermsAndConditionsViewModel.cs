@@ -95,7 +95,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
                 // whatever fails.
                 IncrementBusyCounter();
                 // The display event is sent on the first load and again on every retry.
-                _eventTracker.Display(_cardSettingsParameter?.ProductReference, "ReplacementFee");
+                _eventTracker.Display(_cardSettingsParameter?.ProductReference, name: "ReplacementFee");
 
                 await SetReplacementInformationAsync(cancellationToken);
 
@@ -127,12 +127,12 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
                 // handler and leave the previous kind in place.
                 ServiceErrorKind = exception.ErrorKind;
 
-                _eventTracker.Error(exception, _cardSettingsParameter?.ProductReference);
+                _eventTracker.Error(exception, productId: _cardSettingsParameter?.ProductReference);
                 await ErrorHandler.HandleInternalErrorAsync(exception, context: nameof(StartAsync));
             }
             catch (Exception exception)
             {
-                _eventTracker.Error(exception, _cardSettingsParameter?.ProductReference);
+                _eventTracker.Error(exception, productId: _cardSettingsParameter?.ProductReference);
                 await TaskManager.ExecuteWithCancellationToken(ct => ErrorHandler.HandleErrorAsync(exception, ct)); 
             }
             finally
@@ -201,26 +201,26 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDeta
             // goes back to card settings.
             if (_replacementFeeType.Equals(ReplacementFeeType.SufficientAmount))
             {
-                _eventTracker.Click(_cardSettingsParameter?.ProductReference, "ReplacementFeeTermsAndConditionConfirmClicked", "ReplacementFeeTermsAndConditions", "DeliveryDetails");
+                _eventTracker.Click(productId: _cardSettingsParameter?.ProductReference, action: "ReplacementFeeTermsAndConditionConfirmClicked", origin: "ReplacementFeeTermsAndConditions", destination: "DeliveryDetails");
 
                 var navigationParameter = new CardSettingsParameter(_cardSettingsParameter?.ProductReference, _cardSettingsParameter?.CardRef, _cardSettingsParameter?.CardClass);
 
                 return _navigationService.NavigateToAsync(NavigationKey, "DeliveryDetails", navigationParameter);
             }
 
-            _eventTracker.Click(_cardSettingsParameter?.ProductReference, "ReplacementFeeTermsAndConditionConfirmClicked", "ReplacementFeeTermsAndConditions", "CardSettings");
+            _eventTracker.Click(productId: _cardSettingsParameter?.ProductReference, action: "ReplacementFeeTermsAndConditionConfirmClicked", origin: "ReplacementFeeTermsAndConditions", destination: "CardSettings");
             return _navigationService.DismissTopAsync(NavigationKey, "CardSettings");
         }
 
         private Task ExecuteCancelAsync()
         {
-            _eventTracker.Click(_cardSettingsParameter?.ProductReference, "ReplacementFeeTermsAndConditionCancelClicked", "ReplacementFeeTermsAndConditions", "CardSettings");
+            _eventTracker.Click(productId: _cardSettingsParameter?.ProductReference, action: "ReplacementFeeTermsAndConditionCancelClicked", origin: "ReplacementFeeTermsAndConditions", destination: "CardSettings");
             return _navigationService.DismissTopAsync(NavigationKey, "CardSettings");
         }
 
         private async Task ExecuteRetryAsync()
         {
-            _eventTracker.Click(_cardSettingsParameter?.ProductReference, "ReplacementFeeRetryClicked", "ReplacementFeeTermsAndConditions", "ReplacementFeeTermsAndConditions");
+            _eventTracker.Click(productId: _cardSettingsParameter?.ProductReference, action: "ReplacementFeeRetryClicked", origin: "ReplacementFeeTermsAndConditions", destination: "ReplacementFeeTermsAndConditions");
             // Runs the whole load again, including reading the navigation parameter.
             await TaskManager.ExecuteWithCancellationToken(StartAsync);
         }
