@@ -91,7 +91,7 @@ namespace DradaDor.Core.Modules.AddCard
                     break;
             }
 
-            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, message, Strings.DialogService_ButtonError_Ok, CancellationToken.None);
+            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, message, Strings.DialogService_ButtonError_Ok);
         }
 
         protected override async Task SetTitleAsync(CancellationToken cancellationToken)

@@ -140,7 +140,7 @@ namespace DradaDor.Core.Modules.CreateAccount
             //Track user errors
             EventTracker?.DisplayError(null, "CreateAccount", serviceException, valueTracking);
 
-            return _dialogService.ShowAsync(title, message, Strings.DialogService_ButtonError_Ok, CancellationToken.None);
+            return _dialogService.ShowAsync(title, message, Strings.DialogService_ButtonError_Ok);
         }
     }
 }

@@ -204,7 +204,7 @@ namespace DradaDor.Core.Modules.SCA
 							await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, cancellationToken);
 							await ExecuteErrorSecondaryButtonAsync();
 						}
-						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isDestructive: false, cancellationToken))
+						else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isOkDestructive:  false, cancellationToken))
 						{
 							await ExecuteErrorPrimaryButtonAsync();
 						}
@@ -244,7 +244,7 @@ namespace DradaDor.Core.Modules.SCA
 						await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, cancellationToken);
 						await ExecuteErrorSecondaryButtonAsync();
 					}
-					else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isDestructive: false, cancellationToken))
+					else if (await _dialogService.ShowAsync(ErrorData.Title, ErrorData.Message, ErrorData.SecondaryButtonText, ErrorData.PrimaryButtonText, isOkDestructive:  false, cancellationToken))
 					{
 						await ExecuteErrorPrimaryButtonAsync();
 					}

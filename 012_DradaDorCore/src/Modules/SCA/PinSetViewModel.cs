@@ -365,7 +365,7 @@ namespace DradaDor.Core.Modules.SCA
         private Task ShownBiometricsInvalidatedDialogAsync(CancellationToken cancellationToken)
         {
             _hasBiometricsInvalidatedDialogBeenShown = true;
-            return _dialogService.ShowAsync(Strings.Sca_Biometrics_Invalidated_Title, Strings.Sca_Biometrics_Invalidated_Description, string.Empty, Strings.Common_PopIn_Ok, false, cancellationToken);
+            return _dialogService.ShowAsync(Strings.Sca_Biometrics_Invalidated_Title, Strings.Sca_Biometrics_Invalidated_Description, string.Empty, Strings.Common_PopIn_Ok, cancellationToken: cancellationToken);
         }
 
         private Task ExecuteBackAsync()
