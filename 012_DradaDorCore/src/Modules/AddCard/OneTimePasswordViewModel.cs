@@ -364,7 +364,7 @@ namespace DradaDor.Core.Modules.AddCard
 
                 _addCardData.Association.Hint = requestVerificationData.Hint;
             
-                _addCardService.AddParameter(AddCardData, _addCardData);
+                _addCardService.ChangeParameterObject(AddCardData, _addCardData);
             }
             catch (ServiceException serviceException)
             {
@@ -414,7 +414,7 @@ namespace DradaDor.Core.Modules.AddCard
                     break;
             }
 
-            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, errorMessage, Strings.DialogService_ButtonError_Ok, CancellationToken.None);
+            return _dialogService.ShowAsync(Strings.Add_A_Card_Failure_Registration_PopIn_Title, errorMessage);
         }
 
         private string GetSpecificErrorMessage(string metaMessage)

@@ -229,7 +229,7 @@ namespace DradaDor.Core.Modules.Discover
             try
             {
                 _serviceFilteringComponentViewModel?.SetServiceFilterBannerVisibility(false);
-                _affiliatesService.SetSelectedCategories(selectedCategories);
+                _affiliatesService.UpdateSelectedCategories(selectedCategories);
                 SearchQuery = _affiliatesService.GetCurrentSearchQuery();
                 if (_headerAndSearchComponentViewModel != null)
                 {
@@ -264,7 +264,7 @@ namespace DradaDor.Core.Modules.Discover
         {
             try
             {
-                _affiliatesService.SetSelectedServices(selectedServices);
+                _affiliatesService.UpdateSelectedServices(selectedServices);
 
                 if (_categoriesComponentViewModel != null)
                 {

@@ -158,7 +158,7 @@ namespace DradaDor.Core.Modules.MorePage
             moreItemsViewModel.Add(new SeparatorCellViewModel());
 
             // The flag is read, but the notification cell below is built whatever it returns.
-            var canUpdateSettings = await _featureFlippingService.IsActiveAsync(FeatureFlippingParameters.FeatureFlippingUpdateAuthenticatedUserSettings, cancellationToken);
+            var canUpdateSettings = await _featureFlippingService.GetStatusAsync(FeatureFlippingParameters.FeatureFlippingUpdateAuthenticatedUserSettings, cancellationToken);
             // The switch starts from the current notification status, not from the stored
             // preference, so it matches the real registration state when the page opens.
             moreItemsViewModel.Add(new SwitchExpandCellViewModel(Strings.MorePage_Notification_Title, TryGetStringWithoutException(() => Strings.ResourceManager.GetString(Strings.MorePage_Notification_Icon)), Strings.MorePage_Notification_Description, DefaultExecuteCellCommandAsync<SwitchExpandCellViewModel>(OnNotificationCellClickedAsync), new CellViewModelBehavior { HideTitle = true }, DefaultExecuteCellCommandAsync<SwitchExpandCellViewModel, bool>(OnNotificationSwitchToggledAsync, DefaultCanExecuteSecondaryInteractionAsync), _notificationService.GetStatus()));

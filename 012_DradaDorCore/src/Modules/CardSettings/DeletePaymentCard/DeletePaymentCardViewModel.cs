@@ -153,7 +153,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
             {
                 // Dismissing the dialog runs only after the removal succeeds; any caught failure
                 // leaves the screen open.
-                await _paymentFacade.DeleteCardAsync(
+                await _paymentFacade.RemoveCardAsync(
                     _cardReference,
                     cancellationToken);
 

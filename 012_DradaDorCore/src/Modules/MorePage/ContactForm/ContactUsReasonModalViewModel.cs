@@ -74,7 +74,7 @@ namespace DradaDor.Core.Modules.MorePage.ContactForm
         {
             try
             {
-                var contactReasons = await _contactService.GetContactReasonsAsync(cancellationToken);
+                var contactReasons = await _contactService.GetContactReasons(cancellationToken);
 
                 var viewModels = contactReasons.ToViewModels(ExecuteItemMainInteractionAsync);
 
