@@ -143,9 +143,9 @@ namespace DradaDor.Core.Modules.SCA
             _navigationService.AddOneWayLink(_biometricsAllSetNode, _biometricsPinSetNode, NavigationLink.PopTo);
             // PopToTab with the MyWallet tab parameter and the main page presenter key opens the
             // home page as a tab of the main page; the same pattern recurs in the other helpers.
-            _navigationService.AddOneWayLink(_biometricsAllSetNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsAllSetNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
             // The Cards tab variant lands on the card list.
-            _navigationService.AddOneWayLink(_biometricsAllSetNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsAllSetNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace DradaDor.Core.Modules.SCA
         {
             _navigationService.AddOneWayLink(_biometricsWarningNode, _biometricsPinSetNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsWarningNode, _introductivePageNode, NavigationLink.PopToRoot);
-            _navigationService.AddOneWayLink(_biometricsWarningNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
-            _navigationService.AddOneWayLink(_biometricsWarningNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsWarningNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
+            _navigationService.AddOneWayLink(_biometricsWarningNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         /// <summary>
@@ -170,8 +170,8 @@ namespace DradaDor.Core.Modules.SCA
             _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _biometricsRegistrationNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _biometricsAllSetNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _biometricsPinSetNode, NavigationLink.PopTo);
-            _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
-            _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
+            _navigationService.AddOneWayLink(_biometricsRegisterFaceIdNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         private void AddNavigationLinksFromFingerprintPage()
@@ -180,8 +180,8 @@ namespace DradaDor.Core.Modules.SCA
             _navigationService.AddOneWayLink(_biometricsFingerprintNode, _biometricsRegistrationNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsFingerprintNode, _biometricsAllSetNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsFingerprintNode, _biometricsPinSetNode, NavigationLink.PopTo);
-            _navigationService.AddOneWayLink(_biometricsFingerprintNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
-            _navigationService.AddOneWayLink(_biometricsFingerprintNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsFingerprintNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
+            _navigationService.AddOneWayLink(_biometricsFingerprintNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         /// <summary>
@@ -201,8 +201,8 @@ namespace DradaDor.Core.Modules.SCA
             // Returning to the introductive page from PIN entry clears the whole stack, unlike the
             // PopTo links above.
             _navigationService.AddOneWayLink(_biometricsPinSetNode, _introductivePageNode, NavigationLink.PopToRoot);
-            _navigationService.AddOneWayLink(_biometricsPinSetNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
-            _navigationService.AddOneWayLink(_biometricsPinSetNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsPinSetNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
+            _navigationService.AddOneWayLink(_biometricsPinSetNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         /// <summary>
@@ -227,8 +227,8 @@ namespace DradaDor.Core.Modules.SCA
             _navigationService.AddOneWayLink(_biometricsSetupNode, _biometricsRegisterFaceIdNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsSetupNode, _biometricsFingerprintNode, NavigationLink.PopTo);
             _navigationService.AddOneWayLink(_biometricsSetupNode, _biometricsAllSetNode, NavigationLink.PopTo);
-            _navigationService.AddOneWayLink(_biometricsSetupNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
-            _navigationService.AddOneWayLink(_biometricsSetupNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey(CoreConstants.ModuleName));
+            _navigationService.AddOneWayLink(_biometricsSetupNode, _homePageNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.MyWallet), CoreConstants.MainPageKey.ToPresenterKey());
+            _navigationService.AddOneWayLink(_biometricsSetupNode, _cardListNode, NavigationLink.PopToTab, new TabPresenterNodeParameter(MainPageTab.Cards), CoreConstants.MainPageKey.ToPresenterKey());
         }
 
         /// <summary>
