@@ -59,7 +59,7 @@ namespace DradaDor.Base.Api
 			// country.
 			var countryCode = currentCountryValue.ToString().ToLower();
 
-			var countryConfiguration = await this._countryConfigurationProvider.GetTechnicalConfigurationAsync(System.Threading.CancellationToken.None).ConfigureAwait(false);
+			var countryConfiguration = await this._countryConfigurationProvider.GetTechnicalConfigurationAsync().ConfigureAwait(false);
 			var benefitHost = countryConfiguration?.BenefitsApi?.Uri;
 			var authHost = countryConfiguration?.Authentication?.Uri;
 

@@ -127,7 +127,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 
 				// The card is saved and the cache invalidated before the cancellation check, so a
 				// cancel at that point still keeps the saved card but skips the success screen.
-				await _cardsService.ReplaceCardAsync(card, CancellationToken.None);
+				await _cardsService.ReplaceCardAsync(card);
 
 				// Invalidate the list of cards in cache
 				await _cardsService.InvalidateCacheAsync(cancellationToken);
@@ -187,7 +187,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 				// fetched again here.
 				if (Card == null)
 				{
-					var card = await _cardsService.GetCardByCardReferenceAsync(_parameter?.CardRef, UpdateMode.Default, cancellationToken);
+					var card = await _cardsService.GetCardByCardReferenceAsync(_parameter?.CardRef, cancellationToken: cancellationToken);
 					Card = card;
 				}
 
@@ -374,7 +374,7 @@ namespace DradaDor.Core.Modules.Payment.ApplePay
 			// ParameterReader the lookup gets a null reference.
 			await ReadParameterAsync();
 
-			var card = await _cardsService.GetCardByCardReferenceAsync(_parameter?.CardRef, UpdateMode.Default, cancellationToken);
+			var card = await _cardsService.GetCardByCardReferenceAsync(_parameter?.CardRef, cancellationToken: cancellationToken);
 			Card = card;
 
 			_eventTracker.Display(_parameter?.ProductRef, "AppleOneTimePassword");
