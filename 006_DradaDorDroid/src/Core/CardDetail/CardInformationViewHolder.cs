@@ -311,7 +311,7 @@ namespace DradaDor.Droid.Core.CardDetail
             {
                 // With no balances, the no-balance style from StyleHelper is shown instead of an
                 // empty field.
-                _balanceTextView.TextFormatted = CellViewModel?.HasBalances == true ? StyleHelper.GetBalanceAmountStyle(CellViewModel) : StyleHelper.GetNoBalanceAmountStyle();
+                _balanceTextView.TextFormatted = CellViewModel?.HasBalances == true ? CellViewModel.GetBalanceAmountStyle() : StyleHelper.GetNoBalanceAmountStyle();
             }
 
             if (_balanceExpirationDateTextView != null)

@@ -85,7 +85,7 @@ namespace DradaDor.Droid.Core.CardDetail
 
             // The background colour depends only on TransactionMovement, for both simple and
             // status rows.
-            ItemView.SetBackgroundColor(ColorHelper.GetTransactionStatusColorForBackground(CellViewModel!.TransactionMovement, _context));
+            ItemView.SetBackgroundColor(CellViewModel!.TransactionMovement.GetTransactionStatusColorForBackground(_context));
 
             // Every kind other than Simple takes the status layout.
             if (CellViewModel.TransactionDisplayKind == TransactionDisplayKind.Simple)

@@ -118,7 +118,7 @@ namespace DradaDor.Droid.Core.CardSettings
             if (_statusView != null)
             {
                 // With no view model the status colour falls back to the primary colour.
-                _statusView.Background = ColorHelper.GetColorToDrawable(CellViewModel?.ColorStatus ?? Models.Enums.Colors.Primary, ItemView.Context);
+                _statusView.Background = (CellViewModel?.ColorStatus ?? Models.Enums.Colors.Primary).GetColorToDrawable(ItemView.Context);
             }
 
             if (_mastercardLogoImageView != null)

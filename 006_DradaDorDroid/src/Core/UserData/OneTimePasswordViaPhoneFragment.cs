@@ -373,7 +373,7 @@ namespace DradaDor.Droid.Core.UserData
             if (startIndex >= 0 && endIndex >= 0 && startIndex <= endIndex)
             {
                 SpannableString spanString = new SpannableString(formattedDescription);
-                spanString.SetSpan(new CustomTypefaceSpan(FontHelper.UbuntuMedium(_descriptionTextView.Context)), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
+                spanString.SetSpan(new CustomTypefaceSpan(_descriptionTextView.Context.UbuntuMedium()), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
                 spanString.SetSpan(new StyleSpan(TypefaceStyle.Bold), startIndex, endIndex, SpanTypes.ExclusiveExclusive);
 
                 if (ViewModel?.IsLegalDisclaimerAvailable ?? false)

@@ -215,12 +215,12 @@ namespace DradaDor.Core.Modules.SCA
             }
             catch (ScaException scaException)
             {
-                ErrorData = ScaExceptionHelper.GetExceptionData(scaException);
+                ErrorData = scaException.GetExceptionData();
                 // Only exceptions that carry error data change the display type and the stored
                 // error type; any other ScaException is swallowed with no feedback.
                 if (ErrorData != null)
                 {
-                    ScaErrorDisplayMessageType = ScaExceptionHelper.GetScaErrorDisplayMessageType(scaException);
+                    ScaErrorDisplayMessageType = scaException.GetScaErrorDisplayMessageType();
                     // Stored so the dialog button handlers can choose their action from it.
                     _errorType = scaException.ErrorType;
                     

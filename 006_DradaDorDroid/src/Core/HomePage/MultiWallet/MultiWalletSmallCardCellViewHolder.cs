@@ -97,13 +97,13 @@ public class MultiWalletSmallCardCellViewHolder : ViewHolderBase<SmallCardMultiw
 			_productText.Text = cardMultiwalletCellViewModel.CardProduct;
 
 		if (_amountText != null)
-			_amountText.TextFormatted = StyleHelper.GetUbuntuSmallBalanceAmountStyle(cardMultiwalletCellViewModel);
+			_amountText.TextFormatted = cardMultiwalletCellViewModel.GetUbuntuSmallBalanceAmountStyle();
 		
 		if (_cardIdentifierText != null)
 			_cardIdentifierText.Text = CellViewModel.CardIdentifier;
 
 		if (_status != null)
-			_status.Background = ColorHelper.GetColorToDrawable(CellViewModel.CardStatusColor, _status.Context);
+			_status.Background = CellViewModel.CardStatusColor.GetColorToDrawable(_status.Context);
 	}
 
 	private void ShowCardDetails()

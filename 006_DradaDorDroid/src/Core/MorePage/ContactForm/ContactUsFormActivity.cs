@@ -227,7 +227,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
 
             // Set style on selected text (FAQ)
             spannableAll.SetSpan(
-                new CustomTypefaceSpan(FontHelper.UbuntuMedium(_faqTextView!.Context!)),
+                new CustomTypefaceSpan(_faqTextView!.Context!.UbuntuMedium()),
                 start,
                 end,
                 SpanTypes.ExclusiveExclusive);
@@ -544,7 +544,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
 
             // The keyboard is hidden before the e-mail step because the phone field may still have
             // it open.
-            KeyboardHelper.HideSoftKeyboard(this);
+            this.HideSoftKeyboard();
 
             ViewModel?.SendEmailAsyncCommand?.ExecuteAsync()
                 .FireAndForgetSafeAsync(ViewModel.ErrorHandler);
@@ -679,7 +679,7 @@ namespace DradaDor.Droid.Core.MorePage.ContactForm
         {
             // The keyboard is hidden before the confirmation panel is shown so it does not cover
             // the panel.
-            KeyboardHelper.HideSoftKeyboard(this);
+            this.HideSoftKeyboard();
 
             if (_contactUsSuccessView != null)
             {
