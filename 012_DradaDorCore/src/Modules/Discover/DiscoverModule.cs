@@ -43,10 +43,10 @@ namespace DradaDor.Core.Modules.Discover
             // Each keyed strategy is registered under a FilterStrategy value. The option variants
             // also carry a tuple naming another IFilterStrategy key, and both AllOption and
             // AllCardsOption map to the same strategy class.
-            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllOption, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.All) });
-            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllCardsOption, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCards) });
-            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllOptionWithMap, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCards) });
-            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllCardsOptionWithMap, new (Type, object)[] { (typeof(IFilterStrategy), FilterStrategy.AllCardsOption) });
+            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllOption, (typeof(IFilterStrategy), FilterStrategy.All));
+            container.RegisterScope<IFilterStrategy, AllOptionFilterStrategy>(FilterStrategy.AllCardsOption, (typeof(IFilterStrategy), FilterStrategy.AllCards));
+            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllOptionWithMap, (typeof(IFilterStrategy), FilterStrategy.AllCards));
+            container.RegisterScope<IFilterStrategy, WithOutletMapFilterStrategy>(FilterStrategy.AllCardsOptionWithMap, (typeof(IFilterStrategy), FilterStrategy.AllCardsOption));
             // Custom and None both resolve to NoFilterStrategy, which applies no filtering.
             container.RegisterScope<IFilterStrategy, CardsLoopsFilterStrategy>(FilterStrategy.All);
             container.RegisterScope<IFilterStrategy, LoopsFilterStrategy>(FilterStrategy.AllCards);

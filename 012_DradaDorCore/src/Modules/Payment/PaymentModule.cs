@@ -28,24 +28,24 @@ namespace DradaDor.Core.Modules.Payment
             // The IPaymentFacade dependency is bound to the VeltalixPayAuth value only for this
             // view model. Apple Pay and Google Pay below each bind their own value, so the three
             // share the facade type but not its variant.
-            container.RegisterScopeIfNeeded<VeltalixPayDigitizationViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.VeltalixPayAuth) });
+            container.RegisterScopeIfNeeded<VeltalixPayDigitizationViewModel>(parameters: (typeof(IPaymentFacade), ContactLessPayment.VeltalixPayAuth));
             container.RegisterScopeIfNeeded<VeltalixPayPaymentTransactionViewModel>();
             container.RegisterScopeIfNeeded<VeltalixPayAuthViewModel>();
-            container.RegisterScopeIfNeeded<ApplePayViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.ApplePayAuth) });
+            container.RegisterScopeIfNeeded<ApplePayViewModel>(parameters: (typeof(IPaymentFacade), ContactLessPayment.ApplePayAuth));
             container.RegisterScopeIfNeeded<ApplePayOneTimePasswordViewModel>();
             container.RegisterScopeIfNeeded<ApplePaySuccessViewModel>();
             container.RegisterScopeIfNeeded<MerchantEmvQrCodeTransactionPaymentViewModel>();
             container.RegisterScopeIfNeeded<MerchantEmvQrCodeTransactionStatusViewModel>();
             container.RegisterScopeIfNeeded<QrCodeReaderViewModel>();
-            container.RegisterScopeIfNeeded<GooglePaySplashScreenViewModel>(subDependenciesKeys: new[] { (typeof(IPaymentFacade), (object)ContactLessPayment.GooglePayAuth) });
+            container.RegisterScopeIfNeeded<GooglePaySplashScreenViewModel>(parameters: (typeof(IPaymentFacade), ContactLessPayment.GooglePayAuth));
             container.RegisterScopeIfNeeded<GooglePayErrorViewModel>();
             // These three names are the only keys AmountValidatorStrategyFactory can return.
             // Removing or renaming one leaves that branch of the switch with nothing to resolve.
-            container.RegisterSingleton<ILocalizedValidator, AmountIntegerValidator>(key: "AmountIntegerValidator");
-            container.RegisterSingleton<ILocalizedValidator, AmountDecimalValidator>(key: "AmountDecimalValidator");
+            container.RegisterSingleton<ILocalizedValidator, AmountIntegerValidator>(name: "AmountIntegerValidator");
+            container.RegisterSingleton<ILocalizedValidator, AmountDecimalValidator>(name: "AmountDecimalValidator");
             // Same type as "AmountDecimalValidator", under its own name, so the default can later
             // point at a different validator without touching the Decimal case.
-            container.RegisterSingleton<ILocalizedValidator, AmountDecimalValidator>(key: "DefaultValidator");
+            container.RegisterSingleton<ILocalizedValidator, AmountDecimalValidator>(name: "DefaultValidator");
             // Each resolution reads the PaymentConfiguration passed in, so a country change takes
             // effect on the next resolve rather than being fixed at startup.
             container.RegisterTransientFactory<ILocalizedValidator, PaymentConfiguration>(AmountValidatorStrategyFactory);
