@@ -13,6 +13,12 @@ namespace DradaDor.Base.ViewModels
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
 
         /// <summary>
+        /// The property the expression reads is announced, e.g. () => TermsAndConditionsUrl.
+        /// </summary>
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression) =>
+            RaisePropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name);
+
+        /// <summary>
         /// A blank property name leaves the field unassigned as well as unannounced. Null-to-null,
         /// or a value its old value's Equals accepts, counts as unchanged.
         /// </summary>

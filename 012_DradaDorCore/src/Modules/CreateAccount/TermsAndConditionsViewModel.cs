@@ -88,7 +88,7 @@ namespace DradaDor.Core.Modules.CreateAccount
                     {
                         // On retry the URL value stays the same, so a change notification is
                         // raised to make the view load the page again.
-                        RaisePropertyChanged(nameof(TermsAndConditionsUrl));
+                        RaisePropertyChanged(() => TermsAndConditionsUrl);
                     }
                 });
             }
