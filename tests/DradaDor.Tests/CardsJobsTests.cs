@@ -629,7 +629,8 @@ namespace DradaDor.Tests
             using var device = ColombiaDevice.LogIn(_servers, _data);
             device.Do("tap navigation_item_discover", "fragments: DiscoverCoreFragment");
 
-            Assert.Contains("== MainActivity\nfragments: CardsMainPageCoreFragment", device.Do("back", "== MainActivity"));
+            // Waits for the cards tab itself: the tab switch may land a screen after the Back.
+            device.Do("back", "== MainActivity\nfragments: CardsMainPageCoreFragment");
             Assert.Contains("== (no activity: the app is closed)", device.Do("back"));
         }
     }
