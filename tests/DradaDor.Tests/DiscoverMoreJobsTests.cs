@@ -242,11 +242,13 @@ namespace DradaDor.Tests
         }
 
         // Job 52 from a Batch link: the start opens the details over whichever screen it reached first
-        // (here the rate pop-in), which hands the notification on to them.
-        [Fact]
-        public async Task A_notification_opened_over_a_pop_in_carries_its_title()
+        // (Colombia's rate pop-in, Peru's PIN screen), which hands the notification on to them.
+        [Theory]
+        [InlineData(typeof(DradaDor.Droid.Core.MorePage.RateAndFeedbackActivity))]
+        [InlineData(typeof(DradaDor.Droid.Core.SCA.PinSetActivity))]
+        public async Task A_notification_opened_over_the_first_screen_carries_its_title(Type screen)
         {
-            var popin = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(DradaDor.Droid.Core.MorePage.RateAndFeedbackActivity));
+            var popin = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(screen);
             var intent = new Android.Content.Intent();
             var writer = (IParameterWriter)popin.GetType().GetMethod("GetParameterWriterFor", BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(Type), typeof(Android.Content.Intent) })
                 .Invoke(popin, new object[] { typeof(DradaDor.Droid.Core.Notifications.NotificationList.NotificationDetailsActivity), intent });

@@ -87,14 +87,20 @@ namespace DradaDor.Droid.Core.SCA
             new BiometricsParameterReader(intent);
 
         /// <summary>
-        /// Only the block-the-app screen gets its own parameter writer; every other target gets the
-        /// biometrics writer.
+        /// The block-the-app screen gets its own parameter writer and a notification's details the
+        /// base one; every other target gets the biometrics writer.
         /// </summary>
         protected override IParameterWriter GetParameterWriterFor(Type activity, Intent intent)
         {
             if (activity == typeof(BiometricsBlockTheAppActivity))
             {
                 return new ScaBlockAppParameterWriter(intent);
+            }
+
+            // A notification's details open over the PIN screen the start reached first.
+            if (activity == typeof(Notifications.NotificationList.NotificationDetailsActivity))
+            {
+                return base.GetParameterWriterFor(activity, intent);
             }
 
             return new BiometricsParameterWriter(intent);
