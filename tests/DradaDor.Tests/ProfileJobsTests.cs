@@ -61,8 +61,8 @@ namespace DradaDor.Tests
             MyProfile = new MyProfileConfiguration { Constraints = new List<EditMyProfileConstraints> { new() { Key = key, Validators = validators } } }
         };
 
-        [Fact]
-        public async Task Job40_the_profile_shows_the_seed_user_by_the_seed_edit_rules()
+        /// <summary>The seed user's profile under the seed edit rules and the country's features; the test may change it before the profile shows.</summary>
+        private UserProfile SeedProfile(string country)
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
@@ -71,9 +71,16 @@ namespace DradaDor.Tests
             var rules = new UserProfileEditionConfigurationAdapter(Fake<IEventTracker>())
                 .Adapt(seed["user_edition"]!.ToObject<UserProfileEditionConfigurationDto>(JsonSerializer.CreateDefault()));
             var profile = new UserProfileAdapter().Adapt(seed["users"]![0]!["profile"]!.ToObject<UserProfileDto>(JsonSerializer.CreateDefault()));
-            _answers["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia");
+            _answers["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country);
             _answers["GetEditProfileConfigurationAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<UserProfileEditionConfiguration>>(new() { ["GetAsync"] = rules });
             _answers["GetUserProfileAsync"] = CoreDFake.Of<DradaDor.Base.AppService.IAppServiceBase<UserProfile>>(new() { ["GetAsync"] = profile });
+            return profile;
+        }
+
+        [Fact]
+        public async Task Job40_the_profile_shows_the_seed_user_by_the_seed_edit_rules()
+        {
+            SeedProfile("colombia");
             var viewModel = Make<UserProfileViewModel>();
 
             await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
@@ -85,6 +92,19 @@ namespace DradaDor.Tests
             await items.Single(i => i.Content == "+573001234567").GroupItemClickCommand.ExecuteAsync(true);
             var phone = Assert.IsType<EditPhoneNumberParameter>(Call("NavigateToAsync")[2]);
             Assert.True(phone.DoesNeedVerification);
+        }
+
+        // Job 40 after a sign-up (job 7): the sign-up never sets a title, so it sends no greeting
+        // and the new account's profile offers its "add your title" entry, not a title "none".
+        [Fact]
+        public async Task Job40_an_account_signed_up_without_a_title_offers_to_add_one()
+        {
+            SeedProfile("colombia").Greetings = new AccountAdapter().Adapt(new Account { Username = "rosa.flores@example.com", FirstName = "Rosa" })!.Greetings;
+            var viewModel = Make<UserProfileViewModel>();
+
+            await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
+
+            Assert.Contains(viewModel.CellViewModels.OfType<EmptyItemCellViewModel>(), c => c.Content == Strings.User_Profile_Add_Your_Salutation);
         }
 
         [Fact]

@@ -1602,7 +1602,7 @@ namespace DradaDor.Models.Enums
         Mrs,
 
         // Names the callers use.
-        Unknown = 3
+        Unknown = None
     }
 
     /// <summary>
