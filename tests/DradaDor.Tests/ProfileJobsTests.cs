@@ -13,6 +13,7 @@ using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewModels;
 using DradaDor.Base.ViewServices;
+using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Core.Modules.Base.Validators;
 using DradaDor.Core.Modules.OptIn;
 using DradaDor.Core.Modules.UserProfile;
@@ -105,6 +106,21 @@ namespace DradaDor.Tests
             await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
 
             Assert.Contains(viewModel.CellViewModels.OfType<EmptyItemCellViewModel>(), c => c.Content == Strings.User_Profile_Add_Your_Salutation);
+        }
+
+        // Jobs 5 and 40 in Peru: every start asks for the SCA PIN first, so the profile offers the
+        // SCA biometrics row and no native biometric switch, which would do nothing there.
+        [Fact]
+        public async Task Job40_Peru_offers_the_sca_biometrics_row_and_no_native_switch()
+        {
+            _answers["IsPhoneSecureForBiometrics"] = true;
+            SeedProfile("peru");
+            var viewModel = Make<UserProfileViewModel>();
+
+            await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
+
+            Assert.Contains(viewModel.CellViewModels.OfType<GroupItemCellViewModel>(), c => c.Label == Strings.Biometrics_Title);
+            Assert.Empty(viewModel.CellViewModels.OfType<SwitchCellViewModel>());
         }
 
         [Fact]
