@@ -163,6 +163,8 @@ public static class BenefitsRoutes
             var body = await Api.Body(request);
             return OnCard(request, u, key, (_, card) =>
             {
+                if (PermanentlyBlocked.Contains((string)card["status"]))
+                    return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                 if ((string)body["new_pin"] == null || (string)body["new_pin"] != (string)body["new_pin_verification"])
                     return Api.Error(400, "BAD_REQUEST", "The new PIN and its confirmation differ.");
                 if (card["pin"] != null && (string)card["pin"] != (string)body["old_pin"])
@@ -672,13 +674,17 @@ public static class BenefitsRoutes
         var settings = replacement["settings"]!.AsObject();
         settings["is_blocked_temporarily"] = false;
         settings["can_be_activated"] = !isVirtual;
+        // A new card is not due for renewal.
+        settings["is_renew_card_field_displayed"] = false;
+        settings["is_renew_card_field_enabled"] = false;
+        settings["card_renewal_eligibility"] = "not_eligible";
         foreach (var balance in card["balances"]!.AsArray())
             balance!["remaining_amount"] = 0d;
         card["status"] = status;
         card["settings"]!["is_blocked_temporarily"] = false;
         card["settings"]!["is_blocked_card_field_displayed"] = false;
-        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN and details are no longer offered.
-        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed" })
+        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN, details and renewal are no longer offered.
+        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed", "is_renew_card_field_displayed", "is_renew_card_field_enabled" })
             card["settings"]![field] = false;
         Store.Cards(user).Add(replacement);
     }
@@ -857,7 +863,7 @@ public static class BenefitsRoutes
             var body = t.Action switch
             {
                 _ when done != null => $"<p>{done}</p>",
-                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)(card["pan"] ?? card["masked_pan"]))}</p><p>Expires: {card["expiration_date"]}</p>",
+                "card-reveal" => $"<p>Number: {WebUtility.HtmlEncode((string)(card["pan"] ?? card["masked_pan"]))}</p><p>Expires: {((DateTime?)card["expiration_date"])?.ToString("MM/yy", CultureInfo.InvariantCulture)}</p>",
                 "GET_PIN" => card["pin"] == null ? "<p>No PIN is set for this card.</p>" : $"<p>PIN: {WebUtility.HtmlEncode((string)card["pin"])}</p>",
                 "SET_PIN" or "ALL" => "<form method=\"post\"><label>New PIN <input name=\"pin\" type=\"password\"></label><button type=\"submit\">Set PIN</button></form>",
                 "replacement" => "<form method=\"post\"><select name=\"form_factor\"><option value=\"plastic\">Plastic</option><option value=\"virtual\">Virtual</option></select><button type=\"submit\">Replace card</button></form>",
