@@ -1,9 +1,11 @@
 // Stand-in for the card issuer's side of the payment networks (/issuer): the token a wallet's token
 // service makes for a card is issued at its digitization (its DPAN and the authentication data);
-// the token service tells the issuer when it provisioned that token (then the card lists it) and
-// when it deleted it; a contactless terminal's payment with a token (DPAN, amount, currency,
-// cryptogram) is authorized on the card behind it, with the card's balance and daily limit, debited
-// and recorded as the QR code payments are.
+// the token service tells the issuer when it provisioned that token (then the card lists it, and the
+// issuer hands the token's key, which the wallet makes its cryptograms with) and when it deleted it;
+// a contactless terminal's payment with a token (DPAN, amount, currency, cryptogram, counter) is
+// authorized on the card behind it when the issuer's own cryptogram over amount, currency and
+// counter matches, the counter is new and the currency is the card's, with the card's balance and
+// daily limit, debited and recorded as the QR code payments are.
 using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
@@ -15,6 +17,12 @@ public static class IssuerRoutes
 {
     /// <summary>The tokens issued at a digitization and not provisioned yet, by DPAN.</summary>
     static readonly Dictionary<string, (JsonObject Card, string Wallet, string Authentication)> Issued = new();
+
+    /// <summary>The key of each provisioned token and the counters (ATC) of its cryptograms seen so far, by DPAN.</summary>
+    static readonly Dictionary<string, (byte[] Key, HashSet<string> Counters)> Keys = new();
+
+    /// <summary>ISO 4217 numeric codes of the currencies the cards hold.</summary>
+    static readonly Dictionary<string, string> Numeric = new() { ["COP"] = "170", ["EUR"] = "978", ["PEN"] = "604", ["USD"] = "840" };
 
     public static void Map(RouteGroupBuilder g, Store store)
     {
@@ -33,7 +41,9 @@ public static class IssuerRoutes
                     ["device_name"] = "Phone", ["device_type"] = "phone", ["token_type"] = "device", ["token_status"] = "active",
                     ["wallet_service_provider"] = issued.Wallet, ["dpan_id"] = dpan, ["fpan_id"] = "FPAN-" + issued.Card["card_ref"]
                 });
-                return Api.Ok();
+                var key = RandomNumberGenerator.GetBytes(32);
+                Keys[dpan] = (key, new HashSet<string>());
+                return Api.Ok(new JsonObject { ["key"] = Convert.ToBase64String(key) });
             }
         });
 
@@ -46,22 +56,33 @@ public static class IssuerRoutes
                 if (found == null)
                     return Api.Error(404, "NOT_FOUND", $"No token {dpan}.");
                 found.Value.Card["digitalization_details"]!.AsArray().Remove(found.Value.Detail);
+                Keys.Remove(dpan);
                 return Api.Ok();
             }
         });
 
-        // A terminal's payment with a token: amount in minor units, currency as ISO 4217 numeric.
+        // A terminal's payment with a token: amount in minor units, currency as ISO 4217 numeric, counter (atc) in hex.
         g.MapPost("/authorizations", async (HttpRequest request) =>
         {
             var body = await Api.Body(request);
             var amount = (double?)body["amount"] ?? 0;
             lock (store.Gate)
             {
-                var found = Token(store, (string)body["dpan_id"]);
-                if (found == null || string.IsNullOrEmpty((string)body["cryptogram"]))
-                    return Api.Ok(new JsonObject { ["result"] = "declined", ["reason"] = "unknown_token" });
+                var dpan = (string)body["dpan_id"];
+                var found = Token(store, dpan);
+                if (found == null || !Keys.TryGetValue(dpan!, out var token))
+                    return Declined("unknown_token");
+                var currency = (string)body["currency"] ?? "";
+                var atc = ((string)body["atc"] ?? "").ToUpperInvariant();
+                var expected = Convert.ToHexString(Cryptogram(token.Key, (long)Math.Round(amount), currency, atc));
+                if (!string.Equals(expected, (string)body["cryptogram"], StringComparison.OrdinalIgnoreCase))
+                    return Declined("invalid_cryptogram");
+                if (!token.Counters.Add(atc))
+                    return Declined("reused_atc");
                 var card = found.Value.Card;
                 var balance = card["balances"]!.AsArray().FirstOrDefault();
+                if (balance != null && Numeric.GetValueOrDefault((string)balance["currency"] ?? "") != currency.TrimStart('0'))
+                    return Declined("currency_mismatch");
                 if (amount <= 0 || balance == null)
                     return Api.Error(400, "BAD_REQUEST", "The payment has no amount to pay.");
                 var reason = BenefitsRoutes.Debit(card, amount, (string)body["merchant_name"] ?? "Contactless payment");
@@ -73,6 +94,12 @@ public static class IssuerRoutes
             }
         });
     }
+
+    static IResult Declined(string reason) => Api.Ok(new JsonObject { ["result"] = "declined", ["reason"] = reason });
+
+    /// <summary>The application cryptogram the token's key makes over the amount (minor units), the currency (4 BCD digits) and the counter, as the wallet makes it.</summary>
+    static byte[] Cryptogram(byte[] key, long amount, string currency, string atc) =>
+        HMACSHA256.HashData(key, Encoding.ASCII.GetBytes(string.Create(CultureInfo.InvariantCulture, $"{amount}|{currency.PadLeft(4, '0')}|{atc}")))[..8];
 
     /// <summary>A new token for the card in the wallet: its DPAN (a card number of the card's range) and the authentication data the token service proves it with.</summary>
     public static (string Dpan, string Authentication) Issue(Store store, JsonObject card, string wallet, string nonce)

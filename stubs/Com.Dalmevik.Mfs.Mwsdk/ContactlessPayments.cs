@@ -3,7 +3,8 @@
 // payment asks the app for the cardholder's verification (CDCVM); once verified, through the
 // device's biometric or screen-lock prompt (DeviceCVMVerifier), the next tap pays the amount the
 // reader asked, with one of the card's payment keys: the answer carries the token's card number
-// (DPAN), the cryptogram and the issuer's URL, where the terminal asks for the authorization.
+// (DPAN), the counter (ATC), the cryptogram made with the key the issuer handed for the token over
+// amount, currency and counter, and the issuer's URL, where the terminal asks for the authorization.
 // PaymentBusinessService also lets the app verify the cardholder before the tap.
 using System;
 using System.Collections.Generic;
@@ -210,13 +211,14 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                 // The processing options ask the reader for the amount (9F02, 6 bytes) and its currency (5F2A, 2 bytes).
                 return Tlv(0x6F, Tlv(0x84, data), Tlv(0xA5, Tlv(0x50, Encoding.ASCII.GetBytes("MASTERCARD")), Tlv(0x9F38, new byte[] { 0x9F, 0x02, 0x06, 0x5F, 0x2A, 0x02 }))).Concat(Ok).ToArray();
             case 0xA8 when data.Length >= 10 && data [0] == 0x83:
-                return Pay(service, Bcd(data.Skip(2).Take(6)) / 100d, data.Skip(8).Take(2).ToArray());
+                return Pay(service, Bcd(data.Skip(2).Take(6)), data.Skip(8).Take(2).ToArray());
             }
             return NotSupported;
         }
 
-        static byte[] Pay(object service, double amount, byte[] currency)
+        static byte[] Pay(object service, long minorUnits, byte[] currency)
         {
+            var amount = minorUnits / 100d;
             // The app's service subclass names its listener.
             var listener = ((AbstractHCEService) service).SetupListener();
             if (!(Refused(listener) is WalletCard card))
@@ -225,14 +227,15 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                 RequireVerification(listener, card);
                 return SeePhone;
             }
-            // The verified payment: one payment key, an application cryptogram over the transaction.
+            // The verified payment: one payment key, the next counter, an application cryptogram over the transaction.
             var payment = active;
             active = null;
             card.PaymentsLeft--;
+            card.Atc++;
             Wallet.Save();
-            var counter = BitConverter.GetBytes((ushort) (Wallet.PaymentKeys - card.PaymentsLeft)).Reverse().ToArray();
-            var cryptogram = HMACSHA256.HashData(Encoding.UTF8.GetBytes(card.DigitalCardId + card.PaymentsLeft),
-                Encoding.ASCII.GetBytes($"{amount:F2}|{Convert.ToHexString(currency)}|{Convert.ToHexString(counter)}")).Take(8).ToArray();
+            var counter = BitConverter.GetBytes((ushort) card.Atc).Reverse().ToArray();
+            var cryptogram = HMACSHA256.HashData(Convert.FromBase64String(card.Key ?? ""),
+                Encoding.ASCII.GetBytes($"{minorUnits}|{Convert.ToHexString(currency)}|{Convert.ToHexString(counter)}")).Take(8).ToArray();
             var transaction = JavaClass.New("payment/engine/TransactionContext", new Transaction(amount, currency, card.TokenizedCardId));
             JavaClass.Later(payment.Listener, "onTransactionStarted", "()V");
             JavaClass.Later(payment.Listener, "onTransactionCompleted", "(Lcom/dalmevik/mfs/mwsdk/payment/engine/TransactionContext;)V", transaction);

@@ -3,7 +3,8 @@
 // enrolment with its push token, the digitized cards with their payment keys, the default card,
 // the cardholder verification method) and the part its gateway server plays: the cards it
 // provisions or deletes reach the device as RENDAREN pushes through Firebase, and the card's issuer
-// hears of each token it provisions or deletes (the issuer's URL comes with the card data).
+// hears of each token it provisions or deletes (the issuer's URL comes with the card data) and hands
+// the token's key for its cryptograms.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,6 +36,9 @@ namespace Com.Dalmevik.Mfs.Mwsdk
         public string Dpan { get; set; }
         public string IssuerUrl { get; set; }
         public string Authentication { get; set; }
+        /// <summary>The key the issuer handed for the token's cryptograms (base64), and its application transaction counter.</summary>
+        public string Key { get; set; }
+        public int Atc { get; set; }
     }
 
     sealed class WalletData
@@ -116,7 +120,7 @@ namespace Com.Dalmevik.Mfs.Mwsdk
 
         static readonly HttpClient issuer = new HttpClient();
 
-        /// <summary>The token service tells the card's issuer that it provisioned (or deleted) the card's token; false when the issuer refuses it.</summary>
+        /// <summary>The token service tells the card's issuer that it provisioned (or deleted) the card's token, keeping the key the issuer hands; false when the issuer refuses it.</summary>
         public static bool TellIssuer(WalletCard card, bool provisioned)
         {
             if (card.IssuerUrl == null)
@@ -125,6 +129,8 @@ namespace Com.Dalmevik.Mfs.Mwsdk
                 var answer = provisioned
                     ? issuer.PostAsJsonAsync(card.IssuerUrl + "/tokens", new { dpan_id = card.Dpan, authentication_data = card.Authentication }).Result
                     : issuer.DeleteAsync(card.IssuerUrl + "/tokens/" + card.Dpan).Result;
+                if (provisioned && answer.IsSuccessStatusCode)
+                    card.Key = (string) JsonNode.Parse(answer.Content.ReadAsStringAsync().Result)?["data"]?["key"];
                 return answer.IsSuccessStatusCode;
             } catch (AggregateException) {
                 return false;
