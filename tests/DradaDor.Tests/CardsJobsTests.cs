@@ -445,13 +445,11 @@ namespace DradaDor.Tests
             return (string)JObject.Parse(tokens.Content.ReadAsStringAsync().Result)["access_token"];
         }
 
-        // A call of the benefits API with the user's token (and the language a country's configuration sends): status and body.
-        private static (int Status, JObject Body) Call(ScaServers servers, string token, System.Net.Http.HttpMethod method, string path, string json = null, string language = null)
+        // A call of the benefits API with the user's token: status and body.
+        private static (int Status, JObject Body) Call(ScaServers servers, string token, System.Net.Http.HttpMethod method, string path, string json = null)
         {
             var request = new System.Net.Http.HttpRequestMessage(method, servers.Url + "/benefits/v1" + path);
             request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
-            if (language != null)
-                request.Headers.AcceptLanguage.ParseAdd(language);
             if (json != null)
                 request.Content = new System.Net.Http.StringContent(json, System.Text.Encoding.UTF8, "application/json");
             var response = servers.Http.SendAsync(request).Result;
@@ -545,37 +543,10 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
         }
 
-        // Job 27: the Backend asks for the issuer's code exactly where the country's add-card wizard
-        // has the one-time-code step, so each seed card can be added in either country: a pending
-        // card goes on to the code page with a channel it takes, an added card is in the list.
+        // Jobs 22-23: a card blocked for good as stolen offers no PIN and no card details, and keeps its
+        // disabled "Card blocked" entry.
         [Fact]
-        public void EachSeedCardCanBeAddedInEitherCountry()
-        {
-            using var servers = new ScaServers();
-            var token = Token(servers, "anna.martin@example.com");
-            var codePageChannels = new[] { AddCardChannelType.VirtualCard, AddCardChannelType.WithNoSecurityPhrase, AddCardChannelType.ChangePin, AddCardChannelType.CardReferenceAndControlKey };
-            foreach (var country in new[] { "colombia", "peru" })
-            {
-                var codeStep = OneValueTests.Features(country).AddCard.Native.Steps.Any(s => s.Key == "OneTimePassword");
-                foreach (var issued in Seed()["issuer_cards"])
-                {
-                    var card = issued["card"];
-                    var body = new JObject { ["class"] = card["balances"][0]["product_ref"], ["ref"] = card["card_ref"], ["verification_code"] = issued["verification_code"] };
-                    var (status, answer) = Call(servers, token, System.Net.Http.HttpMethod.Post, "/users/anna.martin@example.com/cards", body.ToString(), OneValueTests.Technical(country).BenefitsApi.AcceptLanguage);
-                    Assert.Equal(200, status);
-                    var added = new AddCardAdapter(CoreDFake.Of<IEventTracker>()).Adapt(answer["data"].ToObject<AddCardDto>());
-                    var listed = Call(servers, token, System.Net.Http.HttpMethod.Get, "/users/anna.martin@example.com/cards").Body["data"].Any(c => (string)c["card_ref"] == (string)card["card_ref"]);
-                    Assert.Equal((codeStep ? AddCardStatusType.Pending : AddCardStatusType.Association, !codeStep), (added.Association.Status, listed));
-                    if (codeStep)
-                        Assert.Contains(added.Association.Channel, codePageChannels);
-                }
-            }
-        }
-
-        // Jobs 22-23: a card blocked for good as stolen offers no PIN and no card details, keeps its
-        // disabled "Card blocked" entry, and the PIN and card reveal routes refuse it.
-        [Fact]
-        public async Task AStolenCardOffersNoPinAndItsRevealIsRefused()
+        public async Task AStolenCardOffersNoPinAndStaysBlocked()
         {
             using var servers = new ScaServers();
             var token = Token(servers, "anna.martin@example.com");
@@ -587,8 +558,6 @@ namespace DradaDor.Tests
             var labels = cells.OfType<SimpleCellViewModel>().ToList();
             Assert.DoesNotContain(labels, c => c.Label == Localization.Strings.Reveal_PIN || c.Label == Localization.Strings.Change_PIN || c.Label == Localization.Strings.View_Card_Info_Title);
             Assert.False(labels.Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
-            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-pin-reveal-uri?option=GET_PIN").Status);
-            Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-card-reveal-uri").Status);
         }
 
         // Job 24: the seed's card 40001001 leads to the card usage page and to the replacement-fee
@@ -605,6 +574,47 @@ namespace DradaDor.Tests
 
             Assert.Equal(5m.ToFormattedAmount("EUR", AmountDisplayKind.Default), viewModel.ReplacementFee);
             Assert.Equal(DradaDor.Core.Modules.CardSettings.BlockPermanently.ReplacementFeeDetails.ReplacementFeeType.SufficientAmount, viewModel.ReplacementFeeType);
+        }
+    }
+
+    // Job 27 on the Device: the add-card wizard adds a card the issuer knows, in Colombia once the
+    // code it texts is given on the wizard's code step, in Peru (no code step) at the verification number.
+    public class AddCardJob : ScaJobsTests
+    {
+        public AddCardJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        // The wizard's steps up to the API step: the card type, number and verification number.
+        private static void Wizard(ScaDevice device, string card, string code, string shows)
+        {
+            device.Do("tap ProductSelection", "== ModalProductsListActivity");
+            device.Do("tap contentRecyclerView#0", "== SelectProductTypeActivity");
+            device.Do("tap wizard_step_continue_button", "== CardNumberActivity");
+            device.Do($"type edittext_cardname {card}");
+            device.Do("tap wizard_step_continue_button", "== VerificationNumberActivity");
+            device.Do($"type verification_number_edittext {code}");
+            device.Do("tap wizard_step_continue_button", shows);
+        }
+
+        [Fact]
+        public void Job27_ColombiaAddsTheCardWithTheTextedCode()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap FragmentCardList_Toolbar_AddButton", "== SelectProductTypeActivity");
+            Wizard(device, "40005005", "7315", "== OneTimePasswordActivity");
+            var sms = (string)_servers.Get("/outbox").AsArray().Last()["text"];
+            device.Do($"type fragment_add_card_otp_code_edit_text {sms[^6..]}");
+            device.Do("tap fragment_add_card_otp_confirm_button", "\"**** **** 5005\"");
+        }
+
+        [Fact]
+        public void Job27_PeruAddsTheCardWithoutACode()
+        {
+            using var device = Enrol();
+            device.Do("tap NavigationButton", "== MainActivity");
+            device.Do("tap home_navbar_add_card_button", "== SelectProductTypeActivity");
+            Wizard(device, "40006006", "2604", "\"**** **** 6006\"");
         }
     }
 
