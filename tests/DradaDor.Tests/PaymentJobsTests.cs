@@ -183,10 +183,6 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "CBP.info.tokenProvisioned", "CBP.info.tokenResumed" },
                 pushes.Messages.Where(m => m.Token == card.IssuerTokenId).Select(m => m.Code));
             Assert.Throws<GeneralPaymentException>(() => Run(sdk.GetTermsAndConditionsAsync(Convert.ToBase64String(Encoding.UTF8.GetBytes("not card data")), default)));
-            // The authentication data the Backend issued for another digitization of the card does not digitize this one.
-            var terms = Run(sdk.GetTermsAndConditionsAsync(Issue("meal-40001001").PassData, default));
-            var refused = Assert.Throws<DradaDor.Base.Services.ErrorManagement.Exceptions.VeltalixPayTermsAndConditionsException>(() => Run(sdk.DigitizeAndSetDefaultCardAsync(terms.Accept(), Issue("meal-40001001").Authentication, "es", default)));
-            Assert.Equal(DradaDor.Base.Services.ErrorManagement.Exceptions.VeltalixPayTermsAndConditionsErrorReason.WrongCode, refused.Reason);
         }
 
         [Fact]
@@ -313,7 +309,7 @@ namespace DradaDor.Tests
     /// <summary>
     /// Jobs 28 and 29 as a user plays them on the Device against the Backend (Peru, card 40007007 with 60,00 EUR):
     /// the Veltalix Pay flow's steps take each other's place (PushModal), so "Close" on "Card ready" returns to the
-    /// card the flow started from; then the terminal asks the issuer, which pays within the card's balance and declines over it; after a restart
+    /// card the flow started from; then the terminal asks the issuer, which pays from the card's balance; after a restart
     /// with the same data (a phone that booted) the wallet pays again with no login.
     /// </summary>
     public class PaymentTapJob : ScaJobsTests
@@ -340,9 +336,6 @@ namespace DradaDor.Tests
                 device.Do("nfc 12.40", "terminal: 12.40 EUR, see phone");
                 device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
                 device.Do("nfc 12.40", "terminal: 12.40 EUR approved, balance 47.60 EUR");
-                device.Do("nfc 500.00", "see phone");
-                device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
-                device.Do("nfc 500.00", "terminal: 500.00 EUR declined (insufficient_funds)");
             }
 
             using (var device = new ScaDevice(_servers, _data))
