@@ -240,23 +240,41 @@ namespace DradaDor.Tests
             Assert.Equal("NotificationDetails", details.Args[1]);
             Assert.Equal("Your top-up arrived", ((NotificationParameter)details.Args[2]).Title);
         }
+    }
 
-        // Job 52 from a Batch link: the start opens the details over whichever screen it reached first
-        // (Colombia's rate pop-in, Peru's PIN screen), which hands the notification on to them.
-        [Theory]
-        [InlineData(typeof(DradaDor.Droid.Core.MorePage.RateAndFeedbackActivity))]
-        [InlineData(typeof(DradaDor.Droid.Core.SCA.PinSetActivity))]
-        public async Task A_notification_opened_over_the_first_screen_carries_its_title(Type screen)
+    // Job 52 from a Batch link on the Device: a notification tapped goes through the start, which opens
+    // its details over whichever screen it reached first (Peru's PIN screen, Colombia's rate pop-in on
+    // the app's third opening), and that screen hands the notification on: the details show its title.
+    public class NotificationOverTheFirstScreenJob : ScaJobsTests
+    {
+        public NotificationOverTheFirstScreenJob(ScaServers servers) : base(servers)
         {
-            var popin = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(screen);
-            var intent = new Android.Content.Intent();
-            var writer = (IParameterWriter)popin.GetType().GetMethod("GetParameterWriterFor", BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(Type), typeof(Android.Content.Intent) })
-                .Invoke(popin, new object[] { typeof(DradaDor.Droid.Core.Notifications.NotificationList.NotificationDetailsActivity), intent });
+        }
 
-            await writer.WriteAsync(new NotificationParameter(new BatchNotificationContent { NotificationIdentifier = "n1", Title = "Your top-up arrived", Body = "100 EUR." }, true));
+        private static string Tap(ScaDevice device)
+        {
+            device.Do("batch title=\"Your top-up arrived\" body=\"100 EUR.\" deeplink=myveltalixglobal://batch/notification/top-up", "notification#0");
+            return device.Do("notification 0", "== NotificationDetailsActivity");
+        }
 
-            var read = await new DradaDor.Droid.Core.Parameters.NotificationDetailsParameterReader(intent).ReadAsync<NotificationParameter>();
-            Assert.Equal("Your top-up arrived", read.Title);
+        [Fact]
+        public void Job52_PeruOverThePinScreen()
+        {
+            Enrol().Dispose();
+            using var device = new ScaDevice(_servers, _data);
+            device.Do(null, "\"Enter your PIN\"");
+            Assert.Contains("notificationTitle (TextView) \"Your top-up arrived\"", Tap(device));
+        }
+
+        [Fact]
+        public void Job52_ColombiaOverTheRatePopIn()
+        {
+            ColombiaDevice.LogIn(_servers, _data).Dispose();
+            using (var second = new ScaDevice(_servers, _data))
+                second.Do(null, "fragments: CardsMainPageCoreFragment");
+            using var device = new ScaDevice(_servers, _data);
+            device.Do(null, "== RateAndFeedbackActivity");
+            Assert.Contains("notificationTitle (TextView) \"Your top-up arrived\"", Tap(device));
         }
     }
 
