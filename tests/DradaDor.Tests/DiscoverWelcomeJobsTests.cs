@@ -7,8 +7,13 @@ using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core.Affiliates;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.AppService;
+using DradaDor.Base.ErrorManagement;
+using DradaDor.Base.FeatureFlipping;
+using DradaDor.Base.Services.Core.Authenticate;
+using DradaDor.Base.Utilities;
 using DradaDor.Core.AppServices.Outlets;
 using DradaDor.Core.Modules.Discover;
+using DradaDor.Core.Modules.IntroductivePage;
 using DradaDor.Core.Services.Cards;
 using DradaDor.Models;
 using DradaDor.Models.Enums;
@@ -53,24 +58,37 @@ namespace DradaDor.Tests
             Assert.DoesNotContain(calls, c => c.Name == "GetCardsByApiOnlyIfNeverCallAsync");
         }
 
-        // Jobs 3 and 37: the welcome page offers "Where to use my card" only where the country's
-        // Discover filters without the user's cards (logged out there are none).
+        // Jobs 3 and 37: the welcome page offers "Where to use my card" (its skip button) only where the
+        // country's Discover filters without the user's cards (logged out there are none).
         [Fact]
         public async Task Welcome_offers_Discover_only_where_it_filters_without_the_users_cards()
         {
             foreach (var country in new[] { "colombia", "peru" })
             {
+                var answers = new Dictionary<string, object>
+                {
+                    ["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country),
+                    ["GetTechnicalConfigurationAsync"] = OneValueTests.Technical(country),
+                    ["GetDefaultTimeoutAsync"] = System.TimeSpan.FromSeconds(30),
+                };
                 var container = new Container();
                 new DiscoverModule().RegisterViewModels(container);
-                container.RegisterSingleton(() => CoreDFake.Of<ICountryFeaturesConfigurationProvider>(
-                    new Dictionary<string, object> { ["GetFeaturesConfigurationAsync"] = OneValueTests.Features(country) }));
+                container.RegisterSingleton(() => CoreDFake.Of<ICountryFeaturesConfigurationProvider>(answers));
                 container.RegisterSingleton(() => CoreDFake.Of<IOutletsAppServiceFactory>());
                 container.RegisterSingleton(() => CoreDFake.Of<ICardsService>());
-
                 using var scope = container.BeginScope();
                 var strategy = await scope.Resolve<IFactory<IFilterStrategy>>().GetAsync(CancellationToken.None);
 
-                Assert.Equal(!strategy.DependsOnCards, OneValueTests.Technical(country).Features.Contains(Feature.SkipIntroductivePageButton));
+                var technical = CoreDFake.Of<ICountryTechnicalConfigurationProvider>(answers);
+                var tasks = new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(answers), CoreDFake.Of<ITimeoutProvider>(answers), CoreDFake.Of<ILogoutService>(answers));
+                var constructor = typeof(IntroductivePageViewModel).GetConstructors().Single();
+                var welcome = (IntroductivePageViewModel)constructor.Invoke(constructor.GetParameters().Select(p =>
+                    p.ParameterType == typeof(ITaskManagerFactory) ? tasks
+                    : p.ParameterType == typeof(ITechnicalFeatureFlippingService) ? new TechnicalFeatureFlippingService(technical)
+                    : CoreDFake.Of(p.ParameterType, answers, new List<(string, object[])>())).ToArray());
+                await welcome.StartAsync();
+
+                Assert.Equal(!strategy.DependsOnCards, welcome.IsSkipButtonVisible);
             }
         }
     }
