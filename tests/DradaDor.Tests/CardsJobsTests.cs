@@ -591,6 +591,36 @@ namespace DradaDor.Tests
             Assert.Equal(400, Call(servers, token, System.Net.Http.HttpMethod.Post, path + "/actions/request-card-reveal-uri").Status);
         }
 
+        // Jobs 22-23: back on the settings after the card was blocked for good on its own screen, the
+        // wallet refresh of OnResume rebuilds from the card as cached now, not the one the screen
+        // started with, so its entries match the status the reload shows.
+        [Fact]
+        public async Task BackFromABlockForGoodTheWalletRefreshShowsTheBlockedCardsEntries()
+        {
+            var card = SeedCard("40007007");
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetCardByCardAndProductReferenceAsync"] = card,
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+                ["GetPaymentProvidersAsync"] = new List<DradaDor.Core.Services.Payment.IPaymentFacade>(),
+            };
+            var viewModel = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers));
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            Assert.DoesNotContain(viewModel.CellViewModels.OfType<SimpleCellViewModel>(), c => c.Label == Localization.Strings.Card_Blocked);
+
+            var stolen = SeedCard("40007007");
+            stolen.Status = CardStatus.Stolen;
+            answers["GetCardByCardAndProductReferenceAsync"] = stolen;
+            var refreshed = new TaskCompletionSource();
+            viewModel.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(viewModel.CellViewModels)) refreshed.TrySetResult(); };
+            viewModel.SubscribeToWallet();
+            await refreshed.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+            Assert.Equal(CardStatus.Stolen, Assert.IsType<CardSettingsCardCellViewModel>(viewModel.CellViewModels[0]).CardStatus);
+            Assert.False(viewModel.CellViewModels.OfType<SimpleCellViewModel>().Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
+        }
+
         // Job 24: the seed's card 40001001 leads to the card usage page and to the replacement-fee
         // screen, which shows its fee (paid from the balance).
         [Fact]

@@ -378,7 +378,9 @@ namespace DradaDor.Core.Modules.CardSettings
 
             if (_card != null)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => RefreshViewModelDataAsync(_card, ct), ignoreLoadingBar:false);
+                // Rebuilds from the card as cached now: _card can still hold the card from before a
+                // change made on another screen, which the reload on return is showing meanwhile.
+                return TaskManager.ExecuteWithCancellationToken(async ct => await RefreshViewModelDataAsync((await GetCardAsync(ct)).Item1 ?? _card, ct), ignoreLoadingBar:false);
             }
 
             return Task.CompletedTask;
