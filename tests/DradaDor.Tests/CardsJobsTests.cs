@@ -545,6 +545,40 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
         }
 
+        // Jobs 11 and 15: after a payment the card's first page is invalidated, so it comes from the
+        // server again although its stored rows are younger than five minutes.
+        [Fact]
+        public async Task AnInvalidatedFirstPageComesFromTheServer()
+        {
+            var path = Path.Combine(Path.GetTempPath(), $"dradador-{Guid.NewGuid():N}.db3");
+            var database = new DradaDor.Repository.Base.Sqlite.SqliteDatabaseConnection(CoreDFake.Of<IEventTracker>(),
+                CoreDFake.Of<DradaDor.Base.Services.Storage.ISqliteDatabasePathProvider>(new Dictionary<string, object> { ["GetDatabasePathAsync"] = path }),
+                new DradaDor.Repository.Base.Sqlite.SqliteDatabaseInitializer(new DradaDor.Repository.SqliteMigrationFactory(null, null), new DradaDor.Repository.EntityManager()),
+                new DradaDor.Repository.EntityManager());
+            var served = new List<Transaction> { new Transaction { OperationRef = "allowance" } };
+            var service = Build<TransactionsService>(new Dictionary<string, object>
+            {
+                ["GetAsync"] = CoreDFake.Of<ITransactionFormattingStrategy>(),
+                ["GetTransactionsAsync"] = new Func<object[], object>(a => (IReadOnlyList<Transaction>)served.ToList()),
+                ["EncryptJsonAsync"] = new Func<object[], object>(a => ((Transaction)a[0]).OperationRef),
+                ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
+            }, new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(database), new DradaDor.Repository.Base.MemoryCacheManager());
+            try
+            {
+                await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
+                served.Insert(0, new Transaction { OperationRef = "payment" });
+
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
+                var transactions = await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
+
+                Assert.Equal(new[] { "payment", "allowance" }, transactions.Select(t => t.OperationRef));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         // Job 27: the Backend asks for the issuer's code exactly where the country's add-card wizard
         // has the one-time-code step, so each seed card can be added in either country: a pending
         // card goes on to the code page with a channel it takes, an added card is in the list.

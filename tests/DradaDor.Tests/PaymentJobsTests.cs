@@ -354,4 +354,38 @@ namespace DradaDor.Tests
             }
         }
     }
+
+    /// <summary>
+    /// Job 29 then 11 in Peru: a tap paid in the one-tap flow (no card picked, the default card pays)
+    /// is the Home's last transaction as soon as the user is back, since the payment invalidated
+    /// that card's transactions. A class of its own, with its own servers: it pays from the same card.
+    /// </summary>
+    public class PaymentTapHomeJob : ScaJobsTests
+    {
+        public PaymentTapHomeJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job29_11_ATapPaymentIsTheHomesLastTransactionOnceBack()
+        {
+            using var device = Enrol();
+            device.Do("tap NavigationButton", "== MainActivity");
+            device.Do("tap cardsRecyclerView#3", "\"**** 7007\"");
+            device.Do("tap home_wallet_epay", "== VeltalixPayDefaultPaymentMethodActivity");
+            device.Do("nfc default on");
+            device.Do("tap veltalix_pay_default_payment_method_continue_button", "== VeltalixPayActivity");
+            device.Do("tap ContinueButton", "Terms of use of the card in the wallet");
+            device.Do("tap scrollButton");
+            device.Do("tap acceptButton", "\"Card ready\"");
+            Assert.Contains("lbl_transaction_amount (TextView) \"+ 60,00 €\"", device.Do("tap CloseImageButton", "lbl_transaction_amount"));
+
+            device.Do("nfc 12.40", "terminal: 12.40 EUR, see phone");
+            device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
+            device.Do("nfc 12.40", "terminal: 12.40 EUR approved, balance 47.60 EUR");
+
+            // Back on the Home the new balance and the payment show; the screen is looked at again while they load.
+            Assert.Contains("amount_text (TextView) \"47,60 €\"", device.Do("back", "lbl_transaction_amount (TextView) \"- 12,40 €\"", 20));
+        }
+    }
 }

@@ -359,11 +359,12 @@ namespace DradaDor.Core.Modules.Payment
 
         private async Task InvalidateCacheAsync(CancellationToken cancellationToken)
         {
+            // The card paid with: the one picked, or in the one-tap flow (an empty reference) the
+            // default card.
+            var (card, _) = await GetCardAndPositionAsync(_cardReferenceTemp, cancellationToken);
             await _cardsService.InvalidateCacheAsync(cancellationToken);
-            // Uses the product and card references captured at start. In the one-tap flow the card
-            // reference is empty, not the default card's reference.
-            await _transactionService.InvalidateCacheAsync(_productRef, _cardReferenceTemp, cancellationToken);
-            await _balanceDetailsService.InvalidateCacheAsync(_productRef, _cardReferenceTemp, cancellationToken);
+            await _transactionService.InvalidateCacheAsync(card?.ProductReference ?? _productRef, card?.CardReference ?? _cardReferenceTemp, cancellationToken);
+            await _balanceDetailsService.InvalidateCacheAsync(card?.ProductReference ?? _productRef, card?.CardReference ?? _cardReferenceTemp, cancellationToken);
         }
 
         /// <summary>

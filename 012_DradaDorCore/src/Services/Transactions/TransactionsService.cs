@@ -63,10 +63,16 @@ namespace DradaDor.Core.Services.Transactions
 
         /// <summary>
         /// The stored cache counts as valid for five minutes after its last update; with no stored
-        /// time, MinValue makes it invalid.
+        /// time, MinValue makes it invalid. Rows invalidated since (after a payment) are not valid.
         /// </summary>
         private async Task<bool> IsCacheValidAsync(string productRef, string cardRef, CancellationToken cancellationToken)
         {
+            var classCardRef = DatabaseKeys.CardTransactions(productRef, cardRef, 0);
+            if (!await _transactionRepository.IsCacheValidAsync(t => t.ClassCardRef == classCardRef, cancellationToken).ConfigureAwait(false))
+            {
+                return false;
+            }
+
             var lastUpdateDateTime = await GetLastUpdateAsync(productRef, cardRef, cancellationToken).ConfigureAwait(false) ?? DateTime.MinValue;
             lastUpdateDateTime = lastUpdateDateTime.AddMinutes(5);
             // Compared with UtcNow, so the stored time must be in UTC for the five-minute window

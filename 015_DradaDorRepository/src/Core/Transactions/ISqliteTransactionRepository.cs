@@ -2,6 +2,7 @@ using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.CardData;
 using DradaDor.Repository.Entities;
 using System;
+using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -18,5 +19,7 @@ namespace DradaDor.Repository.Core.Transactions
         /// Last update of one card's transactions; null means none was recorded.
         /// </summary>
         Task<DateTime?> GetLastUpdateTimeAsync(string @class, CancellationToken cancellationToken);
+
+        Task<bool> IsCacheValidAsync(Expression<Func<TransactionEntity, bool>> predicate, CancellationToken cancellationToken);
     }
 }
