@@ -543,6 +543,40 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
         }
 
+        // Jobs 11 and 15: after a payment the card's first page is invalidated, so it comes from the
+        // server again although its stored rows are younger than five minutes.
+        [Fact]
+        public async Task AnInvalidatedFirstPageComesFromTheServer()
+        {
+            var path = Path.Combine(Path.GetTempPath(), $"dradador-{Guid.NewGuid():N}.db3");
+            var database = new DradaDor.Repository.Base.Sqlite.SqliteDatabaseConnection(CoreDFake.Of<IEventTracker>(),
+                CoreDFake.Of<DradaDor.Base.Services.Storage.ISqliteDatabasePathProvider>(new Dictionary<string, object> { ["GetDatabasePathAsync"] = path }),
+                new DradaDor.Repository.Base.Sqlite.SqliteDatabaseInitializer(new DradaDor.Repository.SqliteMigrationFactory(null, null), new DradaDor.Repository.EntityManager()),
+                new DradaDor.Repository.EntityManager());
+            var served = new List<Transaction> { new Transaction { OperationRef = "allowance" } };
+            var service = Build<TransactionsService>(new Dictionary<string, object>
+            {
+                ["GetAsync"] = CoreDFake.Of<ITransactionFormattingStrategy>(),
+                ["GetTransactionsAsync"] = new Func<object[], object>(a => (IReadOnlyList<Transaction>)served.ToList()),
+                ["EncryptJsonAsync"] = new Func<object[], object>(a => ((Transaction)a[0]).OperationRef),
+                ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
+            }, new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(database), new DradaDor.Repository.Base.MemoryCacheManager());
+            try
+            {
+                await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
+                served.Insert(0, new Transaction { OperationRef = "payment" });
+
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
+                var transactions = await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
+
+                Assert.Equal(new[] { "payment", "allowance" }, transactions.Select(t => t.OperationRef));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         // Jobs 22-23: a card blocked for good as stolen offers no PIN and no card details, and keeps its
         // disabled "Card blocked" entry.
         [Fact]
@@ -558,6 +592,36 @@ namespace DradaDor.Tests
             var labels = cells.OfType<SimpleCellViewModel>().ToList();
             Assert.DoesNotContain(labels, c => c.Label == Localization.Strings.Reveal_PIN || c.Label == Localization.Strings.Change_PIN || c.Label == Localization.Strings.View_Card_Info_Title);
             Assert.False(labels.Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
+        }
+
+        // Jobs 22-23: back on the settings after the card was blocked for good on its own screen, the
+        // wallet refresh of OnResume rebuilds from the card as cached now, not the one the screen
+        // started with, so its entries match the status the reload shows.
+        [Fact]
+        public async Task BackFromABlockForGoodTheWalletRefreshShowsTheBlockedCardsEntries()
+        {
+            var card = SeedCard("40007007");
+            var answers = new Dictionary<string, object>
+            {
+                ["ReadAsync"] = Parameter(card),
+                ["GetCardByCardAndProductReferenceAsync"] = card,
+                ["GetFeaturesConfigurationAsync"] = OneValueTests.Features("colombia"),
+                ["GetPaymentProvidersAsync"] = new List<DradaDor.Core.Services.Payment.IPaymentFacade>(),
+            };
+            var viewModel = Build<CardSettingsViewModel>(answers, Build<ActivateCardFactory>(answers));
+            await viewModel.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            Assert.DoesNotContain(viewModel.CellViewModels.OfType<SimpleCellViewModel>(), c => c.Label == Localization.Strings.Card_Blocked);
+
+            var stolen = SeedCard("40007007");
+            stolen.Status = CardStatus.Stolen;
+            answers["GetCardByCardAndProductReferenceAsync"] = stolen;
+            var refreshed = new TaskCompletionSource();
+            viewModel.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(viewModel.CellViewModels)) refreshed.TrySetResult(); };
+            viewModel.SubscribeToWallet();
+            await refreshed.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+            Assert.Equal(CardStatus.Stolen, Assert.IsType<CardSettingsCardCellViewModel>(viewModel.CellViewModels[0]).CardStatus);
+            Assert.False(viewModel.CellViewModels.OfType<SimpleCellViewModel>().Single(c => c.Label == Localization.Strings.Card_Blocked).Enabled);
         }
 
         // Job 24: the seed's card 40001001 leads to the card usage page and to the replacement-fee
