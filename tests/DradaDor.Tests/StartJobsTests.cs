@@ -56,14 +56,12 @@ namespace DradaDor.Tests
             Assert.Contains("== IntroductivePageActivity", list);
         }
 
-        // The main page comes over the welcome page on Discover, so Back returns to the welcome page.
         [Fact]
-        public void WhereToUseMyCardOpensTheMainPageOnDiscoverAndBackReturnsToTheWelcomePage()
+        public void WhereToUseMyCardOpensTheMainPageOnDiscover()
         {
-            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nback\nquit\n");
+            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nquit\n");
 
             Assert.Contains("fragments: DiscoverCoreFragment", After(output, "== MainActivity"));
-            Assert.StartsWith("== IntroductivePageActivity", After(output, "== "));
         }
 
         // The country list opened from the first screen opens over it (RootReplace), so Cancel

@@ -389,12 +389,11 @@ namespace DradaDor.Droid.Core.MainPage
 
         private void SelectAndDisplayTab(bool shouldPopBack = false)
         {
-            // Back presses on the country's default tab (Home, or the cards for a bar without Home),
-            // or on a main page opened over another screen (the welcome page's Discover), fall
-            // through to the default system handling; on any other tab
+            // Back presses on the country's default tab (Home, or the cards for a bar without Home)
+            // fall through to the default system handling; on any other tab
             // the custom callback takes them so that back goes through the view model's
             // navigate-back command.
-            if (ViewModel?.MainPageTab == ViewModel?.DefaultMainPageTab || !IsTaskRoot)
+            if (ViewModel?.MainPageTab == ViewModel?.DefaultMainPageTab)
             {
                 UnsubscribeFromBackPress();
             }

@@ -24,11 +24,10 @@ namespace DradaDor.Droid.ViewServices.Navigation
 
         public override Task RunNodeAsync(object parameter = null)
         {
-            // Only a screen with a bottom navigation bar can switch tabs. Any other screen has the
-            // main page come over it on the tab.
+            // Only a screen with a bottom navigation bar can switch tabs. Any other screen throws.
             if (!(CurrentActivity is IActivityWithBottomNavigationBarBase currentActivity))
             {
-                return ShowMainPageOnTabAsync(parameter);
+                throw new ArgumentException("CurrentActivity must be an IActivityWithBottomNavigationBarBase to navigate on tab");
             }
 
             // The tab is switched before the parameter is delivered, so the new tab's content
@@ -37,19 +36,6 @@ namespace DradaDor.Droid.ViewServices.Navigation
             // The parameter must be an IParameterReader or null, or the cast throws. No
             // NavigationDelay is applied on this path.
             return currentActivity.ViewModel?.SetParameterReaderAsync((IParameterReader)parameter);
-        }
-
-        /// <summary>
-        /// The main page, opened over a screen without the bar (the welcome page's "Where to use my
-        /// card"), shows the tab; Back returns to that screen.
-        /// </summary>
-        private Task ShowMainPageOnTabAsync(object parameter)
-        {
-            var activityType = GetStartActivityType("Core.MainPage");
-            var intent = CreateStartActivityIntent(activityType);
-            intent.PutExtra("tab", _presenterNodeParameter.EnumValue.ToString());
-            return Task.WhenAll(CurrentActivity.StartActivityForResultAsync(activityType, intent, 0, parameter),
-                                Task.Delay(NavigationDelay));
         }
     }
 }
