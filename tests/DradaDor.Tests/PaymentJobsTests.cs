@@ -204,7 +204,7 @@ namespace DradaDor.Tests
         }
 
         // Job 30's removal screen (Veltalix Pay's texts) is given the Veltalix Pay facade, so Remove
-        // deletes the card from that wallet and not from Google Pay.
+        // deletes the card from that wallet and not from Google Pay, then returns to the card settings.
         [Fact]
         public async Task Job30_TheRemovalScreenDeletesTheCardFromVeltalixPay()
         {
@@ -228,6 +228,7 @@ namespace DradaDor.Tests
 
             Assert.Equal("40007007", calls.Single(c => c.Name == "DeleteCardAsync").Args[0]);
             Assert.DoesNotContain(googlePay, c => c.Name == "DeleteCardAsync");
+            Assert.Equal("CardSettings", calls.Single(c => c.Name == "DismissModalAsync").Args[1]);
         }
 
         [Fact]

@@ -33,7 +33,8 @@ namespace DradaDor.Base.ViewServices.Navigation
         // place (their view models ReplaceAsync to them), so a step dismisses back to the screen the
         // flow started from, as the start and welcome pages give their place to the main page
         // (PushModal); the country list opened from the first screen opens over it (RootReplace),
-        // which its Cancel dismisses back to.
+        // which its Cancel dismisses back to; the card removal screens open over the card settings
+        // (RestartInForwardDirection), which they dismiss back to.
         NewScope = Root,
         RootSwitcher = Root,
         RootReplace = Modal,
@@ -90,7 +91,7 @@ namespace DradaDor.Base.ViewServices.Navigation
         PopAndPush = Replace,
         SameHierarchyLevel = InsideContentRoot,
         SameHierarchyLevelContextPush = Simple,
-        RestartInForwardDirection = Replace,
+        RestartInForwardDirection = Modal,
         RestartInBackwards = Replace,
         ModalReplaceCurrent = ReplaceCurrentInModal,
         GoInsideBack = InsideContentBack

@@ -157,9 +157,9 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
                     _cardReference,
                     cancellationToken);
 
-                await _navigationService.DismissModalAsync(
+                await _navigationService.DismissDialogAsync(
                     CurrentNavigationKey,
-                    "CardSettings");
+                    "CardSettingsViewModel");
             }
             catch (AuthenticationException ex)
             {
