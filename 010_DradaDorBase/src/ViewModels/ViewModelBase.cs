@@ -172,5 +172,11 @@ namespace DradaDor.Base.ViewModels
 				return null;
 			}
 		}
+
+		/// <summary>
+		/// The property name a view model announces refreshed data under (the banner details' own
+		/// set-only IsViewModelDataUpdated), which its screen listens for.
+		/// </summary>
+		public const string IsViewModelDataUpdated = nameof(IsViewModelDataUpdated);
 	}
 }

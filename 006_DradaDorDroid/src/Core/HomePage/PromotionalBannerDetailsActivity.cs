@@ -125,13 +125,13 @@ namespace DradaDor.Droid.Core.HomePage
         }
 
         /// <summary>
-        /// A data update from the view model (its private IsViewModelDataUpdated) refills all controls.
+        /// A data update from the view model refills all controls.
         /// </summary>
         protected override void OnViewModelPropertyChanged(string propertyName)
         {
             base.OnViewModelPropertyChanged(propertyName);
 
-            if (propertyName == "IsViewModelDataUpdated")
+            if (propertyName == nameof(ViewModelBase.IsViewModelDataUpdated))
             {
                 InitializeControls();
             }
