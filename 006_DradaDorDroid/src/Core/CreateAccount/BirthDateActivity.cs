@@ -77,9 +77,9 @@ namespace DradaDor.Droid.Core.CreateAccount
 
         private void OnBirthDateSelectionButtonOnClick(object sender, EventArgs e)
         {
-            // The picker opens from the currently shown date; there is none when there is no view
-            // model.
-            _birthDateFragment?.ShowDatePicker(ViewModel?.BirthDate ?? default);
+            // The picker opens from the currently shown text; that text is null when there is no
+            // view model.
+            _birthDateFragment?.ShowDatePicker(ViewModel?.SelectedDateText);
         }
 
         protected override void OnViewModelPropertyChanged(string propertyName)

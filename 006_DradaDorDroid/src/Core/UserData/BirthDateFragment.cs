@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Android.App;
 using Android.Runtime;
 using Android.Views;
@@ -71,13 +72,13 @@ namespace DradaDor.Droid.Core.UserData
             }
         }
 
-        public void ShowDatePicker(DateTime selectedDate)
+        public void ShowDatePicker(string selectedDateText)
         {
-            // No date yet (default) opens the picker on today's date; the date is handed over
-            // itself, not as the shown text, whose order is the country's and not the phone's.
-            _dateOfBirth = selectedDate == default
+            // An empty or whitespace text opens the picker on today's date. A text that
+            // is not dd/MM/yyyy throws here, before any dialog is shown.
+            _dateOfBirth = string.IsNullOrWhiteSpace(selectedDateText)
                         ? DateTime.Now.Date
-                        : selectedDate.Date;
+                        : DateTime.ParseExact(selectedDateText, "dd/MM/yyyy", CultureInfo.InvariantCulture).Date;
 
             // The dialog's month argument is zero-based, so a stored month of 3 (March) is passed
             // as 2. Day and year are passed unchanged.

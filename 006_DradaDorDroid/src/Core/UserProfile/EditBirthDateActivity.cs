@@ -112,9 +112,9 @@ namespace DradaDor.Droid.Core.UserProfile
         }
 
         /// <summary>
-        /// The picker opens on the date currently shown, which may be none when no date is set yet.
+        /// The picker opens on the text currently shown, which may be null when no date is set yet.
         /// </summary>
-        private void OnBirthDateSelectionButtonOnClick(object sender, EventArgs e) => _birthDateFragment?.ShowDatePicker(ViewModel?.BirthDate ?? default);
+        private void OnBirthDateSelectionButtonOnClick(object sender, EventArgs e) => _birthDateFragment?.ShowDatePicker(ViewModel?.SelectedDateText);
 
         private void OnConfirmButtonPressed(object sender, EventArgs e) => ViewModel?.ConfirmAsyncCommand.ExecuteAsync().FireAndForgetSafeAsync(ViewModel?.ErrorHandler);
 

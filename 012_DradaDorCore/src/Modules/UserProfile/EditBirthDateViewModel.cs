@@ -44,12 +44,11 @@ namespace DradaDor.Core.Modules.UserProfile
         public string InvalidMessage => _birthDateViewModel?.InvalidMessage;
 
         /// <summary>
-        /// Pass-through; while the inner view model is null after cleanup, assigned values are
-        /// dropped and no date (default) is read.
+        /// Write-only pass-through; while the inner view model is null after cleanup, assigned
+        /// values are dropped.
         /// </summary>
         public DateTime BirthDate
         {
-            get => _birthDateViewModel?.BirthDate ?? default;
             set
             {
                 if (_birthDateViewModel != null)
