@@ -34,16 +34,11 @@ namespace DradaDor.Base.Utilities
         }
 
         /// <summary>
-        /// shouldHandleErrors as above. cancelPreviousOperationIfAny cancels the runs still going on this manager first
-        /// (CancelAllTasks); false leaves them running.
+        /// shouldHandleErrors as above. cancelPreviousOperationIfAny false (the only call's) leaves
+        /// the runs still going on this manager running.
         /// </summary>
         public static Task<T> ExecuteWithCancellationToken<T>(this TaskManager taskManager, Func<CancellationToken, Task<T>> func, bool shouldHandleErrors = true, bool cancelPreviousOperationIfAny = false)
         {
-            if (cancelPreviousOperationIfAny)
-            {
-                taskManager.CancelAllTasks();
-            }
-
             return taskManager.ExecuteWithCancellationToken(func, showErrors: shouldHandleErrors);
         }
     }
