@@ -310,7 +310,8 @@ namespace DradaDor.Tests
     /// <summary>
     /// Jobs 28 and 29 as a user plays them on the Device against the Backend (Peru, card 40007007 with 60,00 EUR):
     /// the Veltalix Pay flow's steps take each other's place (PushModal), so "Close" on "Card ready" returns to the
-    /// card the flow started from; then the terminal asks the issuer, which pays from the card's balance; after a restart
+    /// card the flow started from; then the terminal asks the issuer, which pays from the card's balance, and the payment
+    /// is the Home's last transaction once back; after a restart
     /// with the same data (a phone that booted) the wallet pays again with no login.
     /// </summary>
     public class PaymentTapJob : ScaJobsTests
@@ -337,6 +338,10 @@ namespace DradaDor.Tests
                 device.Do("nfc 12.40", "terminal: 12.40 EUR, see phone");
                 device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
                 device.Do("nfc 12.40", "terminal: 12.40 EUR approved, balance 47.60 EUR");
+
+                // Job 11: back on the Home the payment, made in the one-tap flow (the default card pays), is the
+                // last transaction, since it invalidated that card's transactions; the screen is looked at again while they load.
+                Assert.Contains("amount_text (TextView) \"47,60 €\"", device.Do("back", "lbl_transaction_amount (TextView) \"- 12,40 €\"", 20));
             }
 
             using (var device = new ScaDevice(_servers, _data))
@@ -346,40 +351,6 @@ namespace DradaDor.Tests
                 device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
                 device.Do("nfc 5.00", "terminal: 5.00 EUR approved, balance 42.60 EUR");
             }
-        }
-    }
-
-    /// <summary>
-    /// Job 29 then 11 in Peru: a tap paid in the one-tap flow (no card picked, the default card pays)
-    /// is the Home's last transaction as soon as the user is back, since the payment invalidated
-    /// that card's transactions. A class of its own, with its own servers: it pays from the same card.
-    /// </summary>
-    public class PaymentTapHomeJob : ScaJobsTests
-    {
-        public PaymentTapHomeJob(ScaServers servers) : base(servers)
-        {
-        }
-
-        [Fact]
-        public void Job29_11_ATapPaymentIsTheHomesLastTransactionOnceBack()
-        {
-            using var device = Enrol();
-            device.Do("tap NavigationButton", "== MainActivity");
-            device.Do("tap cardsRecyclerView#3", "\"**** 7007\"");
-            device.Do("tap home_wallet_epay", "== VeltalixPayDefaultPaymentMethodActivity");
-            device.Do("nfc default on");
-            device.Do("tap veltalix_pay_default_payment_method_continue_button", "== VeltalixPayActivity");
-            device.Do("tap ContinueButton", "Terms of use of the card in the wallet");
-            device.Do("tap scrollButton");
-            device.Do("tap acceptButton", "\"Card ready\"");
-            Assert.Contains("lbl_transaction_amount (TextView) \"+ 60,00 €\"", device.Do("tap CloseImageButton", "lbl_transaction_amount"));
-
-            device.Do("nfc 12.40", "terminal: 12.40 EUR, see phone");
-            device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
-            device.Do("nfc 12.40", "terminal: 12.40 EUR approved, balance 47.60 EUR");
-
-            // Back on the Home the new balance and the payment show; the screen is looked at again while they load.
-            Assert.Contains("amount_text (TextView) \"47,60 €\"", device.Do("back", "lbl_transaction_amount (TextView) \"- 12,40 €\"", 20));
         }
     }
 }
