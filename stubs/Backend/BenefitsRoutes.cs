@@ -639,6 +639,8 @@ public static class BenefitsRoutes
                 store.Tickets[ticket] = ((string)user["username"], key, option);
                 return Api.Ok(new JsonObject { ["reveal_pin_uri"] = $"{baseUri}/benefits/v1/web/{ticket}" });
             case "request-activation-uri":
+                if (permanentlyBlocked)
+                    return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                 return (bool?)settings["can_be_activated"] == true ? Uri("activation") : Api.Error(400, "INVALID_CARD", "This card cannot be activated.");
             case "request-card-reveal-uri":
                 return permanentlyBlocked ? Api.Error(400, "INVALID_CARD", "This card is blocked for good.") : Uri("card-reveal");
@@ -683,8 +685,8 @@ public static class BenefitsRoutes
         card["status"] = status;
         card["settings"]!["is_blocked_temporarily"] = false;
         card["settings"]!["is_blocked_card_field_displayed"] = false;
-        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN, details and renewal are no longer offered.
-        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed", "is_renew_card_field_displayed", "is_renew_card_field_enabled" })
+        // Its block-for-good entry stays (disabled, "Card blocked"); its PIN, details, renewal, activation and materialization are no longer offered.
+        foreach (var field in new[] { "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_card_reveal_field_displayed", "is_renew_card_field_displayed", "is_renew_card_field_enabled", "can_be_activated", "can_be_materialized" })
             card["settings"]![field] = false;
         Store.Cards(user).Add(replacement);
     }
@@ -840,6 +842,8 @@ public static class BenefitsRoutes
                 switch (t.Action)
                 {
                     case "activation" or "ACTIVATE":
+                        if (PermanentlyBlocked.Contains((string)card["status"]))
+                            return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                         card["status"] = "active";
                         card["activation_date"] = DateTime.UtcNow.Date;
                         card["settings"]!["can_be_activated"] = false;
