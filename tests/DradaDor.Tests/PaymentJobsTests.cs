@@ -199,34 +199,6 @@ namespace DradaDor.Tests
             Assert.Empty(Tokens("meal-40001001"));
         }
 
-        // Job 30's removal screen (Veltalix Pay's texts) is given the Veltalix Pay facade, so Remove
-        // deletes the card from that wallet and not from Google Pay, then returns to the card settings.
-        [Fact]
-        public async Task Job30_TheRemovalScreenDeletesTheCardFromVeltalixPay()
-        {
-            var calls = new List<(string Name, object[] Args)>();
-            var googlePay = new List<(string Name, object[] Args)>();
-            var answers = new Dictionary<string, object> { ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30) };
-            var container = new Container();
-            new DradaDor.Core.Modules.CardSettings.CardSettingsModule().RegisterViewModels(container);
-            container.RegisterTransient(() => CoreDFake.Of<IPaymentFacade>(answers, calls), ContactLessPayment.EPay);
-            container.RegisterTransient(() => CoreDFake.Of<IPaymentFacade>(answers, googlePay), ContactLessPayment.GPay);
-            container.RegisterSingleton<ITaskManagerFactory>(() => new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(answers, calls), CoreDFake.Of<ITimeoutProvider>(answers, calls), CoreDFake.Of<ILogoutService>(answers, calls)));
-            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.Services.Cache.ICacheUpdateService>(answers, calls));
-            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.Sca.IScaManager>(answers, calls));
-            container.RegisterSingleton(() => CoreDFake.Of<DradaDor.Base.ViewServices.Navigation.INavigationService>(answers, calls));
-            container.RegisterSingleton(() => CoreDFake.Of<IEventTracker>(answers, calls));
-            using var scope = container.BeginScope();
-            var removal = scope.Resolve<DradaDor.Core.Modules.CardSettings.DeletePaymentCard.DeletePaymentCardViewModel>();
-
-            await removal.StartAsync(CoreDFake.Of<IParameterReader>(new Dictionary<string, object> { ["ReadAsync"] = new CardParameterBase("meal-voucher", "40007007") }));
-            await removal.DeleteAsyncCommand.ExecuteAsync();
-
-            Assert.Equal("40007007", calls.Single(c => c.Name == "DeleteCardAsync").Args[0]);
-            Assert.DoesNotContain(googlePay, c => c.Name == "DeleteCardAsync");
-            Assert.Equal("CardSettings", calls.Single(c => c.Name == "DismissModalAsync").Args[1]);
-        }
-
         [Fact]
         public void Job31_GooglePayAddsTheIssuersCardOnceTheUserConfirmsAndRemovesIt()
         {
@@ -351,6 +323,33 @@ namespace DradaDor.Tests
                 device.Do("biometric succeed", "== VeltalixPayPaymentTransactionActivity");
                 device.Do("nfc 5.00", "terminal: 5.00 EUR approved, balance 42.60 EUR");
             }
+        }
+    }
+
+    /// <summary>
+    /// Job 30 as a user plays it on the Device (Colombia, card 40001001 added to Google Pay): the removal
+    /// screen opens over the card settings, so cancelling Google Pay's question, and closing the screen
+    /// once the card is removed, both end on the card settings.
+    /// </summary>
+    public class PaymentRemovalJob : ScaJobsTests
+    {
+        public PaymentRemovalJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job30_CancelAndRemoveFromGooglePayEndOnTheCardSettings()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap FragmentCardList_RecyclerView#1", "== CardDetailActivity");
+            device.Do("tap gpay_button", "positive \"Add card\"");
+            device.Do("tap positive", "== CardDetailActivity");
+            device.Do("tap toolbar_settings_button", "\"Remove from mobile payment\"");
+            device.Do("tap CardSettingsRecyclerView#12 signInButton", "positive \"Remove\"");
+            device.Do("tap negative", "== CardSettingsActivity");
+            device.Do("tap CardSettingsRecyclerView#12 signInButton", "positive \"Remove\"");
+            device.Do("tap positive", "\"The card has been removed from mobile payment.\"");
+            device.Do("tap closeButton", "== CardSettingsActivity");
         }
     }
 }
