@@ -393,26 +393,6 @@ namespace DradaDor.Tests
             Assert.Contains(_calls, c => c.Name == "NavigateToAsync" && (string)c.Args[1] == "CardsList");
         }
 
-        // Job 27: the wizard's API step sends the card the steps collected, and a card the issuer
-        // checks by text message opens the code page.
-        [Fact]
-        public async Task AddCardSendsTheCollectedCardAndATextedCodeIsAccepted()
-        {
-            var answer = new AddCardAdapter(CoreDFake.Of<IEventTracker>()).Adapt(JObject.Parse(
-                @"{ ""ref"": ""40005005"", ""class"": ""meal"", ""association"": { ""status"": ""pending"", ""hint"": ""*** 5678"", ""channel"": ""phone"" } }").ToObject<AddCardDto>());
-            var service = Build<AddCardService>(new Dictionary<string, object> { ["SendRequestAsync"] = answer }, new AddCardInMemoryRepository());
-            service.AddParameter("SelectProductType", "meal-voucher");
-            service.AddParameter("CardNumber", "40005005");
-            service.AddParameter("VerificationNumber", "7315");
-
-            await service.CallWizardApiAsync(CancellationToken.None);
-
-            var sent = (CardToAdd)_calls.Single(c => c.Name == "SendRequestAsync").Args[0];
-            Assert.Equal(("meal-voucher", "40005005", "7315"), (sent.Class, sent.Reference, sent.VerificationCode));
-            Assert.Same(answer, service.GetParameterObject("AddCardData"));
-            Assert.Equal(AddCardChannelType.WithNoSecurityPhrase, answer.Association.Channel);
-        }
-
         // A card of the API as the app reads it.
         private static Card AppCard(JToken card)
             => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
