@@ -59,9 +59,24 @@ namespace DradaDor.Tests
         [Fact]
         public void WhereToUseMyCardOpensTheMainPageOnDiscover()
         {
-            var output = StartTests.RunDevice("tap countrySelectionButton\ntap countryListView#0\ntap introductivePageActivity_discover_button\nquit\n");
+            using var servers = new ScaServers();
+            var data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-start-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                using var device = new ScaDevice(servers, data, "--fresh");
+                device.Do(null, "== CountryProviderActivity");
+                device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+                device.Do("tap countryListView#0", "== IntroductivePageActivity");
+                device.Do("tap introductivePageActivity_discover_button", "== MainActivity\nfragments: DiscoverCoreFragment");
 
-            Assert.Contains("fragments: DiscoverCoreFragment", After(output, "== MainActivity"));
+                // The seed's outlets in Colombia (Bogota, Villavicencio) are listed.
+                var listed = device.Do(null, "affiliate_title (TextView) \"Libreria Candelaria\"");
+                Assert.Contains("affiliate_title (TextView) \"Mercado La Esperanza\"", listed);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(data, true);
+            }
         }
 
         // The country list opened from the first screen opens over it (RootReplace), so Cancel
