@@ -154,8 +154,8 @@ namespace DradaDor.Core.Modules.CardSettings
 
             //FROM CardSettings TO DeletePaymentCard
             var deletePaymentCardNavigationNode = navigationService.CreateAndAddNavigationNode("Core", "DeletePaymentCard");
-            // Delete flows restart the stack in the forward direction instead of pushing onto
-            // CardSettings, which sets them apart from the MoveForward and PresentModal links.
+            // Delete flows open over CardSettings as a modal (RestartInForwardDirection) and
+            // dismiss back to it when they end (DismissDialogAsync to CardSettingsViewModel).
             navigationService.AddOneWayLink(cardSettingsNavigationNode, deletePaymentCardNavigationNode, NavigationLink.RestartInForwardDirection);
 
             //FROM DeletePaymentCard TO DeletePaymentCardProgress
