@@ -6,15 +6,22 @@ using DradaDor.Models;
 namespace DradaDor.Core
 {
     /// <summary>
-    /// The names the Discover page updates the selected filters with: aliases of the setters. In
-    /// the namespace that holds the view models, which call them.
+    /// The names the Discover page updates the selected filters with: each sets the selection,
+    /// then prepares the references the next search reads from it. In the namespace that holds
+    /// the view models, which call them.
     /// </summary>
     public static class AffiliatesServiceExtensions
     {
         public static void UpdateSelectedCategories(this IAffiliatesService affiliatesService, IReadOnlyList<Category> categories)
-            => affiliatesService.SetSelectedCategories(categories);
+        {
+            affiliatesService.SetSelectedCategories(categories);
+            affiliatesService.PrepareCategoriesToGetAffiliates();
+        }
 
         public static void UpdateSelectedServices(this IAffiliatesService affiliatesService, IList<OutletServiceData> selectedServices)
-            => affiliatesService.SetSelectedServices(selectedServices);
+        {
+            affiliatesService.SetSelectedServices(selectedServices);
+            affiliatesService.PrepareServicesToGetAffiliates();
+        }
     }
 }
