@@ -278,6 +278,45 @@ namespace DradaDor.Tests
         }
     }
 
+    // Jobs 37-39 on Discover: Peru (Scooter feature on) shows the scooter button and its "Take away"
+    // chip lists only the outlets with that service, all again once removed; Colombia (feature off)
+    // shows no scooter button, and a search without result shows the "no affiliate" text.
+    public class DiscoverServicesJob : ScaJobsTests
+    {
+        public DiscoverServicesJob(ScaServers servers) : base(servers)
+        {
+        }
+
+        [Fact]
+        public void Job37_PeruTakeAwayListsOnlyItsOutletsUntilRemoved()
+        {
+            using var device = Enrol();
+            device.Do("tap NavigationButton", "== MainActivity");
+            device.Do("tap navigation_item_discover", "\"Libreria Huallaga\"");
+            device.Do("tap scooterButton", "\"Take away\"");
+
+            // The outlets come nearest first, Libreria Huallaga (card terminal only) before Cafe Miraflores.
+            const string First = "#0\n          affiliate_listViewItem (AffiliateListViewItem)\n            affiliate_title (TextView) ";
+            device.Do("tap serviceFilteringRecyclerView#1", First + "\"Cafe Miraflores\"");
+            device.Do("tap serviceFilteringRecyclerView#1", First + "\"Libreria Huallaga\"");
+        }
+
+        [Fact]
+        public void Job37_39_ColombiaHasNoScooterButtonAndAnEmptySearchSaysSo()
+        {
+            using var device = new ScaDevice(_servers, _data, "--fresh");
+            device.Do(null, "== CountryProviderActivity");
+            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+            device.Do("tap countryListView#0", "== IntroductivePageActivity");
+            device.Do("tap introductivePageActivity_discover_button", "\"Mercado La Esperanza\"");
+            device.Do("tap scooterButton", "nothing named scooterButton");
+
+            device.Do("tap searchButton", "== AffiliatesSearchCoreActivity");
+            device.Do("type affiliatesSearchCore_searchEntry qqq");
+            device.Do("tap affiliatesSearchCore_okButton", $"emptyView_Text (TextView) \"{Strings.Affiliates_List_Text_NoAffiliate}\"");
+        }
+    }
+
     // Back on the rate screen opened from More: its OnBackPressed finishes it, then its close command
     // dismisses once more against the current activity, which is still the rate screen while it
     // finishes, so More stays.
