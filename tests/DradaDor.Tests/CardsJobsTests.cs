@@ -543,16 +543,19 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "OP-1", "OP-2", "OP-3", "OP-4", "OP-5" }, transactions.Select(t => t.OperationRef));
         }
 
+        // A SQLite database of the app's own in a file of its own.
+        private static DradaDor.Repository.Base.Sqlite.SqliteDatabaseConnection Database(string path) =>
+            new DradaDor.Repository.Base.Sqlite.SqliteDatabaseConnection(CoreDFake.Of<IEventTracker>(),
+                CoreDFake.Of<DradaDor.Base.Services.Storage.ISqliteDatabasePathProvider>(new Dictionary<string, object> { ["GetDatabasePathAsync"] = path }),
+                new DradaDor.Repository.Base.Sqlite.SqliteDatabaseInitializer(new DradaDor.Repository.SqliteMigrationFactory(null, null), new DradaDor.Repository.EntityManager()),
+                new DradaDor.Repository.EntityManager());
+
         // Jobs 11 and 15: after a payment the card's first page is invalidated, so it comes from the
         // server again although its stored rows are younger than five minutes.
         [Fact]
         public async Task AnInvalidatedFirstPageComesFromTheServer()
         {
             var path = Path.Combine(Path.GetTempPath(), $"dradador-{Guid.NewGuid():N}.db3");
-            var database = new DradaDor.Repository.Base.Sqlite.SqliteDatabaseConnection(CoreDFake.Of<IEventTracker>(),
-                CoreDFake.Of<DradaDor.Base.Services.Storage.ISqliteDatabasePathProvider>(new Dictionary<string, object> { ["GetDatabasePathAsync"] = path }),
-                new DradaDor.Repository.Base.Sqlite.SqliteDatabaseInitializer(new DradaDor.Repository.SqliteMigrationFactory(null, null), new DradaDor.Repository.EntityManager()),
-                new DradaDor.Repository.EntityManager());
             var served = new List<Transaction> { new Transaction { OperationRef = "allowance" } };
             var service = Build<TransactionsService>(new Dictionary<string, object>
             {
@@ -560,7 +563,7 @@ namespace DradaDor.Tests
                 ["GetTransactionsAsync"] = new Func<object[], object>(a => (IReadOnlyList<Transaction>)served.ToList()),
                 ["EncryptJsonAsync"] = new Func<object[], object>(a => ((Transaction)a[0]).OperationRef),
                 ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
-            }, new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(database), new DradaDor.Repository.Base.MemoryCacheManager());
+            }, new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(Database(path)), new DradaDor.Repository.Base.MemoryCacheManager());
             try
             {
                 await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
@@ -570,6 +573,36 @@ namespace DradaDor.Tests
                 var transactions = await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
 
                 Assert.Equal(new[] { "payment", "allowance" }, transactions.Select(t => t.OperationRef));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        // Job 17: after a payment the card's balance details come from the server again, although
+        // their stored rows are younger than five minutes.
+        [Fact]
+        public async Task BalanceDetailsAfterAPaymentComeFromTheServer()
+        {
+            var path = Path.Combine(Path.GetTempPath(), $"dradador-{Guid.NewGuid():N}.db3");
+            var served = new BalanceDetail { RemainingAmount = 60.00m };
+            var service = Build<BalanceDetailsService>(new Dictionary<string, object>
+            {
+                ["GetCardAsync"] = SeedCard("40007007"),
+                ["GetBalanceDetailsAsync"] = new Func<object[], object>(a => (IReadOnlyList<BalanceDetail>)new[] { served }),
+                ["EncryptJsonAsync"] = new Func<object[], object>(a => Newtonsoft.Json.JsonConvert.SerializeObject(a[0])),
+                ["DecryptJsonAsync"] = new Func<object[], object>(a => Newtonsoft.Json.JsonConvert.DeserializeObject<BalanceDetail>((string)a[0])),
+            }, new DradaDor.Repository.Core.BalanceDetails.SqliteBalanceDetailRepository(Database(path)), new DradaDor.Repository.Base.MemoryCacheManager());
+            try
+            {
+                await service.GetBalanceDetailsAsync("meal", "40007007", UpdateMode.CacheFirstTimeSpanCheck, CancellationToken.None);
+                served = new BalanceDetail { RemainingAmount = 47.05m };
+
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
+                var details = await service.GetBalanceDetailsAsync("meal", "40007007", UpdateMode.CacheFirstTimeSpanCheck, CancellationToken.None);
+
+                Assert.Equal(47.05m, Assert.Single(details).RemainingAmount);
             }
             finally
             {

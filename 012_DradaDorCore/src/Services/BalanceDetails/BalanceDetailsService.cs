@@ -129,8 +129,8 @@ namespace DradaDor.Core.Services.BalanceDetails
                 var sqlBalanceDetailLastUpdateDateTime = sqlBalanceDetail.LastUpdateDateTime ?? DateTime.MinValue;
 
                 // One stale row is enough to refetch the whole set for the card; rows within five
-                // minutes are kept.
-                if (sqlBalanceDetailLastUpdateDateTime.Add(CacheExpirationTimeSpan) >= now)
+                // minutes are kept, unless invalidated since (after a payment).
+                if (sqlBalanceDetail.IsValid && sqlBalanceDetailLastUpdateDateTime.Add(CacheExpirationTimeSpan) >= now)
                 {
                     continue;
                 }
@@ -283,9 +283,9 @@ namespace DradaDor.Core.Services.BalanceDetails
             var cardClass = DatabaseKeys.CardBalanceDetails(productRef, cardRef);
             var cacheKey = string.Format(BalanceDetailsMemoryKey, cardClass);
 
-            // Both stores are cleared with the formatted memory key, not the bare database key
-            // used when reading rows.
-            await _balanceRepository.InvalidateCacheAsync(cacheKey, cancellationToken).ConfigureAwait(false);
+            // The stored rows are marked under the database key they are stored and read under,
+            // the memory entry under its formatted key.
+            await _balanceRepository.InvalidateCacheAsync(cardClass, cancellationToken).ConfigureAwait(false);
             await _cacheManager.RemoveAsync(cacheKey, cancellationToken).ConfigureAwait(false);
         }
     }
