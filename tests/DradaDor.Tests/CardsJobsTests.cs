@@ -551,28 +551,35 @@ namespace DradaDor.Tests
                 new DradaDor.Repository.EntityManager());
 
         // Jobs 11 and 15: after a payment the card's first page is invalidated, so it comes from the
-        // server again although its stored rows are younger than five minutes.
+        // server again although its stored rows are younger than five minutes; also after a restart,
+        // when the memory holds no page and page 0 was read from SQLite.
         [Fact]
         public async Task AnInvalidatedFirstPageComesFromTheServer()
         {
             var path = Path.Combine(Path.GetTempPath(), $"dradador-{Guid.NewGuid():N}.db3");
+            var repository = new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(Database(path));
             var served = new List<Transaction> { new Transaction { OperationRef = "allowance" } };
-            var service = Build<TransactionsService>(new Dictionary<string, object>
+            var answers = new Dictionary<string, object>
             {
                 ["GetAsync"] = CoreDFake.Of<ITransactionFormattingStrategy>(),
                 ["GetTransactionsAsync"] = new Func<object[], object>(a => (IReadOnlyList<Transaction>)served.ToList()),
                 ["EncryptJsonAsync"] = new Func<object[], object>(a => ((Transaction)a[0]).OperationRef),
                 ["DecryptJsonAsync"] = new Func<object[], object>(a => new Transaction { OperationRef = (string)a[0] }),
-            }, new DradaDor.Repository.Core.Transactions.SqliteTransactionRepository(Database(path)), new DradaDor.Repository.Base.MemoryCacheManager());
+            };
+            TransactionsService Start() => Build<TransactionsService>(answers, repository, new DradaDor.Repository.Base.MemoryCacheManager());
+            async Task<IEnumerable<string>> PaidAsync(TransactionsService service, string payment)
+            {
+                served.Insert(0, new Transaction { OperationRef = payment });
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
+                return (await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None)).Select(t => t.OperationRef);
+            }
             try
             {
+                var service = Start();
                 await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
-                served.Insert(0, new Transaction { OperationRef = "payment" });
 
-                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
-                var transactions = await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
-
-                Assert.Equal(new[] { "payment", "allowance" }, transactions.Select(t => t.OperationRef));
+                Assert.Equal(new[] { "payment", "allowance" }, await PaidAsync(service, "payment"));
+                Assert.Equal("payment after a restart", (await PaidAsync(Start(), "payment after a restart")).First());
             }
             finally
             {
