@@ -284,28 +284,39 @@ namespace DradaDor.Tests
         [Fact]
         public void Job41_TheBirthDatePickerOpensOnTheSavedDateAndAnAdultDateIsSaved()
         {
-            using var device = new ScaDevice(_servers, _data, "--fresh");
-            device.Do(null, "== CountryProviderActivity");
-            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
-            device.Do("tap countryListView#0", "== IntroductivePageActivity");
-            device.Do("tap introductivePageActivity_login_button", "browser tab opened");
-            device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "== MainActivity");
-            device.Do("tap navigation_item_more", "linkListView");
-            device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
-            device.Do("tap user_profile_recyclerview#4", "== EditBirthDateActivity");
+            using (var device = new ScaDevice(_servers, _data, "--fresh"))
+            {
+                device.Do(null, "== CountryProviderActivity");
+                device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
+                device.Do("tap countryListView#0", "== IntroductivePageActivity");
+                device.Do("tap introductivePageActivity_login_button", "browser tab opened");
+                device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "== MainActivity");
+                device.Do("tap navigation_item_more", "linkListView");
+                device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+                device.Do("tap user_profile_recyclerview#4", "== EditBirthDateActivity");
 
-            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
-            Assert.Contains("SelectedItem_Title (TextView) \"12/04/1988\"", device.Do("tap positive", "SelectedItem_Title"));
+                device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+                Assert.Contains("SelectedItem_Title (TextView) \"12/04/1988\"", device.Do("tap positive", "SelectedItem_Title"));
 
-            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
-            device.Do("date 2015-03-01");
-            device.Do("tap positive", "\"01/03/2015\"");
-            device.Do("tap confirm_button", "\"You must be at least 18 years old.\"");
+                device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+                device.Do("date 2015-03-01");
+                device.Do("tap positive", "\"01/03/2015\"");
+                device.Do("tap confirm_button", "\"You must be at least 18 years old.\"");
 
-            device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
-            device.Do("date 1990-07-15");
-            device.Do("tap positive", "\"15/07/1990\"");
-            Assert.Contains("group_item_text_view (TextView) \"15/07/1990\"", device.Do("tap confirm_button", "== UserProfileActivity"));
+                device.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+                device.Do("date 1990-07-15");
+                device.Do("tap positive", "\"15/07/1990\"");
+                Assert.Contains("group_item_text_view (TextView) \"15/07/1990\"", device.Do("tap confirm_button", "== UserProfileActivity"));
+            }
+
+            // A phone whose date separator is not "/" writes and reads the text in its own culture.
+            using var german = new ScaDevice(_servers, _data, "--locale", "de-DE");
+            german.Do(null, "== MainActivity");
+            german.Do("tap navigation_item_more", "linkListView");
+            german.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+            german.Do("tap user_profile_recyclerview#4", "== EditBirthDateActivity");
+            german.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
+            Assert.Contains("SelectedItem_Title (TextView) \"15.07.1990\"", german.Do("tap positive", "SelectedItem_Title"));
         }
     }
 }

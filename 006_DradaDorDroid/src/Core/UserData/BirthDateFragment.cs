@@ -78,7 +78,7 @@ namespace DradaDor.Droid.Core.UserData
             // is not dd/MM/yyyy throws here, before any dialog is shown.
             _dateOfBirth = string.IsNullOrWhiteSpace(selectedDateText)
                         ? DateTime.Now.Date
-                        : DateTime.ParseExact(selectedDateText, "dd/MM/yyyy", CultureInfo.InvariantCulture).Date;
+                        : DateTime.ParseExact(selectedDateText, "dd/MM/yyyy", CultureInfo.CurrentCulture).Date;
 
             // The dialog's month argument is zero-based, so a stored month of 3 (March) is passed
             // as 2. Day and year are passed unchanged.
