@@ -552,7 +552,7 @@ namespace DradaDor.Tests
 
         // Jobs 11 and 15: after a payment the card's first page is invalidated, so it comes from the
         // server again although its stored rows are younger than five minutes; also after a restart,
-        // when the memory holds no page and page 0 was read from SQLite.
+        // when the memory holds no page and page 0 was read from SQLite, and a declined payment came first.
         [Fact]
         public async Task AnInvalidatedFirstPageComesFromTheServer()
         {
@@ -579,7 +579,9 @@ namespace DradaDor.Tests
                 await service.GetTransactionsAsync("40007007", "meal", "meal", "A-7007", UpdateMode.Default, 0, 5, CancellationToken.None);
 
                 Assert.Equal(new[] { "payment", "allowance" }, await PaidAsync(service, "payment"));
-                Assert.Equal("payment after a restart", (await PaidAsync(Start(), "payment after a restart")).First());
+                service = Start();
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
+                Assert.Equal("payment after a restart", (await PaidAsync(service, "payment after a restart")).First());
             }
             finally
             {
@@ -588,7 +590,8 @@ namespace DradaDor.Tests
         }
 
         // Job 17: after a payment the card's balance details come from the server again, although
-        // their stored rows are younger than five minutes.
+        // their stored rows are younger than five minutes; also when a declined payment came first
+        // (the QR code's Retry).
         [Fact]
         public async Task BalanceDetailsAfterAPaymentComeFromTheServer()
         {
@@ -604,6 +607,7 @@ namespace DradaDor.Tests
             try
             {
                 await service.GetBalanceDetailsAsync("meal", "40007007", UpdateMode.CacheFirstTimeSpanCheck, CancellationToken.None);
+                await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);
                 served = new BalanceDetail { RemainingAmount = 47.05m };
 
                 await service.InvalidateCacheAsync("meal", "40007007", CancellationToken.None);

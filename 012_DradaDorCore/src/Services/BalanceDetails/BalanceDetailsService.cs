@@ -284,8 +284,14 @@ namespace DradaDor.Core.Services.BalanceDetails
             var cacheKey = string.Format(BalanceDetailsMemoryKey, cardClass);
 
             // The stored rows are marked under the database key they are stored and read under,
-            // the memory entry under its formatted key.
-            await _balanceRepository.InvalidateCacheAsync(cardClass, cancellationToken).ConfigureAwait(false);
+            // if still valid (marking them again would make them valid: the update trigger); the
+            // memory entry is cleared under its formatted key.
+            var sqlBalanceDetails = await _balanceRepository.GetBalanceDetailsAsync(cardClass, cancellationToken).ConfigureAwait(false);
+            if (sqlBalanceDetails.Exists(sqlBalanceDetail => sqlBalanceDetail.IsValid))
+            {
+                await _balanceRepository.InvalidateCacheAsync(cardClass, cancellationToken).ConfigureAwait(false);
+            }
+
             await _cacheManager.RemoveAsync(cacheKey, cancellationToken).ConfigureAwait(false);
         }
     }

@@ -245,14 +245,6 @@ namespace DradaDor.Core.Services.Transactions
             // "TransactionsPC".
             var cacheKeyPrefix = string.Format(TransactionsMemoryKey, productReference, cardReference, string.Empty);
             var keys = await _cacheManager.GetKeysAsync(cancellationToken).ConfigureAwait(false);
-            // After a restart the memory holds no page while page 0 is read from SQLite, so its
-            // stored rows are marked here; only then, as marking them twice makes them valid again
-            // (the update trigger).
-            if (!keys.Contains(string.Format(TransactionsMemoryKey, productReference, cardReference, 0)))
-            {
-                await _transactionRepository.InvalidateTransactionCacheAsync(DatabaseKeys.CardTransactions(productReference, cardReference, 0), cancellationToken).ConfigureAwait(false);
-            }
-
             foreach (var key in keys)
             {
                 // Only keys whose remaining text parses as an integer page index are cleared from
@@ -263,6 +255,15 @@ namespace DradaDor.Core.Services.Transactions
                     await _transactionRepository.InvalidateTransactionCacheAsync(classCardRef, cancellationToken).ConfigureAwait(false);
                     await _cacheManager.RemoveAsync(key, cancellationToken).ConfigureAwait(false);
                 }
+            }
+
+            // After a restart the memory holds no page while page 0 is read from SQLite, so its
+            // stored rows are marked here too, if still valid: marking them again would make them
+            // valid (the update trigger).
+            var firstPageClassCardRef = DatabaseKeys.CardTransactions(productReference, cardReference, 0);
+            if (await _transactionRepository.IsCacheValidAsync(t => t.ClassCardRef == firstPageClassCardRef, cancellationToken).ConfigureAwait(false))
+            {
+                await _transactionRepository.InvalidateTransactionCacheAsync(firstPageClassCardRef, cancellationToken).ConfigureAwait(false);
             }
         }
     }
