@@ -256,6 +256,15 @@ namespace DradaDor.Core.Services.Transactions
                     await _cacheManager.RemoveAsync(key, cancellationToken).ConfigureAwait(false);
                 }
             }
+
+            // After a restart the memory holds no page while page 0 is read from SQLite, so its
+            // stored rows are marked here too, if still valid: marking them again would make them
+            // valid (the update trigger).
+            var firstPageClassCardRef = DatabaseKeys.CardTransactions(productReference, cardReference, 0);
+            if (await _transactionRepository.IsCacheValidAsync(t => t.ClassCardRef == firstPageClassCardRef, cancellationToken).ConfigureAwait(false))
+            {
+                await _transactionRepository.InvalidateTransactionCacheAsync(firstPageClassCardRef, cancellationToken).ConfigureAwait(false);
+            }
         }
     }
 }
