@@ -286,8 +286,7 @@ namespace DradaDor.Core.Services.BalanceDetails
             // The stored rows are marked under the database key they are stored and read under,
             // if still valid (marking them again would make them valid: the update trigger); the
             // memory entry is cleared under its formatted key.
-            var sqlBalanceDetails = await _balanceRepository.GetBalanceDetailsAsync(cardClass, cancellationToken).ConfigureAwait(false);
-            if (sqlBalanceDetails.Exists(sqlBalanceDetail => sqlBalanceDetail.IsValid))
+            if (await _balanceRepository.IsCacheValidAsync(b => b.ClassCardRef == cardClass, cancellationToken).ConfigureAwait(false))
             {
                 await _balanceRepository.InvalidateCacheAsync(cardClass, cancellationToken).ConfigureAwait(false);
             }

@@ -1,7 +1,9 @@
 using DradaDor.Repository.Base;
 using DradaDor.Repository.Core.CardData;
 using DradaDor.Repository.Entities;
+using System;
 using System.Collections.Generic;
+using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -22,5 +24,7 @@ namespace DradaDor.Repository.Core.BalanceDetails
         /// Marks cached balances for one card reference as stale.
         /// </summary>
         Task InvalidateCacheAsync(string reference, CancellationToken cancellationToken);
+
+        Task<bool> IsCacheValidAsync(Expression<Func<BalanceDetailEntity, bool>> predicate, CancellationToken cancellationToken);
     }
 }
