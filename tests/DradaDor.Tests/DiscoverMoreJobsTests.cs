@@ -304,11 +304,8 @@ namespace DradaDor.Tests
         [Fact]
         public void Job37_39_ColombiaHasNoScooterButtonAndAnEmptySearchSaysSo()
         {
-            using var device = new ScaDevice(_servers, _data, "--fresh");
-            device.Do(null, "== CountryProviderActivity");
-            device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
-            device.Do("tap countryListView#0", "== IntroductivePageActivity");
-            device.Do("tap introductivePageActivity_discover_button", "\"Mercado La Esperanza\"");
+            using var device = ColombiaDevice.WhereToUseMyCard(_servers, _data);
+            device.Do(null, "\"Mercado La Esperanza\"");
             device.Do("tap scooterButton", "nothing named scooterButton");
 
             device.Do("tap searchButton", "== AffiliatesSearchCoreActivity");

@@ -284,13 +284,8 @@ namespace DradaDor.Tests
         [Fact]
         public void Job41_TheBirthDatePickerOpensOnTheSavedDateAndAnAdultDateIsSaved()
         {
-            using (var device = new ScaDevice(_servers, _data, "--fresh"))
+            using (var device = ColombiaDevice.LogIn(_servers, _data))
             {
-                device.Do(null, "== CountryProviderActivity");
-                device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
-                device.Do("tap countryListView#0", "== IntroductivePageActivity");
-                device.Do("tap introductivePageActivity_login_button", "browser tab opened");
-                device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "== MainActivity");
                 device.Do("tap navigation_item_more", "linkListView");
                 device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
                 device.Do("tap user_profile_recyclerview#4", "== EditBirthDateActivity");

@@ -63,11 +63,7 @@ namespace DradaDor.Tests
             var data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-start-" + Guid.NewGuid().ToString("N"));
             try
             {
-                using var device = new ScaDevice(servers, data, "--fresh");
-                device.Do(null, "== CountryProviderActivity");
-                device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
-                device.Do("tap countryListView#0", "== IntroductivePageActivity");
-                device.Do("tap introductivePageActivity_discover_button", "== MainActivity\nfragments: DiscoverCoreFragment");
+                using var device = ColombiaDevice.WhereToUseMyCard(servers, data);
 
                 // The seed's outlets in Colombia (Bogota, Villavicencio) are listed.
                 var listed = device.Do(null, "affiliate_title (TextView) \"Libreria Candelaria\"");
@@ -316,12 +312,27 @@ namespace DradaDor.Tests
     /// <summary>A Colombian install on the Device against the Backend, logged in on its cards tab.</summary>
     internal static class ColombiaDevice
     {
-        public static ScaDevice LogIn(ScaServers servers, string data, params string[] options)
+        // A fresh install on Colombia's welcome page.
+        private static ScaDevice Welcome(ScaServers servers, string data, params string[] options)
         {
             var device = new ScaDevice(servers, data, options.Append("--fresh").ToArray());
             device.Do(null, "== CountryProviderActivity");
             device.Do("tap countrySelectionButton", "== CountrySelectionActivity");
             device.Do("tap countryListView#0", "== IntroductivePageActivity");
+            return device;
+        }
+
+        // Logged out, "Where to use my card": the main page on Discover.
+        public static ScaDevice WhereToUseMyCard(ScaServers servers, string data)
+        {
+            var device = Welcome(servers, data);
+            device.Do("tap introductivePageActivity_discover_button", "== MainActivity\nfragments: DiscoverCoreFragment");
+            return device;
+        }
+
+        public static ScaDevice LogIn(ScaServers servers, string data, params string[] options)
+        {
+            var device = Welcome(servers, data, options);
             device.Do("tap introductivePageActivity_login_button", "browser tab opened");
             device.Do("browse submit email=anna.martin@example.com password=Benefit-2026", "fragments: CardsMainPageCoreFragment");
             return device;
