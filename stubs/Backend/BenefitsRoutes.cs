@@ -460,7 +460,8 @@ public static class BenefitsRoutes
         switch (action)
         {
             case "contact-us":
-                store.Send("support@benefits.example", "email", $"From {name} [{body["reason"]}] {body["subject"]}: {body["message"]}");
+                var contact = string.Join(", ", (body["preferred-contact-mean"] as JsonArray ?? new JsonArray()).Select(m => $"{m?["type"]} {m?["value"]}"));
+                store.Send("support@benefits.example", "email", $"From {name} [{body["reason"]}] {body["subject"]}: {body["message"]} (contact: {contact})");
                 return Api.Ok();
             case "request-identity-verification":
                 var sms = (string)body["channel"] == "text-message";
@@ -839,17 +840,24 @@ public static class BenefitsRoutes
             if (form != null)
             {
                 store.Tickets.Remove(ticket);
+                // A page opened before the card was blocked for good stays open in the browser: its form no longer acts.
+                if (PermanentlyBlocked.Contains((string)card["status"]))
+                    return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                 switch (t.Action)
                 {
                     case "activation" or "ACTIVATE":
-                        if (PermanentlyBlocked.Contains((string)card["status"]))
-                            return Api.Error(400, "INVALID_CARD", "This card is blocked for good.");
                         card["status"] = "active";
                         card["activation_date"] = DateTime.UtcNow.Date;
-                        card["settings"]!["can_be_activated"] = false;
+                        var settings = card["settings"]!.AsObject();
+                        settings["can_be_activated"] = false;
+                        // The active card offers the entries of the seed's active plastic cards.
+                        foreach (var field in new[] { "is_notification_field_displayed", "is_pin_reveal_field_displayed", "is_change_pin_field_displayed", "is_blocked_card_field_displayed", "is_blocked_card_permanently_field_displayed", "is_card_reveal_field_displayed", "is_card_usage_information_field_displayed", "can_be_deleted" })
+                            settings[field] = true;
                         done = "The card is activated.";
                         break;
                     case "materialization":
+                        if ((bool?)card["settings"]!["can_be_materialized"] != true)
+                            return Api.Error(400, "INVALID_CARD", "This card cannot be materialized.");
                         card["is_virtual"] = false;
                         card["settings"]!["can_be_materialized"] = false;
                         done = "A plastic card is ordered.";
