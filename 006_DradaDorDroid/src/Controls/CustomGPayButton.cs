@@ -7,7 +7,7 @@ using Android.Widget;
 namespace DradaDor.Droid.Controls
 {
     /// <summary>
-    /// The Google Pay button of a card: its look tells whether the card is active in Google Pay; taps come through its Click.
+    /// The Google Pay button of a card: SetupButton gives it its activated look or not; taps come through its Click.
     /// </summary>
     public class CustomGPayButton : LinearLayout
     {
@@ -35,9 +35,13 @@ namespace DradaDor.Droid.Controls
             Clickable = true;
         }
 
-        public void SetupButton(bool isActivated)
+        /// <summary>
+        /// Sets the activated look from its caller's flag: the card detail hands whether the card is pending in Google Pay,
+        /// the Home's wallet buttons whether it is available there.
+        /// </summary>
+        public void SetupButton(bool activated)
         {
-            Activated = isActivated;
+            Activated = activated;
         }
     }
 }
