@@ -268,6 +268,8 @@ namespace DradaDor.Tests
             viewModel.NewPin = "4321";
             viewModel.ConfirmNewPin = "4322";
             Assert.Equal(PinStateEnum.Mismatch, viewModel.NewPinsState);
+            viewModel.ConfirmNewPin = null;
+            Assert.Equal(PinStateEnum.MinLengthErrors, viewModel.NewPinsState);
 
             viewModel.ConfirmNewPin = "4321";
             await viewModel.SubmitCommand.ExecuteAsync();
@@ -372,7 +374,7 @@ namespace DradaDor.Tests
         }
 
         // Job 26: removing a card asks the API for that card, then "My cards" leads to the cards list
-        // of a country without the home.
+        // of a country without the home; the API's refusal of the last card says why.
         [Fact]
         public async Task RemoveCardCallsTheApiThenGoesToTheCards()
         {
@@ -391,6 +393,12 @@ namespace DradaDor.Tests
             Assert.Contains(_calls, c => c.Name == nameof(ICardsService.RemoveCardAsync) && (string)c.Args[1] == "40007007");
             Assert.Equal(Core.Modules.CardSettings.RemoveCard.RemoveCardPage.Success, viewModel.ModalPage);
             Assert.Contains(_calls, c => c.Name == "NavigateToAsync" && (string)c.Args[1] == "CardsList");
+
+            answers["RemoveCardAsync"] = new Func<object[], object>(_ => throw new ServiceException(403, "LAST_CARD"));
+            var lastCard = Build<Core.Modules.CardSettings.RemoveCard.RemoveCardViewModel>(answers);
+            await lastCard.StartAsync(CoreDFake.Of<DradaDor.Base.ViewModels.IParameterReader>(answers));
+            await lastCard.ConfirmRemovalAsyncCommand.ExecuteAsync();
+            Assert.Equal(Localization.Strings.Remove_LastCard_Error_Message, DradaDor.Core.Helpers.VeltalixServiceErrorKindExtensions.ToMessage(lastCard.VeltalixServiceError));
         }
 
         // A card of the API as the app reads it.

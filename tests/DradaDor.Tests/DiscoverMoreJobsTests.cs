@@ -340,4 +340,33 @@ namespace DradaDor.Tests
             Assert.Contains("== MainActivity\nfragments: MorePageCoreFragment", device.Do("back"));
         }
     }
+
+    // Job 49: the contact form's country code opens the picker, which lists each country once, with
+    // its phone prefix.
+    public class ContactFormCountryPickerJob : IClassFixture<ScaServers>, IDisposable
+    {
+        private readonly ScaServers _servers;
+        private readonly string _data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-prefix-" + Guid.NewGuid().ToString("N"));
+
+        public ContactFormCountryPickerJob(ScaServers servers) => _servers = servers;
+
+        public void Dispose()
+        {
+            if (System.IO.Directory.Exists(_data))
+                System.IO.Directory.Delete(_data, true);
+        }
+
+        [Fact]
+        public void TheCountryCodePickerListsThePrefixes()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap navigation_item_more", "fragments: MorePageCoreFragment");
+            device.Do("tap linkListView#4 signInButton", "== ContactUsFormActivity");
+            device.Do("tap contactUsCountryCodeView", "== CountryPrefixSelectionActivity");
+
+            var picker = device.Do("screen", "nameTextView");
+            Assert.Contains("nameTextView (TextView) \"Colombia (+57)\"", picker);
+            Assert.DoesNotContain("\" ()\"", picker);
+        }
+    }
 }

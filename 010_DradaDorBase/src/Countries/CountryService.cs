@@ -139,8 +139,8 @@ namespace DradaDor.Base.Countries
         }
 
         /// <summary>
-        /// Casts 0..count-1, so this only lists every country when the enum values run contiguously
-        /// from zero.
+        /// Casts 0..count-1 and keeps the defined countries: the names that alias NONE make the count
+        /// run past the last country.
         /// </summary>
         public IEnumerable<Country> GetAllCountries()
         {
@@ -149,7 +149,7 @@ namespace DradaDor.Base.Countries
             for (int i = 0; i < nbCountries; i++)
             {
                 var country = (Country)i;
-                if (country != Country.NONE)
+                if (country != Country.NONE && Enum.IsDefined(country))
                 {
                     result.Add(country);
                 }

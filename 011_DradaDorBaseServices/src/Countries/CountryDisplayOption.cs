@@ -5,16 +5,17 @@ namespace DradaDor.Base.Services.Countries
     /// </summary>
     public enum CountryDisplayOption
     {
-        CountryName,
-
-        DisplayNames,
-
-        FullInfo,
-
         Name,
 
         Prefix,
 
-        PrefixOnly
+        // The names the pickers' callers and the prefix list use for the two options above.
+        CountryName = Name,
+
+        DisplayNames = Name,
+
+        FullInfo = Prefix,
+
+        PrefixOnly = Prefix
     }
 }

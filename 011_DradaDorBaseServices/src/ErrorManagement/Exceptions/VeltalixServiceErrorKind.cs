@@ -8,6 +8,7 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         RemoveCardLastCardWarning,
 
-        VeltalixLastCardError
+        // The name the error texts read for the last card's refusal.
+        VeltalixLastCardError = RemoveCardLastCardWarning
     }
 }

@@ -9,9 +9,10 @@ namespace DradaDor.Core.Modules.CardSettings.ChangePin
         Mismatch,
         Match,
         Changed,
-        MinLengthErrors,
 
         // The names the change-PIN screen and its view model use for the states above.
+        MinLengthErrors = Uninitialized,
+
         Valid = Match,
         Invalid = Mismatch,
         Success = Changed,
