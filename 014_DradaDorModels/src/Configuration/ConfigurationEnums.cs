@@ -217,7 +217,7 @@ namespace DradaDor.Models.Configuration
         Address,
 
         // Names the callers use.
-        Phone = 14,
+        Phone = PhoneNumber,
 
         Zipcode = ZipCode,
 

@@ -1062,55 +1062,55 @@ namespace DradaDor.Models.Enums
         Cross_Border_Transaction_Not_Allowed = 25,
 
         // Names the callers use.
-        UnknownTerminal = 26,
+        UnknownTerminal = Terminal_Unknown,
 
-        InsufficientFunds = 27,
+        InsufficientFunds = Funds_Insufficient,
 
-        IncorrectPin = 28,
+        IncorrectPin = Pin_Incorrect,
 
-        IncorrectPan = 29,
+        IncorrectPan = Pan_Incorrect,
 
-        ExpiredCard = 30,
+        ExpiredCard = Card_Expired,
 
         MerchantNotAccepted = Merchant_Not_Accepted,
 
         RecurringTransactionNotAllowed = Recurring_Transaction_Not_Allowed,
 
-        InactiveCard = 31,
+        InactiveCard = Card_Not_Active,
 
-        BlockedCard = 32,
+        BlockedCard = Card_Blocked,
 
-        TransactionNotAllowed = 33,
+        TransactionNotAllowed = Transaction_Type_Not_Allowed,
 
-        PinAttemptsExceeded = 34,
+        PinAttemptsExceeded = Pin_Tries_Exceeded,
 
         InternalError = Internal_Error,
 
         MerchantBlocked = Merchant_Blocked,
 
-        InactiveAccount = 35,
+        InactiveAccount = Account_Not_Active,
 
-        NoContactlessLimitExceeded = 36,
+        NoContactlessLimitExceeded = Contactless_Limit_Exceeded,
 
-        InvalidCardData = 37,
+        InvalidCardData = Card_Data_Invalid,
 
-        InvalidCurrency = 38,
+        InvalidCurrency = Currency_Invalid,
 
-        InvalidCvc2CardData = 39,
+        InvalidCvc2CardData = Cvc2_Card_Data_Invalid,
 
-        NumberAttemptsExceeded = 40,
+        NumberAttemptsExceeded = Number_Tries_Exceeded,
 
-        InvalidActivationDateOrCard = 41,
+        InvalidActivationDateOrCard = Expiry_Date_Card_Invalid,
 
-        BalanceHold = 42,
+        BalanceHold = Balance_Limit_Exceeded,
 
-        InvalidCvc2NumberAttemptsExceeded = 43,
+        InvalidCvc2NumberAttemptsExceeded = Cvc2_Number_Tries_Exceeded,
 
-        MaximumTransactionAmount = 44,
+        MaximumTransactionAmount = Transaction_Amount_Limit_Exceeded,
 
-        MaximumOperations = 45,
+        MaximumOperations = Transaction_Limit_Exceeded,
 
-        BorderCrossingNotAllowed = 46
+        BorderCrossingNotAllowed = Cross_Border_Transaction_Not_Allowed
     }
 
     /// <summary>

@@ -40,8 +40,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         GeneralError,
 
-        HighTokenExpired,
-
         HttpFailure,
 
         InternalError,
@@ -158,6 +156,10 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         // The service's refusal of a card PIN change: the change-PIN screen sets ChangePinApiError,
         // the error views read InvalidPS for its message and Veltalix for its picture.
         InvalidPS = Veltalix,
+
+        // An expired high token: the API client throws FunctionalUnauthorizedHighToken, the error
+        // views send the user to SCA authentication for HighTokenExpired.
+        HighTokenExpired = FunctionalUnauthorizedHighToken,
 
         ChangePinApiError = Veltalix,
     }

@@ -26,9 +26,9 @@ namespace DradaDor.Models.Enums.Authorization
         ReadPhoneState,
 
         // Names the callers use.
-        Geolocalisation = 4,
+        Geolocalisation = Geolocation,
 
-        LocationInUse = 5,
+        LocationInUse = Geolocation,
 
         READ_PHONE_STATE = ReadPhoneState
     }
@@ -54,12 +54,12 @@ namespace DradaDor.Models.Enums.Authorization
         NotDetermined,
 
         // Names the callers use.
-        Authorized = 3,
+        Authorized = Authorize,
 
-        NotDeterminated = 4,
+        NotDeterminated = NotDetermined,
 
         DeniedAndNotAskAgain = 5,
 
-        Granted = 6
+        Granted = Authorize
     }
 }
