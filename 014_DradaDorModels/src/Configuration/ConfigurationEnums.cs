@@ -392,9 +392,9 @@ namespace DradaDor.Models.Configuration
 
         BirthDate = 10,
 
-        Phone = 11,
+        Phone = Contact,
 
-        Location = 12,
+        Location = Address,
 
         Alert = 13,
 
