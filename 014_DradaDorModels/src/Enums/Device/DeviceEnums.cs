@@ -45,13 +45,13 @@ namespace DradaDor.Models.Enums.Device
         ActionApplicationDetailsSettings,
 
         // Names the callers use.
-        BiometricsSettingsNotDefined = 5,
+        BiometricsSettingsNotDefined = NoValidatorRegistered,
 
-        NfcSettingsNotDefined = 6,
+        NfcSettingsNotDefined = DisabledNfcPayment,
 
-        NfcSettingsNotEnabled = 7,
+        NfcSettingsNotEnabled = DisabledNfcSettings,
 
-        AppSettingsSettings = 8,
+        AppSettingsSettings = AppInfo,
 
         Nfc = 9,
 
