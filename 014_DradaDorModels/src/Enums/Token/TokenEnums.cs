@@ -35,7 +35,7 @@ namespace DradaDor.Models.Enums.Token
         // Names the callers use.
         HighToken = High,
 
-        HighAccess = 4,
+        HighAccess = High,
 
         MobileService = 5,
 
