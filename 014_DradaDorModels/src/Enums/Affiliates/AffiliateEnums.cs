@@ -198,7 +198,7 @@ namespace DradaDor.Models.Enums.Affiliates
 
         MoveCameraShouldRefreshAffiliates = 13,
 
-        NoDataConnection = 14,
+        NoDataConnection = LocationNetworkException,
 
         TimeOut = Timeout,
 
@@ -221,11 +221,11 @@ namespace DradaDor.Models.Enums.Affiliates
         // Names the callers use.
         Animation = 23,
 
-        Network = 24,
+        Network = LocationNetworkException,
 
-        Service = 25,
+        Service = LocationUnavailableException,
 
-        SearchButton = 26,
+        SearchButton = SearchThisArea,
 
         LoadMoreButton = 27
     }
