@@ -550,7 +550,7 @@ namespace DradaDor.Models.Enums.Payment
         // Names the callers use.
         Unknown = 5,
 
-        Success = 6
+        Success = Completed
     }
 
     /// <summary>
