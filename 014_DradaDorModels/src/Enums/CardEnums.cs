@@ -403,7 +403,7 @@ namespace DradaDor.Models.Enums
         Last,
 
         // Names the callers use.
-        Stack = 4
+        Stack = Middle
     }
 
     /// <summary>
@@ -487,7 +487,7 @@ namespace DradaDor.Models.Enums
 
         ManageYourCard = 9,
 
-        GooglePayAndWallet = 10
+        GooglePayAndWallet = GooglePay
     }
 
     /// <summary>
@@ -643,7 +643,7 @@ namespace DradaDor.Models.Enums
         // Names the callers use.
         Undefined = 18,
 
-        Unknown = 19,
+        Unknown = Undefined,
 
         // A replacement card the issuer has ordered is in production until it is activated.
         Ordered = InProduction
@@ -1202,7 +1202,7 @@ namespace DradaDor.Models.Enums
 
         DigitalCardRemoved = 14,
 
-        PendingActivation = 15,
+        PendingActivation = Pending,
 
         NotDigitised = NotDigitized,
 
@@ -1383,7 +1383,7 @@ namespace DradaDor.Models.Enums
 
         ServiceError = 8,
 
-        DigitalCardError = 9,
+        DigitalCardError = DigitalCard,
 
         TokenExpired = 10
     }
@@ -1946,7 +1946,7 @@ namespace DradaDor.Models.Enums
         Bold,
 
         // Names the callers use.
-        ListBulletSemibold = 3
+        ListBulletSemibold = Bold
     }
 
     /// <summary>
@@ -2226,13 +2226,13 @@ namespace DradaDor.Models.Enums
 
         AlwaysRefresh = HttpOnly,
 
-        Cached = 14,
+        Cached = CacheOnly,
 
         RestOnly = 15,
 
         WhenExpired = Default,
 
-        ForceRemote = 17,
+        ForceRemote = HttpOnly,
 
         ReturnCacheUpdateCache = 18,
 
