@@ -131,8 +131,6 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
 
         NoCardAssociated,
 
-        NoPhonePermission,
-
         NotFriendly,
 
         OnboardingError,
@@ -213,6 +211,10 @@ namespace DradaDor.Base.Services.ErrorManagement.Exceptions
         // The challenge found the PIN blocked: the SCA manager opens the unblock screen.
         BiometricsNeedRestart = DeviceBlocked,
         // The challenge refused the login token (invalid_token): the SCA manager logs out.
-        BackendErrorSessionExpired = InvalidAccessToken
+        BackendErrorSessionExpired = InvalidAccessToken,
+
+        // The phone-state permission is missing (the facade's READ_PHONE_STATE error): the SCA
+        // manager retries once.
+        NoPhonePermission = ReadPhoneStatePermissionNeeded
     }
 }
