@@ -44,9 +44,11 @@ namespace DradaDor.Core.Services.Payment
         AuthenticationFailure,
         UserInteractionRequired,
         NotAvailableOnDevice,
-        CanNotBeWehRegisteredForPayments,
 
         // The Android wallet facade's name for the card's digitization limit reached.
         TokensLimitReached = MaxNumberOfDigitizations,
+
+        // The Google Pay facade's name for the same limit (a card at the maximum digitizations).
+        CanNotBeWehRegisteredForPayments = MaxNumberOfDigitizations,
     }
 }
