@@ -343,17 +343,10 @@ namespace DradaDor.Tests
 
     // Job 49: the contact form's country code opens the picker, which lists each country once, with
     // its phone prefix.
-    public class ContactFormCountryPickerJob : IClassFixture<ScaServers>, IDisposable
+    public class ContactFormCountryPickerJob : ScaJobsTests
     {
-        private readonly ScaServers _servers;
-        private readonly string _data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dradador-prefix-" + Guid.NewGuid().ToString("N"));
-
-        public ContactFormCountryPickerJob(ScaServers servers) => _servers = servers;
-
-        public void Dispose()
+        public ContactFormCountryPickerJob(ScaServers servers) : base(servers)
         {
-            if (System.IO.Directory.Exists(_data))
-                System.IO.Directory.Delete(_data, true);
         }
 
         [Fact]
