@@ -596,6 +596,8 @@ public static class BenefitsRoutes
                     if ((bool?)settings["is_blocked_temporarily"] == true)
                         return Api.Error(400, "INVALID_CARD", "This card is already blocked.");
                     settings["is_blocked_temporarily"] = true;
+                    // An unblock gives the card back the status it has now.
+                    card["unblocked_status"] = (string)card["status"];
                     card["status"] = "blocked";
                     return Api.Ok();
                 }
@@ -607,7 +609,7 @@ public static class BenefitsRoutes
                 if (permanentlyBlocked || (bool?)settings["is_blocked_temporarily"] != true)
                     return Api.Error(400, "INVALID_CARD", "This card is not temporarily blocked.");
                 settings["is_blocked_temporarily"] = false;
-                card["status"] = "active";
+                card["status"] = (string)card["unblocked_status"] ?? "active";
                 return Api.Ok();
             case "renew":
                 if ((bool?)settings["is_renew_card_field_enabled"] != true || permanentlyBlocked)
@@ -668,7 +670,11 @@ public static class BenefitsRoutes
         if (card["pan"] != null)
             replacement["pan"] = ((string)card["pan"])[..^4] + newRef[^4..];
         replacement["is_virtual"] = isVirtual;
-        replacement["status"] = isVirtual ? "active" : "ordered";
+        // Once activated (at once when virtual) the replacement is usable as the card it replaces: "activated" on a line
+        // that pays by QR code and Veltalix Pay, else "active".
+        var usable = (string)card["activated_status"] ?? ((string)card["status"] == "blocked" ? (string)card["unblocked_status"] : (string)card["status"]);
+        replacement["activated_status"] = usable == "activated" ? "activated" : "active";
+        replacement["status"] = isVirtual ? (string)replacement["activated_status"] : "ordered";
         replacement["issue_date"] = DateTime.UtcNow.Date;
         replacement["activation_date"] = isVirtual ? DateTime.UtcNow.Date : null;
         replacement["digitalization_details"] = new JsonArray();
@@ -846,7 +852,7 @@ public static class BenefitsRoutes
                 switch (t.Action)
                 {
                     case "activation" or "ACTIVATE":
-                        card["status"] = "active";
+                        card["status"] = (string)card["activated_status"] ?? "active";
                         card["activation_date"] = DateTime.UtcNow.Date;
                         var settings = card["settings"]!.AsObject();
                         settings["can_be_activated"] = false;
