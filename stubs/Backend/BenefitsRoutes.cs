@@ -749,7 +749,7 @@ public static class BenefitsRoutes
         if ((string)card["status"] is not ("active" or "activated") || (bool?)card["settings"]?["is_blocked_temporarily"] == true)
             return Declined("card_blocked");
         if ((double?)balance["remaining_amount"] < amount || (double?)balance["daily_remaining_amount"] < amount)
-            return Declined("insufficient_funds");
+            return Declined("funds_insufficient");
         balance["remaining_amount"] = (double)balance["remaining_amount"]! - amount;
         if (balance["daily_remaining_amount"] != null)
             balance["daily_remaining_amount"] = (double)balance["daily_remaining_amount"]! - amount;

@@ -143,16 +143,20 @@ namespace DradaDor.Tests
             }
         }
 
-        // Job 15: the card detail's transactions show the seed's operations in the currency's units.
+        // Job 15: the card detail's transactions show the seed's operations in the currency's units,
+        // a declined one with its reason.
         [Fact]
         public void CardDetailShowsTheOperationsAmounts()
         {
-            var operation = Seed()["users"][0]["cards"][0]["operations"].First(o => (string)o["operation_ref"] == "OP-2");
-            var transaction = new TransactionsAdapter(CoreDFake.Of<IEventTracker>()).Adapt(operation.ToObject<TransactionDto>());
+            var operations = Seed()["users"][0]["cards"][0]["operations"];
+            var adapter = new TransactionsAdapter(CoreDFake.Of<IEventTracker>());
+            var transaction = adapter.Adapt(operations.First(o => (string)o["operation_ref"] == "OP-2").ToObject<TransactionDto>());
+            var declined = adapter.Adapt(operations.First(o => (string)o["operation_ref"] == "OP-4").ToObject<TransactionDto>());
 
             Assert.Equal(12.50m, transaction.Amount);
             Assert.Equal(12.50m.ToFormattedTransactionAmount("EUR", MovementType.Debit, AmountDisplayKind.Default),
                 transaction.Amount.ToFormattedTransactionAmount(transaction.Currency, transaction.Movement, AmountDisplayKind.Default));
+            Assert.Equal(Localization.Strings.Funds_Insufficient, DradaDor.Core.Helpers.TransactionHelper.GetTranslatedTechnicalReason(declined.DeclinedReason));
         }
 
         // Job 16: "View all" pages: the list's next page is asked for as page 1, and it comes from
