@@ -672,9 +672,10 @@ public static class BenefitsRoutes
         replacement["is_virtual"] = isVirtual;
         // Once activated (at once when virtual) the replacement is usable as the card it replaces: "activated" on a line
         // that pays by QR code and Veltalix Pay, else "active".
-        var usable = (string)card["activated_status"] ?? ((string)card["status"] == "blocked" ? (string)card["unblocked_status"] : (string)card["status"]);
-        replacement["activated_status"] = usable == "activated" ? "activated" : "active";
-        replacement["status"] = isVirtual ? (string)replacement["activated_status"] : "ordered";
+        var before = (string)card["activated_status"] ?? ((string)card["status"] == "blocked" ? (string)card["unblocked_status"] : (string)card["status"]);
+        var usable = before == "activated" ? "activated" : "active";
+        replacement["activated_status"] = usable;
+        replacement["status"] = isVirtual ? usable : "ordered";
         replacement["issue_date"] = DateTime.UtcNow.Date;
         replacement["activation_date"] = isVirtual ? DateTime.UtcNow.Date : null;
         replacement["digitalization_details"] = new JsonArray();
