@@ -7,9 +7,9 @@ using NativeList = Java.Lang.Object;
 namespace CalmeZo
 {
     /// <summary>
-    /// Same adapter for single results; the native result is cast directly to TResult.
+    /// Same adapter for single results; the native result is converted to TResult with a Java-aware cast.
     /// </summary>
-    public class PrivomexUiActions<TResult> : Java.Lang.Object, PRIVOMEXUiActions where TResult : IJavaObject
+    public class PrivomexUiActions<TResult> : Java.Lang.Object, PRIVOMEXUiActions where TResult : class, IJavaObject
     {
         private Action onCancelled;
         private Action<PrivomexException> onError;
@@ -54,8 +54,8 @@ namespace CalmeZo
 
         public void OnSuccess(NativeList p0)
         {
-            // Throws InvalidCastException if the SDK result is not a TResult.
-            onSuccess?.Invoke((TResult)(object)p0);
+            // Uses a Java-aware cast so plain Java wrappers can be bound to interface types.
+            onSuccess?.Invoke(p0.JavaCast<TResult>());
         }
 
         /// <summary>
