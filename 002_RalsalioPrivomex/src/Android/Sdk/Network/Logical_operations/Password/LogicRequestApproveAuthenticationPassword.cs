@@ -46,7 +46,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Password {
 		{
 			// Skip creation when a Java object is already bound, whether by a derived constructor
 			// or by the runtime. Otherwise two Java peers would exist.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 // Using the runtime type makes a managed subclass create its own Java class instead

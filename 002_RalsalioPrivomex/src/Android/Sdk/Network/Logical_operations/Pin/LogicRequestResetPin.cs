@@ -53,7 +53,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 		{
 			// A set handle means a subclass or the runtime has already attached a Java object.
 			// Creating another here would leave two Java peers.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 var __ret = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);

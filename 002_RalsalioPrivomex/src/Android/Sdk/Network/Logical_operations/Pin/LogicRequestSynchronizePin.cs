@@ -46,7 +46,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 		{
 			// Skip creation when a derived constructor or the runtime has already bound a Java
 			// object, or a second Java peer would be made.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 // Passing the runtime type lets a managed subclass create an instance of its own Java

@@ -48,7 +48,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 		{
 			// If a handle is already present, a subclass or the runtime has bound a Java object,
 			// and building another would duplicate the peer.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 var __ret = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);

@@ -52,7 +52,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Pin {
 		{
 			// A non-zero handle means a Java object is already bound by a subclass or the runtime.
 			// Returning early avoids creating a second one.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 var __ret = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
