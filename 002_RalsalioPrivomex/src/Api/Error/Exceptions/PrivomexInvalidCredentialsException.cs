@@ -40,7 +40,7 @@ namespace Ralsalio.Privomex.Api.Error.Exceptions {
 		{
 			const string __id = "(Ljava/lang/String;)V";
 
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 				return;
 
 			IntPtr native_detailMessage = JNIEnv.NewString (detailMessage);

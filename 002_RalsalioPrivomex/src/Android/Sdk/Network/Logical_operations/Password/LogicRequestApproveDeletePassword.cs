@@ -48,7 +48,7 @@ namespace Ralsalio.Privomex.Android.Sdk.Network.Logical_operations.Password {
 		{
 			// A set handle shows that a subclass or the runtime already bound a Java object.
 			// Creating another here would leave a duplicate peer.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			 var __ret = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
