@@ -70,9 +70,9 @@ namespace DradaDor.Droid.Base
 			if (!string.IsNullOrEmpty(_currentFragmentTag))
 			{
 				var current = SupportFragmentManager.FindFragmentByTag(_currentFragmentTag);
-				// CommitNow commits this transaction, so the later Add, Show and
-				// CommitAllowingStateLoss run on a transaction that is already committed.
-				current?.Let(t => transaction.Hide(t).CommitNow());
+				// Hidden in the same transaction that later adds and shows the new tab, so one
+				// commit applies both.
+				current?.Let(t => transaction.Hide(t));
 			}
 
 			if (fragment == null)
