@@ -27,7 +27,7 @@ namespace DradaDor.Droid.Base
 		{
 			// A successful task with a null result, or a result that is not a collection,
 			// completes with an empty list instead of null.
-			if (task.IsSuccessful && task.Result != null)
+			if (task.IsSuccessful)
 			{
 				if (task.Result is AbstractCollection collection)
 				{
