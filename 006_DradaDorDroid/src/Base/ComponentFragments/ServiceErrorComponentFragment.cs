@@ -116,9 +116,9 @@ namespace DradaDor.Droid.Base.ComponentFragments
 
         private void HideErrorView()
         {
-            // The found fragment's managed wrapper is disposed at the end of this method, after
-            // the remove is queued.
-            using var errorFragment =
+            // The found fragment's managed wrapper is left alive, as the queued remove still uses
+            // it.
+            var errorFragment =
                 (ServiceErrorFragment) _supportFragmentManager.FindFragmentByTag(ServiceErrorFragmentTag);
             if (errorFragment != null)
                 _supportFragmentManager.BeginTransaction().Remove(errorFragment).CommitAllowingStateLoss();
