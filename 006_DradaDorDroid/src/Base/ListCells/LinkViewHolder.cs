@@ -46,6 +46,7 @@ namespace DradaDor.Droid.Base.ListCells
             if (_linkTextView is not null)
             {
                 _linkTextView.Text = CellViewModel?.Label ?? string.Empty;
+                _linkTextView.Enabled = CellViewModel?.Enabled ?? true;
             }
 
             if (CellViewModel is not null && _linkImageView is not null)
