@@ -38,7 +38,7 @@ namespace DradaDor.Droid.Base.ListCells
                 _titleTextView.Text = CellViewModel.Text;
             }
 
-            // A null or None cell type leaves the icon untouched, so a recycled row can still show
+            // A null or None cell type hides the icon, so a recycled row does not show
             // the previous row's icon.
             if (_cellIcon is not null && CellViewModel.CellType is MoreLinkType cellType && cellType != MoreLinkType.None)
             {
@@ -48,6 +48,10 @@ namespace DradaDor.Droid.Base.ListCells
 
                 _cellIcon.SetImageResource(resourceId);
                 _cellIcon.Visibility = resourceId == 0 ? ViewStates.Invisible : ViewStates.Visible;
+            }
+            else if (_cellIcon is not null)
+            {
+                _cellIcon.Visibility = ViewStates.Invisible;
             }
         }
 
