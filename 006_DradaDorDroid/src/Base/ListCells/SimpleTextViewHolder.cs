@@ -50,9 +50,9 @@ namespace DradaDor.Droid.Base.ListCells
             {
                 _labelView.Text = (CellViewModel?.Label ?? string.Empty);
             }
-            // The label is only set to highlighted here, never cleared, so a recycled label keeps
-            // highlighting from an earlier bind until Highlighted changes.
-            if (CellViewModel?.Highlighted == true)
+            // The label's highlighting is set from the current item on every bind, so a recycled
+            // label does not keep highlighting from an earlier bind.
+            if (CellViewModel is not null)
             {
                 HighlightLabelView();
             }
