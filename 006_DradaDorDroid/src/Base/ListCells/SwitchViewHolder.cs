@@ -164,9 +164,10 @@ namespace DradaDor.Droid.Base.ListCells
                 case nameof(SwitchCellViewModel.Description):
                     if (_description != null)
                     {
-                        // The text is updated here, but visibility is not: a description that
-                        // starts as null stays hidden.
+                        // The text and visibility are both updated here, so a description that
+                        // starts as null is shown once it gets a value.
                         _description.Text = CellViewModel?.Description;
+                        _description.Visibility = CellViewModel?.Description != null ? ViewStates.Visible : ViewStates.Gone;
                     }
 
                     break;
