@@ -38,15 +38,14 @@ namespace DradaDor.Droid.Base.ListCells
         /// </summary>
         protected override void SetupControls()
         {
-            // Base setup runs first; the label's highlighted state is only ever set to true here,
-            // never cleared.
+            // Base setup runs first; the label's highlighted state is set from the view model here.
             base.SetupControls();
             if (_labelView is not null)
             {
                 _labelView.Text = CellViewModel?.Label ?? string.Empty;
             }
 
-            if (CellViewModel?.Highlighted == true)
+            if (CellViewModel is not null)
             {
                 HighlightLabelView();
             }
