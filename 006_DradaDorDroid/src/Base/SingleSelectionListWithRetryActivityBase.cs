@@ -60,7 +60,7 @@ namespace DradaDor.Droid.Base
         {
             // Removes the panel's fragment as well as hiding its host view.
             // CommitAllowingStateLoss lets this run even after the state has been saved.
-            using (var currentServiceError = (ServiceErrorFragment)SupportFragmentManager.FindFragmentByTag(ServiceErrorFragmentTag))
+            var currentServiceError = (ServiceErrorFragment)SupportFragmentManager.FindFragmentByTag(ServiceErrorFragmentTag);
                 if (currentServiceError != null)
                     SupportFragmentManager.BeginTransaction()
                     .Remove(currentServiceError)
