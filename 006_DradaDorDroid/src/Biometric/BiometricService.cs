@@ -114,7 +114,8 @@ namespace DradaDor.Droid.Biometric
         public LocalAuthType GetLocalAuthTypeBiometrics()
         {
             bool isFingerprintPresent = BiometricAvailability(BiometricType.Fingerprint);
-            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.FaceId);
+            bool isFaceUnlockPresent = BiometricAvailability(BiometricType.FaceId) &&
+                Android.App.Application.Context.PackageManager.HasSystemFeature(Android.Content.PM.PackageManager.FeatureFace);
 
             if (isFaceUnlockPresent && isFingerprintPresent)
             {

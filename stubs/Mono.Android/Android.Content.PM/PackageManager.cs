@@ -20,6 +20,7 @@ namespace Android.Content.PM
         public const string FeatureCamera = "android.hardware.camera";
         public const string FeatureCameraAny = "android.hardware.camera.any";
         public const string FeatureFingerprint = "android.hardware.fingerprint";
+        public const string FeatureFace = "android.hardware.biometrics.face";
         public const string BrowserPackage = "com.android.browser";
         public const string StorePackage = "com.android.vending";
 
