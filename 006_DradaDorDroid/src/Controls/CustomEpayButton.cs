@@ -50,12 +50,12 @@ namespace DradaDor.Droid.Controls
         }
 
         /// <summary>
-        /// Runtime constructor; unlike the other views here it inflates again, with no attributes,
-        /// so the look is not modern and padding is left at default.
+        /// Runtime constructor; the Java view is already inflated, so it only looks up the existing
+        /// controls.
         /// </summary>
         protected CustomEpayButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
-            Initialize();
+            FindControls();
         }
 
         private void Initialize(Context context = null, IAttributeSet attrs = null)
@@ -65,7 +65,7 @@ namespace DradaDor.Droid.Controls
             _isModern = attrs != null && attrs.GetAttributeBooleanValue("http://schemas.android.com/apk/res-auto", "isModern", false);
 
             // The view's own Context is used here because the context parameter can be null for
-            // the code and handle constructors.
+            // the code constructor.
             Inflate(Context, Resource.Layout.item_epaybutton, this);
             FindControls();
             ClearControls();

@@ -36,7 +36,7 @@ namespace DradaDor.Droid.Controls
 
       protected CustomSmsPayButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
       {
-         Initialize();
+         FindControls();
       }
 
       public CustomSmsPayButton(Context context, IAttributeSet attrs) : base(context, attrs)
