@@ -63,12 +63,12 @@ namespace DradaDor.Droid.Controls.MasterCard
 
         protected CardMasterCard(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
-            Initialize();
+            FindControls();
         }
 
         /// <summary>
-        /// Every constructor runs this, so the inner views are found however the control is
-        /// created.
+        /// Every context constructor runs this; the handle constructor wraps an existing view that
+        /// already holds its children, so it only looks them up.
         /// </summary>
         private void Initialize()
         {
