@@ -1,5 +1,6 @@
 namespace DradaDor.Droid.Controls.MasterCard;
 
+using System.Runtime.CompilerServices;
 using Android.Content.Res;
 using Android.Text;
 using Android.Views;
@@ -12,6 +13,8 @@ using Androidenhanced = Android;
 /// </summary>
 public class CardMasterCardAdapter
 {
+    private static readonly ConditionalWeakTable<object, object> DefaultStatusTextSizes = new();
+
     private readonly CardListCellViewModel? _cardCellViewModel;
 
     public CardMasterCardAdapter(CardListCellViewModel? cardCellViewModel)
@@ -83,12 +86,16 @@ public class CardMasterCardAdapter
 
         if (masterCard.StatusTextView != null)
         {
+            var defaultStatusTextSize = (float)DefaultStatusTextSizes.GetValue(masterCard.StatusTextView, _ => masterCard.StatusTextView.TextSize);
             if (shouldLowerStatusText)
             {
-                // The size is read from system Resources in pixels but applied as sp, so it is
-                // scaled again by font scale; the reduced size also stays once set on a reused
-                // view.
-                masterCard.StatusTextView.SetTextSize(Androidenhanced.Util.ComplexUnitType.Sp, Resources.System.GetDimension(Resource.Dimension.textSizeReducedFontSO14));
+                // The size is read from the app Resources in pixels and applied as pixels; a reused
+                // view gets its original size back otherwise.
+                masterCard.StatusTextView.SetTextSize(Androidenhanced.Util.ComplexUnitType.Px, masterCard.Context!.Resources!.GetDimension(Resource.Dimension.textSizeReducedFontSO14));
+            }
+            else
+            {
+                masterCard.StatusTextView.SetTextSize(Androidenhanced.Util.ComplexUnitType.Px, defaultStatusTextSize);
             }
             masterCard.StatusTextView.Text = CardsHelper.TranslateCardStatus(_cardCellViewModel.CardStatus);
         }
