@@ -206,5 +206,6 @@ public sealed class CameraSourcePreview : ViewGroup
         _overlay = null;
 
         _startRequested = false;
+        base.Dispose(disposing);
     }
 }
