@@ -29,15 +29,18 @@ namespace DradaDor.Droid.Controls
 
         private Typeface _highlightedTypeface;
         private bool _highlighted;
+        private readonly float _normalTextSize;
+        private readonly Typeface _normalTypeface;
 
         public bool Highlighted
         {
-            // Setting Highlighted only changes the style; nothing calls RefreshDrawableState, so
-            // selectors update only when the drawable state is rebuilt for another reason.
+            // Setting Highlighted changes the style and refreshes the drawable state so selectors
+            // pick up state_highlighted.
             get => _highlighted; set
             {
                 _highlighted = value;
                 UpdateStyle();
+                RefreshDrawableState();
             }
         }
 
@@ -65,6 +68,8 @@ namespace DradaDor.Droid.Controls
                 // Without a text size in the style, this falls back to 16 px, not 16 sp.
                 _highlightedTextSize = styledAttributes.GetDimensionPixelSize(0, DefaultHighlightedTextSize);
                 SetTypeface(FontHelper.UbuntuRegular(context), TypefaceStyle.Normal);
+                _normalTypeface = Typeface;
+                _normalTextSize = TextSize;
 
                 // TypedArray.GetFont needs API 26; earlier versions load the font by resource id
                 // through ResourcesCompat.
@@ -75,7 +80,10 @@ namespace DradaDor.Droid.Controls
                 else
                 {
                     var fontFamilyId = styledAttributes.GetResourceId(1, UnknownedRessource);
-                    _highlightedTypeface = ResourcesCompat.GetFont(context, fontFamilyId);
+                    if (fontFamilyId != UnknownedRessource)
+                    {
+                        _highlightedTypeface = ResourcesCompat.GetFont(context, fontFamilyId);
+                    }
                 }
             }
             finally
@@ -105,10 +113,19 @@ namespace DradaDor.Droid.Controls
 
         private void UpdateStyle()
         {
-            // Turning the highlight off returns early, so the highlighted size and font stay; the
-            // normal look is never restored here.
-            if (!_highlighted || _highlightedStyleResId == UnknownedRessource)
+            if (_highlightedStyleResId == UnknownedRessource)
             {
+                return;
+            }
+
+            // Turning the highlight off restores the normal size and font captured at construction.
+            if (!_highlighted)
+            {
+                if (_normalTypeface != null)
+                {
+                    SetTextSize(ComplexUnitType.Px, _normalTextSize);
+                    SetTypeface(_normalTypeface, TypefaceStyle.Normal);
+                }
                 return;
             }
 
