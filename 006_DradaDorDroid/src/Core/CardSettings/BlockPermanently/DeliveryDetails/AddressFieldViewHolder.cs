@@ -93,7 +93,7 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.DeliveryDetails
                     {
                         // The view model has no null check here, which relies on property changes
                         // coming only from a bound cell.
-                        _floatingHintTextField.Enabled = CellViewModel.IsEditable;
+                        SetCellState(CellViewModel.IsEditable);
                     }
 
                     break;
@@ -137,12 +137,9 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.DeliveryDetails
                 _floatingHintTextField.SetEnabled(isEditable);
 
                 // Fields that cannot be edited also stop taking focus, so tapping them does not
-                // fire the focus-change command.
-                if (!isEditable)
-                {
-                    _floatingHintTextField.Focusable = false;
-                    _floatingHintTextField.FocusableInTouchMode = false;
-                }
+                // fire the focus-change command; an editable field gets it back.
+                _floatingHintTextField.Focusable = isEditable;
+                _floatingHintTextField.FocusableInTouchMode = isEditable;
             }
         }
 

@@ -88,9 +88,8 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.DeliveryDetails
             {
                 if (_floatingHintTextField != null)
                 {
-                    // This only toggles Enabled, unlike SetCellState, which also removes
-                    // focusability when editing is turned off.
-                    _floatingHintTextField.Enabled = CellViewModel.IsEditable;
+                    // SetCellState toggles Enabled and keeps focusability in step with editability.
+                    SetCellState(CellViewModel.IsEditable);
                 }
             }
             else if (propertyName == nameof(CellViewModel.IsValid))
@@ -132,13 +131,10 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.DeliveryDetails
             if (_floatingHintTextField != null)
             {
                 _floatingHintTextField.SetEnabled(isEditable);
-                if (!isEditable)
-                {
-                    // Turning focusability off stops a read-only field from taking focus and so
-                    // from firing the focus command.
-                    _floatingHintTextField.Focusable = false;
-                    _floatingHintTextField.FocusableInTouchMode = false;
-                }
+                // Turning focusability off stops a read-only field from taking focus and so
+                // from firing the focus command; an editable field gets it back.
+                _floatingHintTextField.Focusable = isEditable;
+                _floatingHintTextField.FocusableInTouchMode = isEditable;
             }
         }
 
