@@ -27,7 +27,7 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         private TextView _replacementFeeInformationTextView;
         private AppCompatButton _continueButton;
         /// <summary>
-        /// This holds only the constructor value. A fragment restored through the parameterless
+        /// This holds the latest fee from the constructor or SetFee. A fragment restored through the parameterless
         /// constructor shows an empty fee until SetFee runs.
         /// </summary>
         private string _replacementFee;
@@ -121,8 +121,8 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         /// <param name="replacementFee">String with the replacement fee on selected type and card.</param>
         public void SetFee(string replacementFee)
         {
-            // Calls made before the views exist or after Cleanup are ignored, and the fee is not
-            // kept for later.
+            // The fee is kept so SetupControls shows it when the views are created again.
+            _replacementFee = replacementFee;
             if (_replacementFeeValueTextView != null)
             {
                 _replacementFeeValueTextView.Text = replacementFee;
