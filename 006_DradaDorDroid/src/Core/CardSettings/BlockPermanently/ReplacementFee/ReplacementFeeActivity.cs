@@ -118,10 +118,10 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
 
             switch (propertyName)
             {
-                // A type change only toggles visibility; the fee text already in each fragment
-                // stays as it was.
+                // A type change passes the current fee to the fragment for the new type and
+                // toggles visibility.
                 case nameof(ViewModel.ReplacementFeeType):
-                    ShowFragment();
+                    SetFee(ViewModel?.ReplacementFee);
                     break;
                 case nameof(ViewModel.ReplacementFee):
                     SetFee(ViewModel.ReplacementFee);
@@ -132,8 +132,8 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         }
 
         /// <summary>
-        /// Only the fragment for the current type gets the new fee. If the type changes later, the
-        /// other fragment still shows the fee it was created with, or a value from an earlier call.
+        /// Only the fragment for the current type gets the new fee. If the type changes later, this
+        /// runs again so the newly shown fragment gets the current fee.
         /// </summary>
         private void SetFee(string replacementFee)
         {
