@@ -28,8 +28,8 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         private TextView _replacementFeeInformationTextView;
         private AppCompatButton _continueButton;
         /// <summary>
-        /// This holds only the fee given to the constructor. Later values go straight to the text
-        /// view through SetFee and are not stored here.
+        /// This holds the latest fee, from the constructor or from SetFee, so SetupControls can
+        /// write it to the view whenever the layout is inflated.
         /// </summary>
         private string _replacementFee;
         /// <summary>
@@ -121,8 +121,8 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         /// <param name="replacementFee">String with the replacement fee on selected type and card.</param>
         public void SetFee(string replacementFee)
         {
-            // Before the views are found this call does nothing, and the value is not stored for
-            // later.
+            // The value is stored so SetupControls can show it once the views are found.
+            _replacementFee = replacementFee;
             if (_replacementFeeValueTextView != null)
             {
                 _replacementFeeValueTextView.Text = replacementFee;
@@ -132,7 +132,7 @@ namespace DradaDor.Droid.Core.CardSettings.BlockPermanently.ReplacementFee
         public override void Cleanup()
         {
             base.Cleanup();
-            // Views are disposed and set to null, so a SetFee call after Cleanup does nothing.
+            // Views are disposed and set to null, so a SetFee call after Cleanup only stores the value.
             _cardReplacementFeeTextView?.Dispose();
             _cardReplacementFeeTextView = null;
 
