@@ -180,8 +180,9 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
             _removeCardConfirmationRequestFragment = (RemoveCardConfirmationRequestFragment)SupportFragmentManager.FindFragmentByTag(ConfirmationRequestFragmentTag)
                              ?? new RemoveCardConfirmationRequestFragment(ViewModel.CustomDisclaimerText);
 
-            // The handler is added each time this step is set up. A reused fragment instance would
-            // collect it again and raise the command twice per tap.
+            // The handler is removed before it is added, so a reused fragment instance holds it
+            // only once and raises the command once per tap.
+            _removeCardConfirmationRequestFragment.ConfirmButtonPressed -= OnConfirmationRequestConfirmButtonClick;
             _removeCardConfirmationRequestFragment.ConfirmButtonPressed += OnConfirmationRequestConfirmButtonClick;
 
             // Committing with state loss allowed lets a ModalPage change that arrives after the
@@ -197,8 +198,11 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
             _oneTimePasswordFragment = (OneTimePasswordFragment)SupportFragmentManager.FindFragmentByTag(OneTimePasswordFragmentTag)
                              ?? new OneTimePasswordFragment(Strings.ApplePay_One_Time_Password_Description);
 
-            // The same repeat-subscription rule applies here: each entry into the code step adds
-            // all three handlers to a reused fragment again.
+            // The same rule applies here: all three handlers are removed before being added, so a
+            // reused fragment holds each of them only once.
+            _oneTimePasswordFragment.ConfirmOtpButtonPressed -= ConfirmOtpButtonPressed;
+            _oneTimePasswordFragment.RequestNewOtpButtonPressed -= RequestNewOtpButtonPressed;
+            _oneTimePasswordFragment.OtpInputChanged -= OtpInputChanged;
             _oneTimePasswordFragment.ConfirmOtpButtonPressed += ConfirmOtpButtonPressed;
             _oneTimePasswordFragment.RequestNewOtpButtonPressed += RequestNewOtpButtonPressed;
             _oneTimePasswordFragment.OtpInputChanged += OtpInputChanged;
@@ -219,6 +223,7 @@ namespace DradaDor.Droid.Core.CardSettings.RemoveCard
                                                                      Strings.You_Are_All_Set,
                                                                      Strings.Card_Removed_Successfully_Message);
 
+            _successFragment.NavigationButtonPressed -= NavigateToCardListOnButtonClick;
             _successFragment.NavigationButtonPressed += NavigateToCardListOnButtonClick;
 
             SupportFragmentManager?.BeginTransaction()
