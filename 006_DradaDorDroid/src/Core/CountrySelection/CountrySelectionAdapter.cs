@@ -106,9 +106,9 @@ namespace DradaDor.Droid.Core.CountrySelection
             switch (viewType)
             {
                 case SelectedCountryItem:
-                    // The selected-row view is inflated once and cached, so every holder of this
-                    // type shares the same view object.
-                    viewHolder = new CountryItemViewHolder(_selectedCountryItemView ?? (_selectedCountryItemView = _context.LayoutInflater.Inflate(Resource.Layout.selectedCountryCell, null)));
+                    // Each holder of this type gets its own inflated view; the latest one is kept
+                    // in _selectedCountryItemView.
+                    viewHolder = new CountryItemViewHolder(_selectedCountryItemView = _context.LayoutInflater.Inflate(Resource.Layout.selectedCountryCell, null));
                     break;
 
                 case CountryItem:
