@@ -328,6 +328,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             SetCityNameVisibility();
             SetCountyNameVisibility();
             SetCountryNameVisibility();
+            SetSearchAutocompleteView();
             SetButtonEnable();
         }
 
@@ -365,16 +366,14 @@ namespace DradaDor.Droid.Core.CreateAccount
         }
         
         /// <summary>
-        /// These visibility setters only ever hide a field; a field turned active again after being
-        /// set to Gone is not shown again by this code.
+        /// These visibility setters show a field while it is active and set it to Gone otherwise.
         /// </summary>
         private void SetCountryNameVisibility()
         {
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsCountryNameActive)
-                _addressFragment?.SetCountryVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetCountryVisibility(ViewModel.IsCountryNameActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
         
         private void SetCountyNameVisibility()
@@ -382,8 +381,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsCountyNameActive)
-                _addressFragment?.SetCountyVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetCountyVisibility(ViewModel.IsCountyNameActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
         
         private void SetCityNameVisibility()
@@ -391,8 +389,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsCityNameActive)
-                _addressFragment?.SetTownVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetTownVisibility(ViewModel.IsCityNameActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
 
         private void SetZipCodeVisibility()
@@ -400,8 +397,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsZipCodeActive)
-                _addressFragment?.SetZipCodeVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetZipCodeVisibility(ViewModel.IsZipCodeActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
         
         private void SetStreetNumberVisibility()
@@ -409,8 +405,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsStreetNumberActive)
-                _addressFragment?.SetStreetNumberVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetStreetNumberVisibility(ViewModel.IsStreetNumberActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
         
         private void SetStreetNameVisibility()
@@ -418,8 +413,7 @@ namespace DradaDor.Droid.Core.CreateAccount
             if (ViewModel == null)
                 return;
 
-            if (!ViewModel.IsStreetNameActive)
-                _addressFragment?.SetStreetNameVisibility(global::Android.Views.ViewStates.Gone);
+            _addressFragment?.SetStreetNameVisibility(ViewModel.IsStreetNameActive ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
         }
         
         private void SetSearchAutocompleteView()
