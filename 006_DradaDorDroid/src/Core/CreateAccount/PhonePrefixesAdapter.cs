@@ -200,12 +200,11 @@ namespace DradaDor.Droid.Core.CreateAccount
             switch (viewType)
             {
                 case SelectedCountryItem:
-                    // The selected-row view is inflated once and cached, so every holder created
-                    // for that type shares the same view.
-                    viewHolder = new PhonePrefixViewHolder(_selectedCountryItemView ?? 
-                                                           (_selectedCountryItemView = 
+                    // The selected-row view is inflated for each holder created for that type;
+                    // the latest one is kept in the field.
+                    viewHolder = new PhonePrefixViewHolder(_selectedCountryItemView = 
                                                                _context.LayoutInflater
-                                                                       .Inflate(Resource.Layout.phoneNumberPrefixesSelectedCountryItem, null)));
+                                                                       .Inflate(Resource.Layout.phoneNumberPrefixesSelectedCountryItem, null));
                     break;
                 
                 case CountryItem:
