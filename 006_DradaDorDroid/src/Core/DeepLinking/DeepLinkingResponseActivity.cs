@@ -92,8 +92,14 @@ namespace DradaDor.Droid.Core.DeepLinking
 
         private void SetupFragmentAccordingToState()
         {
+            if (_actionFragment != null)
+            {
+                _actionFragment.OnMainButtonClicked -= ActionFragmentMainButtonClicked;
+            }
+
             // With no view model the success layout is shown by default.
             _actionFragment = GetFragmentForState(ViewModel?.DeepLinkingResponse ?? DeepLinkingResponseMessageType.Success);
+            _actionFragment.OnMainButtonClicked += ActionFragmentMainButtonClicked;
 
             SupportFragmentManager?.BeginTransaction()
                                    .Replace(Resource.Id.deepLinkingResponseFragmentContainer, _actionFragment, DeepLinkingResponseTag)
@@ -135,7 +141,7 @@ namespace DradaDor.Droid.Core.DeepLinking
             }
 
             // The fragment is created on a view model change, so if events are subscribed before
-            // that it is still null and its main button click is not hooked up here.
+            // that it is still null and its main button click is hooked up when it is created.
             if (_actionFragment != null)
             {
                 _actionFragment.OnMainButtonClicked += ActionFragmentMainButtonClicked;
