@@ -204,7 +204,7 @@ namespace DradaDor.Droid.Core.Discover.AffiliatesFiltersList.Filters
             base.Cleanup();
             
             // Resetting color, background and arrow stops a recycled view keeping this row's look.
-            NameTextView?.SetTextColor(null as ColorStateList);
+            NameTextView?.SetTextColor(ColorHelper.GetColorFromResourceId(ItemView?.Context, TextUnselectedColorId));
             ItemView?.SetBackgroundResource(0);
             _expandOrCollapseButton?.SetImageResource(0);
             
