@@ -47,8 +47,9 @@ _iconId.Visibility = ViewStates.Invisible;
 return;
 }
 
-// A mapped type does not set Visibility back, so a holder once hidden by an unmapped type keeps
-// its icon invisible when reused.
+// A mapped type sets Visibility back, so a holder once hidden by an unmapped type shows
+// its icon again when reused.
+_iconId.Visibility = ViewStates.Visible;
 _iconId.SetImageResource(resourceId);
 }
 
