@@ -66,19 +66,19 @@ public class ServiceFilteringCellViewHolder : ViewHolderBase<ServiceFilteringCel
             return;
         
         _serviceFilteringNameTextView.Text = CellViewModel.Text;
-        // Runs after a non-null text; for an empty reference the icon field is dropped.
+        // Runs after a non-null text; for an empty reference the icon image is cleared.
         UpdateIcon(CellViewModel?.Reference);
     }
     
     /// <summary>
-    /// An empty or unknown reference clears the icon field rather than its image, so later updates
-    /// of this holder cannot set an icon again.
+    /// An empty or unknown reference clears the icon image, so later updates
+    /// of this holder can set an icon again.
     /// </summary>
     private void UpdateIcon(string? service)
     {
         if (string.IsNullOrWhiteSpace(service))
         {
-            _serviceFilteringIconImageView = null;
+            _serviceFilteringIconImageView?.SetBackgroundResource(0);
             return;
         }
 
@@ -106,7 +106,7 @@ public class ServiceFilteringCellViewHolder : ViewHolderBase<ServiceFilteringCel
                 _serviceFilteringIconImageView?.SetBackgroundResource(Resource.Drawable.ic_filter_pos_mobile);
                 break;
             default:
-                _serviceFilteringIconImageView = null;
+                _serviceFilteringIconImageView?.SetBackgroundResource(0);
                 break;
         }
     }
