@@ -104,8 +104,13 @@ namespace DradaDor.Droid.Core.HomePage
 
         private void GoToDetailsOnClick(object sender, EventArgs e)
         {
-            // Opens the first item, the one shown in the large banner; this assumes the section
-            // has at least one item.
+            // Opens the first item, the one shown in the large banner; a section with no items
+            // opens nothing.
+            if (CellViewModel?.Items == null || CellViewModel.Items.Count == 0)
+            {
+                return;
+            }
+
             CellViewModel?.OpenBannerAsyncCommand?.ExecuteAsync(CellViewModel.Items[0]).FireAndForgetSafeAsync(CellViewModel.ErrorHandler);
         }
 
