@@ -39,18 +39,25 @@ namespace DradaDor.Droid.Core.HomePage
         {
             base.UpdateBindings();
 
-            // This code only ever sets Visible. Any part whose flag is false keeps whatever
-            // visibility the layout or an earlier binding left.
+            // Each part is shown when its flag is true and hidden when it is false.
             if (_titleTextView != null && CellViewModel.TitleIsVisible)
             {
                 _titleTextView.Text = CellViewModel.Title;
                 _titleTextView.Visibility = ViewStates.Visible;
+            }
+            else if (_titleTextView != null)
+            {
+                _titleTextView.Visibility = ViewStates.Gone;
             }
 
             if (_contentTextView != null && CellViewModel.ContentIsVisible)
             {
                 _contentTextView.Text = CellViewModel.Description;
                 _contentTextView.Visibility = ViewStates.Visible;
+            }
+            else if (_contentTextView != null)
+            {
+                _contentTextView.Visibility = ViewStates.Gone;
             }
 
             if (CellViewModel.ButtonIsVisible && _actionButton != null)
@@ -61,6 +68,10 @@ namespace DradaDor.Droid.Core.HomePage
                 }
 
                 _actionButton.Visibility = ViewStates.Visible;
+            }
+            else if (_actionButton != null)
+            {
+                _actionButton.Visibility = ViewStates.Gone;
             }
 
             if (_imageView != null)
