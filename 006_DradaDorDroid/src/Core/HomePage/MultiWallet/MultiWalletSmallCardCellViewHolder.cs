@@ -57,6 +57,10 @@ public class MultiWalletSmallCardCellViewHolder : ViewHolderBase<SmallCardMultiw
 			{
 				_productImage.Visibility = ViewStates.Invisible;
 			}
+			else
+			{
+				_productImage.Visibility = ViewStates.Visible;
+			}
 		}
 
 		// Single and First show the identifier and status, while Stack and Last hide them. Any
