@@ -281,9 +281,9 @@ namespace DradaDor.Droid.Core.HomePage
 
         private void UnsubscribeFromPressBack()
         {
-            // Assumes the callback was created in OnCreate; it is null if the view model was
+            // The callback is created in OnCreate; it is null if the view model was
             // missing then or after Cleanup.
-            _customBackPressedCallback.Remove();
+            _customBackPressedCallback?.Remove();
         }
 
         private void SubscribeToPressBack()
@@ -291,7 +291,10 @@ namespace DradaDor.Droid.Core.HomePage
             // Removing first keeps the callback from being registered twice when
             // SubscribeToPressBack runs again.
             UnsubscribeFromPressBack();
-            Activity?.OnBackPressedDispatcher?.AddCallback(_customBackPressedCallback);
+            if (_customBackPressedCallback != null)
+            {
+                Activity?.OnBackPressedDispatcher?.AddCallback(_customBackPressedCallback);
+            }
         }
         #endregion
 
