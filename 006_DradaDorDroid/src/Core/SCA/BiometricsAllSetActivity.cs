@@ -100,10 +100,12 @@ namespace DradaDor.Droid.Core.SCA
                 return;
             }
 
-            // The fragment is built once with the description current at that time; a later
-            // DescriptionForAllSet change re-commits this same instance without passing it the new
-            // text.
-            _allSetFragment ??= new AllSetFragment(Strings.Common_Button_Done,
+            // Handlers on the current fragments are removed before the all-set fragment is rebuilt
+            // and everything is subscribed again below.
+            UnsubscribeFromViewEvents();
+
+            // The fragment is rebuilt so that it shows the current DescriptionForAllSet.
+            _allSetFragment = new AllSetFragment(Strings.Common_Button_Done,
                 Strings.You_Are_All_Set,
                 ViewModel.DescriptionForAllSet);
 
@@ -115,8 +117,8 @@ namespace DradaDor.Droid.Core.SCA
             // before any error is shown.
             _errorActionFragment ??= new ActionFragment();
 
-            // This runs on every binding update and on every description change, so handlers are
-            // added again each time unless the base class unsubscribes first.
+            // This runs on every binding update and on every description change; the handlers were
+            // removed above, so each is attached once.
             SubscribeToViewEvents();
         }
 
