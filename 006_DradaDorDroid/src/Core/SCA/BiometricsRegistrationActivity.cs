@@ -84,9 +84,8 @@ namespace DradaDor.Droid.Core.SCA
                 .Replace(Resource.Id.baseLayout_fragmentReplaceLayout, _actionFragment, BiometricsRegistrationActionFragmentTag)
                 .CommitAllowingStateLoss();
 
-            // Subscribing here attaches handlers to each new fragment, but SetupFragment runs
-            // again on ScaErrorDisplayMessageType None without any unsubscribe first, so close
-            // button and error fragment handlers can be attached more than once.
+            // Subscribing here attaches handlers to each new fragment; the base
+            // SubscribeToViewEvents detaches them first, so none is attached more than once.
             SubscribeToViewEvents();
         }
 
