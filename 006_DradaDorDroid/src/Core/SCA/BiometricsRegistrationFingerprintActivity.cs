@@ -332,8 +332,10 @@ namespace DradaDor.Droid.Core.SCA
 			}
 			else if (ViewModel?.ScaErrorDisplayMessageType == ScaErrorDisplayMessageType.NONE)
 			{
-				// When the error clears, the panel for the current page state comes back, subject
-				// to the unchanged-state check there.
+				// When the error clears, the panel for the current page state comes back. The
+				// recorded slot is moved off the current state so the error panel is replaced.
+				var currentState = ViewModel?.PageState ?? BiometricsPageState.INIT;
+				_prevPageState = currentState == BiometricsPageState.NONE ? BiometricsPageState.INIT : BiometricsPageState.NONE;
 				SetupFragmentAccordingToState();
 			}
 		}
