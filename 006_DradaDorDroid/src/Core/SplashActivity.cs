@@ -174,9 +174,13 @@ namespace DradaDor.Droid.Core
 
                 // Copied before the await because the finally block clears the field.
                 var localTrace = _latestTrace;
-                // If ViewModel or TaskManager is null the awaited expression is null and awaiting
-                // it throws, so the fallback start below would not run.
-                await ViewModel?.TaskManager?.ExecuteWithTimeout(ct => ViewModel?.ErrorHandler?.HandleErrorAsync(new SplashActivityException(stringBuilder.ToString(), localTrace ?? exception.StackTrace), ct));
+                // If ViewModel or TaskManager is null the report is skipped, so the fallback start
+                // below still runs.
+                var reportTask = ViewModel?.TaskManager?.ExecuteWithTimeout(ct => ViewModel?.ErrorHandler?.HandleErrorAsync(new SplashActivityException(stringBuilder.ToString(), localTrace ?? exception.StackTrace), ct));
+                if (reportTask != null)
+                {
+                    await reportTask;
+                }
 
                 // Starting from the application context needs FLAG_ACTIVITY_NEW_TASK on the
                 // intent, or Android throws.
