@@ -118,6 +118,7 @@ namespace DradaDor.Droid.Core.TransactionList
                 }
             }
 
+            _isLoaderPresent = false;
             NotifyDataSetChanged();
         }
 
