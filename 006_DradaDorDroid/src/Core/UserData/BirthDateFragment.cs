@@ -56,9 +56,8 @@ namespace DradaDor.Droid.Core.UserData
 
             if (_birthDateSelectionButton != null)
             {
-                // The public event's current handlers are attached directly to the button's Click.
-                // A handler added to DateSelectionButtonTapped after subscription is not attached.
-                _birthDateSelectionButton.Click += DateSelectionButtonTapped;
+                // The button's Click raises the public event with whatever handlers it has at tap time.
+                _birthDateSelectionButton.Click += OnBirthDateSelectionButtonClick;
             }
         }
 
@@ -68,8 +67,13 @@ namespace DradaDor.Droid.Core.UserData
 
             if (_birthDateSelectionButton != null)
             {
-                _birthDateSelectionButton.Click -= DateSelectionButtonTapped;
+                _birthDateSelectionButton.Click -= OnBirthDateSelectionButtonClick;
             }
+        }
+
+        private void OnBirthDateSelectionButtonClick(object sender, EventArgs e)
+        {
+            DateSelectionButtonTapped?.Invoke(sender, e);
         }
 
         public void ShowDatePicker(string selectedDateText)

@@ -49,9 +49,9 @@ namespace DradaDor.Droid.Core.UserData
 
             if (_lastNameEditText != null)
             {
-                // The public event's current handlers are attached directly to the EditText. The
-                // event is never raised by the fragment itself.
-                _lastNameEditText.TextChanged += LastNameTextChanged;
+                // The EditText's TextChanged raises the public event with whatever handlers it has
+                // at that time.
+                _lastNameEditText.TextChanged += OnLastNameEditTextTextChanged;
             }
         }
 
@@ -61,8 +61,13 @@ namespace DradaDor.Droid.Core.UserData
 
             if (_lastNameEditText != null)
             {
-                _lastNameEditText.TextChanged -= LastNameTextChanged;
+                _lastNameEditText.TextChanged -= OnLastNameEditTextTextChanged;
             }
+        }
+
+        private void OnLastNameEditTextTextChanged(object sender, TextChangedEventArgs e)
+        {
+            LastNameTextChanged?.Invoke(sender, e);
         }
 
         public void SetLastNameTitle(string title)
