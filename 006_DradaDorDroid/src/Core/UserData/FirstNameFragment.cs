@@ -78,9 +78,8 @@ namespace DradaDor.Droid.Core.UserData
         }
 
         /// <summary>
-        /// Text is written only when it differs, which avoids re-raising TextChanged. Execution
-        /// then continues past the block and writes the text a second time. That write uses empty
-        /// for null and runs without a null check on the field.
+        /// Text is written only when it differs, which avoids re-raising TextChanged. A null
+        /// name clears the text instead, and nothing is written before the field is found.
         /// </summary>
         public void SetFirstNameEditText(string firstName)
         {
@@ -93,6 +92,12 @@ namespace DradaDor.Droid.Core.UserData
 
                 _firstNameEditText.Text = firstName;
                 _firstNameEditText.SetSelection(_firstNameEditText.Text.Length);
+                return;
+            }
+
+            if (_firstNameEditText == null)
+            {
+                return;
             }
 
             _firstNameEditText.Text = firstName ?? string.Empty;
