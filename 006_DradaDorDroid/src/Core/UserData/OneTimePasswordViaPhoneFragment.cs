@@ -415,13 +415,29 @@ namespace DradaDor.Droid.Core.UserData
 
                 string text = _timeSpan.ToString(@"mm\:ss");
                 // Copied to a local first so the UI-thread lambda uses the value from this tick.
-                Activity?.RunOnUiThread(() => _timerTextView.Text = text);
+                Activity?.RunOnUiThread(() =>
+                {
+                    if (_timerTextView is not null)
+                    {
+                        _timerTextView.Text = text;
+                    }
+                });
 
                 if (_timeSpan.TotalSeconds > 0)
                 {
                     // Re-arms the one-shot timer for the next second; at zero it stays off and
                     // Send Again is shown.
-                    _timer.Enabled = true;
+                    Timer timer = _timer;
+                    try
+                    {
+                        if (timer is not null)
+                        {
+                            timer.Enabled = true;
+                        }
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
                 }
                 else
                 {
