@@ -142,9 +142,8 @@ namespace DradaDor.Droid.Core.UserProfile.DeleteAccount
 
 		private void ConfirmPasswordButtonPressed(object? sender, string? password)
 		{
-			// The command's task is not observed here, so its errors are not passed to
-			// ErrorHandler as the other handlers do.
-			ViewModel?.ConfirmPasswordAsyncCommand?.ExecuteAsync(password);
+			// Errors of the command are passed to ErrorHandler as the other handlers do.
+			ViewModel?.ConfirmPasswordAsyncCommand?.ExecuteAsync(password).FireAndForgetSafeAsync(ViewModel?.ErrorHandler);
 		}
 
 		private void ShowFragment(DeleteAccountPage activeStep)
@@ -175,8 +174,8 @@ namespace DradaDor.Droid.Core.UserProfile.DeleteAccount
 			// commit instead of throwing; that transaction may be lost on restore.
 			SupportFragmentManager?.BeginTransaction().Replace(Resource.Id.delete_account_warnings_container, fragment, WarningsFragmentTag).CommitAllowingStateLoss();
 
-			// Handlers are added again on every call without being removed first, so repeated
-			// calls can attach the close-button handler more than once.
+			// The base SubscribeToViewEvents first calls UnsubscribeFromViewEvents, so repeated
+			// calls attach the close-button handler only once.
 			SubscribeToViewEvents();
 		}
 
