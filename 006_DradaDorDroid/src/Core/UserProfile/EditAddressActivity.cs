@@ -399,7 +399,8 @@ public class EditAddressActivity : ActivityBaseWithRetry<EditAddressViewModel>
                 // Both parts must have visible text. For example, with no street number setting,
                 // "High Street" and "12" become "High Street 12". An empty or blank number leaves
                 // the street name as it is.
-                if (!string.IsNullOrWhiteSpace(ViewModel?.UserProfileAddress?.StreetName) && !string.IsNullOrWhiteSpace(addressNumber))
+                if (!string.IsNullOrWhiteSpace(ViewModel?.UserProfileAddress?.StreetName) && !string.IsNullOrWhiteSpace(addressNumber) &&
+                    !ViewModel.UserProfileAddress.StreetName.EndsWith($" {addressNumber}", StringComparison.Ordinal))
                 {
                     ViewModel.UserProfileAddress.StreetName += $" {addressNumber}";
                 }
