@@ -130,7 +130,7 @@ public class EditEmailActivity : ActivityBaseWithRetry<EditEmailViewModel>
 
     private void ConfirmPasswordButtonPressed(object sender, string password)
     {
-        ViewModel?.ConfirmPasswordAsyncCommand?.ExecuteAsync(password);
+        ViewModel?.ConfirmPasswordAsyncCommand?.ExecuteAsync(password).FireAndForgetSafeAsync(ViewModel?.ErrorHandler);
     }
 
     protected override void UnsubscribeFromViewEvents()
