@@ -152,9 +152,9 @@ namespace DradaDor.Droid.Helpers
         public static SpannableStringBuilder GetExpiringAmountAndDateStyle(string? remainingAmount, string? currency,
             AmountDisplayKind amountDisplayKind, string? expirationDate, string label)
         {
-            // Returns an empty builder only for a blank amount. A null currency still gets an
-            // empty result from GetAmountStyle, which the label is then appended to.
-            if (string.IsNullOrWhiteSpace(remainingAmount))
+            // Returns an empty builder for a blank amount or a null or empty currency, because
+            // GetAmountStyle would give an empty result that cannot take the spans below.
+            if (string.IsNullOrWhiteSpace(remainingAmount) || string.IsNullOrEmpty(currency))
                 return new SpannableStringBuilder();
 
             var (
