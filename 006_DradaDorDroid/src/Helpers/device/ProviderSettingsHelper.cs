@@ -32,10 +32,13 @@ namespace DradaDor.Droid.Helpers.device
         public static bool CanHandleAction(Context context, string action)
         {
             var intent = new Intent(action);
-            // The package URI targets this app's own details page, and the other settings actions
-            // receive the same data when they are resolved.
-            var uri = Uri.FromParts(Package, context?.PackageName, null);
-            intent.SetData(uri);
+            // The package URI targets this app's own details page; the other settings actions
+            // are resolved without data.
+            if (action == global::Android.Provider.Settings.ActionApplicationDetailsSettings)
+            {
+                var uri = Uri.FromParts(Package, context?.PackageName, null);
+                intent.SetData(uri);
+            }
 
             // A false result means no activity on this device answers the action, so it must not
             // be launched.
