@@ -116,7 +116,7 @@ namespace DradaDor.Droid.Services.ForegroundService
             }
 
             var stopTasks = new List<Task>();
-            foreach (var service in services)
+            foreach (var service in new List<IForegroundSubService>(services))
             {
                 // the service should stop the sub-services but may have been stopped by OS
                 stopTasks.Add(service.StopAsync(CancellationToken.None));
