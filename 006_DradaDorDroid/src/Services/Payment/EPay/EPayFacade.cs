@@ -80,7 +80,10 @@ namespace DradaDor.Droid.Services.Payment.EPay
             remove
             {
                 DigitalCardStatusChangedLocal -= value;
-                RegisterForCallback();
+                if (DigitalCardStatusChangedLocal == null)
+                {
+                    RegisterForCallback();
+                }
             }
         }
 
@@ -131,9 +134,9 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
         private void RegisterForCallback()
         {
-            // The count is read after the change to the local event. It reaches 1 only on the
-            // first subscriber added or when the last but one leaves, and 0 only when the last
-            // leaves. So the wallet-service callbacks are attached once and detached once, instead
+            // The count is read after the change to the local event. The remove accessor calls this
+            // only when the last subscriber leaves, so 1 is seen only on the first subscriber added,
+            // and 0 only when the last leaves. So the wallet-service callbacks are attached once and detached once, instead
             // of once per subscriber. Any other count leaves them as they are.
             switch (DigitalCardStatusChangedLocal?.GetInvocationList()?.Length ?? 0)
             {
@@ -173,9 +176,8 @@ namespace DradaDor.Droid.Services.Payment.EPay
         {
             var currentDigitizationCount = await _ePayWalletService.GetCurrentDigitizationCountAsync(cancellationToken);
             // Attaches the foreground sub-service only on the move from zero digitizations to
-            // some. A later rise, say from 1 to 2, changes nothing. The stored count is never set
-            // back to zero here, so after a drop to 0 a new digitization does not attach again
-            // through this path.
+            // some. A later rise, say from 1 to 2, changes nothing. The stored count is set back
+            // to zero on a drop to 0, so a new digitization attaches again through this path.
             if (_previousNumberOfDigitizations == 0 && currentDigitizationCount != 0)
             {
                 _previousNumberOfDigitizations = currentDigitizationCount;
@@ -183,6 +185,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             }
             else if (currentDigitizationCount <= 0)
             {
+                _previousNumberOfDigitizations = 0;
                 await _appForegroundService.RemoveSubServiceAsync(_foregroundSubService, cancellationToken);
                 await _ePayWalletService.StopServicesAsync(cancellationToken);
             }
