@@ -68,7 +68,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
         public event EventHandler<(DigitalCardErrorKind error, string cardReference)>? OnCardDeleted
         {
-            add => OnCardDeletedInternal = value;
+            add => OnCardDeletedInternal += value;
             remove => OnCardDeletedInternal -= value;
         }
 
@@ -80,7 +80,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
         public event EventHandler<PaymentDigitizationEventArgs>? OnCardDigitizationStatusUpdated
         {
-            add => OnCardDigitizationStatusUpdatedInternal = value;
+            add => OnCardDigitizationStatusUpdatedInternal += value;
             remove => OnCardDigitizationStatusUpdatedInternal -= value;
         }
 
@@ -725,6 +725,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
             {
                 await UpdateWalletCardStatusAsync(tokenizedId, DigitalCardStatus.Active,
                     cancellationToken).ConfigureAwait(true);
+                digitalCardStatus = DigitalCardStatus.Active;
             }
 
             await UpdateWalletCardDigitizationStatusAsync(digitalCardId,
@@ -997,13 +998,25 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 try
                 {
                     _syncIsInProgress = true;
-                    return InternalSyncAllCardsDigitalStatusWithExternalWalletAsync(cancellationToken);
+                    return RunSyncAndResetFlagAsync(cancellationToken);
                 }
                 catch (Exception)
                 {
+                    _syncIsInProgress = false;
                     return Task.CompletedTask;
                 }
-                finally
+            }
+        }
+
+        private async Task RunSyncAndResetFlagAsync(CancellationToken cancellationToken)
+        {
+            try
+            {
+                await InternalSyncAllCardsDigitalStatusWithExternalWalletAsync(cancellationToken).ConfigureAwait(true);
+            }
+            finally
+            {
+                lock (SyncIsInProgressLock)
                 {
                     _syncIsInProgress = false;
                 }
@@ -1415,7 +1428,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                     return;
                 }
 
-                await Task.Delay(500, checkingCancellationToken).ConfigureAwait(false);
+                await Task.Delay(500, cancellationToken).ConfigureAwait(false);
             }
         }
 
