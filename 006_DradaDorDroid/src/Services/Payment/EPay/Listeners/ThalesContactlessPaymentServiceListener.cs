@@ -160,9 +160,9 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
             {
                 Message = message, ErrorCode = errorCode, Priority = ThalesErrorsManager.GetPriority(errorCode)
             });
-            // While a handler is still in its stacking delay, new errors only join the list and
-            // are ranked by that same run.
-            if (_errorTaskHandler is { Status: TaskStatus.Running })
+            // While a handler has not finished, new errors only join the list and are left to
+            // that same run.
+            if (_errorTaskHandler is { IsCompleted: false })
                 return;
 
             // A fresh token source per run, so cancelling on completion stops only the pending
