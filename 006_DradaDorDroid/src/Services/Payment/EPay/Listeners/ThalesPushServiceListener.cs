@@ -37,9 +37,8 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
 
         public void OnComplete()
         {
-            // Peek leaves the item queued, so the head is handled again by any later completion
-            // until something dequeues it.
-            if (!_notificationsQueue.TryPeek(out var notification))
+            // Each completion removes the item at the head of the queue and handles it.
+            if (!_notificationsQueue.TryDequeue(out var notification))
                 return;
             _eventTracker.Diagnostic(Tag, $"Notification {notification.Type} completed", null);
             TaskUtilities.FireAndForgetSafeAsync(HandleServerMessageAsync(notification, CancellationToken.None),
