@@ -38,9 +38,9 @@ namespace DradaDor.Droid.Services.Payment.EPay.Listeners
 
             _eventTracker?.Diagnostic(Tag, logMessage);
 
-            // SetException throws if the task is already finished, unlike the TrySet calls used
-            // elsewhere in this class.
-            _tcs.SetException(new ThalesSdkListenerException(epayError, message, logMessage));
+            // TrySetException has no effect if the task is already finished, like the TrySet calls
+            // used elsewhere in this class.
+            _tcs.TrySetException(new ThalesSdkListenerException(epayError, message, logMessage));
         }
 
         public void OnSetupComplete()
