@@ -1012,8 +1012,13 @@ namespace DradaDor.Droid.Services.Payment.EPay
             switch (enrollmentStatus)
             {
                 case EpayEnrollmentStatus.EnrollmentNeeded:
-                    await EnrollAsync(languageCode, enrollingServiceListener, cancellationToken);
-                    break;
+                    // EnrollAsync reads the status again; false means the device got enrolled
+                    // meanwhile, which is handled as the complete status below.
+                    if (await EnrollAsync(languageCode, enrollingServiceListener, cancellationToken))
+                    {
+                        break;
+                    }
+                    goto case EpayEnrollmentStatus.EnrollmentComplete;
                 case EpayEnrollmentStatus.EnrollmentInProgress:
                     ContinueEnrollment(languageCode, enrollingServiceListener);
                     break;
@@ -1107,9 +1112,10 @@ namespace DradaDor.Droid.Services.Payment.EPay
 
         /// <summary>
         /// Enrollment needs an initialized SDK, a non-blank wallet id and a non-blank notification
-        /// token. Any of these missing stops enrollment before the SDK is called.
+        /// token. Any of these missing stops enrollment before the SDK is called. Returns false,
+        /// without calling the SDK, when the device is already enrolled.
         /// </summary>
-        private async Task EnrollAsync(string languageCode, ThalesEnrollingServiceListener enrollingServiceListener, CancellationToken cancellationToken)
+        private async Task<bool> EnrollAsync(string languageCode, ThalesEnrollingServiceListener enrollingServiceListener, CancellationToken cancellationToken)
         {
             if (!IsSdkInitialized())
             {
@@ -1153,15 +1159,16 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 throw new InvalidDataException(message);
             }
 
-            // If the enrolling service is gone, the method returns without calling the listener,
-            // so a caller awaiting that listener's task is not completed from here.
+            // If the enrolling service is gone, the method throws instead of leaving the listener
+            // unused, so a caller awaiting that listener's task does not wait forever.
             if (ProvisioningServiceManager.EnrollingBusinessService == null)
             {
-                return;
+                throw new EPaySdkException(EPaySdkErrorTypes.EnrollmentServiceUnavailable);
             }
 
             // The status is read again because it may have changed while the secure storage read
-            // was awaited. Any status other than needed or in progress leaves the listener unused.
+            // was awaited. Complete leaves the listener unused and returns false; any other status
+            // than needed or in progress throws.
             EnrollmentStatus enrollmentStatus = ProvisioningServiceManager.EnrollingBusinessService.IsEnrolled();
 
             if (enrollmentStatus == EnrollmentStatus.EnrollmentNeeded)
@@ -1176,6 +1183,16 @@ namespace DradaDor.Droid.Services.Payment.EPay
             {
                 ContinueEnrollment(languageCode, enrollingServiceListener);
             }
+            else if (enrollmentStatus == EnrollmentStatus.EnrollmentComplete)
+            {
+                return false;
+            }
+            else
+            {
+                throw new InvalidOperationException($"Enrollment status changed to {enrollmentStatus} before enrollment started");
+            }
+
+            return true;
         }
     }
 }
