@@ -474,8 +474,9 @@ public class GPayFacade : IPaymentFacade, IDisposable
         var result = await _tapAndPayService.IsDefaultPaymentCardAsync(walletCard.TokenizedCardId, cancellationToken)
             .ConfigureAwait(false);
         
-        // The row is marked as default no matter what the wallet returned in result.
-        await _sqliteWalletCardRepository.SetDefaultWalletCardAsync(ServiceType, cardReference, cancellationToken);
+        // The row is marked as default only when the wallet reports the card as the default.
+        if (result)
+            await _sqliteWalletCardRepository.SetDefaultWalletCardAsync(ServiceType, cardReference, cancellationToken);
         
         return result;
     }
