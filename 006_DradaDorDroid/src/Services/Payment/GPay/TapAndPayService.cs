@@ -308,7 +308,7 @@ namespace DradaDor.Droid.Services.Payment.GPay
         }
 
         /// <summary>
-        /// Maps token states 4, 1 and 5 to inactive, pending and active; any other state counts as
+        /// Maps token states 4, 2 and 5 to inactive, pending and active; any other state counts as
         /// not digitised.
         /// </summary>
         public async Task<DigitalCardStatus> GetDigitalCardStatusAsync(string dpan, CancellationToken cancellationToken)
@@ -329,7 +329,7 @@ namespace DradaDor.Droid.Services.Payment.GPay
                 {                  
                     case 4:
                         return DigitalCardStatus.Inactive;
-                    case 1:
+                    case 2:
                         return DigitalCardStatus.PendingActivation;
                     case 5:
                         return DigitalCardStatus.Active;
@@ -339,11 +339,11 @@ namespace DradaDor.Droid.Services.Payment.GPay
             }
             catch (AndroidGenericException ex) when (ex.ErrorCode == 15003)
             {
-                return DigitalCardStatus.PendingActivation;
+                return DigitalCardStatus.NotDigitised;
             }
             catch (Android.Gms.Common.Apis.ApiException)
             {
-                return DigitalCardStatus.PendingActivation;
+                return DigitalCardStatus.NotDigitised;
             }
         }
 
