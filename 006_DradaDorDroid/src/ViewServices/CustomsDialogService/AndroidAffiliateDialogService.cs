@@ -61,9 +61,9 @@ namespace DradaDor.Droid.ViewServices.CustomsDialogService
         /// </summary>
         public void ShowGpsPopIn(string name, Address affiliateAddress)
         {
-            // The interpolation uses the current culture, so a culture with a comma decimal
-            // separator would put extra commas into the coordinate pair.
-            var coordinate = $"{affiliateAddress.Latitude},{affiliateAddress.Longitude}";
+            // The interpolation uses the invariant culture, so a culture with a comma decimal
+            // separator cannot put extra commas into the coordinate pair.
+            var coordinate = System.FormattableString.Invariant($"{affiliateAddress.Latitude},{affiliateAddress.Longitude}");
             // The label is URI-encoded because it goes into the query string; spaces and commas in
             // the name or address would otherwise break the URI.
             var label = Android.Net.Uri.Encode($"{name} {AffiliateHelper.GetFormattedAddress(affiliateAddress)}");
