@@ -62,8 +62,9 @@ namespace DradaDor.Droid.ViewServices.CustomsDialogService
                 return;
             }
 
-            // The snackbar is anchored to the next focusable view found from the root view.
-            Snackbar.Make(context.Window.DecorView.RootView.FocusSearch(FocusSearchDirection.Forward), message, Snackbar.LengthLong)
+            // The snackbar is anchored to the next focusable view found from the root view, or to
+            // the root view itself when no view can take focus.
+            Snackbar.Make(context.Window.DecorView.RootView.FocusSearch(FocusSearchDirection.Forward) ?? context.Window.DecorView.RootView, message, Snackbar.LengthLong)
                 .SetAction(DradaDor.Localization.Strings.Affiliates_Permission_Settings_Button, new Action<View>(v =>
                 {
                     // The action button sends the user to this app's settings page, where location
