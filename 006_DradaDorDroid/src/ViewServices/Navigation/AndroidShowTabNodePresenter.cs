@@ -35,7 +35,7 @@ namespace DradaDor.Droid.ViewServices.Navigation
             currentActivity.ViewModel?.SetTab(_presenterNodeParameter.EnumValue);
             // The parameter must be an IParameterReader or null, or the cast throws. No
             // NavigationDelay is applied on this path.
-            return currentActivity.ViewModel?.SetParameterReaderAsync((IParameterReader)parameter);
+            return currentActivity.ViewModel?.SetParameterReaderAsync((IParameterReader)parameter) ?? Task.CompletedTask;
         }
     }
 }
