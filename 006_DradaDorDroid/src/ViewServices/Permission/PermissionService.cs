@@ -91,10 +91,10 @@ namespace DradaDor.Droid.ViewServices.Permission
         private AuthorizationStatus GetPermissionsAuthorizationStatus(string permission)
         {
             var permissionState = ContextCompat.CheckSelfPermission(CrossCurrentActivity.Current.AppContext, permission);
-            return GetAuthorizationStatus(permissionState);
+            return GetAuthorizationStatus(permissionState, permission);
         }
 
-        private AuthorizationStatus GetAuthorizationStatus(Android.Content.PM.Permission permissionState)
+        private AuthorizationStatus GetAuthorizationStatus(Android.Content.PM.Permission permissionState, string permission)
         {
             if (permissionState == Android.Content.PM.Permission.Granted)
             {
@@ -109,8 +109,8 @@ namespace DradaDor.Droid.ViewServices.Permission
             }
 
             // Android returns false once the user has chosen not to be asked again, which is
-            // treated as Denied. The check uses the coarse location permission for every code.
-            if (!ActivityCompat.ShouldShowRequestPermissionRationale(CrossCurrentActivity.Current.Activity, Android.Manifest.Permission.AccessCoarseLocation))
+            // treated as Denied. The check uses the permission being queried.
+            if (!ActivityCompat.ShouldShowRequestPermissionRationale(CrossCurrentActivity.Current.Activity, permission))
             {
                 return AuthorizationStatus.Denied;
             }
