@@ -120,7 +120,11 @@ namespace DradaDor.Api.V1.Adapters
 
             var textToHash = sb.ToString();
             var bytes = Encoding.UTF8.GetBytes(textToHash);
-            var hashBytes = Algorithm.ComputeHash(bytes);
+            byte[] hashBytes;
+            lock (Algorithm)
+            {
+                hashBytes = Algorithm.ComputeHash(bytes);
+            }
             affiliate.Reference = Convert.ToBase64String(hashBytes);
 
             return affiliate;
