@@ -268,7 +268,7 @@ namespace DradaDor.Api.V1.Adapters
         /// multi-wallet off, drops the card.
         /// </summary>
         private static string? GetFirstProductReference(IReadOnlyList<BalanceDto?>? balances)
-            => balances != null && balances.Count > 0 ? balances[0].ProductReference : null!;
+            => balances != null && balances.Count > 0 ? balances[0]?.ProductReference : null!;
 
         private CardStatus TrackAndParseStatus(CardDto source)
         {
@@ -289,7 +289,7 @@ namespace DradaDor.Api.V1.Adapters
         /// balances.
         /// </summary>
         private static string ProductReference(IReadOnlyList<BalanceDto> balances)
-            => balances != null && balances.Count > 0 ? balances[0].ProductReference : string.Empty;
+            => balances != null && balances.Count > 0 ? balances[0]?.ProductReference : string.Empty;
 
         private static CardHolder ToCardHolder(CardholderDto source)
         {
