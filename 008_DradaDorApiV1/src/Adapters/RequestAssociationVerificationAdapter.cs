@@ -38,7 +38,8 @@ namespace DradaDor.Api.V1.Adapters
                 Enum.TryParse(channel, true, out AddCardChannelType cardChannelType)
                 ? cardChannelType
                 : AddCardChannelType.Unknown;
-            _eventTracker.UnknownData(channel ?? string.Empty, "AddCardRequestAssociationVerification");
+            if (result == AddCardChannelType.Unknown)
+                _eventTracker.UnknownData(channel ?? string.Empty, "AddCardRequestAssociationVerification");
 
             return result;
         }
