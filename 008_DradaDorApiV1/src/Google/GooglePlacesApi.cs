@@ -62,9 +62,9 @@ namespace DradaDor.Api.V1.Google
 
 			_searchType = apiData.SearchType;
 
-			// The input is inserted as given, not URL-encoded. The session token ties the
+			// The input is URL-encoded before insertion. The session token ties the
 			// autocomplete calls and the details call into one session.
-			var searchUrl = $"{apiData.SearchUri}?&key={apiData.ApiKey}&sessiontoken={randomSessionToken}&types={GetSearchType(_searchType)}&input={input}";
+			var searchUrl = $"{apiData.SearchUri}?&key={apiData.ApiKey}&sessiontoken={randomSessionToken}&types={GetSearchType(_searchType)}&input={Uri.EscapeDataString(input)}";
 
 			// The country filter is added only for exactly two lowercase letters, so "FR" or "fra"
 			// are dropped silently rather than sent.
