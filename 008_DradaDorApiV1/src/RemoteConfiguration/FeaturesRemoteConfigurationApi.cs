@@ -176,7 +176,7 @@ namespace DradaDor.Api.V1.RemoteConfiguration
                 {
                     await _tokenManager.RefreshAndStoreAsync(true, cancellationToken).ConfigureAwait(false);
                 }
-                catch (AuthenticationException)
+                catch (AuthenticationException ae) when (ae.Reason == AuthenticationErrorReason.ConnectionExpired)
                 {
                     await _logoutService.ConnectionExpiredAsync(cancellationToken).ConfigureAwait(false);
                     throw new ServiceException(ServiceErrorKind.Unauthorized);
