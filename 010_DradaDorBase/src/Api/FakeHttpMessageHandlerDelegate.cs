@@ -65,7 +65,8 @@ namespace DradaDor.Base.Api
 
 			// Only calls to the configured benefits or auth hosts can be mocked; any other URL
 			// throws instead of falling back to the network.
-			if (!url.Contains(benefitHost) && !url.Contains(authHost))
+			if ((string.IsNullOrEmpty(benefitHost) || !url.Contains(benefitHost))
+				&& (string.IsNullOrEmpty(authHost) || !url.Contains(authHost)))
 			{
 				throw new ArgumentException("Invalid url format.");
 			}
@@ -74,9 +75,15 @@ namespace DradaDor.Base.Api
 			var newUrl = url.Split('?')[0];
 
 			// Remove uneeded api domains 
-			newUrl = newUrl.Replace(benefitHost, string.Empty)
-				.Replace(authHost, string.Empty)
-				.Replace("/", "-")
+			if (!string.IsNullOrEmpty(benefitHost))
+			{
+				newUrl = newUrl.Replace(benefitHost, string.Empty);
+			}
+			if (!string.IsNullOrEmpty(authHost))
+			{
+				newUrl = newUrl.Replace(authHost, string.Empty);
+			}
+			newUrl = newUrl.Replace("/", "-")
 				.Replace("@", "-").
 				Trim('-');
 
