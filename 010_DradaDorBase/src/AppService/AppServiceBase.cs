@@ -64,14 +64,21 @@ namespace DradaDor.Base.AppService
             try
             {
                 IncrementBusyCounter();
-                var result = await InternalGetAsync(cancellationToken)
-                    .ConfigureAwait(false);
-                // Clearing the task here lets a later call start a new run. Without it, every
-                // later call would throw the on-going error.
-                if (SingleJobExecution)
+                var job = InternalGetAsync(cancellationToken);
+                T result;
+                try
                 {
-                    // for non-parallel, allow new job request 
-                    _currentJobExecuting = null;
+                    result = await job.ConfigureAwait(false);
+                }
+                finally
+                {
+                    // Clearing the task here lets a later call start a new run. Without it, every
+                    // later call would throw the on-going error.
+                    if (SingleJobExecution)
+                    {
+                        // for non-parallel, allow new job request 
+                        _currentJobExecuting = null;
+                    }
                 }
 
                 CompletionTime = DateTime.UtcNow;
