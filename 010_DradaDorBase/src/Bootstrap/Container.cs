@@ -81,9 +81,9 @@ namespace DradaDor.Base.Bootstrap
             // later call of any arity replaces it.
             _container.Register<IFactory<TService>, ContainerFactory<TService, T>>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
             // The key resolver cannot be a constructor argument, so an initializer injects it
-            // after construction. Each call adds another initializer, and an older one cast to a
-            // different ContainerFactory shape would throw on the replaced implementation.
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T>)service).KeyResolver = keyResolver, null);
+            // after construction. Each call adds another initializer; one written for a different
+            // ContainerFactory shape skips the replaced implementation.
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterSingletonFactory<TService, T1, T2>(System.Func<T1, T2, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
@@ -91,12 +91,12 @@ namespace DradaDor.Base.Bootstrap
             // The cast targets the three-type-argument class, whose KeyResolver hides the base
             // property; setting it on the base type would leave the overridden GetKeyAsync seeing
             // null.
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterSingletonFactory<TService, T1, T2, T3>(System.Func<T1, T2, T3, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
             _container.Register<IFactory<TService>, ContainerFactory<TService, T1, T2, T3>>(Reuse.Singleton, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2, T3>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2, T3> factory) factory.KeyResolver = keyResolver; }, null);
         }
 
         #endregion
@@ -142,17 +142,17 @@ namespace DradaDor.Base.Bootstrap
             // With transient reuse the initializer runs on every resolve, so each new factory
             // instance gets the key resolver.
             _container.Register<IFactory<TService>, ContainerFactory<TService, T>>(Reuse.Transient, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterTransientFactory<TService, T1, T2>(System.Func<T1, T2, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
             _container.Register<IFactory<TService>, ContainerFactory<TService, T1, T2>>(Reuse.Transient, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterTransientFactory<TService, T1, T2, T3>(System.Func<T1, T2, T3, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
             _container.Register<IFactory<TService>, ContainerFactory<TService, T1, T2, T3>>(Reuse.Transient, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2, T3>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2, T3> factory) factory.KeyResolver = keyResolver; }, null);
         }
 
         #endregion
@@ -198,17 +198,17 @@ namespace DradaDor.Base.Bootstrap
             // With scoped reuse the factory must be resolved inside an opened scope; each scope
             // gets its own instance.
             _container.Register<IFactory<TService>, ContainerFactory<TService, T>>(Reuse.Scoped, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterScopeFactory<TService, T1, T2>(System.Func<T1, T2, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
             _container.Register<IFactory<TService>, ContainerFactory<TService, T1, T2>>(Reuse.Scoped, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2> factory) factory.KeyResolver = keyResolver; }, null);
         }
         public void RegisterScopeFactory<TService, T1, T2, T3>(System.Func<T1, T2, T3, System.Threading.CancellationToken, System.Threading.Tasks.Task<object>> keyResolver)
         {
             _container.Register<IFactory<TService>, ContainerFactory<TService, T1, T2, T3>>(Reuse.Scoped, ifAlreadyRegistered: IfAlreadyRegistered.Replace);
-            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => ((ContainerFactory<TService, T1, T2, T3>)service).KeyResolver = keyResolver, null);
+            _container.RegisterInitializer<IFactory<TService>>((service, resolver) => { if (service is ContainerFactory<TService, T1, T2, T3> factory) factory.KeyResolver = keyResolver; }, null);
         }
 
         #endregion
