@@ -143,13 +143,13 @@ namespace DradaDor.Base.Commands
 
         public bool CanExecute(object parameter)
         {
-            // If T is a value type, a null parameter makes this cast throw.
-            return CanExecute((T)parameter);
+            // If T is a value type, a null parameter is read as its default value.
+            return CanExecute(parameter == null ? default(T) : (T)parameter);
         }
 
         public void Execute(object parameter)
         {
-            Execute((T)parameter);
+            Execute(parameter == null ? default(T) : (T)parameter);
         }
 
         #endregion
