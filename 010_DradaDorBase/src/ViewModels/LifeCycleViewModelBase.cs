@@ -71,6 +71,11 @@ namespace DradaDor.Base.ViewModels
 
                 await InitializeAsync();
 
+                if (ViewModelStatus == LifeCycleViewStatusTypes.Cleanup)
+                {
+                    return;
+                }
+
                 // Status becomes Started before subscriptions, so handlers may see Started while
                 // subscribing.
                 ViewModelStatus = LifeCycleViewStatusTypes.Started;
