@@ -30,9 +30,8 @@ namespace DradaDor.Core.AppServices.Layouts
 
         public Task<IAppServiceBase<bool>> CleanCacheAsync(List<string> productRefs, CancellationToken cancellationToken)
         {
-            // One fixed key is used for every call, so the refs passed here replace those set by
-            // any earlier call.
-            var engagementLayoutClearCacheAppService = Get<EngagementLayoutClearCacheAppService, bool>("EngagementLayoutClearCache");
+            // The key includes the product refs, so each product set gets its own service.
+            var engagementLayoutClearCacheAppService = Get<EngagementLayoutClearCacheAppService, bool>($"EngagementLayoutClearCache{ProductRefsToString(productRefs)}");
 
             engagementLayoutClearCacheAppService.ProductRefs = productRefs;
 
