@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Api.Base.Benefits;
@@ -16,14 +17,13 @@ namespace DradaDor.Core.Services
     {
         #region Fields
         /// <summary>
-        /// The placeholder takes the parameter keys joined in order, so each distinct parameter set
-        /// has its own cache entry; an empty set gives "Profile" followed by an empty key list.
+        /// The placeholder takes the parameter keys and values joined in key order, so each
+        /// distinct parameter set has its own cache entry.
         /// </summary>
         private const string UserProfileMemoryKey = "Profile{0}";
         private const string UserProfileEditConfigurationMemoryKey = "EditProfileConfiguration";
         /// <summary>
-        /// Separator between the joined parameter keys; only keys go into the cache key, so
-        /// parameter sets with the same keys but different values share one entry.
+        /// Separator between the joined parameter keys and between the joined values.
         /// </summary>
         private const string KeysSeparator = " ";
         private readonly IUserProfileApi _userProfileApi;
@@ -54,7 +54,7 @@ namespace DradaDor.Core.Services
         {
             // Must be built exactly as in GetUserProfileWithResultLevelAsync, otherwise reads here
             // would never hit the entries written there.
-            var key = string.Format(UserProfileMemoryKey, parameters.ToKeysJoinedInOrderString(KeysSeparator));
+            var key = GetUserProfileMemoryKey(parameters);
             var (hasValue, userProfile) = await _cacheManager.TryGetAsync<UserProfile>(key, cancellationToken).ConfigureAwait(false);
             if(hasValue)
             {
@@ -189,6 +189,17 @@ namespace DradaDor.Core.Services
 
         #region Methods
         /// <summary>
+        /// Keys and values both go into the key, so sets with the same keys but other values get
+        /// their own entry.
+        /// </summary>
+        private static string GetUserProfileMemoryKey(Dictionary<string, string> parameters)
+        {
+            return string.Format(UserProfileMemoryKey, parameters.ToKeysJoinedInOrderString(KeysSeparator)
+                + "|" + string.Join(KeysSeparator, parameters.OrderBy(p => p.Key, StringComparer.Ordinal)
+                    .Select(p => $"{p.Value?.Length}:{p.Value}")));
+        }
+
+        /// <summary>
         /// Gets the user profile from the API and keeps it in cache for the given parameters.
         /// </summary>
         /// <param name="parameters">The extra parameters used to get different result level.</param>
@@ -201,7 +212,7 @@ namespace DradaDor.Core.Services
             // minutes.
             if(userProfile != null)
             {
-                var key = string.Format(UserProfileMemoryKey, parameters.ToKeysJoinedInOrderString(KeysSeparator));
+                var key = GetUserProfileMemoryKey(parameters);
                 await _cacheManager.AddAsync(key, userProfile, TimeSpan.FromMinutes(5), true, cancellationToken).ConfigureAwait(false);
             }
 

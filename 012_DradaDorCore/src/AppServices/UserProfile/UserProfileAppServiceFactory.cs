@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.AppService;
@@ -36,9 +38,11 @@ namespace DradaDor.Core.AppServices.UserProfile
         public Task<IAppServiceBase<Models.UserProfile>> GetUserProfileAsync(Dictionary<string, string> parameters, UpdateMode updateMode,
             CancellationToken cancellationToken)
         {
-            // Only the keys go into the cache key, not the values, so two sets with the same keys
-            // but different values reuse one instance and the last caller's parameters win.
-            var parameterKeyStr = parameters.ToKeysJoinedInOrderString(KeysSeparator);
+            // Both the keys and the values go into the cache key, so only sets with the same keys
+            // and values reuse one instance.
+            var parameterKeyStr = parameters.ToKeysJoinedInOrderString(KeysSeparator)
+                + "|" + string.Join(KeysSeparator, parameters.OrderBy(p => p.Key, StringComparer.Ordinal)
+                    .Select(p => $"{p.Value?.Length}:{p.Value}"));
             
             var appService = Get<GetUserProfileAppService, Models.UserProfile>($"UserProfile{updateMode}{parameterKeyStr}");
 
