@@ -16,8 +16,8 @@ namespace DradaDor.Core.Comparer
             if (x == null || y == null)
                 return -1;
 
-            // A NaN distance on x compares equal to anything; y is not checked for NaN.
-            if ((x.DistanceToUser.IsNaN()))
+            // A NaN distance on either side compares equal to anything.
+            if ((x.DistanceToUser.IsNaN()) || y.DistanceToUser.IsNaN())
                 return 0;
 
             // Any x below -0.1 km is placed after y.
@@ -25,9 +25,8 @@ namespace DradaDor.Core.Comparer
                 return 1;
 
             var comparisonResult = Math.Sign(x.DistanceToUser.Kilometers() - y.DistanceToUser.Kilometers());
-            // Equal distances return 1 instead of 0, so ties are never reported as equal and their
-            // order depends on the sort.
-            return comparisonResult == 0 ? 1 : comparisonResult;
+            // Equal distances return 0, so ties are reported as equal.
+            return comparisonResult;
         }
     }
 }
