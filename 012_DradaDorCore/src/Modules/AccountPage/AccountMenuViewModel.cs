@@ -318,7 +318,7 @@ namespace DradaDor.Core.Modules.AccountPage
                 _preferences.Set($"{_preferences.UserName}_NotificationEnabled", activated);
                 DecrementBusyCounter();
             }
-            catch (ServiceException)
+            catch (Exception)
             {
                 if (cellViewModel != null)
                 {
