@@ -121,14 +121,20 @@ namespace DradaDor.Core.Modules.AddCard
 
             var selectedProduct = WizardService.GetParameter(Step);
 
-            // When a brand was saved earlier the stored index is kept as it was; only an empty
-            // parameter resets it to -1.
+            // When a brand was saved earlier the index is recovered from the product list below;
+            // only an empty parameter resets it to -1.
             if (string.IsNullOrEmpty(selectedProduct))
             {
                 _selectedProductIndex = -1;
             }
 
             _productsList = await _productsRepository.GetProductsAsync(cancellationToken);
+
+            if (!string.IsNullOrEmpty(selectedProduct) && _productsList != null)
+            {
+                _selectedProductIndex = Enumerable.ToList(_productsList.Select(p => p.Brand)).IndexOf(selectedProduct);
+                _selectedProductReference = _selectedProductIndex >= 0 ? _productsList[_selectedProductIndex].ProductRef : null;
+            }
 
             // An empty saved brand leaves Continue disabled until a product is chosen.
             UpdateProductBrand(selectedProduct);
