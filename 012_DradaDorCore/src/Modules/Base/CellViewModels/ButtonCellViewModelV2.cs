@@ -26,7 +26,8 @@ namespace DradaDor.Core.Modules.Base.CellViewModels
         {
             // The base interaction runs first, then the supplied action.
             await base.ExecuteMainInteractionAsync(cellViewModel);
-            await _cellAction?.Invoke(cellViewModel);
+            if (_cellAction != null)
+                await _cellAction.Invoke(cellViewModel);
         }
     }
 }
