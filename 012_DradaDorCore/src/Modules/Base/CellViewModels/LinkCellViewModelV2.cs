@@ -31,7 +31,10 @@ namespace DradaDor.Core.Modules.Base.CellViewModels
         {
             // The base interaction runs before the supplied action.
             await base.ExecuteMainInteractionAsync(cellViewModel);
-            await _cellAction?.Invoke(cellViewModel);
+            if (_cellAction != null)
+            {
+                await _cellAction.Invoke(cellViewModel);
+            }
         }
     }
 }
