@@ -1,3 +1,4 @@
+using System.Globalization;
 using DradaDor.Localization;
 using DradaDor.Models;
 
@@ -14,9 +15,9 @@ namespace DradaDor.Core.Modules.Base.Validators
         /// <inheritdoc />
         public bool CheckRule(object parameter)
         {
-            // TryParse accepts negative values and uses the current culture, so the separator
-            // accepted depends on the device culture despite the message naming ".".
-            var isPositiveDecimal = decimal.TryParse(parameter as string, out _);
+            // The amount is parsed with "." as decimal separator whatever the device culture,
+            // and negative values are rejected.
+            var isPositiveDecimal = decimal.TryParse(parameter as string, NumberStyles.Number, new NumberFormatInfo { NumberDecimalSeparator = NumberDecimalSeparator }, out var amount) && amount >= 0;
 
             // A non-string parameter fails here even if TryParse ran on a null.
             var res = parameter is string && isPositiveDecimal;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
 using DradaDor.Base.ErrorManagement;
@@ -35,9 +36,10 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
                     return 0;
                 }
 
-                // The parse result is ignored; text that passes the rule but does not parse as a
-                // decimal also yields 0.
-                decimal.TryParse(_amount, out decimal parsedAmount);
+                // Read with "." as decimal separator, as the validator checks it, whatever the
+                // device culture. The parse result is ignored; text that passes the rule but does
+                // not parse as a decimal also yields 0.
+                decimal.TryParse(_amount, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal parsedAmount);
                 return parsedAmount;
             }
         }
