@@ -50,13 +50,13 @@ namespace DradaDor.Core.Modules.Base.Validators
             {
                 foreach (var startsWith in textStartsWithOne)
                 {
-                    // A prefix longer than the input fails at once without trying later prefixes,
-                    // e.g. "0031 or 6" with input "06" fails.
+                    // A prefix longer than the input is skipped and later prefixes are tried,
+                    // e.g. "0031 or 6" with input "61" passes.
                     if (startsWith != null && (parameterString != null &&
                                                (startsWith.Trim().Length > 0 &&
                                                 startsWith.Trim().Length > parameterString.Trim().Length)))
                     {
-                        return false;
+                        continue;
                     }
 
                     // The first prefix the trimmed input starts with makes it pass.
