@@ -321,8 +321,8 @@ namespace DradaDor.Core.Modules.CardDetail
                     DisplayPaymentLogo = DisplayPaymentLogo || (paymentCardVisual?.ProviderLogo ?? false);
                     DisplayNfcLogo = DisplayNfcLogo || (paymentCardVisual?.NfcLogo ?? false);
 
-                    // Dereferences without a null check, unlike the logo lines above.
-                    if (paymentCardVisual.PaymentButton != PaymentButtonType.None)
+                    // A provider without a card visual offers no button.
+                    if (!(paymentCardVisual is null) && paymentCardVisual.PaymentButton != PaymentButtonType.None)
                     {
                         paymentButtons.Add((paymentCardVisual.PaymentButton, digitalCardStatus));
                     }

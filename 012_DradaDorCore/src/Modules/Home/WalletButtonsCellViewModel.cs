@@ -80,8 +80,8 @@ namespace DradaDor.Core.Modules.Home
 
                 cancellationToken.ThrowIfCancellationRequested();
 
-                // Providers whose visual reports None add no button.
-                if (visual.PaymentButton != PaymentButtonType.None)
+                // Providers with no visual, or whose visual reports None, add no button.
+                if (!(visual is null) && visual.PaymentButton != PaymentButtonType.None)
                 {
                     paymentButtons.Add((visual.PaymentButton, digitalCardStatus));
                 }

@@ -215,9 +215,9 @@ namespace DradaDor.Core.Services.Payment
             foreach (var item in tasks)
             {
                 var visual = await item.ConfigureAwait(false);
-                // A null visual here would throw, unlike the null-tolerant merge in
+                // A null visual offers no button, as in the null-tolerant merge in
                 // GetMergedVisualsAsync.
-                if (visual.PaymentButton != Models.Enums.Payment.PaymentButtonType.None)
+                if (!(visual is null) && visual.PaymentButton != Models.Enums.Payment.PaymentButtonType.None)
                 {
                     return true;
                 }
