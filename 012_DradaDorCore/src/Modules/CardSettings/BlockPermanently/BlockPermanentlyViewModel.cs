@@ -319,9 +319,9 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
                 // busy overlay.
                 DecrementBusyCounter();
 
-                // Awaiting through ?. on a null strategy would throw, so this relies on StartAsync
-                // having set a strategy.
-                BlockCardPermanentlySuccess = await _blockCardStrategy?.ShouldShowRequestConfirmationPageAsync(cancellationToken);
+                // The factory may have returned no strategy; there is then no confirmation page.
+                BlockCardPermanentlySuccess = _blockCardStrategy != null
+                    && await _blockCardStrategy.ShouldShowRequestConfirmationPageAsync(cancellationToken);
 
                 // A virtual card always goes to the materialization confirmation. Other cards
                 // return to settings only when the strategy shows no confirmation page.

@@ -97,15 +97,15 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
             _blockCardStrategy = await _blockCardFactory.GetAsync(cardSettingsParameter.CardRef, cancellationToken);
             
             // The factory may return null. In that case the page keeps its default title.
-            // SetNumberAndInfo below still dereferences the strategy, so a null strategy throws
-            // there.
+            // SetNumberAndInfo below then shows no custom description, so a null strategy is
+            // tolerated there.
             if (_blockCardStrategy?.PageTitle != null)
             {
                 PageTitle = _blockCardStrategy.PageTitle;
             }
             
             // This must run after _blockCardStrategy is assigned, because it reads
-            // CustomDescription without a null check.
+            // CustomDescription from it.
             SetNumberAndInfo(cardSettingsParameter, configuration);
 
             // _productReference is set inside SetNumberAndInfo, so this tracking call must come
@@ -147,9 +147,9 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 
             // The info label and the custom text switch on together. When there is no description,
             // CustomContactText keeps its previous value, which is null after Cleanup.
-            DisplayInfoLabel = (_blockCardStrategy.CustomDescription != null);
+            DisplayInfoLabel = (_blockCardStrategy?.CustomDescription != null);
             
-            if (_blockCardStrategy.CustomDescription != null)
+            if (_blockCardStrategy?.CustomDescription != null)
             {
                 CustomContactText = _blockCardStrategy.CustomDescription;
             }
