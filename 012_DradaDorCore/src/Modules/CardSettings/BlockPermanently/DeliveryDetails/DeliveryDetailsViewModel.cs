@@ -618,9 +618,9 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently.DeliveryDetails
                             addressViewModel.Content = userProfileAddress.CityName;
                             break;
                         case AddressType.CountryName when !_isNonEditableCountry:
-                            // The reader is read a second time, as a Country, for each CountryName
-                            // cell.
-                            var country = await reader.ReadAsync<Country>();
+                            // The country comes from the two-letter code in the address, for each
+                            // CountryName cell.
+                            var country = CountryCodeHelper.GetCountryByTwoLettersCode(userProfileAddress.Country);
                             addressViewModel.Content = country.ToString();
                             Country = country;
                             break;
