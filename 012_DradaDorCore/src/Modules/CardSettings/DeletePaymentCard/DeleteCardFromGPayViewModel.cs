@@ -214,6 +214,7 @@ namespace DradaDor.Core.Modules.CardSettings.DeletePaymentCard
                     });
 
                 await _paymentFacade.DeleteCardAsync(_cardReference, cancellationToken);
+                ServiceErrorKind = ServiceErrorKind.None;
 
                 // Reads the card again after deletion to check its digital status; this uses the
                 // parameter's reference, which equals _cardReference as set in StartAsync.
