@@ -147,6 +147,7 @@ namespace DradaDor.Core.Modules.CardSettings.ReplaceCard
             _cardClass = null;
             _cardRef = null;
             ServiceErrorKind = ServiceErrorKind.None;
+            PageState = default(ReplaceCardPageState);
         }
     }
 }
