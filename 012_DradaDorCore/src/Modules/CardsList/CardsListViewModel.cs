@@ -334,10 +334,11 @@ namespace DradaDor.Core.Modules.CardsList
                 {
                     var activationStrategy = await TaskManager.ExecuteWithCancellationToken(
                         cancellationToken => _activateCardFactory.GetAsync(activationType, cancellationToken), false);
-                    // If no strategy is returned, awaiting a null task would throw, so the
-                    // null-conditional result must not be null here.
+                    // If no strategy is returned, awaiting a null task would throw, so the card
+                    // details page is opened instead.
                     await (activationStrategy?.NavigateToNextPageAsync(NavigationKey, parameter.ProductRef,
-                        parameter.CardRef, parameter.CardClass, parameter.Position, supportPhoneNumber));
+                        parameter.CardRef, parameter.CardClass, parameter.Position, supportPhoneNumber)
+                        ?? NavigateToCardDetailsAsync(parameter));
                 }
                 else
                 {
@@ -356,6 +357,7 @@ namespace DradaDor.Core.Modules.CardsList
 
             foreach (var provider in paymentProviders)
             {
+                provider.DigitalCardStatusChanged -= ProviderOnDigitalCardStatusChanged;
                 provider.DigitalCardStatusChanged += ProviderOnDigitalCardStatusChanged;
             }
         }
@@ -462,8 +464,8 @@ namespace DradaDor.Core.Modules.CardsList
                 SetupCacheKeys(_cards);
                 await SetCardViewModelsAsync(_cards, cancellationToken);
 
-                // Subscribing on every update adds the handler again each time, one more per
-                // provider for each run.
+                // Subscribing on every update first removes any earlier handler, so each provider
+                // holds at most one.
                 TaskUtilities.FireAndForgetSafeAsync(SubscribeToWalletAsync(cancellationToken), ErrorHandler, cancellationToken);
             }
             catch (ServiceException se)
