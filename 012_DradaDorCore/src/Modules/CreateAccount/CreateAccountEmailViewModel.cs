@@ -183,21 +183,27 @@ namespace DradaDor.Core.Modules.CreateAccount
                     break;
                 case nameof(IsFirstEmailValid):
                     IsFirstEmailValid = _emailViewModel.IsFirstEmailValid;
+                    RaisePropertyChanged(propertyName);
                     break;
                 case nameof(IsSecondEmailValid):
                     IsSecondEmailValid = _emailViewModel.IsSecondEmailValid;
+                    RaisePropertyChanged(propertyName);
                     break;
                 case nameof(FirstEmailInvalidErrorMessage):
                     FirstEmailInvalidErrorMessage = _emailViewModel.FirstEmailInvalidErrorMessage;
+                    RaisePropertyChanged(propertyName);
                     break;
                 case nameof(SecondEmailInvalidErrorMessage):
                     SecondEmailInvalidErrorMessage = _emailViewModel.SecondEmailInvalidErrorMessage;
+                    RaisePropertyChanged(propertyName);
                     break;
                 case nameof(FirstEmail):
                     FirstEmail = _emailViewModel.FirstEmail;
+                    RaisePropertyChanged(propertyName);
                     break;
                 case nameof(SecondEmail):
                     SecondEmail = _emailViewModel.SecondEmail;
+                    RaisePropertyChanged(propertyName);
                     break;
                 default:
                     RaisePropertyChanged(propertyName);

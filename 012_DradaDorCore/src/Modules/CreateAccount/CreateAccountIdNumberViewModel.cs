@@ -91,6 +91,7 @@ namespace DradaDor.Core.Modules.CreateAccount
                     break;
                 case nameof(IsValid):
                     IsValid = _idNumberViewModel.IsValid;
+                    RaisePropertyChanged(eventArgs.PropertyName);
                     break;
                 default: 
                     RaisePropertyChanged(eventArgs.PropertyName); 

@@ -255,6 +255,7 @@ namespace DradaDor.Core.Modules.CreateAccount
                     break;
                 case nameof(IsValid):
                     IsValid = _phoneNumberViewModel.IsValid;
+                    RaisePropertyChanged(propertyName);
                     break;
                 default:
                     RaisePropertyChanged(propertyName);
