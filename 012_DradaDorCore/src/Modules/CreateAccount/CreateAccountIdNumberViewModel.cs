@@ -169,18 +169,20 @@ namespace DradaDor.Core.Modules.CreateAccount
         }
 
         /// <summary>
-        /// The validation call is not awaited, so IsValid is read from whatever state it has set
-        /// synchronously.
+        /// The validation call is awaited, so IsValid is read after validation has finished.
         /// </summary>
-        protected override Task<bool> ShouldPerformNavigationAsync()
+        protected override async Task<bool> ShouldPerformNavigationAsync()
         {
             IList<IValidator> validators = GetValidatorsForIdDocumentType();
-            _idNumberViewModel?.IsValidDataAsync(validators);
+            if (_idNumberViewModel != null)
+            {
+                await _idNumberViewModel.IsValidDataAsync(validators);
+            }
 
             RaisePropertyChanged(nameof(IsValid));
             RaisePropertyChanged(nameof(CanContinue));
 
-            return Task.FromResult(IsValid);
+            return IsValid;
         }
 
         /// <summary>
