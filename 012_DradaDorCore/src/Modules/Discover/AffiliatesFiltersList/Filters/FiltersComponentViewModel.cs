@@ -69,6 +69,8 @@ namespace DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters
         protected override async Task<IReadOnlyList<FilterItemCellViewModelBase>> CreateCellsFromDataAsync(FiltersComponentData data,
                                                                                                             CancellationToken cancellationToken)
         {
+            _selectedAffiliatesFilterCellViewModel = null;
+
             if (data == null)
             {
                 return new List<FilterItemCellViewModelBase>(0);
