@@ -362,8 +362,8 @@ namespace DradaDor.Core.Modules.Discover
 
         private void SearchCurrentLocationAndUpdateAffiliates(object sender, EventArgs e)
         {
-            // Unlike the other handlers, this task has no FireAndForgetSafeAsync, so its errors do
-            // not go to ErrorHandler.
+            // The task manager passes this task's errors to ErrorHandler (showErrors); unlike the
+            // other handlers, the rethrown error is not reported a second time.
             TaskManager.ExecuteWithCancellationToken(SearchCurrentLocation);
         }
 
