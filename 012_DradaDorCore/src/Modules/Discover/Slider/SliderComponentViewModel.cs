@@ -65,8 +65,8 @@ namespace DradaDor.Core.Modules.Discover.Slider
         public void InitializeViewModel(SlideType slideType)
         {
             SlideType = slideType;
-            // Category panels start Closed; any other type starts Hidden.
-            SlidePosition = slideType == SlideType.Category ? SlidePosition.Closed : SlidePosition.Hidden;
+            // Affiliate panels start Hidden; any other type starts Closed.
+            SlidePosition = slideType == SlideType.Affiliate ? SlidePosition.Hidden : SlidePosition.Closed;
         }
 
         private Task ExecuteBeginSlideCommandAsync((double X, double Y) point)
