@@ -108,7 +108,7 @@ namespace DradaDor.Core.Modules.Home.Banners
             // the card mapping, compared with exact, case-sensitive string equality.
             for (int i = 0; i < categoryBanners.Items?.Count; i++)
             {
-                if (IsForSelectedProductRefs(categoryBanners.Items[i].AssociatedProductReferences, new List<string>(_productCardMapping.Keys)))
+                if (IsForSelectedProductRefs(categoryBanners.Items[i].AssociatedProductReferences, _productCardMapping == null ? null : new List<string>(_productCardMapping.Keys)))
                 {
                     var bannerItem = categoryBanners.Items[i];
                     var cellViewModel = new PromotionalBannerItemCellViewModel();
