@@ -202,9 +202,8 @@ namespace DradaDor.Core.Modules.Home
 
             await GetCardAndMappingAsync(UpdateMode.ReturnCacheUpdateCache, cancellationToken);
 
-            // This assumes the card fetch returned a list; with a null list the mapping stays null
-            // here.
-            _eventTracker.Display(new List<string>(_productRefMapping.Keys), "HomeMultiProducts");
+            // With a null card list the mapping stays null here, so an empty list is reported.
+            _eventTracker.Display(_productRefMapping != null ? new List<string>(_productRefMapping.Keys) : new List<string>(), "HomeMultiProducts");
 
             CellViewModels = await GetCellViewModelsAsync(cancellationToken);
         }
@@ -433,9 +432,9 @@ namespace DradaDor.Core.Modules.Home
             {
                 // Check if there are only undefined products
                 var hasValidProduct = false;
-                foreach (var card in this._cards)
+                foreach (var card in this._cards ?? new List<Card>())
                 {
-                    if (!card.HasUndefinedProduct)
+                    if (card != null && !card.HasUndefinedProduct)
                     {
                         hasValidProduct = true;
                         break;
