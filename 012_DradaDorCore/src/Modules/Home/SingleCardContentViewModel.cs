@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Commands;
@@ -462,6 +463,7 @@ namespace DradaDor.Core.Modules.Home
             var cachedCardResult = await (await _cardsAppServiceFactory.GetCardByCardAndProductReferenceAsync(cardReference, _balanceProductReference, cancellationToken))
                 .GetAsync(cancellationToken);
 
+            _card = cachedCardResult ?? _card;
             await SetDataAsync(cachedCardResult, UpdateMode.OfflineByDefault, cancellationToken);
         }
 
@@ -1002,7 +1004,7 @@ namespace DradaDor.Core.Modules.Home
 
                 // The currency of this entry is used for display. It is reassigned to whichever
                 // entry holds the earliest date.
-                var firstExpiringBalance = balanceDetail.First(bd => bd.ExpirationDate != null);
+                var firstExpiringBalance = balanceDetail.FirstOrDefault(bd => bd.ExpirationDate != null);
                 if (firstExpiringBalance == null)
                 {
                     return new HomeTopUpEmptyCellViewModel();
