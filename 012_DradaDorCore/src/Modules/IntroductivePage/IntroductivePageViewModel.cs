@@ -247,17 +247,17 @@ public class IntroductivePageViewModel : ViewModelBase, IModalPresenterViewModel
         }
     }
 
-    private Task ExecuteSwitchAsync(CancellationToken cancellationToken)
+    private async Task ExecuteSwitchAsync(CancellationToken cancellationToken)
     {
         if (_countryConfigurationProvider is ISwitchableCountryConfigurationProvider switchableCountryConfigurationProvider)
         {
-            // This call is not awaited, so the configuration reload below can start before the
+            // This call is awaited, so the configuration reload below starts only after the
             // switch completes.
-            switchableCountryConfigurationProvider.SwitchAsync(cancellationToken);
+            await switchableCountryConfigurationProvider.SwitchAsync(cancellationToken);
         }
 
         // The reverse command is optional; when it is unset this completes at once.
-        return EasterEggDetectedReverseAsyncCommand?.ExecuteAsync() ?? Task.CompletedTask;
+        await (EasterEggDetectedReverseAsyncCommand?.ExecuteAsync() ?? Task.CompletedTask);
     }
 
     private async Task<IntroductivePageParameter> ReadParameterAsync()
