@@ -383,7 +383,7 @@ namespace DradaDor.Core.Modules.MorePage
 
         /// <summary>
         /// The busy counter is taken before the try block, so every path that leaves the method
-        /// must release it. Both the success path and the ServiceException path decrement it.
+        /// must release it. The success path and every exception path decrement it.
         /// </summary>
         private async Task ChangeNotificationsStateAsync(bool activated, SwitchCellViewModel cellViewModel, CancellationToken cancellationToken)
         {
@@ -412,6 +412,11 @@ namespace DradaDor.Core.Modules.MorePage
             catch (ServiceException)
             {
                 cellViewModel.IsToggled = _notificationService.GetStatus();
+                DecrementBusyCounter();
+                throw;
+            }
+            catch
+            {
                 DecrementBusyCounter();
                 throw;
             }
