@@ -211,6 +211,8 @@ namespace DradaDor.Core.Modules.MorePage
             }
 
             await OpenContactUsFormAsync(contactMethod);
+
+            await NavigateAfterClosingModalAsync(cancellationToken);
         }
 
         private Task OpenContactUsFormAsync(ContactUsMethodsConfiguration? contactMethod)
