@@ -14,9 +14,9 @@ namespace DradaDor.Core.Modules.MorePage
         public int PageNumber { get; set; }
 
         /// <summary>
-        /// Write-only: the style is stored but no getter exposes it.
+        /// The page's layout style, stored in the backing field.
         /// </summary>
-        public TutorialPageStyles PageStyle { set => _pageStyle = value; }
+        public TutorialPageStyles PageStyle { get => _pageStyle; set => _pageStyle = value; }
 
         public string Title { get; set; }
 
