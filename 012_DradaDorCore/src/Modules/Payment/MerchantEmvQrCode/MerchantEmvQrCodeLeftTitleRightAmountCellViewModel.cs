@@ -22,8 +22,8 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
         /// </summary>
         public decimal? Amount
         {
-            // Set raises a change for Amount only, not for AmountWithCurrency, so a later change
-            // does not by itself refresh the formatted text.
+            // Set raises a change for Amount only; the view rereads AmountWithCurrency on that
+            // change, so the formatted text follows.
             set => Set(ref _amount, value);
         }
         public string AmountWithCurrency => _amount == null ? string.Empty : _amount.Value.ToFormattedAmount(IsoCurrencySymbol, _amountDisplayKind);
