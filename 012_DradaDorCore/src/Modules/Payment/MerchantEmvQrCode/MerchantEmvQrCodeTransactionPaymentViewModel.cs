@@ -383,9 +383,9 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
                 return;
             }
             
-            // For static codes, the amounts typed by the user overwrite the parsed values before
-            // they are sent. An empty field sends zero.
-            if (_emvQrCode?.QrCodeType == QrCodeType.Static)
+            // For static codes that are not cancellations, the amounts typed by the user overwrite
+            // the parsed values before they are sent. An empty field sends zero.
+            if (_emvQrCode?.QrCodeType == QrCodeType.Static && _emvQrCode.IsCancellation != true)
             {
                 _emvQrCode.TransactionAmount = _amountCellViewModel?.DecimalAmount ?? default;
                 _emvQrCode.TipValue = _tipsCellViewModel?.DecimalAmount ?? default;
