@@ -55,11 +55,11 @@ namespace DradaDor.Core.Modules.Payment
         /// <summary>
         /// Transaction validity: Date of validity of the pending online payment.
         /// </summary>
-        private string TransactionValidity 
+        public string TransactionValidity 
         { 
-            // Write-only: the value is stored for the details view but never exposed, so binding
-            // to TransactionValidity yields nothing.
-            set => transactionValidity = value;
+            // The value is stored for the details view and exposed through the getter.
+            get => transactionValidity;
+            private set => transactionValidity = value;
         }
 
         /// <summary>
