@@ -228,7 +228,8 @@ namespace DradaDor.Core.Modules.Payment
 
         protected override Task RetryAsync()
         {
-            // Retry calls the base start only, so the list is not fetched or rebuilt here.
+            // The lifecycle start runs StartAsync(CancellationToken) again, so the list is fetched
+            // and rebuilt.
             return base.StartAsync();
         }
 
