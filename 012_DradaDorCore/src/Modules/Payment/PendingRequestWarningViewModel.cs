@@ -110,10 +110,14 @@ namespace DradaDor.Core.Modules.Payment
             _destinationEventPage = EventPage.GetEventPageDestination(isHomePageVisible);
 
             AuthenticationTransactionBase transaction = await _scaTransactionService.GetTransactionForPaymentAsync(cancellationToken);
-            // A null result keeps any previously set Transaction rather than clearing it.
+            // A null result clears any previously set Transaction.
             if (transaction != null)
             {
                 Transaction = transaction;
+            }
+            else
+            {
+                Transaction = null;
             }
         }
 
