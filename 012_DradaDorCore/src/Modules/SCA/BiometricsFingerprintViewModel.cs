@@ -666,7 +666,7 @@ namespace DradaDor.Core.Modules.SCA
         {
             // Only a clean authorize result moves on to home. Any other result leaves the page
             // where it is.
-            if (authorizeParam.Error == ErrorWarningOnAccountLogin.NoError)
+            if (authorizeParam?.Error == ErrorWarningOnAccountLogin.NoError)
             {
                 var homePageDestinationPage = await GetHomePageDestinationKeyAsync(cancellationToken);
                 await _navigationService.NavigateToAsync(NavigationKey, homePageDestinationPage);
