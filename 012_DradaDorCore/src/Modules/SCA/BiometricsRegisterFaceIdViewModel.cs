@@ -109,6 +109,8 @@ namespace DradaDor.Core.Modules.SCA
 
                     if (authorizeParam != null)
                     {
+                        _homePageDestinationKey = global::DradaDor.Models.Navigation.NavigationKey.GetHomePageDestinationKey(
+                            await _countryFeaturesConfigurationProvider.IsHomePageAvailableAsync(cancellationToken));
                         await HandleAuthorizeResultAsync(authorizeParam, cancellationToken);
                         return;
                     }
