@@ -181,8 +181,8 @@ namespace DradaDor.Core.Modules.SCA
 
         /// <summary>
         /// Order matters: the parameter must be read before SetToolbarAndTitle and SetPageState,
-        /// which depend on IsRegistration and _sourcePage. SetToolbarAndTitle runs first, so titles
-        /// reflect the defaults until the parameter values below are applied.
+        /// which depend on IsRegistration and _sourcePage. SetToolbarAndTitle runs after the
+        /// parameter values below are applied, so titles reflect them.
         /// </summary>
         protected override async Task StartAsync(CancellationToken cancellationToken)
         {
@@ -195,7 +195,6 @@ namespace DradaDor.Core.Modules.SCA
 
             await GetSupportLinksAsync(cancellationToken);
 
-            SetToolbarAndTitle();
             var isIncompatibleDeviceError = false;
             if (_biometricsParameter != null)
             {
@@ -204,6 +203,8 @@ namespace DradaDor.Core.Modules.SCA
                 _sourcePage = _biometricsParameter.SourcePage;
                 isIncompatibleDeviceError = _biometricsParameter.TransactionType == AuthenticationTransactionType.IncompatibleDevice;
             }
+
+            SetToolbarAndTitle();
 
             // An incompatible device skips PIN entry entirely and opens straight onto the
             // full-page error.
@@ -1064,7 +1065,7 @@ namespace DradaDor.Core.Modules.SCA
         /// </summary>
         private async Task HandleAuthorizeResultAsync(AuthorizeResultParameter authorizeParam, CancellationToken cancellationToken)
         {
-            if (authorizeParam.Error == ErrorWarningOnAccountLogin.AccountDeactivated)
+            if (authorizeParam?.Error == ErrorWarningOnAccountLogin.AccountDeactivated)
             {
                 await _navigationService.NavigateToAsync(NavigationKey, _homePageDestinationKey, cancellationToken);
             }
