@@ -123,7 +123,7 @@ namespace DradaDor.Core.Modules.SetPassword
                 ? "EmailPasswordConfirmationResetPassword"
                 : "EmailPasswordConfirmationActivateAccount";
 
-            _eventTracker?.Click(email, _eventPage, eventClickButtonViewModel);
+            _eventTracker?.Click(string.Empty, _eventPage, eventClickButtonViewModel);
 
             // A null validator, meaning StartAsync has not run or Cleanup already ran, counts as a
             // failed check, so no request is sent.
