@@ -257,6 +257,8 @@ namespace DradaDor.Core.Modules.UserData
             {
                 // A valid first address clears the confirmation's error state.
                 ResetSecondEmailErrorsIndicators();
+
+                SetCanContinue();
             }
 
             return IsFirstEmailValid;
