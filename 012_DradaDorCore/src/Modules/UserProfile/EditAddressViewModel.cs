@@ -309,9 +309,9 @@ namespace DradaDor.Core.Modules.UserProfile
                         IsSearchAddressAutocompleteOn = countryConfiguration?.MyProfile?.IsSearchAddressAutocompleteOn ?? false;
                         IsCountryPickList = countryConfiguration?.MyProfile?.IsCountryPickList ?? false;
 
-                        // First throws if constraints exist but none is keyed to Address; when
-                        // constraints are null the max lengths keep their previous values, zero on
-                        // a fresh instance.
+                        // The helpers' First gives null when no constraint is keyed to Address;
+                        // then, or when constraints are null, the max lengths keep their previous
+                        // values, zero on a fresh instance.
                         var constraints = countryConfiguration?.MyProfile?.Constraints?.First(c =>
                            c.Key == PersonalDataType.Address)?.Parameters;
 
