@@ -195,7 +195,10 @@ namespace DradaDor.Core.Modules.UserProfile
             }
 
             var validators = GetValidatorsForIdDocumentType();
-            _idNumberViewModel?.IsValidDataAsync(validators);
+            if (_idNumberViewModel != null)
+            {
+                await _idNumberViewModel.IsValidDataAsync(validators);
+            }
 
             if (!IsValid)
             {
