@@ -80,11 +80,12 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
         /// <summary>
-        /// Write-only pass-through to the inner view model; the value is dropped when that view
-        /// model is null.
+        /// Pass-through to the inner view model; the value is dropped when that view model is
+        /// null.
         /// </summary>
         public bool CanContinue
         {
+            get => _firstNameViewModel?.CanContinue ?? false;
             set
             {
                 if (_firstNameViewModel != null)
@@ -179,11 +180,11 @@ namespace DradaDor.Core.Modules.UserProfile
         {
             var propertyName = e.PropertyName;
 
-            // CanContinue is routed back into the inner view model rather than re-raised, because
-            // this class exposes no getter for it.
+            // CanContinue is read through from the inner view model, so only the change is
+            // raised here.
             if (propertyName == nameof(FirstNameViewModel.CanContinue))
             {
-                CanContinue = _firstNameViewModel.CanContinue;
+                RaisePropertyChanged(nameof(CanContinue));
             }
             else
             {

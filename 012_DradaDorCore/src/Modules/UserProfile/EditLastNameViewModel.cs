@@ -75,11 +75,12 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
         /// <summary>
-        /// Write-only relay: pushes the value back into the inner view model rather than storing it
+        /// Relay: reads from and pushes the value back into the inner view model rather than storing it
         /// here.
         /// </summary>
         public bool CanContinue
         {
+            get => _lastNameViewModel?.CanContinue ?? false;
             set
             {
                 if (_lastNameViewModel != null)
@@ -182,10 +183,10 @@ namespace DradaDor.Core.Modules.UserProfile
         {
             switch (e.PropertyName)
             {
-                // CanContinue is written back to the inner view model instead of being raised,
-                // because this class has no getter for it.
+                // CanContinue is read through from the inner view model, so only the change is
+                // raised here.
                 case nameof(LastNameViewModel.CanContinue):
-                    CanContinue = _lastNameViewModel.CanContinue;
+                    RaisePropertyChanged(nameof(CanContinue));
                     break;
 
                 default:
