@@ -140,30 +140,29 @@ namespace DradaDor.Core.Modules.UserProfile
         }
 
 
-        protected override Task StartAsync(CancellationToken cancellationToken)
+        protected override async Task StartAsync(CancellationToken cancellationToken)
         {
             // With no password model there is nothing to validate, so start completes without
             // loading country rules.
             if (_passwordViewModel == null)
-                return Task.CompletedTask;
+                return;
 
-            // The try only catches exceptions thrown before the returned task starts running;
-            // failures inside the awaited configuration load surface through the task instead.
+            // The configuration load is awaited inside the try, so its failures reach the catches.
             try
             {
                 // Cleared before each start so a retry does not keep the error kind from an
                 // earlier failure.
                 ServiceErrorKind = ServiceErrorKind.Undefined;
-                return SetPasswordValidatorsAsync(cancellationToken);
+                await SetPasswordValidatorsAsync(cancellationToken);
             }
             catch (ServiceException ex)
             {
                 ServiceErrorKind = ex.ErrorKind;
-                return ErrorHandler.HandleInternalErrorAsync(ex);
+                await ErrorHandler.HandleInternalErrorAsync(ex);
             }
             catch (Exception ex)
             {
-                return TaskManager.ExecuteWithCancellationToken(ct => ErrorHandler.HandleErrorAsync(ex, ct));
+                await TaskManager.ExecuteWithCancellationToken(ct => ErrorHandler.HandleErrorAsync(ex, ct));
             }
         }
 
