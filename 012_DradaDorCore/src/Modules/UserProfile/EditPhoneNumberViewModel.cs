@@ -375,7 +375,7 @@ namespace DradaDor.Core.Modules.UserProfile
                         // The prefix is required unless the constraint explicitly says otherwise,
                         // including when Parameters is null.
                         IsPrefixRequired = !(constraint.Parameters?.PrefixNotRequired ?? false);
-                        _phoneNumberViewModel.SetValidators(constraint);
+                        _phoneNumberViewModel?.SetValidators(constraint);
                         break;
                     }
                 }
