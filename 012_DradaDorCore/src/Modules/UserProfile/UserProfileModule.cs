@@ -141,9 +141,11 @@ public class UserProfileModule : ModuleBase
         var deleteAccountSuccessNode = navigationService.CreateAndAddNavigationNode("Core", "DeleteAccountSuccess");
 
         navigationService.AddOneWayLink(deleteAccountNode, deleteAccountSuccessNode, NavigationLink.Forward);
-        // Unlike the edit-password link, this one is added without checking for a missing intro
-        // node, so it is always attempted even when that lookup returned null.
-        navigationService.AddOneWayLink(deleteAccountSuccessNode, introductivePageNode, NavigationLink.Modal);
+        // Like the edit-password link, this one is added only when the intro node was found.
+        if (introductivePageNode is not null)
+        {
+            navigationService.AddOneWayLink(deleteAccountSuccessNode, introductivePageNode, NavigationLink.Modal);
+        }
 
         var pinSetNode = navigationService.CreateOrGetNavigationNode("Core", "PinSet");
 
