@@ -97,8 +97,8 @@ namespace DradaDor.Core.Modules.UserProfile
                 {
                     _isBiometricsActivated = value;
                     // The rebuild is started without being awaited, so the setter returns at once.
-                    // Because PopulateUserProfileAsync also assigns this property, a changed value
-                    // seen during a load starts a second, overlapping load.
+                    // PopulateUserProfileAsync writes the backing field instead, so a load does
+                    // not start another load.
                     PopulateUserProfileAsyncCommand?.ExecuteAsync();
                 }
             }
@@ -178,9 +178,9 @@ namespace DradaDor.Core.Modules.UserProfile
                 if (await _scaFacade.IsScaCompatibleAsync(cancellationToken))
                 {
                     var hasBiometricsRegistered = await _scaFacade.HasBiometricsRegisteredAndValidAsync(cancellationToken);
-                    // Assigning a different value here starts another populate run through the
-                    // property setter.
-                    IsBiometricsActivated = hasBiometricsRegistered;
+                    // The backing field is written directly, because this load already rebuilds
+                    // the list.
+                    _isBiometricsActivated = hasBiometricsRegistered;
                 }
 
                 var token = cancellationTokenSource.Token;
@@ -486,7 +486,7 @@ namespace DradaDor.Core.Modules.UserProfile
 
                 if (isActivationAccepted)
                 {
-                    await _scaFacade.RetrieveUpdateTransactionAsync(AuthenticationTransactionType.Delete, cancellationToken);
+                    await _scaFacade.RetrieveUpdateTransactionAsync(AuthenticationTransactionType.Update, cancellationToken);
 
                     var biometricsParameter = new BiometricsParameter(
                         false,
