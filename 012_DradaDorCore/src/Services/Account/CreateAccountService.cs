@@ -122,9 +122,9 @@ namespace DradaDor.Core.Services.Account
             var (isGdprActive, hasAcceptedGdpr) = await CheckIfGdprIsActiveAndGetItsValueAsync(cancellationToken).ConfigureAwait(false);
             var hasAcceptedPreviousTermsAndConditions = await GetTermsAndConditionsAsync(cancellationToken).ConfigureAwait(false);
 
-            // Only HomeAddress is read with a null-conditional. The Email and IdNumber casts are
-            // dereferenced directly, so a missing answer for either one throws
-            // NullReferenceException before the account is sent.
+            // Only HomeAddress is read with a null-conditional: its conversion gives null for a
+            // missing answer, while the Email and IdNumber conversions give an empty wizard, so a
+            // missing answer for either one is sent as null.
             var account = new Models.Account
             {
                 FirstName = GetParameter(NavigationKeysConstants.CreateAccountFirstName),
