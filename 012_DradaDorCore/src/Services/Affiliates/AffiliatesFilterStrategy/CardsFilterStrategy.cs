@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.Services.Configuration.State;
@@ -66,7 +67,7 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
                 var nameSeparator = displayWithMaskedPan ? (card.MaskedPan?.Substring(card.MaskedPan.Length - 4) ?? string.Empty) : (card.CardReference?.Substring(card.CardReference.Length - 4) ?? string.Empty);
                 var affiliateFilter = new AffiliateFilter
                 {
-                    Name = $"{card.Balances?[0].Brand}{NameSeparator}{nameSeparator}",
+                    Name = $"{card.Balances?.FirstOrDefault()?.Brand}{NameSeparator}{nameSeparator}",
                     Ref = $"{card.ProductReference}{RefSeparator}{card.CardReference}",
                     HasOutletMap = card.HasOutletMap,
                     IsDisplayingPartners = card.IsDisplayingPartners
@@ -85,9 +86,9 @@ namespace DradaDor.Core.Services.Affiliates.AffiliatesFilterStrategy
         public override Task<AffiliateFilter> GetAffiliateFilterFromReferenceAsync(List<AffiliateFilter> affiliateFilters, string reference, CancellationToken cancellationToken)
         {
             var products = reference?.Split(RefSeparator);
-            // First throws when no filter matches. A reference with fewer than two parts yields
+            // Yields null when no filter matches. A reference with fewer than two parts yields
             // null.
-            var linkedAffiliateFilter = products?.Length >= 2 ? affiliateFilters?.First(HasAffiliateFilterReference($"{products[0]}{RefSeparator}{products[1]}")) : null;
+            var linkedAffiliateFilter = products?.Length >= 2 ? affiliateFilters?.FirstOrDefault(HasAffiliateFilterReference($"{products[0]}{RefSeparator}{products[1]}")) : null;
             return Task.FromResult(linkedAffiliateFilter);
         }
 
