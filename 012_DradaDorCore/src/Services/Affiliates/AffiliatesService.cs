@@ -149,6 +149,7 @@ namespace DradaDor.Core.Services.Affiliates
             //No map no associated ref
             if (affiliateFilter == null || !affiliateFilter.HasOutletMap || string.IsNullOrWhiteSpace(affiliateFilter.Ref))
             {
+                PrepareToGetFirstResultPage();
                 _affiliatesInMemoryRepository.AffiliateState.LoopsReferences  = null;
                 _affiliatesInMemoryRepository.AffiliateState.FiltersReferences = null;
                 return;
