@@ -116,9 +116,13 @@ namespace DradaDor.Core.Services.Affiliates
             }
             while (shouldZoomOutUntilResultsFound && shouldContinue);
 
-            // The API result and its Affiliates list are used as non-null here, even after an
-            // empty zoom-out.
+            // The API result is used as non-null here, even after an empty zoom-out; a group
+            // without an Affiliates list is returned as is.
             var affiliates = result.Affiliates;
+            if (affiliates == null)
+            {
+                return result;
+            }
 
             await _locationService.ComputeDistanceForAllAffiliatesAsync(affiliates, cancellationToken)
                                   .ConfigureAwait(false);
