@@ -360,7 +360,7 @@ namespace DradaDor.Core.Services.Affiliates
                 }
 
                 // Uses the first box marked IsMain as the default camera position.
-                defaultCameraLocation = mainCountryBoundingBox.ToLocation();
+                defaultCameraLocation = mainCountryBoundingBox?.ToLocation();
             }
 
             var lastUserLocation = GetLastUserLocation();
