@@ -94,14 +94,14 @@ namespace DradaDor.Core.Services.BlockAndReplace
 
             if (isVirtual && isSwitched)
             {
-                return CardFormFactor.Virtual;
+                return CardFormFactor.Physical;
             }
             else if (!isVirtual && isSwitched)
             {
                 return CardFormFactor.Physical;
             }
 
-            return CardFormFactor.Virtual;
+            return isVirtual ? CardFormFactor.Virtual : CardFormFactor.Physical;
         }
 
         public void Clear()

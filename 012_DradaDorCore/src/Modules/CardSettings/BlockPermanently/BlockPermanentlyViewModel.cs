@@ -325,7 +325,7 @@ namespace DradaDor.Core.Modules.CardSettings.BlockPermanently
 
                 // A virtual card always goes to the materialization confirmation. Other cards
                 // return to settings only when the strategy shows no confirmation page.
-                if (await _blockAndReplaceService.GetFormFactorAsync(_cardReference, cancellationToken) == Models.Enums.CardFormFactor.Virtual)
+                if (await _blockAndReplaceService.IsVirtualCardAsync(_cardReference, cancellationToken))
                 {
                     _eventTracker.Click(_productRef, "BlockCardPermanentlyButtonClicked", "BlockPermanently", "MaterializationSuccessConfirmationPage");
                     // Passes -1 and null as the remaining card settings values for the
