@@ -482,13 +482,16 @@ namespace DradaDor.Core.Services.Cards
             IReadOnlyList<Card> cards = await GetCardsAsync(UpdateMode.Cache, cancellationToken).ConfigureAwait(false);
             cancellationToken.ThrowIfCancellationRequested();
 
-            // Cards with a null Balances list are not skipped here.
+            // Cards with a null Balances list are skipped here.
             if (cards == null)
                 return Array.Empty<Product>();
 
             var products = new List<Product>();
             foreach (var card in cards)
             {
+                if (card?.Balances == null)
+                    continue;
+
                 foreach (var balance in card.Balances)
                 {
                     products.Add(new Product
