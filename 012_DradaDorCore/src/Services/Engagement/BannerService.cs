@@ -34,10 +34,15 @@ namespace DradaDor.Core.Services.Engagement
                                                                                   CancellationToken cancellationToken,
                                                                                   int pageIndex = 0)
         {
-            // The key depends only on productRefs, never on pageIndex, so a cached entry is
-            // returned whatever page is asked for. CleanCacheAsync must build the same key.
+            // The key depends only on productRefs, never on pageIndex, so only the first page is
+            // read from or stored in the cache. CleanCacheAsync must build the same key.
             var cacheKey = string.Format(BannersInMemoryKey, productRefs.ToStringEnumeration());
-            (var hasBannerList, var bannerList) = await _cacheManager.TryGetAsync<Dictionary<string, BannerSection>>(cacheKey, cancellationToken);
+            var hasBannerList = false;
+            Dictionary<string, BannerSection> bannerList = null;
+            if (pageIndex == 0)
+            {
+                (hasBannerList, bannerList) = await _cacheManager.TryGetAsync<Dictionary<string, BannerSection>>(cacheKey, cancellationToken);
+            }
             if (!hasBannerList)
             {
                 // Location is read only on a cache miss, so cached banners reflect where the user
@@ -60,8 +65,11 @@ namespace DradaDor.Core.Services.Engagement
 
                 }
 
-                await _cacheManager.AddAsync(cacheKey, bannerList, TimeSpan.FromMinutes(5), true, cancellationToken)
-                                   .ConfigureAwait(false);
+                if (pageIndex == 0)
+                {
+                    await _cacheManager.AddAsync(cacheKey, bannerList, TimeSpan.FromMinutes(5), true, cancellationToken)
+                                       .ConfigureAwait(false);
+                }
             }
 
             return bannerList;
