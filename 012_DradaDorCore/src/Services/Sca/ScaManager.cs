@@ -82,7 +82,8 @@ public class ScaManager : IScaManager
         // When the phone-state permission is required, the flow goes through the permission check,
         // which starts the challenge only once permission is granted.
         var isPhonePermissionRequired = await _scaFacade.IsExtraPermissionRequiredAsync(cancellationToken).ConfigureAwait(false);
-        if (isPhonePermissionRequired)
+        if (isPhonePermissionRequired
+            && await _permissionService.GetAuthorizationStatusAsync(AuthorizationCode.READ_PHONE_STATE).ConfigureAwait(true) != AuthorizationStatus.Granted)
         {
             await RequestUserActionIfNeededAsync(sourceKey, cancellationToken, isTriggeredFromRegistrationErased).ConfigureAwait(false);
             return;
