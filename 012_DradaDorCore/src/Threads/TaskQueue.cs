@@ -46,9 +46,9 @@ namespace DradaDor.Core.Threads
             {
                 try
                 {
-                    var task = _queue.Dequeue();
-                    // The job stays out of the queue while it runs, but a new call still sees a
-                    // count of zero only after the drain loop finishes.
+                    var task = _queue.Peek();
+                    // The job stays in the queue while it runs, so a new call sees a count above
+                    // one and leaves the job to this drain loop.
                     await task();
                 }
                 catch (Exception ex)
@@ -56,6 +56,7 @@ namespace DradaDor.Core.Threads
                     // A failing job is only logged so the remaining jobs still run.
                     _eventTracker.Diagnostic(Tag, ex.Message);
                 }
+                _queue.Dequeue();
             } while (_queue.Count > 0);
         }
     }
