@@ -42,7 +42,7 @@ namespace DradaDor.Models
                         Balance = balances[i],
                         Type = MultiWalletHelper.GetCardType(card, balances[i].ProductReference),
                         MaskedPan = card?.MaskedPan,
-                        CardProvider = CardProvider.None,
+                        CardProvider = card?.CardProvider ?? CardProvider.None,
                         CardReference = card?.CardReference,
                         Status = card?.Status ?? CardStatus.Activated
                     });
