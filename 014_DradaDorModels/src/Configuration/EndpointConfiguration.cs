@@ -10,6 +10,6 @@ namespace DradaDor.Models.Configuration
         /// <summary>
         /// Gets the type of the endpoint's base.
         /// </summary>
-        public EndpointApiBase Base { get; }
+        public EndpointApiBase Base { get; set; }
     }
 }
