@@ -24,8 +24,8 @@ namespace DradaDor.Models
         }
 
         /// <summary>
-        /// A blank input gives both emails null. Otherwise the text is split at the first ';', so
-        /// the second part keeps any later ';'.
+        /// A blank input gives both emails null, and a text without ';' is the first email alone.
+        /// Otherwise the text is split at the first ';', so the second part keeps any later ';'.
         /// </summary>
         public static implicit operator EmailAccountWizard(string combinedEmail)
         {
@@ -33,6 +33,8 @@ namespace DradaDor.Models
                 return new EmailAccountWizard(null, null);
 
             var firstSeparatorIndex = combinedEmail.IndexOf(';');
+            if (firstSeparatorIndex < 0)
+                return new EmailAccountWizard(combinedEmail, null);
             var firstEmail = combinedEmail.Substring(0, firstSeparatorIndex);
             var secondEmail = combinedEmail.Substring(firstSeparatorIndex + 1);
 
