@@ -118,9 +118,18 @@ namespace DradaDor.Repository.Base
         {
             List<Task> tasksList = new List<Task>();
 
-            // The keys are copied without taking the semaphore; each removal then takes the lock
+            // The keys are copied while holding the semaphore; each removal then takes the lock
             // itself.
-            List<string> keys = new List<string>(_cacheItems.Keys);
+            List<string> keys;
+            await _semaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
+            try
+            {
+                keys = new List<string>(_cacheItems.Keys);
+            }
+            finally
+            {
+                _semaphore.Release();
+            }
             foreach (string key in keys)
             {
                 // SortedDictionary rejects null keys, so this skip only ever applies to an empty
