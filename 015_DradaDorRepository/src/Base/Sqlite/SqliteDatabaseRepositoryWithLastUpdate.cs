@@ -64,7 +64,7 @@ namespace DradaDor.Repository.Base.Sqlite
             {
                 TableInfo tableInfo = cnn.GetTableInfo<T>();
 
-                string sqlUpdateIsValidCache = $"UPDATE {tableInfo.TableName} SET IsValid=0";
+                string sqlUpdateIsValidCache = $"UPDATE {tableInfo.TableName} SET IsValid=0 WHERE IsValid<>0";
                 cnn.Execute(sqlUpdateIsValidCache);
             }, cancellationToken);
         }
