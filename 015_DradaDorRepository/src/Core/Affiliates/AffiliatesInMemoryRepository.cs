@@ -50,7 +50,7 @@ namespace DradaDor.Repository.Core.Affiliates
         }
 
         /// <summary>
-        /// SelectedServices is not reset here.
+        /// SelectedServices is reset here as well.
         /// </summary>
         public void Clear()
         {
@@ -62,6 +62,7 @@ namespace DradaDor.Repository.Core.Affiliates
             NearestAffiliate = null;
             SelectedAffiliateFilter = null;
             SelectedCategories = null;
+            SelectedServices = null;
         }
     }
 }
