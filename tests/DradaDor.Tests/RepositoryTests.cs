@@ -59,6 +59,19 @@ namespace DradaDor.Tests
             Assert.NotNull(await reread.LastUpdateAsync(CancellationToken.None));
         }
 
+        // A cache already marked not valid stays not valid when it is invalidated again.
+        [Fact]
+        public async Task InvalidatingTheCardsCacheTwiceLeavesItNotValid()
+        {
+            var repository = new SqliteCardRepository(Open());
+            await repository.ReplaceAllAsync(new[] { new CardEntity { Id = "A", Value = "a" } }, CancellationToken.None);
+
+            await repository.InvalidateCacheAsync(CancellationToken.None);
+            await repository.InvalidateCacheAsync(CancellationToken.None);
+
+            Assert.False(await repository.IsCacheValidAsync(CancellationToken.None));
+        }
+
         [Fact]
         public async Task AnOldSchemaIsMigratedToTheLatestVersion()
         {
