@@ -405,6 +405,17 @@ namespace DradaDor.Tests
             Assert.Equal(Localization.Strings.Remove_LastCard_Error_Message, DradaDor.Core.Helpers.VeltalixServiceErrorKindExtensions.ToMessage(lastCard.VeltalixServiceError));
         }
 
+        // A card whose balance list opens with a null entry is read from its other balances.
+        [Fact]
+        public void ACardWhoseFirstBalanceIsNullIsReadFromItsOtherBalances()
+        {
+            var dto = JObject.Parse(@"{ ""card_ref"": ""1"", ""balances"": [ null, { ""product_ref"": ""meal"" } ] }").ToObject<CardDto>();
+
+            var card = new CardsAdapter(CoreDFake.Of<IEventTracker>(), new List<Product> { new Product { ProductRef = "meal" } }, true).Adapt(dto);
+
+            Assert.Equal("meal", Assert.Single(card.Balances).ProductReference);
+        }
+
         // A card of the API as the app reads it.
         private static Card AppCard(JToken card)
             => new CardsAdapter(CoreDFake.Of<IEventTracker>(), Seed()["products"].Select(p => new Product { ProductRef = (string)p["product_ref"] }).ToList(), false).Adapt(card.ToObject<CardDto>());
