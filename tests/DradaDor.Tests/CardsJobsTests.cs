@@ -195,6 +195,25 @@ namespace DradaDor.Tests
             Assert.Equal(Enumerable.Range(0, 50).Select(i => $"OP-1-{i}"), next.Select(c => c.Transaction.OperationRef));
         }
 
+        // Job 16: a list refreshed while a page was loading shows the loader again on the next
+        // "load more", and taking that loader out keeps the last transaction.
+        [Fact]
+        public void ARefreshedTransactionListKeepsItsLastTransactionWhenTheNextPageLoads()
+        {
+            var cells = Enumerable.Range(1, 2).Select(i => new Core.Modules.CardDetail.TransactionCellViewModel(
+                new Transaction { OperationRef = $"OP-{i}", Date = new DateTime(2026, 3, i) }, AmountDisplayKind.Default, false, default, null)).ToList();
+            var adapter = new Droid.Core.TransactionList.TransactionListAdapter(null, null);
+            adapter.SetTransactions(cells);
+            adapter.AddLoader();
+            adapter.SetTransactions(cells);
+
+            adapter.AddLoader();
+            adapter.RemoveLoader();
+
+            Assert.Equal(3, adapter.ItemCount);
+            Assert.Equal(Droid.Core.TransactionList.TransactionListItemBase.TransactionView, adapter.GetItemViewType(2));
+        }
+
         // Job 17: the card's balance details load in the mode that checks the cached copy's age,
         // a pull to refresh asks the server, and each detail has its line.
         [Fact]

@@ -56,6 +56,23 @@ namespace DradaDor.Tests
         }
 
         [Fact]
+        public void ATapOnTheLargeBannerOfAnEmptyPromotionSectionOpensNothing()
+        {
+            if (Application.Context == null)
+            {
+                var synchronizationContext = SynchronizationContext.Current;
+                ActivityThread.StartApplication(typeof(DroidCardsTests).Assembly);
+                SynchronizationContext.SetSynchronizationContext(synchronizationContext);
+            }
+            ActivityThread.AppAssembly = typeof(SingleCardContentAdapter).Assembly;
+
+            var view = Android.Views.LayoutInflater.From(Application.Context).Inflate(DradaDor.Resource.Layout.cell_banner_section, new FrameLayout(Application.Context), false);
+            new BannerSectionCellViewHolder(view).SetData(new BannerSectionCellViewModel(null, null, null, null, null, null));
+
+            Assert.Null(Record.Exception(() => view.FindViewById(DradaDor.Resource.Id.promotion_full_layout).PerformClick()));
+        }
+
+        [Fact]
         public async Task HomeHandsTheOpenedCardToTheSingleCardPageOnce()
         {
             // As the home does before adding the page: the page's writer puts the card in its
