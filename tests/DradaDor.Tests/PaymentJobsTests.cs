@@ -232,6 +232,16 @@ namespace DradaDor.Tests
         }
 
         [Fact]
+        public void Job31_GooglePayReportsACardItHoldsNoTokenForAsNotDigitised()
+        {
+            Wallet();
+            var googlePay = new TapAndPayService(CoreDFake.Of<IEventTracker>());
+
+            // A token Google Pay does not know (never added, or removed): the card can be added again.
+            Assert.Equal(DigitalCardStatus.NotDigitised, Run(googlePay.GetDigitalCardStatusAsync("dpan-not-in-google-pay", default)));
+        }
+
+        [Fact]
         public async Task Job32_AMerchantsEmvCodeIsPaidWithTheTypedAmountOnceItIsValid()
         {
             const string code = "00020101021126200006PMPPOS0106BOG0015204581253031705802CO5910Cafe Norte6006Bogota62090305CAJA16304BD3F";
