@@ -63,5 +63,21 @@ namespace DradaDor.Tests
 
             Assert.Equal(AffiliatePreviewCellType.ActionButtonsCell, (AffiliatePreviewCellType)Assert.Single(preview.CellViewModels).CellType);
         }
+
+        // The affiliate search sorts its results by distance: one with no known distance (NaN) after
+        // one with a distance does not stop the sort, and equal distances compare equal.
+        [Fact]
+        public void Affiliates_with_an_unknown_distance_sort_by_distance()
+        {
+            var near = new Affiliate { Name = "Near", DistanceToUser = new Distance(1) };
+            var unknown = new Affiliate { Name = "Unknown", DistanceToUser = Distance.NaN };
+            var comparer = new DradaDor.Core.Comparer.ComparerByDistance();
+
+            Assert.Equal(0, comparer.Compare(near, unknown));
+            Assert.Equal(0, comparer.Compare(near, new Affiliate { DistanceToUser = new Distance(1) }));
+            var affiliates = new List<Affiliate> { new Affiliate { Name = "Far", DistanceToUser = new Distance(5) }, near };
+            affiliates.Sort(comparer);
+            Assert.Equal(new[] { "Near", "Far" }, affiliates.Select(a => a.Name));
+        }
     }
 }

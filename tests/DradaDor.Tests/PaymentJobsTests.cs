@@ -274,6 +274,26 @@ namespace DradaDor.Tests
             Assert.Equal(CurrencyIsoCode.COP, (CurrencyIsoCode)(short)paid.Currency);
         }
 
+        // Job 32 on a phone whose culture writes "." between thousands (the app's es-ES): the typed
+        // "12.50" is still 12.50, and a negative amount is refused.
+        [Fact]
+        public void Job32_TheTypedAmountIsReadWithADotWhateverThePhonesCulture()
+        {
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                MerchantEmvQrCodeAmountCellViewModel Amount(string typed) => new MerchantEmvQrCodeAmountCellViewModel("Amount", true, CoreDFake.Of<IErrorHandler>(), new AmountDecimalValidator(), value: typed);
+
+                Assert.Equal(12.50m, Amount("12.50").DecimalAmount);
+                Assert.False(new AmountDecimalValidator().CheckRule("-12.50"));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void Job53_ANewTokenReachesTheEnrolledWalletAndItsPushesChangeItsCards()
         {
