@@ -87,6 +87,21 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { restaurants }, selection.Categories);
         }
 
+        // Job 38: the filters load again with no stored selection after one was restored; the list
+        // shows with nothing selected.
+        [Fact]
+        public async Task Filters_load_again_without_a_selection_after_one_was_restored()
+        {
+            var meal = new AffiliateFilter { Name = "mastercard 1001", Ref = "meal_voucher-40001001", HasOutletMap = true };
+            var filters = new FiltersComponentViewModel(Fake<IErrorHandler>(), Fake<IEventTracker>(), Tasks(), Fake<DradaDor.Base.Sca.IScaManager>());
+            await filters.SetDataAsync(new FiltersComponentData(new[] { meal }, null, new SelectionData(meal, null)), CancellationToken.None);
+
+            await filters.SetDataAsync(new FiltersComponentData(new[] { meal }, null, null), CancellationToken.None);
+
+            Assert.Equal(new[] { "mastercard 1001" }, filters.CellViewModels.Select(c => c.Text));
+            Assert.Null(filters.GetSelectionData().AffiliateFilter);
+        }
+
         // Job 48: the account menu offers the profile, the contact form, the configured links and the
         // tutorial; the notifications switch turned off unsubscribes the cards, and log out leads to
         // the welcome screen.
