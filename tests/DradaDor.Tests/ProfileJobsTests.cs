@@ -123,6 +123,22 @@ namespace DradaDor.Tests
             Assert.Empty(viewModel.CellViewModels.OfType<SwitchCellViewModel>());
         }
 
+        // Job 40 in Peru: accepting the biometrics activation fetches the update transaction that
+        // the PIN screen then registers them on.
+        [Fact]
+        public async Task Job40_Peru_activating_sca_biometrics_fetches_an_update_transaction()
+        {
+            _answers["IsPhoneSecureForBiometrics"] = true;
+            _answers["ShowAsync"] = true;
+            SeedProfile("peru");
+            var viewModel = Make<UserProfileViewModel>();
+            await viewModel.PopulateUserProfileAsyncCommand.ExecuteAsync();
+
+            await viewModel.CellViewModels.OfType<GroupItemCellViewModel>().Single(c => c.Label == Strings.Biometrics_Title).GroupItemClickCommand.ExecuteAsync(true);
+
+            Assert.Equal(DradaDor.Core.Services.StrongCustomerAuthentication.Enums.AuthenticationTransactionType.Update, Call("RetrieveUpdateTransactionAsync")[0]);
+        }
+
         [Fact]
         public async Task Job41_an_empty_first_name_is_refused_and_a_typed_one_saved()
         {
