@@ -3,14 +3,11 @@ using Newtonsoft.Json;
 namespace DradaDor.Api.Base.Benefits
 {
     /// <summary>
-    /// Has the same shape and JSON names as ResponseObjectDto.
+    /// Envelope for responses that have meta and no data.
     /// </summary>
-    public class ResponseDto<T> where T : class
+    public class ResponseDto
     {
         [JsonProperty("meta")]
         public ResponseMetaDto Meta { get; set; }
-
-        [JsonProperty("data")]
-        public T Data { get; set; }
     }
 }
