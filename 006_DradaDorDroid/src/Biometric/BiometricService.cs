@@ -79,7 +79,7 @@ namespace DradaDor.Droid.Biometric
                 bool deviceHasBiometric = IsBiometricAvailable(biometricType);
                 // Android 9 and above with a usable biometric shows the biometric prompt, and may
                 // fall back to the device credential on error when withFallback is set.
-                if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.P && deviceHasBiometric)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.P && deviceHasBiometric)
                 {
                     await ShowBiometricPromptAsync(title,
                         description,
@@ -88,7 +88,7 @@ namespace DradaDor.Droid.Biometric
                         biometricType,
                         withCrypto);
                 }
-                else if ((int)Build.VERSION.SdkInt > (int)BuildVersionCodes.Q &&
+                else if (Build.VERSION.SdkInt > BuildVersionCodes.Q &&
                          (biometricType == BiometricType.Credentials || !deviceHasBiometric))
                 {
                     _withFallback = false;
@@ -218,7 +218,7 @@ namespace DradaDor.Droid.Biometric
         private bool IsBiometricAvailable(BiometricType biometricType = BiometricType.None)
         {
             // Below Android 6 biometrics are always reported unavailable.
-            if ((int) Build.VERSION.SdkInt < (int) BuildVersionCodes.M)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 return false;
             }
@@ -367,7 +367,7 @@ namespace DradaDor.Droid.Biometric
                 _withFallback = false;
                 _biometricDialog = null;
 
-                if ((int)Build.VERSION.SdkInt > (int)BuildVersionCodes.Q)
+                if (Build.VERSION.SdkInt > BuildVersionCodes.Q)
                 {
                     TaskUtilities.FireAndForgetSafeAsync(ShowBiometricPromptAsync(_title,
                         _description,

@@ -73,7 +73,7 @@ namespace DradaDor.Droid.Controls
 
                 // TypedArray.GetFont needs API 26; earlier versions load the font by resource id
                 // through ResourcesCompat.
-                if ((int)Build.VERSION.SdkInt >= (int)BuildVersionCodes.O)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     _highlightedTypeface = styledAttributes.GetFont(1);
                 }

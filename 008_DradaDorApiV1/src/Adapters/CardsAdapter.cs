@@ -439,13 +439,13 @@ namespace DradaDor.Api.V1.Adapters
             if (balance == null)
                 return true;
 
-            var o = new BalanceDto();
-            return o.Brand == balance.Brand
-                   && o.BrandExtension == balance.BrandExtension
-                   && o.Currency == balance.Currency
-                   && o.ProductReference == balance.ProductReference
-                   && o.RemainingAmount.Equals(balance.RemainingAmount)
-                   && o.SolutionCode == balance.SolutionCode;
+            var emptyBalance = new BalanceDto();
+            return emptyBalance.Brand == balance.Brand
+                   && emptyBalance.BrandExtension == balance.BrandExtension
+                   && emptyBalance.Currency == balance.Currency
+                   && emptyBalance.ProductReference == balance.ProductReference
+                   && emptyBalance.RemainingAmount.Equals(balance.RemainingAmount)
+                   && emptyBalance.SolutionCode == balance.SolutionCode;
         }
 
         private List<DigitizationDetail> ToDigitizationList(ICollection<DigitizationDetailDto>? source)

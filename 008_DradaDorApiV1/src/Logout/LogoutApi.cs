@@ -96,10 +96,10 @@ namespace DradaDor.Api.V1.Logout
         protected override Task<Dictionary<string, string>> GetHeaderAsync(string routeKind,
             CancellationToken cancellationToken)
         {
-            var s = new Dictionary<string, string>() { { "token_type_hint", "access_token" } };
+            var headers = new Dictionary<string, string>() { { "token_type_hint", "access_token" } };
             if (routeKind != null)
-                s.Add(RouteKind, routeKind);
-            return Task.FromResult(s);
+                headers.Add(RouteKind, routeKind);
+            return Task.FromResult(headers);
         }
     }
 }

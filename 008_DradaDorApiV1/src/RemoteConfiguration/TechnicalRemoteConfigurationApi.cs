@@ -89,14 +89,14 @@ namespace DradaDor.Api.V1.RemoteConfiguration
             if (configuration is null) throw new ConfigurationException(nameof(configuration), country.ToString());
 
             var countryCode = await _countryService.GetLocaleFromCountryAsync(country, cancellationToken).ConfigureAwait(false);
-            var ts = string.Empty;
+            var timestamp = string.Empty;
 
             countryCode = countryCode?.ToLowerInvariant();
 
             if (latestTimestamp != null)
-                ts = latestTimestamp.Value.ToString();
+                timestamp = latestTimestamp.Value.ToString();
 
-            var uri = string.Format(PathFormat, configuration.Uri, configuration.Version, configuration.AppId, countryCode, osCode, ts);
+            var uri = string.Format(PathFormat, configuration.Uri, configuration.Version, configuration.AppId, countryCode, osCode, timestamp);
             var finalUri = uri.AddParameters(ApiParameters.Build());
             return finalUri.AbsoluteUri;
         }

@@ -115,7 +115,7 @@ namespace DradaDor.Droid.Core.CardSettings
                 _materializationWebViewClient.PageFinished += MaterializationWebViewClientOnPageFinished;
                 // The same API-level test is repeated in UnsubscribeFromViewEvents; both must pick
                 // the same event or a handler is left attached.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     _materializationWebViewClient.ReceivedError += MaterializationWebViewClientOnReceivedError;
                 }
@@ -138,7 +138,7 @@ namespace DradaDor.Droid.Core.CardSettings
             if (_materializationWebViewClient is not null)
             {
                 _materializationWebViewClient.PageFinished -= MaterializationWebViewClientOnPageFinished;
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     _materializationWebViewClient.ReceivedError -= MaterializationWebViewClientOnReceivedError;
                 }

@@ -121,7 +121,7 @@ namespace DradaDor.Droid.Core.MainPage
 
             // Only one error event is wired, picked by API level. UnsubscribeFromViewEvents must
             // take the same branch to detach it.
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 _outletsWebViewClient.ReceivedError += OnErrorReceived;
             }
@@ -152,7 +152,7 @@ namespace DradaDor.Droid.Core.MainPage
             _outletsWebViewClient.PageStarted -= OnPageStarted;
             _outletsWebViewClient.PageFinished -= OnPageFinished;
 
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 _outletsWebViewClient.ReceivedError -= OnErrorReceived;
             }

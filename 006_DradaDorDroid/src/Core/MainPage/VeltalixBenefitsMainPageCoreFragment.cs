@@ -120,7 +120,7 @@ namespace DradaDor.Droid.Core.MainPage
 
             // The error event is chosen by API level. Unsubscribing must take the same branch, or
             // a handler stays attached.
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 _veltalixBenefitsWebviewClientWebViewClient.ReceivedError += OnErrorReceived;
             }
@@ -151,7 +151,7 @@ namespace DradaDor.Droid.Core.MainPage
             _veltalixBenefitsWebviewClientWebViewClient.PageStarted -= OnPageStarted;
             _veltalixBenefitsWebviewClientWebViewClient.PageFinished -= OnPageFinished;
 
-            if ((int) Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 _veltalixBenefitsWebviewClientWebViewClient.ReceivedError -= OnErrorReceived;
             }

@@ -66,7 +66,7 @@ namespace DradaDor.Droid.Core.Payment
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // To be available from the lock screen
-            if ((int)Build.VERSION.SdkInt >= 27)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.OMr1)
             {
                 // From API 27 the show-over-lock-screen behaviour is set on the activity; older
                 // versions only honour the window flag in the other branch.

@@ -83,10 +83,10 @@ namespace DradaDor.Core.Modules.Home
             CardProduct = balance.Brand;
             ProductReference = data.ProductReference;
             CardTypeLogo = data.CardProvider;
-            bool r = await _featureFlippingService.IsActiveAsync(Feature.MultiCardsUpdate, cancellationToken);
+            bool isMultiCardsUpdateActive = await _featureFlippingService.IsActiveAsync(Feature.MultiCardsUpdate, cancellationToken);
             // Status, status text and identifier are filled only while the MultiCardsUpdate
             // feature is off; with it on they keep their defaults.
-            IsEngagementPageWithCsnOrPan = !r;
+            IsEngagementPageWithCsnOrPan = !isMultiCardsUpdateActive;
             if (IsEngagementPageWithCsnOrPan)
             {
                 CardStatusColor = CardStatusColorHelper.GetCardStatusIndicatorColor(data.Status);

@@ -10,13 +10,13 @@ namespace DradaDor.Core.Services.EasterEggs
         /// </summary>
         public override bool Equals(object obj)
         {
-            var b = obj as EasterEggsCommand;
-            if (b == null)
+            var other = obj as EasterEggsCommand;
+            if (other == null)
             {
                 return false;
             }
 
-            return b.Value.Equals(Value);
+            return other.Value.Equals(Value);
         }
 
         public override int GetHashCode()

@@ -388,11 +388,11 @@ public class ScaManager : IScaManager
         var transaction = await _scaTransactionService.GetTransactionAsync(cancellationToken);
         // The face page gets the cast result, which is null when the parameter is not a
         // BiometricsParameter; the fingerprint page gets the raw object.
-        var p = parameter as BiometricsParameter;
+        var biometricsParameter = parameter as BiometricsParameter;
         
         if (_scaFacade.HasAuthenticationFactor(transaction, ScaAuthenticationFactorType.FaceDevice))
         {
-            await _navigationService.NavigateToAsync(sourceKey, "BiometricsRegisterFaceId", p);
+            await _navigationService.NavigateToAsync(sourceKey, "BiometricsRegisterFaceId", biometricsParameter);
             return true;
         }
 

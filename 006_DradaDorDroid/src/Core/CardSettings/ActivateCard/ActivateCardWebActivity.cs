@@ -145,7 +145,7 @@ namespace DradaDor.Droid.Core.CardSettings.ActivateCard
 
                 // Exactly one error event is wired: WebResourceError on API 23 and above, the
                 // below-23 event otherwise.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     _activateCardWebViewClient.ReceivedError += ActivateCardWebViewClientOnReceivedError;
                 }
@@ -170,7 +170,7 @@ namespace DradaDor.Droid.Core.CardSettings.ActivateCard
                 _activateCardWebViewClient.PageFinished -= ActivateCardWebViewClientOnPageFinished;
 
                 // Must repeat the subscribe-time version check so the same handler is removed.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
                 {
                     _activateCardWebViewClient.ReceivedError -= ActivateCardWebViewClientOnReceivedError;
                 }

@@ -137,7 +137,7 @@ namespace DradaDor.Droid.Core.CardSettings.RevealCardInfo
 
 				// Only one error event is wired per device: API 23 and above report a
 				// WebResourceError, older versions use the separate below-23 event.
-				if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+				if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
 				{
 					_revealCardInfoWebViewClient.ReceivedError += ActivateCardWebViewClientOnReceivedError;
 				}
@@ -163,7 +163,7 @@ namespace DradaDor.Droid.Core.CardSettings.RevealCardInfo
 
 				// Must match the version check used when subscribing, otherwise the handler
 				// attached there would never be detached.
-				if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
+				if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M)
 				{
 					_revealCardInfoWebViewClient.ReceivedError -= ActivateCardWebViewClientOnReceivedError;
 				}

@@ -123,7 +123,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
         {
             // https://developer.android.com/guide/topics/connectivity/nfc/hce
             // Google Pay contact less needs HCE and it is only available from Android M. 
-            if ((int)Android.OS.Build.VERSION.SdkInt < 23)
+            if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.M)
             {
                 return false;
             }
@@ -281,11 +281,11 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 };
             }
 
-            var tc = await _thalesSdkService
+            var termsAndConditions = await _thalesSdkService
                 .GetTermsAndConditionsAsync(digitizationData?.EncryptedPassData, cancellationToken)
                 .ConfigureAwait(true);
 
-            if (tc is null)
+            if (termsAndConditions is null)
             {
                 throw new GeneralPaymentException(ServiceType, "unable to get terms and conditions")
                 {
@@ -293,7 +293,7 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 };
             }
 
-            return new EPayTermsAndConditionInformation(cardRef, digitizationData.AuthenticationData, tc);
+            return new EPayTermsAndConditionInformation(cardRef, digitizationData.AuthenticationData, termsAndConditions);
         }
 
         /// <summary>
@@ -1539,9 +1539,9 @@ namespace DradaDor.Droid.Services.Payment.EPay
             {
                 try
                 {
-                    var tc = await GetTermsAndConditionsAsync(card.CardClass, card.CardReference, cancellationToken)
+                    var termsAndConditions = await GetTermsAndConditionsAsync(card.CardClass, card.CardReference, cancellationToken)
                         .ConfigureAwait(true);
-                    await AcceptTermsAndConditionsAsync(tc, cancellationToken).ConfigureAwait(true);
+                    await AcceptTermsAndConditionsAsync(termsAndConditions, cancellationToken).ConfigureAwait(true);
                 }
                 catch (Exception exception)
                 {
