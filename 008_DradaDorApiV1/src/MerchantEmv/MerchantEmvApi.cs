@@ -5,7 +5,7 @@ using DradaDor.Api.Base;
 using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.Base.MerchantEmv;
 using DradaDor.Api.V1.Adapters.MerchantEmv;
-using DradaDor.Api.V1.Dtos.MerchantEvm;
+using DradaDor.Api.V1.Dtos.MerchantEmv;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;

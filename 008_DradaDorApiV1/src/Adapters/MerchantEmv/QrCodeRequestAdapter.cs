@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DradaDor.Api.V1.Dtos.MerchantEvm;
+using DradaDor.Api.V1.Dtos.MerchantEmv;
 using DradaDor.Base.Services.Currency;
 using DradaDor.Models.Payment.MerchantEmvQrCode;
 

@@ -1,4 +1,4 @@
-using DradaDor.Api.V1.Dtos.MerchantEvm;
+using DradaDor.Api.V1.Dtos.MerchantEmv;
 using DradaDor.Models.Payment.MerchantEmvQrCode;
 using ResultType = DradaDor.Models.Enums.Payment.MerchantEmvTransactionResultType;
 

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace DradaDor.Api.V1.Dtos.MerchantEvm
+namespace DradaDor.Api.V1.Dtos.MerchantEmv
 {
     /// <summary>
     /// The QRcode data that is pushed to Veltalix

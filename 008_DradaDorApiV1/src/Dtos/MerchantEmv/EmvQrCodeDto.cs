@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
 
-namespace DradaDor.Api.V1.Dtos.MerchantEvm
+namespace DradaDor.Api.V1.Dtos.MerchantEmv
 {
     /// <summary>
     /// EMV Qr-Code properties.

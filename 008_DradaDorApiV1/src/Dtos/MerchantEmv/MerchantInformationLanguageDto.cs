@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace DradaDor.Api.V1.Dtos.MerchantEvm
+namespace DradaDor.Api.V1.Dtos.MerchantEmv
 {
     /// <summary>
     /// Merchant's name and city strings but in others languages.
