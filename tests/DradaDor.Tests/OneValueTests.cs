@@ -47,7 +47,7 @@ namespace DradaDor.Tests
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "DradaDor.sln")))
                 root = Path.GetDirectoryName(root);
-            return File.ReadAllText(Path.Combine(root, "006_DradaDorDroid", "Assets", name));
+            return File.ReadAllText(Path.Combine(root, "DradaDor.Droid", "Assets", name));
         }
 
         internal static CountryFeaturesConfiguration Features(string country) => new CountryFeaturesConfigurationAdapter()
