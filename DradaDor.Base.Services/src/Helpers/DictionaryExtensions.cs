@@ -19,6 +19,17 @@ namespace DradaDor.Base.Services.Helpers
             }
         }
 
+        /// <summary>
+        /// The keys joined in order, then "|" and the values in the same key order, each with its
+        /// length first, so two sets differ here whenever a key or a value differs.
+        /// </summary>
+        public static String ToKeysAndValuesJoinedInOrderString(this Dictionary<string, string> items, string separator)
+        {
+            return items.ToKeysJoinedInOrderString(separator)
+                + "|" + string.Join(separator, items.OrderBy(p => p.Key, StringComparer.Ordinal)
+                    .Select(p => $"{p.Value?.Length}:{p.Value}"));
+        }
+
         public static String ToKeyValueJoinedString(this IDictionary<string, string> items)
         {
             if (items == null || items.Count == 0)

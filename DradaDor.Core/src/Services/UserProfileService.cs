@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Api.Base.Benefits;
@@ -194,9 +193,7 @@ namespace DradaDor.Core.Services
         /// </summary>
         private static string GetUserProfileMemoryKey(Dictionary<string, string> parameters)
         {
-            return string.Format(UserProfileMemoryKey, parameters.ToKeysJoinedInOrderString(KeysSeparator)
-                + "|" + string.Join(KeysSeparator, parameters.OrderBy(p => p.Key, StringComparer.Ordinal)
-                    .Select(p => $"{p.Value?.Length}:{p.Value}")));
+            return string.Format(UserProfileMemoryKey, parameters.ToKeysAndValuesJoinedInOrderString(KeysSeparator));
         }
 
         /// <summary>

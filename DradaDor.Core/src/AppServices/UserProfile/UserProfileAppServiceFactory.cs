@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using DradaDor.Base.AppService;
@@ -40,9 +38,7 @@ namespace DradaDor.Core.AppServices.UserProfile
         {
             // Both the keys and the values go into the cache key, so only sets with the same keys
             // and values reuse one instance.
-            var parameterKeyStr = parameters.ToKeysJoinedInOrderString(KeysSeparator)
-                + "|" + string.Join(KeysSeparator, parameters.OrderBy(p => p.Key, StringComparer.Ordinal)
-                    .Select(p => $"{p.Value?.Length}:{p.Value}"));
+            var parameterKeyStr = parameters.ToKeysAndValuesJoinedInOrderString(KeysSeparator);
             
             var appService = Get<GetUserProfileAppService, Models.UserProfile>($"UserProfile{updateMode}{parameterKeyStr}");
 
