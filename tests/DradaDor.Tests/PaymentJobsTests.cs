@@ -161,8 +161,10 @@ namespace DradaDor.Tests
         {
             var wallet = Wallet();
             foreach (var held in Run(wallet.GetTokensListAsync(default)).Where(t => t.FpanLastFour == cardKey[^4..]))
+            {
                 Run(wallet.DeletePaymentCardAsync(held.DigitizedCardId, default));
-            Until(() => Run(wallet.GetTokensListAsync(default)).All(t => t.FpanLastFour != cardKey[^4..]));
+                Until(() => pushes.Messages.Contains((held.IssuerTokenId, "CBP.info.tokenDeleted")));
+            }
             var (passData, authentication) = Issue(cardKey);
             var terms = Run(wallet.GetTermsAndConditionsAsync(passData, default));
             Assert.Contains($"5355********{cardKey[^4..]}", terms.Text);
