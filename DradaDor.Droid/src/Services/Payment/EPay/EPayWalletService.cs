@@ -1002,7 +1002,6 @@ namespace DradaDor.Droid.Services.Payment.EPay
                 }
                 catch (Exception)
                 {
-                    _syncIsInProgress = false;
                     return Task.CompletedTask;
                 }
             }
