@@ -128,11 +128,9 @@ public abstract class ApiBase
 
         // get id user and device
         var mobileClientId =
-            await _userDeviceInfoProvider.GetDeviceIdAsync()
+            await _userDeviceInfoProvider.GetUserIdAsync()
                 .ConfigureAwait(false);
 
-        // Both values come from GetDeviceIdAsync, so the user-id and device-id headers carry the
-        // same value.
         var mobileDeviceId =
             await _userDeviceInfoProvider.GetDeviceIdAsync()
                 .ConfigureAwait(false);

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
@@ -9,6 +11,9 @@ using DradaDor.Api.Base;
 using DradaDor.Api.Base.Benefits;
 using DradaDor.Api.V1.Adapters;
 using DradaDor.Api.V1.Dtos;
+using DradaDor.Api.V1.Loops;
+using DradaDor.Base.Services.Configuration.State;
+using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Essentials;
 using DradaDor.Base.Services.Monitoring;
@@ -73,6 +78,23 @@ namespace DradaDor.Tests
             Assert.Equal(TransactionType.Refund, transaction.Type);
             Assert.Equal("Bakery", transaction.Outlet.Name);
             Assert.Null(adapter.Adapt((TransactionDto)null));
+        }
+
+        // A request names the user in X-User-Id and the device in X-Device-Id.
+        [Fact]
+        public async Task ARequestSendsTheUserIdAndTheDeviceIdInTheirOwnHeaders()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var api = new LoopsApi(CoreDFake.Of<IBenefitApiClient>(null, calls), CoreDFake.Of<ISecureStorage>(),
+                CoreDFake.Of<ICountryTechnicalConfigurationProvider>(new Dictionary<string, object> { ["GetTechnicalConfigurationAsync"] = OneValueTests.Technical("colombia") }),
+                CoreDFake.Of<ITokenManager>(), CoreDFake.Of<IEventTracker>(),
+                CoreDFake.Of<IUserDeviceInfoProvider>(new Dictionary<string, object> { ["GetUserIdAsync"] = "user-1", ["GetDeviceIdAsync"] = "device-1" }));
+
+            await api.GetLoopsAsync(CancellationToken.None);
+
+            var headers = (Dictionary<string, string>)calls.Single(c => c.Name == "GetAsync").Args[1];
+            Assert.Equal("user-1", headers["X-User-Id"]);
+            Assert.Equal("device-1", headers["X-Device-Id"]);
         }
 
         [Theory]
