@@ -46,7 +46,11 @@ namespace DradaDor.Base.Api
 		private static string RandomHex(int n)
 		{
 			var arr = new byte[n];
-			Random.Value.NextBytes(arr);
+			// The shared Random is not thread-safe, and requests build their traceparents concurrently.
+			lock (Random)
+			{
+				Random.Value.NextBytes(arr);
+			}
 			var builder = new StringBuilder();
 			foreach (var b in arr)
 			{
