@@ -156,6 +156,23 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { nameof(ILogoutService.ConnectionExpiredAsync) }, calls.Select(c => c.Name));
         }
 
+        // An internal error logged with parameters the caller passes as an array is tracked with
+        // them and the caller's name; the caller's array stays as it was.
+        [Fact]
+        public async Task AnInternalErrorIsTrackedWithTheCallersParametersLeftAsTheyWere()
+        {
+            var calls = new List<(string Name, object[] Args)>();
+            var handler = new ErrorHandler(CoreDFake.Of<IDialogService>(null, calls), CoreDFake.Of<IEventTracker>(null, calls),
+                CoreDFake.Of<IUserDeviceInfoProvider>(null, calls), CoreDFake.Of<ILogoutService>(null, calls), CoreDFake.Of<IScaManagerFactory>(null, calls));
+            var parameters = new[] { new KeyValuePair<string, string>("Card", "1001") };
+
+            await handler.HandleInternalErrorAsync(new ServiceException(500), parameters, "UpdateCardsAsync");
+
+            var tracked = (IDictionary<string, string>)calls.Single(c => c.Name == nameof(IEventTracker.Error)).Args[1];
+            Assert.Equal(("1001", "UpdateCardsAsync"), (tracked["Card"], tracked["CallerMember"]));
+            Assert.Equal(new[] { new KeyValuePair<string, string>("Card", "1001") }, parameters);
+        }
+
         [Fact]
         public async Task AConfigurationAskingForANewerVersionRequestsTheUpdateAndItsButtonOpensTheStore()
         {

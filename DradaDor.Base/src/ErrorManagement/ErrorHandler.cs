@@ -136,13 +136,11 @@ namespace DradaDor.Base.ErrorManagement
                     await _logoutService.ConnectionExpiredAsync(cancellationToken).ConfigureAwait(false);
                     break;
                 case ServiceException se:
-                    // Adding the caller entry appends to the caller's own collection when one is
-                    // passed, so that collection gains a CallerMember entry.
+                    // The caller entry is added to a copy, so the caller's own collection (which
+                    // may be read-only or reused) is left as it was.
                     if (!string.IsNullOrEmpty(callerMemberName))
                     {
-                        // The collection must accept Add; a read-only collection passed by the
-                        // caller throws here.
-                        optionalParameters ??= new List<KeyValuePair<string, string>>();
+                        optionalParameters = optionalParameters == null ? new List<KeyValuePair<string, string>>() : new List<KeyValuePair<string, string>>(optionalParameters);
                         optionalParameters.Add(new KeyValuePair<string, string>(CallerKeyName, callerMemberName));
                     }
 
@@ -161,7 +159,7 @@ namespace DradaDor.Base.ErrorManagement
                 default:
                     if (!string.IsNullOrEmpty(callerMemberName))
                     {
-                        optionalParameters ??= new List<KeyValuePair<string, string>>();
+                        optionalParameters = optionalParameters == null ? new List<KeyValuePair<string, string>>() : new List<KeyValuePair<string, string>>(optionalParameters);
                         optionalParameters.Add(new KeyValuePair<string, string>(CallerKeyName, callerMemberName));
                     }
 
