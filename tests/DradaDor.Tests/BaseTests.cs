@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.Configuration.State;
 using DradaDor.Base.Essentials;
+using DradaDor.Base.Helpers;
 using DradaDor.Base.Services.Configuration.State;
 using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Models.Configuration;
@@ -91,6 +92,17 @@ namespace DradaDor.Tests
         }
 
         #endregion
+
+        // The no-tracking flag is added unless the query already names it, wherever else its key
+        // text shows in the uri.
+        [Fact]
+        public void AddQueryStringAddsTheFlagUnlessTheQueryAlreadyNamesIt()
+        {
+            var flag = DradaDor.Core.Tracking.NoTrackingAttribute;
+
+            Assert.Equal("https://example.org/no_track/faq?no_track=true", "https://example.org/no_track/faq".AddQueryString(flag));
+            Assert.Equal("https://example.org/faq?no_track=true", "https://example.org/faq?no_track=true".AddQueryString(flag));
+        }
 
         #region Navigation
 

@@ -25,9 +25,10 @@ namespace DradaDor.Base.Helpers
 				throw new ArgumentNullException("Invalid parameters");
 			}
 
-			// A parameter whose key appears anywhere in the uri, even inside a path or another
-			// value, leaves the uri unchanged, so the same flag is never added twice.
-			if (uri.Contains(queryString.Key))
+			// A query parameter already named by the key leaves the uri unchanged, so the same flag
+			// is never added twice.
+			var query = uri.Split('#')[0].Split('?', 2);
+			if (query.Length == 2 && ("&" + query[1]).Contains("&" + WebUtility.UrlEncode(queryString.Key) + "="))
 			{
 				return uri;
 			}
