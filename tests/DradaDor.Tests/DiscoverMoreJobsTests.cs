@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using DradaDor.Api.Base.Benefits.Parameters;
 using DradaDor.Base.Bootstrap;
 using DradaDor.Base.ErrorManagement;
 using DradaDor.Base.Essentials;
@@ -26,6 +27,7 @@ using DradaDor.Core.Services;
 using DradaDor.Core.Services.Compatibility;
 using DradaDor.Core.Services.CustomerEngagement;
 using DradaDor.Core.Services.PopinManager;
+using DradaDor.Core.Services.ServiceFiltering;
 using DradaDor.Core.ViewServices;
 using DradaDor.Localization;
 using DradaDor.Models;
@@ -100,6 +102,22 @@ namespace DradaDor.Tests
 
             Assert.Equal(new[] { "mastercard 1001" }, filters.CellViewModels.Select(c => c.Text));
             Assert.Null(filters.GetSelectionData().AffiliateFilter);
+        }
+
+        // Job 37: the outlet services of another page are fetched for that page, not taken from the
+        // first page kept in the cache.
+        [Fact]
+        public async Task Service_filtering_gets_each_page_its_own_outlet_services()
+        {
+            var service = new ServiceFilteringService(Fake<DradaDor.Api.V1.ServiceFiltering.IServiceFilteringApi>(new Dictionary<string, object>
+            {
+                ["GetOutletsAsync"] = (Func<object[], object>)(args => new[] { new OutletServiceData { Label = "page " + ((AffiliatesServiceFilteringParameters)args[0]).PageIndex } }),
+            }), new DradaDor.Repository.Base.MemoryCacheManager());
+
+            var first = await service.GetOutletsAsync(new AffiliatesServiceFilteringParameters(10, 0), CancellationToken.None);
+            var second = await service.GetOutletsAsync(new AffiliatesServiceFilteringParameters(10, 1), CancellationToken.None);
+
+            Assert.Equal(new[] { "page 0", "page 1" }, new[] { first.Single().Label, second.Single().Label });
         }
 
         // Job 48: the account menu offers the profile, the contact form, the configured links and the

@@ -27,7 +27,9 @@ namespace DradaDor.Core.Services.ServiceFiltering
            AffiliatesServiceFilteringParameters apiParameters,
             CancellationToken cancellationToken)
         {
-            (bool result, var outletServices) = await _cacheManager.TryGetAsync<IReadOnlyList<OutletServiceData>>(ServiceFilteringInMemoryKey, cancellationToken)
+            // Each page (index and size, as sent to the API) is kept under its own key.
+            var cacheKey = $"{ServiceFilteringInMemoryKey}{apiParameters.PageIndex}-{apiParameters.PageSize}";
+            (bool result, var outletServices) = await _cacheManager.TryGetAsync<IReadOnlyList<OutletServiceData>>(cacheKey, cancellationToken)
                 .ConfigureAwait(false);
 
             // A cached null is treated as a miss, so the API is called again.
@@ -38,9 +40,7 @@ namespace DradaDor.Core.Services.ServiceFiltering
 
             outletServices = await _serviceFilteringApi.GetOutletsAsync(apiParameters, cancellationToken).ConfigureAwait(false);
 
-            // The cache key is fixed and ignores apiParameters, so for five minutes every call
-            // gets the first result, whatever filter it asks for.
-            await _cacheManager.AddAsync(ServiceFilteringInMemoryKey, outletServices, TimeSpan.FromMinutes(5), true, cancellationToken)
+            await _cacheManager.AddAsync(cacheKey, outletServices, TimeSpan.FromMinutes(5), true, cancellationToken)
                 .ConfigureAwait(false);
 
             return outletServices;
