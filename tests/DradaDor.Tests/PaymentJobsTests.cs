@@ -276,6 +276,26 @@ namespace DradaDor.Tests
             Assert.Equal(CurrencyIsoCode.COP, (CurrencyIsoCode)(short)paid.Currency);
         }
 
+        // Job 32 on the Device with a fingerprint but no screen lock: "Continue" fails at once and
+        // is not held for good, so once the screen is locked it asks for the fingerprint.
+        [Fact]
+        public void Job32_WithoutAScreenLockContinueFailsAtOnceAndAsksAgainOnceLocked()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "dradador-qr-" + Guid.NewGuid().ToString("N"));
+            using (var device = ColombiaDevice.LogIn(_backend, data, "--biometric"))
+            {
+                device.Do("lock off", "\"**** **** 7007\"");
+                device.Do("tap FragmentCardList_RecyclerView#4", "qrcode_button");
+                device.Do("tap qrcode_button", "== QrCodeReaderActivity");
+                device.Do("camera 00020101021126200006PMPPOS0106BOG0015204581253031705802CO5910Cafe Norte6006Bogota62090305CAJA16304BD3F", "amount_text_field");
+                device.Do("type amount_text_field 12.50");
+                device.Do("tap acceptButton");
+                device.Do("lock on");
+                device.Do("tap acceptButton", "\nbiometric prompt", 20);
+            }
+            Directory.Delete(data, true);
+        }
+
         // Job 32 on a phone whose culture writes "." between thousands (the app's es-ES): the typed
         // "12.50" is still 12.50, and a negative amount is refused.
         [Fact]

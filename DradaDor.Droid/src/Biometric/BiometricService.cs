@@ -71,8 +71,8 @@ namespace DradaDor.Droid.Biometric
             _tcs?.TrySetCanceled();
             _tcs = new TaskCompletionSource<BiometricResultBase>();
 
-            // When the device has no secure lock screen, nothing completes the task here, so the
-            // awaited result depends on a later call completing it.
+            // When the device has no secure lock screen, the request fails at once instead of
+            // leaving the caller waiting.
             if (CanAuthenticateWithKeyguard())
             {
                 _withFallback = withFallback;
@@ -106,6 +106,10 @@ namespace DradaDor.Droid.Biometric
                     // result for request code IntentAuthenticate.
                     PromptKeyLock(title, description);
                 }
+            }
+            else
+            {
+                _tcs.TrySetResult(new AndroidBiometricResult(false));
             }
 
             return await _tcs.Task;
