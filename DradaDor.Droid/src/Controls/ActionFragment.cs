@@ -520,11 +520,10 @@ namespace DradaDor.Droid.Controls
                 _actionButtonsLayout = null;
             }
 
-            // _scaleType is a Java-backed object, so it is disposed like the views; the next setup
-            // falls back to CenterCrop.
+            // _scaleType is a shared static value (ImageView.ScaleType), so it is only dropped,
+            // never disposed; the next setup falls back to CenterCrop.
             if (_scaleType != null)
             {
-                _scaleType.Dispose();
                 _scaleType = null;
             }
 
