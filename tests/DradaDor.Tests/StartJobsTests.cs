@@ -19,8 +19,11 @@ using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
 using DradaDor.Base.ViewServices;
+using DradaDor.Base.ViewServices.Navigation;
+using DradaDor.Core.Bootstrap;
 using DradaDor.Core.AppServices.Token;
 using DradaDor.Core.Constants;
+using DradaDor.Core.Modules.DeepLinking;
 using DradaDor.Core.Modules.DeepLinking.Strategies;
 using DradaDor.Core.Modules.Start;
 using DradaDor.Core.Services;
@@ -199,6 +202,33 @@ namespace DradaDor.Tests
 
             Assert.Equal("Check your inbox. You can reset your password 3 times every 24 hours.",
                 await strategy.GetDescriptionMessageAsync(NavigationKeys.InboxChecker, default));
+        }
+
+        // Jobs 8 and 9 with no country known: closing the inbox checker, on the app's navigation
+        // graph, opens the country page; so do the other e-mail pages' closes.
+        [Fact]
+        public async Task TheEmailPagesClosedWithNoCountryOpenTheCountryPage()
+        {
+            var shown = new List<string>();
+            var answers = new Dictionary<string, object>
+            {
+                ["GetDefaultTimeoutAsync"] = TimeSpan.FromSeconds(30),
+                ["Create"] = (Func<object[], object>)(a => CoreDFake.Of<IPresenterNode>(new Dictionary<string, object>
+                {
+                    ["RunNodeAsync"] = (Func<object[], object>)(_ => { shown.Add((string)a[0]); return Task.CompletedTask; }),
+                })),
+            };
+            var navigation = new NavigationService(new NavigationGraph(), CoreDFake.Of<IPresenter>(answers), null);
+            new CoreModuleBootstrapper().UpdateNavigationGraph(navigation, null, null);
+            var taskManagerFactory = new TaskManagerFactory(CoreDFake.Of<IErrorHandler>(), CoreDFake.Of<ITimeoutProvider>(answers), CoreDFake.Of<ILogoutService>());
+            var viewModel = (InboxCheckerViewModel)Activator.CreateInstance(typeof(InboxCheckerViewModel), typeof(InboxCheckerViewModel).GetConstructors().Single().GetParameters()
+                .Select(p => p.ParameterType == typeof(ITaskManagerFactory) ? taskManagerFactory : p.ParameterType == typeof(INavigationService) ? navigation : CoreDFake.Of(p.ParameterType, answers, new List<(string, object[])>())).ToArray());
+
+            await viewModel.CloseAsyncCommand.ExecuteAsync();
+
+            Assert.Equal(new[] { "Core.CountryProvider" }, shown);
+            foreach (var page in new[] { "DeepLinkingResponse", "ChoosePassword", "RequestResetPassword" })
+                Assert.True(await navigation.NavigateToAsync(page, "CountryProvider"), page);
         }
 
         [Fact]

@@ -65,6 +65,11 @@ namespace DradaDor.Core.Modules.DeepLinking
                 ongoingDeepLinkingNavigationNode,
                 NavigationLink.UserAction);
 
+            navigationService.AddOneWayLink(
+                deepLinkingResultNavigationNode,
+                countryProviderNavigationNode,
+                NavigationLink.UserAction);
+
             // The key "InboxChecker" must match the constant used by InboxCheckerViewModel.
             var inboxCheckerNavigationNode = navigationService.CreateOrGetNavigationNode("Core", "InboxChecker");
             navigationService.AddOneWayLink(
@@ -80,6 +85,11 @@ namespace DradaDor.Core.Modules.DeepLinking
             navigationService.AddOneWayLink(
                 inboxCheckerNavigationNode,
                 ongoingDeepLinkingNavigationNode,
+                NavigationLink.UserAction);
+
+            navigationService.AddOneWayLink(
+                inboxCheckerNavigationNode,
+                countryProviderNavigationNode,
                 NavigationLink.UserAction);
 
             var homePageNavigationNode = navigationService.CreateOrGetNavigationNode("Core", "HomePage");
@@ -108,6 +118,11 @@ namespace DradaDor.Core.Modules.DeepLinking
                 NavigationLink.InsertAfterRoot);
 
             navigationService.AddOneWayLink(
+                requestResetPasswordNavigationNode,
+                countryProviderNavigationNode,
+                NavigationLink.UserAction);
+
+            navigationService.AddOneWayLink(
                 deepLinkingResultNavigationNode,
                 requestResetPasswordNavigationNode,
                 NavigationLink.UserAction);
@@ -128,6 +143,11 @@ namespace DradaDor.Core.Modules.DeepLinking
             navigationService.AddOneWayLink(
                 choosePasswordNavigationNode,
                 introductivePageNavigationNode,
+                NavigationLink.UserAction);
+
+            navigationService.AddOneWayLink(
+                choosePasswordNavigationNode,
+                countryProviderNavigationNode,
                 NavigationLink.UserAction);
         }
     }
