@@ -1,16 +1,24 @@
+using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Widget;
+using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.ViewModels.CellViewModels;
+using DradaDor.Core.Modules.Home;
 using DradaDor.Core.Modules.Home.Cell;
 using DradaDor.Core.Modules.Home.Cell.TopUp;
 using DradaDor.Core.Modules.Home.Sections;
 using DradaDor.Core.Modules.Parameters;
+using DradaDor.Droid.Base;
+using DradaDor.Droid.Controls;
 using DradaDor.Droid.Core.HomePage;
 using DradaDor.Droid.Core.HomePage.TopUp;
 using DradaDor.Droid.Core.HomePage.Transactions;
 using DradaDor.Droid.Core.Parameters;
+using DradaDor.Models.Enums;
 using DradaDor.Models.Enums.Home;
 using Xunit;
 
@@ -87,6 +95,28 @@ namespace DradaDor.Tests
             Assert.Equal("card-7", read.CardReference);
             Assert.Equal("product-1", read.ProductReference);
             Assert.Null(await reader.ReadObjectAsync<SingleCardParameter>());
+        }
+
+        // A server failure (the service not available) on the home: its error page shows that error and its retry.
+        [Fact]
+        public void HomesErrorPageShowsAServerFailureWithItsRetry()
+        {
+            var viewModel = (HomePageViewModel)RuntimeHelpers.GetUninitializedObject(typeof(HomePageViewModel));
+            viewModel.ServiceErrorKind = ServiceErrorKind.ServiceNotAvailable;
+            var home = new HomeMainPageCoreFragment();
+            typeof(FragmentBase<HomePageViewModel>).GetProperty(nameof(home.ViewModel)).SetValue(home, viewModel);
+            var page = new ShownErrorPage();
+
+            typeof(HomeMainPageCoreFragment).GetMethod("InitializeErrorFragment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { page });
+
+            Assert.Equal(("Service not available", "Retry", true), (page.Shown.Item2, page.Shown.Item3, page.Shown.Item4));
+        }
+
+        private sealed class ShownErrorPage : ServiceErrorFragment
+        {
+            public Tuple<int, string, string, bool> Shown;
+
+            public override void Initialize(ErrorKind errorKind, int error, Action errorAction) => Shown = InitializeInternal(errorKind, error);
         }
     }
 }

@@ -194,7 +194,7 @@ namespace DradaDor.Droid.Core.HomePage
             // Token-expired errors retry by sending the user to SCA authentication; every other
             // kind reruns the view model's retry command.
             if (ViewModel.ServiceErrorKind != ServiceErrorKind.TokenExpired)
-                ((ServiceErrorFragment)fragment).Initialize(ErrorKind.TokenExpired, (int)ViewModel.ServiceErrorKind, ErrorRetryAction);
+                ((ServiceErrorFragment)fragment).Initialize(ErrorKind.Standard, (int)ViewModel.ServiceErrorKind, ErrorRetryAction);
             else
                 ((ServiceErrorFragment)fragment).Initialize(ErrorKind.TokenExpired, (int)ViewModel.ServiceErrorKind, ErrorRetryActionWithHighTokenExpired);
         }
