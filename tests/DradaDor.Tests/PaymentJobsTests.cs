@@ -26,6 +26,7 @@ using DradaDor.Core.Services.Payment;
 using DradaDor.Core.Services.Payment.Providers.EPay;
 using DradaDor.Droid;
 using DradaDor.Droid.Base;
+using DradaDor.Droid.Core.Payment;
 using DradaDor.Droid.Core.Notifications;
 using DradaDor.Droid.Services.Payment.EPay;
 using DradaDor.Droid.Services.Payment.GPay;
@@ -314,6 +315,27 @@ namespace DradaDor.Tests
             {
                 System.Globalization.CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        // Job 32's end: the status screen shows an approved payment with the success icon, a declined one with the failure icon.
+        [Fact]
+        public void Job32_TheStatusIconOfAnApprovedPaymentIsTheSuccessOne()
+        {
+            if (Application.Context == null)
+            {
+                var synchronizationContext = SynchronizationContext.Current;
+                ActivityThread.StartApplication(typeof(Resource).Assembly);
+                SynchronizationContext.SetSynchronizationContext(synchronizationContext);
+            }
+            ActivityThread.AppAssembly = typeof(Resource).Assembly;
+            string Icon(MerchantEmvTransactionResultType result)
+            {
+                var view = Android.Views.LayoutInflater.From(Application.Context).Inflate(Resource.Layout.cell_merchant_emv_result_transation_status, new Android.Widget.FrameLayout(Application.Context), false);
+                new MerchantEmvQrCodeTransactionImageStatusCellViewHolder(view).BindData(new MerchantEmvQrCodeTransactionStatusCellViewModel(result));
+                return view.FindViewById<Android.Widget.ImageView>(Resource.Id.imageViewTransactionStatus).Drawable.Name;
+            }
+
+            Assert.Equal(("ic_big_success_checkout", "ic_big_failure"), (Icon(MerchantEmvTransactionResultType.Approved), Icon(MerchantEmvTransactionResultType.InsufficientFunds)));
         }
 
         [Fact]

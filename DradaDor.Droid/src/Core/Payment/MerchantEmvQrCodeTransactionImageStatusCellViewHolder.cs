@@ -50,7 +50,7 @@ public class MerchantEmvQrCodeTransactionImageStatusCellViewHolder : ViewHolderB
             // Only an Approved result selects the first drawable; every other result value selects
             // the second.
             _imageView.SetImageResource(transactionResult == MerchantEmvTransactionResultType.Approved
-                ? Resource.Drawable.ic_big_failure_checkout
+                ? Resource.Drawable.ic_big_success_checkout
                 : Resource.Drawable.ic_big_failure);
         }
     }
