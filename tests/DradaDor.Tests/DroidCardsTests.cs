@@ -112,6 +112,27 @@ namespace DradaDor.Tests
             Assert.Equal(("Service not available", "Retry", true), (page.Shown.Item2, page.Shown.Item3, page.Shown.Item4));
         }
 
+        // Retry clears the home's error (None) before it reloads: the error page goes, no error is raised.
+        [Fact]
+        public void HomesRetryRemovesItsErrorPage()
+        {
+            var viewModel = (HomePageViewModel)RuntimeHelpers.GetUninitializedObject(typeof(HomePageViewModel));
+            var home = new HomeMainPageCoreFragment();
+            typeof(FragmentBase<HomePageViewModel>).GetProperty(nameof(home.ViewModel)).SetValue(home, viewModel);
+            var activity = new AndroidX.Fragment.App.FragmentActivity();
+            activity.SupportFragmentManager.BeginTransaction().Add(home, "Home").CommitNow();
+            var setErrorContent = typeof(HomeMainPageCoreFragment).GetMethod("SetErrorContent", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            foreach (var kind in new[] { ServiceErrorKind.ServiceNotAvailable, ServiceErrorKind.None })
+            {
+                viewModel.ServiceErrorKind = kind;
+                setErrorContent.Invoke(home, null);
+                activity.SupportFragmentManager.ExecutePendingTransactions();
+            }
+
+            Assert.Null(activity.SupportFragmentManager.FindFragmentByTag("Error"));
+        }
+
         private sealed class ShownErrorPage : ServiceErrorFragment
         {
             public Tuple<int, string, string, bool> Shown;

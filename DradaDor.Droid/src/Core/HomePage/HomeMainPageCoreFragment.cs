@@ -138,8 +138,9 @@ namespace DradaDor.Droid.Core.HomePage
             if (ViewModel == null)
                 return;
 
-            // No-network errors remove the error page rather than show it.
-            if (ViewModel.ServiceErrorKind == ServiceErrorKind.NoNetwork)
+            // No-network errors and a cleared error (a retry starting or succeeding) remove the
+            // error page rather than show it.
+            if (ViewModel.ServiceErrorKind == ServiceErrorKind.NoNetwork || ViewModel.ServiceErrorKind == ServiceErrorKind.None)
             {
                 RemoveErrorFragment();
                 return;
