@@ -21,7 +21,7 @@ namespace DradaDor.Tests
     public class DroidBaseTests
     {
         // The app is the Droid assembly, whose Resource class names the layouts.
-        static void StartDevice()
+        internal static void StartDevice()
         {
             if (Application.Context == null)
             {

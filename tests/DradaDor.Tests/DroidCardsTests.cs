@@ -101,10 +101,8 @@ namespace DradaDor.Tests
         [Fact]
         public void HomesErrorPageShowsAServerFailureWithItsRetry()
         {
-            var viewModel = (HomePageViewModel)RuntimeHelpers.GetUninitializedObject(typeof(HomePageViewModel));
+            var home = Home(out var viewModel);
             viewModel.ServiceErrorKind = ServiceErrorKind.ServiceNotAvailable;
-            var home = new HomeMainPageCoreFragment();
-            typeof(FragmentBase<HomePageViewModel>).GetProperty(nameof(home.ViewModel)).SetValue(home, viewModel);
             var page = new ShownErrorPage();
 
             typeof(HomeMainPageCoreFragment).GetMethod("InitializeErrorFragment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(home, new object[] { page });
@@ -116,9 +114,7 @@ namespace DradaDor.Tests
         [Fact]
         public void HomesRetryRemovesItsErrorPage()
         {
-            var viewModel = (HomePageViewModel)RuntimeHelpers.GetUninitializedObject(typeof(HomePageViewModel));
-            var home = new HomeMainPageCoreFragment();
-            typeof(FragmentBase<HomePageViewModel>).GetProperty(nameof(home.ViewModel)).SetValue(home, viewModel);
+            var home = Home(out var viewModel);
             var activity = new AndroidX.Fragment.App.FragmentActivity();
             activity.SupportFragmentManager.BeginTransaction().Add(home, "Home").CommitNow();
             var setErrorContent = typeof(HomeMainPageCoreFragment).GetMethod("SetErrorContent", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -131,6 +127,15 @@ namespace DradaDor.Tests
             }
 
             Assert.Null(activity.SupportFragmentManager.FindFragmentByTag("Error"));
+        }
+
+        // The home fragment over a home view model that holds only its error kind.
+        private static HomeMainPageCoreFragment Home(out HomePageViewModel viewModel)
+        {
+            viewModel = (HomePageViewModel)RuntimeHelpers.GetUninitializedObject(typeof(HomePageViewModel));
+            var home = new HomeMainPageCoreFragment();
+            typeof(FragmentBase<HomePageViewModel>).GetProperty(nameof(home.ViewModel)).SetValue(home, viewModel);
+            return home;
         }
 
         private sealed class ShownErrorPage : ServiceErrorFragment

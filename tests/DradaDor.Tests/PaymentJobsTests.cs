@@ -321,13 +321,7 @@ namespace DradaDor.Tests
         [Fact]
         public void Job32_TheStatusIconOfAnApprovedPaymentIsTheSuccessOne()
         {
-            if (Application.Context == null)
-            {
-                var synchronizationContext = SynchronizationContext.Current;
-                ActivityThread.StartApplication(typeof(Resource).Assembly);
-                SynchronizationContext.SetSynchronizationContext(synchronizationContext);
-            }
-            ActivityThread.AppAssembly = typeof(Resource).Assembly;
+            DroidBaseTests.StartDevice();
             string Icon(MerchantEmvTransactionResultType result)
             {
                 var view = Android.Views.LayoutInflater.From(Application.Context).Inflate(Resource.Layout.cell_merchant_emv_result_transation_status, new Android.Widget.FrameLayout(Application.Context), false);
