@@ -45,10 +45,10 @@ namespace DradaDor.Repository.Core.Cards
         public async Task<IReadOnlyList<Card>> GetAllCardsAsync(CancellationToken cancellationToken)
         {
             await _semaphoreSlim.WaitAsync(cancellationToken).ConfigureAwait(false);
-            cancellationToken.ThrowIfCancellationRequested();
 
             try
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 var cards = await _sqliteCardRepository.GetAllCardsAsync(cancellationToken).ConfigureAwait(false);
                 cancellationToken.ThrowIfCancellationRequested();
                 var decryptedCards = new List<Card>();
