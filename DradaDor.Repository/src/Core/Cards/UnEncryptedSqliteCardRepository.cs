@@ -103,10 +103,10 @@ namespace DradaDor.Repository.Core.Cards
             }
 
             await _semaphoreSlim.WaitAsync(cancellationToken).ConfigureAwait(false);
-            cancellationToken.ThrowIfCancellationRequested();
 
             try
             {
+                cancellationToken.ThrowIfCancellationRequested();
                 await _sqliteCardRepository.ReplaceAllAsync(newCards, cancellationToken)
                     .ConfigureAwait(false);
             }
