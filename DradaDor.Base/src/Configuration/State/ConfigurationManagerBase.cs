@@ -55,12 +55,13 @@ namespace DradaDor.Base.Configuration.State
             }
 
             await _semaphoreSlim.WaitAsync(cancellationToken).ConfigureAwait(false);
-            // Cancellation is rechecked after the lock is taken, so a token cancelled while
-            // waiting does not start a read.
-            cancellationToken.ThrowIfCancellationRequested();
 
             try
             {
+                // Cancellation is rechecked after the lock is taken, so a token cancelled while
+                // waiting does not start a read; inside the try, the lock is still released.
+                cancellationToken.ThrowIfCancellationRequested();
+
                 // A reload check that says no still reads when nothing is held yet, so the first
                 // call always loads.
                 if (!await IsConfigurationReloadNeededAsync(cancellationToken).ConfigureAwait(false) && Configuration != null)
