@@ -408,10 +408,10 @@ namespace DradaDor.Base.Api
 			IDictionary<string, string>? headers,
 			CancellationToken cancellationToken) where TResult : class
 		{
-			// The caller's dictionary is mutated; passing the same dictionary twice adds
-			// Cache-Control twice and throws on the second call.
-			var tmpHeaders = headers ?? new Dictionary<string, string>();
-			tmpHeaders.Add(CacheControl, NoCache);
+			// The caller's headers are copied, so their dictionary is left as it was and can be
+			// passed again; Cache-Control is set to no-cache, replacing any value it holds.
+			var tmpHeaders = headers != null ? new Dictionary<string, string>(headers) : new Dictionary<string, string>();
+			tmpHeaders[CacheControl] = NoCache;
 			return SendAsync<TResult>(HttpMethod.Get, requestUri, null, tmpHeaders, cancellationToken);
 		}
 
