@@ -112,15 +112,16 @@ namespace DradaDor.Tests
             Assert.Equal(metaMessage, exception.MetaMessage);
         }
 
-        // One header dictionary serves two GETs, and the caller gets it back as it gave it.
+        // One header dictionary serves several GETs, and the caller gets it back as it gave it.
         [Fact]
-        public async Task OneHeaderDictionaryServesTwoGets()
+        public async Task OneHeaderDictionaryServesSeveralGets()
         {
             var client = new BenefitApiClient(new JsonSerializer(), new FixedResponse(HttpStatusCode.OK, "{}"), new Online());
             var headers = new Dictionary<string, string> { ["X-User-Id"] = "user-1" };
 
             await client.GetAsync<ErrorDto>("http://127.0.0.1/benefits/v1/users/u", headers, CancellationToken.None);
             await client.GetAsync<ErrorDto>("http://127.0.0.1/benefits/v1/users/u", headers, CancellationToken.None);
+            await client.GetWithHeaderAsync<ErrorDto>("http://127.0.0.1/benefits/v1/users/u", headers, false, CancellationToken.None);
 
             Assert.Equal(new[] { "X-User-Id" }, headers.Keys);
         }

@@ -421,8 +421,9 @@ namespace DradaDor.Base.Api
 			bool handleRedirect,
 			CancellationToken cancellationToken) where TResult : class
 		{
-			var tmpHeaders = headers ?? new Dictionary<string, string>();
-			tmpHeaders.Add(CacheControl, NoCache);
+			// Copied as in GetAsync, so the caller's dictionary is left as it was.
+			var tmpHeaders = headers != null ? new Dictionary<string, string>(headers) : new Dictionary<string, string>();
+			tmpHeaders[CacheControl] = NoCache;
             return InternalSendAsync<TResult>(HttpMethod.Get, requestUri, null, tmpHeaders, true, true, handleRedirect, cancellationToken);
 		}
 
