@@ -19,6 +19,7 @@ using DradaDor.Base.ViewServices.Navigation;
 using DradaDor.Core.Modules.AccountPage;
 using DradaDor.Core.Modules.Base.CellViewModels;
 using DradaDor.Core.Modules.Discover.AffiliatesFiltersList.Filters;
+using DradaDor.Core.Modules.Discover.Slider;
 using DradaDor.Core.Modules.MorePage;
 using DradaDor.Core.Modules.MorePage.ContactForm;
 using DradaDor.Core.Modules.NotificationList;
@@ -102,6 +103,23 @@ namespace DradaDor.Tests
 
             Assert.Equal(new[] { "mastercard 1001" }, filters.CellViewModels.Select(c => c.Text));
             Assert.Null(filters.GetSelectionData().AffiliateFilter);
+        }
+
+        // Job 37: dragging the list panel up from the middle opens it in full; a short drag had brought
+        // it from closed to the middle.
+        [Fact]
+        public async Task Slider_dragged_up_from_the_middle_opens()
+        {
+            var slider = new SliderComponentViewModel(Fake<IErrorHandler>(), Tasks(), Fake<DradaDor.Base.Sca.IScaManager>());
+            slider.InitializeViewModel(SlideType.List);
+            slider.HeightFrame = 400;
+
+            foreach (var expected in new[] { SlidePosition.Middle, SlidePosition.Open })
+            {
+                await slider.BeginSlideCommand.ExecuteAsync((0, 300));
+                await slider.EndSlideCommand.ExecuteAsync((0, 150));
+                Assert.Equal(expected, slider.SlidePosition);
+            }
         }
 
         // Job 37: the outlet services of another page are fetched for that page, not taken from the

@@ -142,9 +142,8 @@ namespace DradaDor.Core.Modules.Discover.Slider
                 return;
             }
 
-            // From Middle, or after a long drag, up goes to Middle and down to Closed; Open is
-            // never reached by dragging.
-            UpdateSliderPosition(wentUp ? SlidePosition.Middle : SlidePosition.Closed);
+            // From Middle, or after a long drag, up goes to Open and down to Closed.
+            UpdateSliderPosition(wentUp ? SlidePosition.Open : SlidePosition.Closed);
         }
 
 
