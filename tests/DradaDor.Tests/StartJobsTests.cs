@@ -176,6 +176,31 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { new KeyValuePair<string, string>("Card", "1001") }, parameters);
         }
 
+        // A task manager whose errors go through the app's error handler; each dialog shown is
+        // listed by its buttons, and the user answers the first `retries` with Retry.
+        static TaskManager TasksShowing(List<string> dialogs, int retries = 0)
+        {
+            var dialogService = CoreDFake.Of<IDialogService>(new Dictionary<string, object>
+            {
+                ["ShowAsync"] = (Func<object[], object>)(a => { dialogs.Add(a.Length == 4 ? (string)a[2] : a[2] + "/" + a[3]); return retries-- > 0; }),
+            });
+            return new TaskManager(new ErrorHandler(dialogService, CoreDFake.Of<IEventTracker>(), CoreDFake.Of<IUserDeviceInfoProvider>(),
+                CoreDFake.Of<ILogoutService>(), CoreDFake.Of<IScaManagerFactory>()), CoreDFake.Of<ITimeoutProvider>(), CoreDFake.Of<ILogoutService>());
+        }
+
+        // A run that fails with no retry asked shows the plain error (OK) and is not run again.
+        [Fact]
+        public async Task AFailedRunWithoutRetryShowsThePlainErrorAndRunsOnce()
+        {
+            var dialogs = new List<string>();
+            var runs = 0;
+
+            await Assert.ThrowsAsync<InvalidOperationException>(() => TasksShowing(dialogs, 1).ExecuteWithCancellationToken(ct => { runs++; throw new InvalidOperationException("down"); }));
+
+            Assert.Equal(1, runs);
+            Assert.Equal(new[] { "OK" }, dialogs);
+        }
+
         [Fact]
         public async Task AConfigurationAskingForANewerVersionRequestsTheUpdateAndItsButtonOpensTheStore()
         {

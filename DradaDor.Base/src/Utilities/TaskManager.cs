@@ -345,8 +345,13 @@ namespace DradaDor.Base.Utilities
         {
 
 
-            // The handler decides on retry; withRetry is only passed on and not checked here.
-            bool retry = await ErrorHandler.HandleErrorWithRetryAsync(ex, ct).ConfigureAwait(true);
+            // Only a caller that asked for retry gets the retry dialog; any other gets the plain
+            // one, and its work is not run again.
+            bool retry = false;
+            if (withRetry)
+                retry = await ErrorHandler.HandleErrorWithRetryAsync(ex, ct).ConfigureAwait(true);
+            else
+                await ErrorHandler.HandleErrorAsync(ex, ct).ConfigureAwait(true);
             if (retry)
             {
                 Guid newGuid = Guid.NewGuid();
