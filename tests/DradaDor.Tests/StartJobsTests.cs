@@ -201,6 +201,19 @@ namespace DradaDor.Tests
             Assert.Equal(new[] { "OK" }, dialogs);
         }
 
+        // A run asked with retry that fails, then succeeds on the user's Retry, gives the caller
+        // the retried result.
+        [Fact]
+        public async Task ARetriedRunGivesTheCallerItsResult()
+        {
+            var dialogs = new List<string>();
+            var runs = 0;
+
+            Assert.Equal(7, await TasksShowing(dialogs, 1).ExecuteWithCancellationToken(ct => ++runs == 1 ? throw new InvalidOperationException("down") : Task.FromResult(7), withRetry: true));
+
+            Assert.Equal(new[] { "Cancel/Retry" }, dialogs);
+        }
+
         [Fact]
         public async Task AConfigurationAskingForANewerVersionRequestsTheUpdateAndItsButtonOpensTheStore()
         {

@@ -333,8 +333,10 @@ namespace DradaDor.Base.Utilities
 
         /// <summary>
         /// Gère les erreurs et effectue une nouvelle tentative si nécessaire.
+        /// True when the user asked for a retry and it ended without error; a failing retry
+        /// throws its own error.
         /// </summary>
-        private async Task HandleErrorWithRetryAsync<TToken>(
+        private async Task<bool> HandleErrorWithRetryAsync<TToken>(
             Exception ex, 
             Func<TToken, Task> func,
             Func<CancellationTokenSource> cancellationTokenSourceBuilder,
@@ -355,11 +357,12 @@ namespace DradaDor.Base.Utilities
             if (retry)
             {
                 Guid newGuid = Guid.NewGuid();
-                // The retry is not awaited, so the original call returns or throws before the
-                // retry finishes, and its outcome reaches only the error handler.
-                ExecuteWithCancellationTokenSourceFactory(func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, newGuid, isSafe)
-                    .FireAndForgetSafeAsync(ErrorHandler, ct);
+                // The retry is awaited, so the original call ends with its outcome: the generic
+                // caller gets the retried result, or the retry's own error.
+                await ExecuteWithCancellationTokenSourceFactory(func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, newGuid, isSafe).ConfigureAwait(true);
             }
+
+            return retry;
         }
 
 
@@ -494,12 +497,15 @@ namespace DradaDor.Base.Utilities
 
                 // 1) On traite toujours l'exception
                 // Without showErrors the error is only logged: no dialog and no retry.
+                bool retried = false;
                 if (showErrors)
-                    await HandleErrorWithRetryAsync(excDispatched, func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, isSafe, ct).ConfigureAwait(true);
+                    retried = await HandleErrorWithRetryAsync(excDispatched, func, cancellationTokenSourceBuilder, tokenExtractor, withRetry, isSafe, ct).ConfigureAwait(true);
                 else
                     await ErrorHandler.HandleInternalErrorAsync(excDispatched, ct).ConfigureAwait(true);
 
-                if (isSafe)
+                // A retry that ended without error stands for this run, whose error is then not
+                // thrown.
+                if (isSafe || retried)
                 {
                     return; // Si on est en mode safe, on ne relance pas l'exception
                 }
