@@ -15,6 +15,7 @@ using DradaDor.Base.Services.Core.Authenticate;
 using DradaDor.Base.Services.Countries;
 using DradaDor.Base.Services.Core;
 using DradaDor.Base.Services.Essentials;
+using DradaDor.Base.Services.Enums.Exceptions;
 using DradaDor.Base.Services.ErrorManagement.Exceptions;
 using DradaDor.Base.Services.Monitoring;
 using DradaDor.Base.Utilities;
@@ -212,6 +213,20 @@ namespace DradaDor.Tests
             Assert.Equal(7, await TasksShowing(dialogs, 1).ExecuteWithCancellationToken(ct => ++runs == 1 ? throw new InvalidOperationException("down") : Task.FromResult(7), withRetry: true));
 
             Assert.Equal(new[] { "Cancel/Retry" }, dialogs);
+        }
+
+        // A caller that runs a task again under the id of one it cancelled can cancel it again.
+        [Fact]
+        public async Task ATaskIdUsedAgainIsCancelledAgain()
+        {
+            var tasks = TasksShowing(new List<string>());
+            var id = Guid.NewGuid();
+            foreach (var round in new[] { 1, 2 })
+            {
+                var run = tasks.ExecuteWithTimeout(ct => Task.Delay(Timeout.Infinite, ct), TimeSpan.FromMinutes(1), false, id);
+                tasks.CancelTask(id);
+                Assert.Equal(ContractErrorCodeEnum.ClientErrorCode.Canceled, (await Assert.ThrowsAsync<ServiceException>(() => run)).ContractErrorCode);
+            }
         }
 
         [Fact]

@@ -26,8 +26,7 @@ namespace DradaDor.Base.Utilities
         private readonly Dictionary<Guid, CancellationTokenSource> _cts = new Dictionary<Guid, CancellationTokenSource>();
         /// <summary>
         /// Ids of tasks cancelled on request, so a cancellation can be reported as Canceled rather
-        /// than Timeout; entries are never removed here, since RemoveFromPendingManualCancellation
-        /// has no caller.
+        /// than Timeout; an entry is removed when its run ends, so an id can be used again.
         /// </summary>
         private readonly Dictionary<Guid, CancellationToken> _pendingManualCancellation = new Dictionary<Guid, CancellationToken>();
 
@@ -93,8 +92,7 @@ namespace DradaDor.Base.Utilities
             {
                 if (_cts.TryGetValue(guid, out var cts))
                 {
-                    // Add throws if the same id is cancelled twice, since entries are never
-                    // cleared.
+                    // The entry of an earlier run with this id was removed when that run ended.
                     _pendingManualCancellation.Add(guid, cts?.Token ?? CancellationToken.None);
                     cts?.Cancel();
                     // The source is disposed here while still in _cts; later cleanup must not
@@ -516,8 +514,9 @@ namespace DradaDor.Base.Utilities
             finally
             {
                 // Always unregister; this also cancels and disposes the source unless it was
-                // manually cancelled and already disposed.
+                // manually cancelled and already disposed. Then the run's manual-cancel mark goes.
                 RemoveCancellationTokenSource(guid);
+                RemoveFromPendingManualCancellation(guid);
             }
         }
 
