@@ -20,8 +20,7 @@ namespace DradaDor.Base.Utilities
         /// </summary>
         private TimeSpan _defaultTimeoutFromConfiguration = TimeSpan.MinValue;
         /// <summary>
-        /// Registry of live sources by task id; every access except CancelAllTasks goes through
-        /// _locker.
+        /// Registry of live sources by task id; every access goes through _locker.
         /// </summary>
         private readonly Dictionary<Guid, CancellationTokenSource> _cts = new Dictionary<Guid, CancellationTokenSource>();
         /// <summary>
@@ -302,24 +301,26 @@ namespace DradaDor.Base.Utilities
 
         public void CancelAllTasks()
         {
-            // Count and Keys are read without _locker, so a task registered at the same moment may
-            // be missed or cleared without being cancelled.
-            if (_cts.Count == 0)
+            // The whole body holds _locker (reentrant for the calls below), so no task is
+            // registered or removed on another thread while it runs.
+            lock (_locker)
             {
-                return;
-            }
+                if (_cts.Count == 0)
+                {
+                    return;
+                }
 
-            var keys = new List<Guid>(_cts.Keys);
+                var keys = new List<Guid>(_cts.Keys);
 
-            for (int i = keys.Count - 1; i >= 0; i--)
-            {
-                Guid key = keys[i];
-                ManuallyCancelTask(key);
-                RemoveCancellationTokenSource(key);
-                keys.Remove(key);
+                for (int i = keys.Count - 1; i >= 0; i--)
+                {
+                    Guid key = keys[i];
+                    ManuallyCancelTask(key);
+                    RemoveCancellationTokenSource(key);
+                    keys.Remove(key);
+                }
+                _cts.Clear(); // Clears the dictionary entirely
             }
-            // Drops any entry added while the loop ran, without cancelling it.
-            _cts.Clear(); // Clears the dictionary entirely
         }
 
 
