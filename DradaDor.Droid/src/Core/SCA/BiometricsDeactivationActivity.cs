@@ -58,9 +58,7 @@ namespace DradaDor.Droid.Core.SCA
                 _titleTextView.Text = Strings.User_Profile_Deactivate_Biometrics_Success_Page_Title;
             }
 
-            // The cancel icon is set by a raw resource id, so it depends on the generated resource
-            // table of this build.
-            _cancelButton?.SetImageResource(2131230957);
+            _cancelButton?.SetImageResource(Resource.Drawable.ic_biometrics_deactivation_close);
 
             // The texts are fixed localized strings; nothing here depends on the view model, so
             // the fragment is never rebuilt.
