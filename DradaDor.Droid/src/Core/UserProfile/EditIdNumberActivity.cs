@@ -49,7 +49,7 @@ namespace DradaDor.Droid.Core.UserProfile
         RelativeLayout _idNumberRelativeLayout;
         protected override int LayoutId => Resource.Layout.editId_number_activity;
         protected override int? LoaderAnimationId => Resource.Id.toplevel_content_loader;
-        protected override int? ErrorViewId => 2131362141;
+        protected override int? ErrorViewId => Resource.Id.error_view_retry;
 
         public EditIdNumberActivity()
         {

@@ -31,7 +31,7 @@ namespace DradaDor.Droid.Core.UserProfile
         protected override int LayoutId => Resource.Layout.activity_edit_opt_in;
         protected override int? LoaderAnimationId => Resource.Id.toplevel_content_loader;
 
-        protected override int? ErrorViewId => 2131362141;
+        protected override int? ErrorViewId => Resource.Id.error_view_retry;
 
         public EditOptInActivity()
         {

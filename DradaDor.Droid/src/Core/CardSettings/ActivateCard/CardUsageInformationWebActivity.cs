@@ -38,7 +38,7 @@ namespace DradaDor.Droid.Core.CardSettings.ActivateCard
         private ImageView? _cardUsageInformationImageView;
 
         protected override int LayoutId { get; } = 2131558516;
-        protected override int? ErrorViewId { get; } = 2131362141;
+        protected override int? ErrorViewId { get; } = Resource.Id.error_view_retry;
         protected override int? LoaderAnimationId { get; } = 2131362223;
 
         public CardUsageInformationWebActivity()
