@@ -11,8 +11,8 @@ using DradaDor.Models.Enums;
 namespace DradaDor.Droid.Core.Payment
 {
     /// <summary>
-    /// Thin horizontal line between rows of the QR payment summary; its colour is fixed and does
-    /// not come from the cell view model.
+    /// Thin horizontal line between rows of the QR payment summary, drawn in the colour of its
+    /// cell view model.
     /// </summary>
     public class SeparatorViewHolder : ViewHolderBase<MerchantEmvQrCodeSeparatorCellViewModel>
     {
@@ -31,7 +31,7 @@ namespace DradaDor.Droid.Core.Payment
             base.SetupControls();
 
             // Sets the colour in code, which replaces any background set in the layout.
-            _separatorLine?.SetBackgroundColor(ColorHelper.GetResourceColor(UiColor.LighterGrey, _context));
+            _separatorLine?.SetBackgroundColor(ColorHelper.GetResourceColor(CellViewModel?.Color ?? UiColor.LighterGrey, _context));
         }
 
         protected override void Cleanup()

@@ -10,7 +10,7 @@ namespace DradaDor.Core.Modules.Payment.MerchantEmvQrCode
     {
         private UiColor _color;
 
-        private UiColor Color { set => _color = value; }
+        public UiColor Color { get => _color; private set => _color = value; }
 
         public MerchantEmvQrCodeSeparatorCellViewModel(UiColor color)
         {
