@@ -277,6 +277,18 @@ namespace DradaDor.Tests
             Assert.Equal(CurrencyIsoCode.COP, (CurrencyIsoCode)(short)paid.Currency);
         }
 
+        // Job 32 in a country whose QR payments take whole amounts: a negative amount is refused.
+        [Fact]
+        public async Task Job32_TheIntegerAmountValidatorRefusesANegativeAmount()
+        {
+            var container = new Container();
+            new DradaDor.Core.Modules.Payment.PaymentModule().RegisterViewModels(container);
+
+            var validator = await container.Resolve<IFactory<ILocalizedValidator>>().GetAsync(new PaymentConfiguration { Validator = PaymentValidator.Integer }, CancellationToken.None);
+
+            Assert.False(validator.CheckRule("-5"));
+        }
+
         // Job 32 on the Device with a fingerprint but no screen lock: "Continue" fails at once and
         // is not held for good, so once the screen is locked it asks for the fingerprint.
         [Fact]

@@ -11,8 +11,8 @@ namespace DradaDor.Core.Modules.Base.Validators
         /// <inheritdoc />
         public bool CheckRule(object parameter)
         {
-            // Any value that fits in a long passes, including negatives such as "-5"; "1.5" fails.
-            var isPositive = long.TryParse(parameter as string, out _);
+            // A value that fits in a long passes unless it is negative: "-5" and "1.5" fail.
+            var isPositive = long.TryParse(parameter as string, out var amount) && amount >= 0;
 
             var res = parameter is string && isPositive;
 
