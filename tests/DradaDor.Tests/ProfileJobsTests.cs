@@ -329,5 +329,20 @@ namespace DradaDor.Tests
             german.Do("tap birthDateSelectionButton", "dialog DatePickerDialog");
             Assert.Contains("SelectedItem_Title (TextView) \"15.07.1990\"", german.Do("tap positive", "SelectedItem_Title"));
         }
+
+        // Job 41's ID number: leaving the document type list with back keeps the ID screen as it was.
+        [Fact]
+        public void Job41_BackFromTheDocumentTypeListKeepsTheIdScreenWithoutAnError()
+        {
+            using var device = ColombiaDevice.LogIn(_servers, _data);
+            device.Do("tap navigation_item_more", "linkListView");
+            device.Do("tap linkListView#5 llItemViewHolderLink", "== UserProfileActivity");
+            device.Do("tap user_profile_recyclerview#11", "== EditIdNumberActivity");
+            device.Do("tap idTypeSelectionButton", "== IdDocumentTypeSelectionActivity");
+            var shown = device.Output.Length;
+            device.Do("back", "== EditIdNumberActivity");
+            device.Do("screen", "idNumberFormatErrorTextView");
+            Assert.DoesNotContain("dialog AlertDialog", device.Output.Substring(shown));
+        }
     }
 }

@@ -304,12 +304,18 @@ namespace DradaDor.Droid.Core.UserProfile
         }
 
         /// <summary>
-        /// The result is read as a document-type selection whatever the requestCode or resultCode,
-        /// so a cancelled or unrelated result is passed on too.
+        /// An OK result is read as a document-type selection whatever the requestCode; a cancelled
+        /// one leaves the current type as it is.
         /// </summary>
         protected override void OnActivityResult(int requestCode, global::Android.App.Result resultCode, Android.Content.Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
+
+            if (resultCode != global::Android.App.Result.Ok)
+            {
+                return;
+            }
+
             IParameterReader parameterReaderForSelectedDocumentType = GetParameterReaderForSelectedDocumentType(data);
 
             // OnModalResultAsync is not awaited. CheckValidity below may therefore run before the
