@@ -25,14 +25,6 @@ namespace DradaDor.Base.Helpers
 				throw new ArgumentNullException("Invalid parameters");
 			}
 
-			// A query parameter already named by the key leaves the uri unchanged, so the same flag
-			// is never added twice.
-			var query = uri.Split('#')[0].Split('?', 2);
-			if (query.Length == 2 && ("&" + query[1]).Contains("&" + WebUtility.UrlEncode(queryString.Key) + "="))
-			{
-				return uri;
-			}
-
 			var anchorIndex = uri.IndexOf('#');
 			var uriToBeAppended = uri;
 			var anchorText = String.Empty;
@@ -48,6 +40,13 @@ namespace DradaDor.Base.Helpers
 
 			var queryIndex = uriToBeAppended.IndexOf('?');
 			var hasQuery = queryIndex != -1;
+			// A query parameter already named by the key leaves the uri unchanged, so the same flag
+			// is never added twice.
+			if (hasQuery && ("&" + uriToBeAppended.Substring(queryIndex + 1)).Contains("&" + WebUtility.UrlEncode(queryString.Key) + "="))
+			{
+				return uri;
+			}
+
 			var sb = new StringBuilder();
 			sb.Append(uriToBeAppended);
 			// A '?' already in the uri means a query exists, so the new pair is joined with '&'.
